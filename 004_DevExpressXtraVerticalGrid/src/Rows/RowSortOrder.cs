@@ -1,0 +1,10 @@
+namespace DevExpress.XtraVerticalGrid.Rows {
+	/// <summary>
+	/// Sort direction of a row.
+	/// </summary>
+	public enum RowSortOrder {
+		None,
+		Ascending,
+		Descending
+	}
+}

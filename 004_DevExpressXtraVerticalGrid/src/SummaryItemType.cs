@@ -1,0 +1,14 @@
+namespace DevExpress.XtraVerticalGrid {
+	/// <summary>
+	/// Kind of summary that is calculated.
+	/// </summary>
+	public enum SummaryItemType {
+		None,
+		Sum,
+		Min,
+		Max,
+		Count,
+		Average,
+		Custom
+	}
+}

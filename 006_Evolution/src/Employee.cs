@@ -1,0 +1,42 @@
+using System;
+using System.Collections;
+using System.Data;
+
+namespace Evolution
+{
+	/// <summary>
+	/// Summary description for Employee.
+	/// </summary>
+	public class Employee : RootObject
+	{
+		public Employee()
+		{
+		}
+
+		
+		/// <summary>
+		/// Returns UserID followed by the IDs of users whose owner is UserID or an already found
+		/// subordinate. The first entry is a Guid, the rest are strings.
+		/// </summary>
+		public static ArrayList Subordinates(System.Guid UserID)
+		{
+			ArrayList al = new ArrayList();
+			al.Add(UserID);
+
+			DataTable dt = SQLUtils.DataTable("SELECT ID, OwnerID FROM Users");
+
+			// A single pass over the rows: a user is found only if its owner was added before that
+			// row is reached, so the result depends on row order.
+			foreach (DataRow dr in dt.Rows)
+			{
+                // IndexOf compares strings, so the Guid at index 0 never matches; the direct
+                // UserID comparison covers that case.
+                if (dr["OwnerID"] != DBNull.Value && (dr["OwnerID"].ToString() == UserID.ToString() || al.IndexOf(dr["OwnerID"].ToString()) >= 0))
+				{
+					al.Add(dr["ID"].ToString());
+				}
+			}
+			return al;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+namespace RalbeZo.Net.Mail
+{
+	using System;
+
+
+	[Serializable]
+	public class MailException : Exception
+	{
+		//	Constructors
+
+		internal MailException( string resource, params string[] parameters )
+			: base( ResourceStrings.Format( resource, parameters ) )
+		{
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System.IO;
+
+namespace RalbeZo.Net.Mail
+{
+    internal class StreamCopyDecoder : Decoder
+    {
+        /// <summary>
+        /// Copies the input stream to the output unchanged.
+        /// </summary>
+        /// <param name="input">Input stream.</param>
+        /// <param name="output">Output stream.</param>
+        public override void DecodeStream(Stream input, Stream output)
+        {
+            ByteReader.Copy(input, output);            
+        } // DecodeStream
+    } // StreamCopyDecoder
+}

@@ -1,0 +1,212 @@
+using System;
+
+namespace Evolution.Reports.WorkOrders
+{
+	public class rptWorkOrdersByCustomer : BaseReports.rptBaseWorkOrders
+	{
+		private System.ComponentModel.Container components = null;
+
+		/// <summary>
+		/// The caller's filter may refer to Categories, CompanyDivisions or Territories IDs. This
+		/// report filters on the matching Members columns instead, so every occurrence of those
+		/// names is rewritten as plain text before the overdue condition is added.
+		/// </summary>
+		public rptWorkOrdersByCustomer(string Where, string FriendlyWhere, bool OverDue) : base("rptWorkOrdersByCustomer", Where, FriendlyWhere)
+		{
+			InitializeComponent();
+			// Have to convert Caregory, Division, and Territory references to those in the Members table (if any)
+			this.Where = this.Where.Replace("Categories.ID", "Members.CategoryID");
+			this.Where = this.Where.Replace("CompanyDivisions.ID", "Members.CompanyDivisionID");
+			this.Where = this.Where.Replace("Territories.ID", "Members.TerritoryID");
+
+			// See if we need to overide the where clause
+			if(OverDue == true)
+				this.Where = "(" + this.Where + ") AND " + "(MemberWorkOrders.DueDate <= " + "'" + Caltanex.SQL.Utils.ToSQLDate(DateTime.Today) + "' AND MemberWorkOrders.Complete = 0)";
+
+			// Keeps the designer query's fields and ORDER BY but swaps in the rewritten
+			// this.Where.
+			daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(
+				Common.SQLPart(SQLParts.FIELDS, daMain.SelectCommand.CommandText),
+				this.Where, 
+				string.Empty,
+				Common.SQLPart(SQLParts.ORDERBY, daMain.SelectCommand.CommandText)
+				);
+		}
+
+
+		public rptWorkOrdersByCustomer(System.Guid CustomReportID, string Where, string OrderBy, string FriendlyWhere) : base(CustomReportID, Where, OrderBy, FriendlyWhere)
+		{
+			// Saved custom reports get the same Members column rewrite. This constructor does not
+			// rebuild the select command itself.
+			InitializeComponent();
+			// Have to convert Caregory, Division, and Territory references to those in the Members table (if any)
+			this.Where = this.Where.Replace("Categories.ID", "Members.CategoryID");
+			this.Where = this.Where.Replace("CompanyDivisions.ID", "Members.CompanyDivisionID");
+			this.Where = this.Where.Replace("Territories.ID", "Members.TerritoryID");
+
+		}
+
+		public rptWorkOrdersByCustomer()
+		{
+			InitializeComponent();
+		}
+
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing && components != null)
+				components.Dispose();
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		private void InitializeComponent()
+		{
+			DevExpress.XtraReports.UI.XRControlStyle pageHeaderStyle = new DevExpress.XtraReports.UI.XRControlStyle();
+			DevExpress.XtraReports.UI.XRControlStyle defaultStyle = new DevExpress.XtraReports.UI.XRControlStyle();
+			DevExpress.XtraReports.UI.XRControlStyle oddStyle = new DevExpress.XtraReports.UI.XRControlStyle();
+			DevExpress.XtraReports.UI.XRControlStyle groupHeaderStyle = new DevExpress.XtraReports.UI.XRControlStyle();
+			((System.ComponentModel.ISupportInitialize)(workOrdersDS)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.xrTable1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.xrTable2)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+			// 
+			// lblFilterInfo
+			// 
+			this.lblFilterInfo.ParentStyleUsing.UseFont = false;
+			// 
+			// GroupHeader1
+			// 
+			this.GroupHeader1.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
+																								  new DevExpress.XtraReports.UI.GroupField("ContactCompany", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
+			// 
+			// xrTable1
+			// 
+			this.xrTable1.ParentStyleUsing.UseBackColor = false;
+			this.xrTable1.ParentStyleUsing.UseBorders = false;
+			this.xrTable1.ParentStyleUsing.UseFont = false;
+			// 
+			// xrTableCell1
+			// 
+			this.xrTableCell1.ParentStyleUsing.UseFont = false;
+			this.xrTableCell1.Text = "Category";
+			// 
+			// xrTableCell2
+			// 
+			this.xrTableCell2.ParentStyleUsing.UseFont = false;
+			// 
+			// xrTableCell3
+			// 
+			this.xrTableCell3.ParentStyleUsing.UseFont = false;
+			// 
+			// xrTableCell7
+			// 
+			this.xrTableCell7.ParentStyleUsing.UseFont = false;
+			// 
+			// xrTable2
+			// 
+			this.xrTable2.ParentStyleUsing.UseBackColor = false;
+			this.xrTable2.ParentStyleUsing.UseBorders = false;
+			this.xrTable2.ParentStyleUsing.UseFont = false;
+			// 
+			// xrTableCell5
+			// 
+			this.xrTableCell5.ParentStyleUsing.UseFont = false;
+			// 
+			// xrTableCell6
+			// 
+			this.xrTableCell6.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+																								  new DevExpress.XtraReports.UI.XRBinding("Text", workOrdersDS, "MemberWorkOrders.Category", "")});
+			this.xrTableCell6.ParentStyleUsing.UseFont = false;
+			// 
+			// xrTableCell8
+			// 
+			this.xrTableCell8.ParentStyleUsing.UseFont = false;
+			// 
+			// xrTableCell9
+			// 
+			this.xrTableCell9.ParentStyleUsing.UseFont = false;
+			// 
+			// xrTableCell10
+			// 
+			this.xrTableCell10.ParentStyleUsing.UseFont = false;
+			// 
+			// lblCategory
+			// 
+			this.lblCategory.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+																								 new DevExpress.XtraReports.UI.XRBinding("Text", workOrdersDS, "MemberWorkOrders.ContactCompany", "")});
+			this.lblCategory.ParentStyleUsing.UseBorders = false;
+			this.lblCategory.ParentStyleUsing.UseFont = false;
+			// 
+			// lblTotal
+			// 
+			this.lblTotal.ParentStyleUsing.UseFont = false;
+			// 
+			// xrLabel1
+			// 
+			this.xrLabel1.ParentStyleUsing.UseBorders = false;
+			this.xrLabel1.ParentStyleUsing.UseBorderWidth = false;
+			this.xrLabel1.ParentStyleUsing.UseFont = false;
+			// 
+			// ReportHeader
+			// 
+			this.ReportHeader.ParentStyleUsing.UseFont = false;
+			// 
+			// lblReportTitle
+			// 
+			this.lblReportTitle.ParentStyleUsing.UseBorders = false;
+			this.lblReportTitle.ParentStyleUsing.UseBorderWidth = false;
+			this.lblReportTitle.ParentStyleUsing.UseFont = false;
+			this.lblReportTitle.Text = "Work Orders By Customer";
+			// 
+			// lblCompanyName
+			// 
+			this.lblCompanyName.ParentStyleUsing.UseFont = false;
+			// 
+			// lblCompanyAddress
+			// 
+			this.lblCompanyAddress.ParentStyleUsing.UseFont = false;
+			// 
+			// lblCompanyPhone
+			// 
+			this.lblCompanyPhone.ParentStyleUsing.UseFont = false;
+			// 
+			// lblPrintedOn
+			// 
+			this.lblPrintedOn.ParentStyleUsing.UseFont = false;
+			// 
+			// lblPrintedBy
+			// 
+			this.lblPrintedBy.ParentStyleUsing.UseFont = false;
+			// 
+			// PageHeader
+			// 
+			pageHeaderStyle.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
+			// 
+			// Default
+			// 
+			defaultStyle.Font = new System.Drawing.Font("Tahoma", 10F);
+			// 
+			// Odd
+			// 
+			oddStyle.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(224)), ((System.Byte)(224)), ((System.Byte)(224)));
+			oddStyle.Font = new System.Drawing.Font("Tahoma", 10F);
+			// 
+			// GroupHeader
+			// 
+			groupHeaderStyle.Font = new System.Drawing.Font("Tahoma", 11F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))));
+			this.StyleSheet.Add("PageHeader", pageHeaderStyle);
+			this.StyleSheet.Add("Default", defaultStyle);
+			this.StyleSheet.Add("Odd", oddStyle);
+			this.StyleSheet.Add("GroupHeader", groupHeaderStyle);
+			// 
+			// Watermark
+			// 
+			this.Watermark.TextDirection = DevExpress.XtraPrinting.Drawing.DirectionMode.Horizontal;
+			((System.ComponentModel.ISupportInitialize)(workOrdersDS)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.xrTable1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.xrTable2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+		}
+		#endregion
+	}
+}
