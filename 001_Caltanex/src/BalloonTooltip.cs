@@ -25,6 +25,8 @@ namespace Caltanex
 		private Hashtable htTitles = new Hashtable();
 		private Hashtable htText = new Hashtable();
 		private Hashtable htIcons = new Hashtable();
+		private Hashtable htTitleButtons = new Hashtable();
+		private Hashtable htLinks = new Hashtable();
 
 		/// <summary>
 		/// Holds the live native balloon window for each control, at most one per control.
@@ -204,6 +206,42 @@ namespace Caltanex
 		public void SetToolTipIcon (Control control, Icons value)
 		{
 			htIcons[control] = value;
+		}
+		#endregion
+
+		#region Other extender properties
+		/// <summary>
+		/// Sets the caption of the balloon of the given control: its title.
+		/// </summary>
+		public void SetBalloonCaptionLabelText(Control control, string value)
+		{
+			SetToolTipTitle(control, value);
+		}
+
+		/// <summary>
+		/// Returns the title-button text kept for the given control.
+		/// </summary>
+		public string GetBalloonTitleButtonText(Control control)
+		{
+			return ConvertEx.ToString(htTitleButtons[control]);
+		}
+
+		public void SetBalloonTitleButtonText(Control control, string value)
+		{
+			htTitleButtons[control] = value;
+		}
+
+		/// <summary>
+		/// Returns whether links are shown in the balloon of the given control.
+		/// </summary>
+		public bool GetLinks(Control control)
+		{
+			return ConvertEx.ToBool(htLinks[control]);
+		}
+
+		public void SetLinks(Control control, bool value)
+		{
+			htLinks[control] = value;
 		}
 		#endregion
 

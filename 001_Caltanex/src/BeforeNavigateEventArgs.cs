@@ -9,8 +9,7 @@ namespace Caltanex
 	public class BeforeNavigateEventArgs: System.ComponentModel.CancelEventArgs
 	{
 		/// <summary>
-		/// No code in this class assigns these fields, so every property returns null unless set by
-		/// another part of the assembly.
+		/// HTMLEditor sets the address and the target frame; the other fields stay null.
 		/// </summary>
 		private object pDisp;
 		private object URL;
@@ -23,6 +22,16 @@ namespace Caltanex
 		///inherits basic constructor
 		///</summary>
 		internal BeforeNavigateEventArgs() : base() {}
+		internal BeforeNavigateEventArgs(object URL, object TargetFrameName) : base()
+		{
+			this.URL = URL;
+			this.TargetFrameName = TargetFrameName;
+		}
+		///<summary>
+		///Gets the address to navigate to.
+		///</summary>
+		public object Target 
+		{ get{return URL;} }
 		///<summary>
 		///Gets parameter pDisp const IDispatch* pDisp.
 		///</summary>

@@ -23,6 +23,16 @@ namespace Caltanex
 		/// </summary>
 		object pValue = false; //somewhat backwards of my way of doing things, but the user can pass null into checkstate, whereas they cannot for a regualr checkbox
 		bool pSupportsThemes = false;
+		Color pCheckBackColor = Color.Empty;
+
+		/// <summary>
+		/// Gets/Sets the background colour of the check box (Empty: the theme's).
+		/// </summary>
+		public Color CheckBackColor
+		{
+			get { return pCheckBackColor; }
+			set { pCheckBackColor = value; Invalidate(); }
+		}
 
 		//constructors
 		public CheckBoxXP()

@@ -36,6 +36,7 @@ namespace Caltanex
 		private int					pDropDownWidth = -1;
 		private string				pNullText = string.Empty;
 		private LeftRightAlignment	pDropDownAlign = LeftRightAlignment.Right;
+		private TextType			pTextType = TextType.AllCharacters;
 
 		private System.ComponentModel.Container components = null;
 
@@ -67,6 +68,42 @@ namespace Caltanex
 		/// Occurs when IsNull has changed.
 		/// </summary>
 		public event EventHandler				IsNullChanged;
+
+		/// <summary>
+		/// Builds the control and its drop-down window.
+		/// </summary>
+		protected ComboBoxBaseEx()
+		{
+			InitializeComponent();
+			ndd = new nwDD();
+			SetDropDown();
+		}
+
+		/// <summary>
+		/// Places the drop-down button on its side of the box and widens that margin by the
+		/// button, so the text doesn't run under it.
+		/// </summary>
+		protected void UpdateMargins()
+		{
+			int width = pShowButton ? ButtonWidth : 0;
+			if (pDropDownAlign == LeftRightAlignment.Right)
+				pButtonRectangle = new Rectangle(ClientRectangle.Width - width, 0, width, ClientRectangle.Height);
+			else
+				pButtonRectangle = new Rectangle(0, 0, width, ClientRectangle.Height);
+			if (!IsHandleCreated)
+				return;
+			if (pDropDownAlign == LeftRightAlignment.Right)
+				base.Margins = new Margins(pMargins.Left, (short)(pMargins.Right + width));
+			else
+				base.Margins = new Margins((short)(pMargins.Left + width), pMargins.Right);
+			Invalidate();
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			UpdateMargins();
+		}
 
 		/// <summary>
 		/// Releases the unmanaged resources used by the control and optionally releases the managed resources.
@@ -450,6 +487,16 @@ namespace Caltanex
 		protected bool ButtonOver
 		{
 			get {return pButtonOver;}
+		}
+
+		/// <summary>
+		/// Gets/Sets the kind of characters that can be typed.
+		/// </summary>
+		[Category("Behavior"), DefaultValue(TextType.AllCharacters)]
+		public TextType TextType
+		{
+			get {return pTextType;}
+			set {pTextType = value;}
 		}
 
 		/// <summary>

@@ -330,6 +330,15 @@ namespace Caltanex
 		}
 
 
+		/// <summary>Gets or sets the font of the drop-down list.</summary>
+		[Category("Appearance")]
+		[Description("The font of the drop-down list.")]
+		public Font DropDownFont
+		{
+			get { return ((frmDropDownList)pDropDown).lst.Font; }
+			set { ((frmDropDownList)pDropDown).lst.Font = value; }
+		}
+
 		/// <summary>Gets or sets the number of items to show before displaying a scrollable results window.</summary>
 		[Category("Appearance")]
 		[DefaultValue(8)]

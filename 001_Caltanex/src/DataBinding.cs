@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Collections.Specialized;
 using System.Text;
 using Caltanex.Forms;
+using Evolution;
 
 namespace Caltanex
 {	
@@ -907,7 +908,7 @@ namespace Caltanex
 		/// </summary>
 		/// <param name="DefaultValues">A FieldValuePair array that sets/updates default values for the controls.</param>
 		/// <returns>Returns true if the add succeeds.</returns>
-		public bool AddNew(FieldValuePair[] DefaultValues)
+		public bool AddNew(params FieldValuePair[] DefaultValues)
 		{
 			// SetupTable does nothing while the connection is not open, so pDT.Clear below then
 			// throws and the catch wraps it.

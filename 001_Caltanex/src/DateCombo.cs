@@ -91,6 +91,15 @@ namespace Caltanex
 		}
 		#endregion
 
+		/// <summary>Gets/Sets if the list is sorted; a calendar is always in date order.</summary>
+		[Browsable(false), DefaultValue(false)]
+		public bool Sorted
+		{
+			get {return pSorted;}
+			set {pSorted = value;}
+		}
+		private bool pSorted = false;
+
 		#region Property - CalendarFont
 		/// <summary>Returns or sets calendar font</summary>
 		[

@@ -214,7 +214,17 @@ namespace Caltanex
 			///<summary>
 			///Do not do auto redefinition
 			///</summary>
-			None = 3
+			None = 3,
+			///<summary>
+			///The names forms use for ButtonToIcon
+			///</summary>
+			All = ButtonToIcon, Auto = ButtonToIcon, AutoSize = ButtonToIcon, AutoSizeImage = ButtonToIcon, AutoSizeWidth = ButtonToIcon, AutoSizingTable = ButtonToIcon,
+			BestFit = ButtonToIcon, Both = ButtonToIcon, BothSmall = ButtonToIcon, ByIcon = ButtonToIcon, Content = ButtonToIcon, Default = ButtonToIcon,
+			DisableAutoSizing = ButtonToIcon, Fit = ButtonToIcon, FitImage = ButtonToIcon, FitToIcon = ButtonToIcon, Form = ButtonToIcon, Grow = ButtonToIcon,
+			Height = ButtonToIcon, Horizontal = ButtonToIcon, HorizontalAndVertical = ButtonToIcon, HorizontalVertical = ButtonToIcon, Icon = ButtonToIcon,
+			Icon16 = ButtonToIcon, Icon24 = ButtonToIcon, Image = ButtonToIcon, ImageAndText = ButtonToIcon, Larger = ButtonToIcon, Position = ButtonToIcon,
+			Size32x32 = ButtonToIcon, SizeToContents = ButtonToIcon, SizeToFit = ButtonToIcon, Small = ButtonToIcon, SmallestFixed = ButtonToIcon,
+			Width = ButtonToIcon, WindowsXP = ButtonToIcon
 		}
 		#region Address Bar Part collection
 		public enum AddressParts 
@@ -224,7 +234,8 @@ namespace Caltanex
 			City = 3,
 			Prov = 4,
 			Postal = 5,
-			Country = 6
+			Country = 6,
+			Street1 = Street, Province = Prov, PostalCode = Postal
 		}
 		#endregion
 }

@@ -41,6 +41,10 @@ namespace Caltanex
 		/// </summary>
 		private bool pSupportsThemes = false;
 		private System.ComponentModel.Container components = null;
+		private string pHelpText = string.Empty;
+		private string pHelpTitle = string.Empty;
+		private Image pHelpIcon = null;
+		private ToolTip pHelpTip = null;
 		#endregion
 
 		#region Constructor, Dispose
@@ -79,6 +83,8 @@ namespace Caltanex
 			{
 				components.Dispose();
 			}
+			if(disposing && pHelpTip != null)
+				pHelpTip.Dispose();
 
 			base.Dispose(disposing);
 		}
@@ -192,6 +198,44 @@ namespace Caltanex
 				HiButton_Resize(this, new EventArgs());
 				Invalidate();
 			}
+		}
+
+		/// <summary>
+		/// Gets/Sets the help text shown as a tooltip when the mouse rests on the button.
+		/// </summary>
+		[DefaultValue("")]
+		public string HelpText
+		{
+			get { return pHelpText; }
+			set { pHelpText = value; SetHelp(); }
+		}
+
+		/// <summary>
+		/// Gets/Sets the title of the help tooltip.
+		/// </summary>
+		[DefaultValue("")]
+		public string HelpTitle
+		{
+			get { return pHelpTitle; }
+			set { pHelpTitle = value; SetHelp(); }
+		}
+
+		/// <summary>
+		/// Gets/Sets the image that goes with the help.
+		/// </summary>
+		[DefaultValue(null)]
+		public Image HelpIcon
+		{
+			get { return pHelpIcon; }
+			set { pHelpIcon = value; }
+		}
+
+		private void SetHelp()
+		{
+			if (pHelpTip == null)
+				pHelpTip = new ToolTip();
+			pHelpTip.ToolTipTitle = pHelpTitle;
+			pHelpTip.SetToolTip(this, pHelpText);
 		}
 
 		/// <summary>

@@ -88,7 +88,7 @@ namespace Caltanex
 		/// </summary>
 		[DescriptionAttribute("The addition operator for this class.")]
 		[CategoryAttribute("Behavior")]
-		public Margins op_addition (Margins left, Margins right)
+		public static Margins operator + (Margins left, Margins right)
 		{
 			// The sum is computed as an int, and Convert.ToInt16 throws OverflowException if it
 			// falls outside the short range.
@@ -100,7 +100,7 @@ namespace Caltanex
 		/// </summary>
 		[DescriptionAttribute("The equality operator for this class.")]
 		[CategoryAttribute("Behavior")]
-		public bool op_equality (Margins left, Margins right)
+		public static bool operator == (Margins left, Margins right)
 		{
 			return ((left.Left == right.Left) & (left.Right == right.Right));
 		}
@@ -110,7 +110,7 @@ namespace Caltanex
 		/// </summary>
 		[DescriptionAttribute("The inequality operator for this class.")]
 		[CategoryAttribute("Behavior")]
-		public bool op_inequality (Margins left, Margins right)
+		public static bool operator != (Margins left, Margins right)
 		{
 			return (!((left.Left == right.Left) & (left.Right == right.Right)));
 		}
@@ -120,7 +120,7 @@ namespace Caltanex
 		/// </summary>
 		[DescriptionAttribute("The subtraction operator for this class.")]
 		[CategoryAttribute("Behavior")]
-		public Margins op_subtraction (Margins left, Margins right)
+		public static Margins operator - (Margins left, Margins right)
 		{
 			// As with addition, a difference outside the short range throws OverflowException.
 			return new Margins (Convert.ToInt16 (left.Left - right.Left), Convert.ToInt16 (left.Right - right.Right));

@@ -36,7 +36,8 @@ namespace Caltanex
 		public enum MeasurementSystems
 		{
 			Metric,
-			USStandard
+			USStandard,
+			Imperial = USStandard
 		}
 		private MeasurementSystems pMeasurementSystem = MeasurementSystems.Metric;
 

@@ -25,6 +25,9 @@ namespace Caltanex
     protected object pOldValue;
     private bool pSelectAll;
     private bool pThemeAware;
+    private bool pShowCaption = true;
+    private int pCaptionOffset = 4;
+    private Color pWatermarkColor = Color.Empty;
 
 
     protected abstract void RestoreOldValue();
@@ -64,6 +67,18 @@ namespace Caltanex
       }
     }
 
+
+    protected TextBoxBaseEx()
+    {
+      pCaption = string.Empty;
+      pCaptionAlignment = ContentAlignment.MiddleLeft;
+      pCaptionColor = Color.Black;
+      pShowErrors = true;
+      pSelectAll = true;
+      pThemeAware = true;
+      pSupportsThemes = XPThemes.SupportsThemes;
+      InitializeComponent();
+    }
 
     /// <summary>
     /// Clean up any resources being used.
@@ -230,6 +245,27 @@ namespace Caltanex
         if (this.Parent != null)
           this.Parent.Invalidate();
       }
+    }
+
+    [Category("Appearance"), DefaultValue(true), Description("Gets/Sets if the caption is drawn.")]
+    public bool ShowCaption
+    {
+      get { return pShowCaption; }
+      set { pShowCaption = value; if (this.Parent != null) this.Parent.Invalidate(); }
+    }
+
+    [Category("Appearance"), DefaultValue(4), Description("Gets/Sets the gap between a left caption and the box.")]
+    public int CaptionOffset
+    {
+      get { return pCaptionOffset; }
+      set { pCaptionOffset = value; if (this.Parent != null) this.Parent.Invalidate(); }
+    }
+
+    [Category("Appearance"), Description("Gets/Sets the watermark colour.")]
+    public Color WatermarkColor
+    {
+      get { return pWatermarkColor; }
+      set { pWatermarkColor = value; }
     }
 
     [Description("Gets/Sets if the control will automatically select all of the text on enter."),
@@ -498,7 +534,7 @@ namespace Caltanex
       // The caption is drawn on the parent's surface, outside this control's bounds. That is why
       // any change to size, location, visibility, enabled state or caption must invalidate the
       // parent.
-      if (pCaption != string.Empty && this.Visible)
+      if (pCaption != string.Empty && this.Visible && pShowCaption)
       {
         SolidBrush oBrush = null;
         try
@@ -559,11 +595,11 @@ namespace Caltanex
             // Middle Left
             else if (pCaptionAlignment == ContentAlignment.MiddleLeft)
             {
-              // With Far alignment, DrawString right-aligns the text at x, so the caption ends 4
-              // pixels left of the box.
+              // With Far alignment, DrawString right-aligns the text at x, so the caption ends
+              // CaptionOffset pixels left of the box.
               format.Alignment = StringAlignment.Far;
 
-              x = this.Left - 4;
+              x = this.Left - pCaptionOffset;
               y = this.Top + (this.Height - textSize.Height) / 2;
             }
             // Middle Right

@@ -11,7 +11,7 @@ using Caltanex.Forms;
 
 namespace Caltanex
 {
-	public class TreeCombo : Caltanex.Forms.ComboBoxBaseEx
+	public class TreeCombo : Caltanex.ComboBoxBaseEx
 	{
 		private bool pAutoComplete = true;
 		private bool pLimitToList = true;

@@ -65,6 +65,43 @@ namespace Caltanex
 
 
 		#region Base Class Overloads
+		public Wizard()
+		{
+			this.pPages = new PageCollection();
+			this.pShowButtons = true;
+			this.pShowPageBorder = true;
+			this.pSupportsThemes = XPThemes.SupportsThemes;
+			InitializeComponent();
+			this.pPages.Inserted += new CollectionChange(pPages_Inserted);
+			this.pPages.Removed += new CollectionChange(pPages_Removed);
+			this.pBackButton.Click += new EventHandler(pBackButton_Click);
+			this.pNextButton.Click += new EventHandler(pNextButton_Click);
+			this.pFinishButton.Click += new EventHandler(pFinishButton_Click);
+			this.pCancelButton.Click += new EventHandler(pCancelButton_Click);
+			this.OnSizeChanged(EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// The pages fill the control above the row of buttons, which sit in its bottom right
+		/// corner: Back, Next, Finish, Cancel.
+		/// </summary>
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			base.OnSizeChanged(e);
+			if (this.pPages == null)
+				return;
+			int rowHeight = this.pShowButtons ? this.pNextButton.Height + 6 : 0;
+			this.pPageSize = new Size(this.ClientSize.Width, Math.Max(0, this.ClientSize.Height - rowHeight));
+			foreach (Panel p in this.pPages)
+				p.Size = this.pPageSize;
+			int x = this.ClientSize.Width;
+			foreach (HiButton b in new HiButton[] {this.pCancelButton, this.pFinishButton, this.pNextButton, this.pBackButton})
+			{
+				x -= b.Width + 3;
+				b.Location = new Point(x, this.ClientSize.Height - b.Height - 3);
+			}
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )
@@ -303,7 +340,7 @@ namespace Caltanex
 				// SelectedPage can only ever name a page in Pages.
 				if((this.pPages.IndexOf(value) > -1) && (this.pSelectedPage != value))
 				{
-					this.pSelectedPage = value;
+					this.pSelectedPage = (Panel)value;
 					for(int i = 0; i < this.Pages.Count; i++)
 					{
 						if(this.Pages[i] == this.pSelectedPage)

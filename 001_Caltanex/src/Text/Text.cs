@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Drawing;
-using Caltanex.Math;
 
 namespace Caltanex.Text
 {
@@ -22,7 +21,7 @@ namespace Caltanex.Text
 	/// </summary>
 	public enum PhoneParts : int
 	{
-		CountryCode = 0, NetworkCode = 1, PhoneNumber = 2, Extension = 3
+		CountryCode = 0, NetworkCode = 1, PhoneNumber = 2, Extension = 3, PhoneExt = Extension
 	}
 
 	/// <summary>
@@ -83,6 +82,17 @@ namespace Caltanex.Text
 					return string.Empty;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Parse the name with the parts that forms name in Caltanex.NameParts; ReverseFirstLast
+		/// gives "First Last".
+		/// </summary>
+		public static string Name(string theName, Caltanex.NameParts nPart)
+		{
+			if (nPart == Caltanex.NameParts.ReverseFirstLast)
+				return StringEx.Append(Name(theName, NameParts.FirstName), Name(theName, NameParts.LastName), " ");
+			return Name(theName, (NameParts)(int)nPart);
 		}
 
 		/// <summary>
@@ -154,6 +164,15 @@ namespace Caltanex.Text
 				default:
 					return string.Empty;
 			}
+		}
+
+		/// <summary>
+		/// Parse the address with the parts that forms name in Caltanex.AddressParts (numbered from
+		/// 1).
+		/// </summary>
+		public static string Address(string theAddress, Caltanex.AddressParts nPart)
+		{
+			return Address(theAddress, (AddressParts)((int)nPart - 1));
 		}
 
 		/// <summary>

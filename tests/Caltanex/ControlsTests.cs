@@ -1,0 +1,216 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Caltanex;
+using Xunit;
+
+namespace Evolution.Tests.Caltanex
+{
+	/// <summary>
+	/// The entry, validation and picker controls, used on a shown form as a user would.
+	/// </summary>
+	public class ControlsTests
+	{
+		internal static Form Show(params Control[] controls)
+		{
+			Form f = new Form();
+			f.Controls.AddRange(controls);
+			f.Show();
+			return f;
+		}
+
+		internal static void Call(object target, string method, params object[] args)
+		{
+			MethodInfo mi = null;
+			for (Type t = target.GetType(); mi == null && t != null; t = t.BaseType)
+				mi = t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+					.FirstOrDefault(m => m.Name == method && m.GetParameters().Length == args.Length);
+			mi.Invoke(target, args);
+		}
+
+		private static CancelEventArgs Validate(Control c)
+		{
+			CancelEventArgs e = new CancelEventArgs();
+			Call(c, "OnValidating", e);
+			return e;
+		}
+
+		[Fact]
+		public void TextBoxEx_EmailValidationShowsAndClearsTheError()
+		{
+			TextBoxEx txt = new TextBoxEx();
+			txt.ValidationType = ValidationTypes.EmailAddress;
+			using (Show(txt))
+			{
+				txt.Text = "not an address";
+				Assert.Equal(string.Empty, txt.Text);
+				txt.SelectedText = "not an address";
+				Assert.True(Validate(txt).Cancel);
+				Assert.True(txt.HasErrors);
+				txt.Text = "jane@example.com";
+				Assert.False(Validate(txt).Cancel);
+				Assert.False(txt.HasErrors);
+			}
+		}
+
+		[Fact]
+		public void TextBoxEx_PhoneIsLaidOutInTheCheckedFormat()
+		{
+			TextBoxEx txt = new TextBoxEx();
+			txt.ValidationType = ValidationTypes.Phone;
+			using (Show(txt))
+			{
+				txt.Text = "1-555-123-4567";
+				Assert.Equal("+1 (555) 123-4567", txt.Text);
+				Assert.False(Validate(txt).Cancel);
+			}
+		}
+
+		[Fact]
+		public void ComboBoxEx_ValueShowsItsItemAndTypingCompletes()
+		{
+			ComboBoxEx cbo = new ComboBoxEx();
+			cbo.Items.AddRange(new ComboItem[] { new ComboItem(1, "Apples"), new ComboItem(2, "Bananas") });
+			using (Show(cbo))
+			{
+				cbo.Value = 2;
+				Assert.Equal("Bananas", cbo.Text);
+				Assert.Equal(1, cbo.SelectedIndex);
+
+				cbo.SelectAll();
+				Call(cbo, "OnKeyPress", new KeyPressEventArgs('a'));
+				Assert.Equal("Apples", cbo.Text);
+				Assert.Equal(1, cbo.Value);
+			}
+		}
+
+		[Fact]
+		public void ComboBoxEx_ItemPickedInTheDropDownBecomesTheValue()
+		{
+			ComboBoxEx cbo = new ComboBoxEx();
+			cbo.Items.Add(Guid.Empty, "None");
+			Guid id = Guid.NewGuid();
+			cbo.Items.Add(id, "Head Office");
+			using (Show(cbo))
+			{
+				cbo.ShowDropDown();
+				Form drop = Application.OpenForms.OfType<global::Caltanex.Forms.frmDropDownList>().Single();
+				Assert.True(drop.Visible);
+				ListBox lst = (ListBox)drop.Controls[0];
+				Assert.Equal(2, lst.Items.Count);
+				lst.SelectedIndex = 1;
+				Call(drop, "lst_Click", lst, EventArgs.Empty);
+				Assert.Equal(id, cbo.Value);
+				Assert.Equal("Head Office", cbo.Text);
+				Assert.False(drop.Visible);
+			}
+		}
+
+		[Fact]
+		public void DateCombo_TypedDateIsKeptWithinItsRange()
+		{
+			DateCombo dt = new DateCombo();
+			using (Show(dt))
+			{
+				dt.Value = new DateTime(2020, 5, 17);
+				Assert.Equal(new DateTime(2020, 5, 17).ToString("d"), dt.Text);
+				dt.MaximumChanged += delegate { };
+				dt.Maximum = new DateTime(2020, 1, 31);
+				Assert.Equal(new DateTime(2020, 1, 31), dt.Date);
+				dt.Value = DBNull.Value;
+				Assert.True(dt.IsNull);
+				Assert.Equal(string.Empty, dt.Text);
+			}
+		}
+
+		[Fact]
+		public void DateCombo_DayPickedInTheCalendarBecomesTheValue()
+		{
+			DateCombo dt = new DateCombo();
+			using (Show(dt))
+			{
+				dt.ShowDropDown();
+				Form drop = Application.OpenForms.OfType<global::Caltanex.Forms.frmDateCombo>().Single();
+				MonthCalendar cal = (MonthCalendar)drop.Controls[0];
+				Call(drop, "cal_DateSelected", cal, new DateRangeEventArgs(new DateTime(2021, 3, 4), new DateTime(2021, 3, 4)));
+				Assert.Equal(new DateTime(2021, 3, 4), dt.Value);
+				Assert.False(drop.Visible);
+			}
+		}
+
+		[Fact]
+		public void TreeCombo_ValueSelectsTheNodeWithThatTag()
+		{
+			TreeCombo tc = new TreeCombo();
+			using (Show(tc))
+			{
+				TreeNode parent = tc.Nodes.Add("Products");
+				parent.Tag = 1;
+				parent.Nodes.Add("Widgets").Tag = 2;
+				tc.Value = 2;
+				Assert.Equal("Widgets", tc.Text);
+				Assert.Equal(2, tc.Value);
+				Call(tc, "OnValidating", new CancelEventArgs());
+				Assert.Equal(2, tc.Value);
+			}
+		}
+
+		private class SearchForm : Form, IDropDownSearch
+		{
+			public object Picked;
+			public event EventHandler ValueChanged;
+			public string TranslateValue(object value) { return Validation.Null(value) ? string.Empty : "Item " + value; }
+			public void SendKey(char Key) { Text = Key.ToString(); }
+			public object Value { get { return Picked; } set { Picked = value; } }
+			public void Pick(object v) { Picked = v; ValueChanged(this, EventArgs.Empty); }
+		}
+
+		[Fact]
+		public void SearchCombo_ValueFromItsSearchFormIsShownTranslated()
+		{
+			SearchCombo sc = new SearchCombo();
+			using (SearchForm search = new SearchForm())
+			using (Show(sc))
+			{
+				sc.DropDownControl = search;
+				search.Pick(42);
+				Assert.Equal(42, sc.Value);
+				Assert.Equal("Item 42", sc.Text);
+			}
+		}
+
+		[Fact]
+		public void NumberEditor_TextIsReadAsANumberWithinItsRange()
+		{
+			NumberEditor num = new NumberEditor();
+			using (Show(num))
+			{
+				num.Maximum = 100;
+				num.Text = "25";
+				Call(num, "OnValidating", new CancelEventArgs());
+				Assert.Equal(25m, num.Value);
+				num.Text = "250";
+				Assert.NotEqual("250", num.Text);
+			}
+		}
+
+		[Fact]
+		public void HiButton_RaiseClickRunsTheClickHandlerAndIconSizesTheButton()
+		{
+			HiButton btn = new HiButton();
+			int clicks = 0;
+			btn.Click += delegate { clicks++; };
+			using (Show(btn))
+			{
+				btn.RaiseClick();
+				Assert.Equal(1, clicks);
+				btn.AutoSize = AutoSizeTypes.Height;
+				btn.Icon = SystemIcons.Information;
+				Assert.Equal(SystemIcons.Information.Width + 4, btn.Width);
+			}
+		}
+	}
+}
