@@ -17,6 +17,7 @@ namespace DevExpress.XtraVerticalGrid {
 		ShowRecordPreview = 128,
 		ShowFocusedFrame = 256,
 		ShowEmptyRowImage = 512,
-		ScaleRowHeaderPanel = 1024
+		ScaleRowHeaderPanel = 1024,
+		UsePaintStyles = 2048, DrawBorderTop = 4096, DrawRowHeaders = 8192, DrawCells = 16384, ShowRootCategories = 32768
 	}
 }

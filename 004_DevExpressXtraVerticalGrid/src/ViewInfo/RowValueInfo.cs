@@ -1,6 +1,5 @@
 using System.Drawing;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Paint;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.ViewInfo;
