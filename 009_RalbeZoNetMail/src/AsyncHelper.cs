@@ -5,7 +5,7 @@ namespace RalbeZo.Net.Mail
     /// <summary>
     /// Invokes a method by name asynchronously.
     /// </summary>
-    internal sealed class AsyncHelper
+    internal sealed class Async
     {
         private object target;
         private string method;
@@ -17,7 +17,7 @@ namespace RalbeZo.Net.Mail
         /// <param name="target"></param>
         /// <param name="method"></param>
         /// <param name="arguments"></param>
-        public AsyncHelper(object target, string method, params object[] arguments)
+        public Async(object target, string method, params object[] arguments)
         {
             this.target     = target;
             this.method     = method;
@@ -85,7 +85,7 @@ namespace RalbeZo.Net.Mail
 
         internal static System.IAsyncResult BeginInvokeAsync(System.AsyncCallback callback, object state, object target, string method, params object[] arguments)
         {
-            AsyncHelper asyncClass = new AsyncHelper(target, method, arguments);
+            Async asyncClass = new Async(target, method, arguments);
             return asyncClass.BeginInvokeAsync(callback, state);            
         }
 

@@ -341,7 +341,7 @@ namespace RalbeZo.Net.Mail {
 
 			try {
         att.Data.Position = 0;
-        att.ContentType = Settings.GetContentType(att.Data);
+        att.ContentType = TransmitableMessage.GetInferredMimeType(att.Data);
 			} catch {
 				// Intentionally left blank
 			}

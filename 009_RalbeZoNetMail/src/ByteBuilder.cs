@@ -176,7 +176,7 @@ namespace RalbeZo.Net.Mail
         /// <param name="text"></param>
         internal void Insert(int index, string text)
         {
-            this.Insert(index, TextConverter.ToBytes(text));
+            this.Insert(index, Encodings.GetBytes(text));
         }
         
 		internal void Add(byte b)
@@ -188,7 +188,7 @@ namespace RalbeZo.Net.Mail
 
         internal void Add(string s)
         {
-            Add(TextConverter.ToBytes(s));
+            Add(Encodings.GetBytes(s));
         }
 
 		internal void Add(byte[] b)

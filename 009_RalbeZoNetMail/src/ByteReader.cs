@@ -28,7 +28,7 @@ namespace RalbeZo.Net.Mail
       this.hasBytesLeft = true;
     }
 
-    internal byte GetNextByte()
+    internal byte ReadByte()
     {
       int nextByte = stream.ReadByte();
       hasBytesLeft = nextByte != -1;
@@ -41,7 +41,7 @@ namespace RalbeZo.Net.Mail
       get { return !this.hasBytesLeft; }
     }
 
-    internal static string GetString(byte[] bytes)
+    internal static string ToText(byte[] bytes)
     {
       return Encodings.GetString(bytes);
     }
@@ -55,19 +55,19 @@ namespace RalbeZo.Net.Mail
       line.Capacity = 1024;
 
       //Read first byte
-      int b = GetNextByte();
+      int b = ReadByte();
 
       // Skip all crlf characters at the front of the line.
       while (!IsEndOfStream && LineEndingHelper.IsCrLf(b))
       {
-        b = GetNextByte();
+        b = ReadByte();
       }
 
       // Read up to the next line break.
       while (!IsEndOfStream && !LineEndingHelper.IsCrLf(b))
       {
         line.WriteByte((byte)b);
-        b = GetNextByte();
+        b = ReadByte();
       }
 
       return line.Length >= 1 ? line.ToArray() : null;

@@ -18,11 +18,11 @@ namespace RalbeZo.Net.Mail
 		{
 			HeaderParser parser = new HeaderParser(header);
 			HeaderToken tokens = parser.Tokens;
-			if (tokens.Count > 0 && tokens[0].Type == TokenType.QuotedString)
+			if (tokens.Count > 0 && tokens[0].Type == MimeTokenType.QuotedString)
 			{
 				tokens = new HeaderParser(tokens[0].Value).Tokens;
 			}
-			if (tokens.Count > 2 && tokens[0].Type == TokenType.Mime && tokens[2].Type == TokenType.Mime && tokens[1].Type == TokenType.TextSpecial)
+			if (tokens.Count > 2 && tokens[0].Type == MimeTokenType.Mime && tokens[2].Type == MimeTokenType.Mime && tokens[1].Type == MimeTokenType.TextSpecial)
 			{
 				mediaType = tokens[0].Value + string.Intern(StringDecoder.Decode("", 341832474)) + tokens[2].Value;
 			}

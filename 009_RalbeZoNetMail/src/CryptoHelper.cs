@@ -148,7 +148,7 @@ namespace RalbeZo.Net.Mail {
         }
 
         internal void WriteText(string text) {
-            WriteBytes(TextEncoding.GetBytes(text));
+            WriteBytes(Encodings.GetBytes(text));
         }
 
         internal void WriteByte2(int value) {
@@ -373,7 +373,7 @@ namespace RalbeZo.Net.Mail {
 
     internal sealed class Base64Encoder : Encoder {
         public override void EncodeStream(System.IO.Stream input, System.IO.Stream output) {
-            Base64EncodeCore encoder = new Base64EncodeCore(true, true);
+            Base64Encoder2 encoder = new Base64Encoder2(true, true);
             encoder.Encode(input, output);
         }
     }

@@ -76,7 +76,7 @@ namespace RalbeZo.Net.Mail
         {
             for (int i = 0; i < monthString.Length; i++)
             {
-                if (withC == monthString[i] || withC.StartsWith(monthString[i]))
+                if (withC == monthString[i].ToUpper() || withC.StartsWith(monthString[i].ToUpper()))
                 {
                     return i + 1;
                 }

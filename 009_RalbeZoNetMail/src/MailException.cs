@@ -9,7 +9,7 @@ namespace RalbeZo.Net.Mail
 		//	Constructors
 
 		internal MailException( string resource, params string[] parameters )
-			: base( ResourceStrings.Format( resource, parameters ) )
+			: base( ResourceStrings.Get( resource, parameters ) )
 		{
 		}
 	}

@@ -524,7 +524,7 @@ namespace RalbeZo.Net.Mail
 				{
 					if (LogSmtp)
 					{
-						smtpClient.log = events;
+						smtpClient.Log = events;
 					}
 
 					smtpClient.Connect( Server, Port, SmtpDomain );
@@ -587,7 +587,7 @@ namespace RalbeZo.Net.Mail
 					{
 						if (LogSmtp)
 						{
-							smtpClient.log = events;
+							smtpClient.Log = events;
 						}
 
 						if (DirectSend)

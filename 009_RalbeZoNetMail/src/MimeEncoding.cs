@@ -8,7 +8,7 @@ namespace RalbeZo.Net.Mail
         {
             if (encoding == TransferEncoding.B)
             {
-                return new BDecoder();
+                return new Base64Decoder();
             }
             if (encoding == TransferEncoding.Q)
             {
@@ -48,7 +48,7 @@ namespace RalbeZo.Net.Mail
         {
             if (encoding == TransferEncoding.B)
             {
-                return new BEncoder();
+                return new Base64StreamEncoder();
             }
             if (encoding == TransferEncoding.Q)
             {
@@ -225,7 +225,7 @@ namespace RalbeZo.Net.Mail
             {
                 return index;
             }
-            KMP kMP = new KMP(boundary);
+            KnuthMorrisPratt kMP = new KnuthMorrisPratt(boundary);
             return kMP.Search(this, index);
         }
         

@@ -167,7 +167,7 @@ namespace RalbeZo.Net.Mail {
 			MailHeaderTable table = new MailHeaderTable(htmlEncode);
 			for (int i = start; i < start + count && i < MessageCount; i++)
 			{
-				table.AddHeader(i, GetMessageHeaders(i));
+				table.Add(i, GetMessageHeaders(i));
 			}
 
 			return table.Table;
@@ -1011,7 +1011,7 @@ namespace RalbeZo.Net.Mail {
 			while (response != string.Intern(StringDecoder.DecryptString("", 1112539557)))
 			{
 				progressCurrent += response.Length + 2;
-				byte[] b = RawEncoding.GetRawBytes(((response.StartsWith(string.Intern(StringDecoder.DecryptString("", 2035343948)))) ? response.Substring(1) : response) + string.Intern(StringDecoder.DecryptString("", 320813533)));
+				byte[] b = Encodings.GetBytes(((response.StartsWith(string.Intern(StringDecoder.DecryptString("", 2035343948)))) ? response.Substring(1) : response) + string.Intern(StringDecoder.DecryptString("", 320813533)));
 				input.Write(b, 0, b.Length);
 				if (progressFire)
 					OnProgress();

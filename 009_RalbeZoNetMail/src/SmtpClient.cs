@@ -824,7 +824,7 @@ namespace RalbeZo.Net.Mail
 			else if ( mailBox == "" || mailBox == null )
 				throw new MailException("No mailbox information available");
 
-			WriteCommand("MAIL FROM", "<" + mailBox + ">");
+			WriteCommand("MAIL FROM:", "<" + mailBox + ">");
 			ExpectReply(250);
 		}
 
@@ -836,7 +836,7 @@ namespace RalbeZo.Net.Mail
 
 		internal void RecipientHeader(string recipient)
 		{
-			WriteCommand("RCPT TO", "<" + recipient + ">");
+			WriteCommand("RCPT TO:", "<" + recipient + ">");
 			ExpectReply(250);
 		}
 

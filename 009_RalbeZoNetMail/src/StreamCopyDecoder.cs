@@ -2,7 +2,7 @@ using System.IO;
 
 namespace RalbeZo.Net.Mail
 {
-    internal class StreamCopyDecoder : Decoder
+    internal class PassThroughDecoder : Decoder
     {
         /// <summary>
         /// Copies the input stream to the output unchanged.

@@ -2,7 +2,7 @@ using System.IO;
 
 namespace RalbeZo.Net.Mail
 {
-    internal class StreamCopyEncoder : Encoder
+    internal class PassThroughEncoder : Encoder
     {
         /// <summary>
         /// Copies the input stream to the output unchanged.

@@ -416,7 +416,7 @@ namespace RalbeZo.Net.Mail
                 foreach (string label in name.Split(new char[] { '.' }))
                 {
                     data[offset++] = (byte)label.Length;
-                    foreach (byte b in MailEncoding.Default.GetBytes(label))
+                    foreach (byte b in Encodings.GetBytes(label))
                     {
                         data[offset++] = b;
                     }
@@ -455,7 +455,7 @@ namespace RalbeZo.Net.Mail
                     {
                         throw new ArgumentOutOfRangeException("data");
                     }
-                    buffer.Append(MailEncoding.Default.GetString(data, offset, length));
+                    buffer.Append(Encodings.Default.GetString(data, offset, length));
                     offset += length;
                 }
                 name = buffer.ToString().Trim(new char[] { '.' });
