@@ -307,5 +307,471 @@ namespace Evolution {
                 }
             }
         }
+        
+        // Added: the dataset body, the column and event fields of MemberCreditCards, and the
+        // tables frmMembers reads. The RowChangeEvent classes back the delegates declared above.
+        public dsMembers() {
+            this.DataSetName = "dsMembers";
+            this.Tables.Add(new MemberAssignedStaffDataTable());
+            this.Tables.Add(new MemberBillingCyclesDataTable());
+            this.Tables.Add(new MemberCompetitorsDataTable());
+            this.Tables.Add(new MemberCreditCardsDataTable());
+            this.Tables.Add(new MemberCustomDataDataTable());
+            this.Tables.Add(new CustomDataValuesDataTable());
+            this.Tables.Add(new CustomDataDataTable());
+            this.Tables.Add(new MemberNotesDataTable());
+            this.Tables.Add(new ProjectsDataTable());
+            this.Tables.Add(new MemberResultsDataTable());
+            this.Tables.Add(new TasksDataTable());
+            this.Tables.Add(new MemberProductsInterestedDataTable());
+            this.Tables.Add(new MemberProductsDataTable());
+            this.Tables.Add(new MemberQuotesDataTable());
+            this.Tables.Add(new MemberRFQsDataTable());
+            this.Tables.Add(new MemberPersonsDataTable());
+            this.Tables.Add(new MemberTaxExemptionsDataTable());
+            this.Tables.Add(new MemberTaxNumbersDataTable());
+            this.Tables.Add(new MemberWorkOrdersDataTable());
+        }
+
+        public MemberAssignedStaffDataTable MemberAssignedStaff {
+            get { return (MemberAssignedStaffDataTable)this.Tables["MemberAssignedStaff"]; }
+        }
+
+        public MemberBillingCyclesDataTable MemberBillingCycles {
+            get { return (MemberBillingCyclesDataTable)this.Tables["MemberBillingCycles"]; }
+        }
+
+        public MemberCompetitorsDataTable MemberCompetitors {
+            get { return (MemberCompetitorsDataTable)this.Tables["MemberCompetitors"]; }
+        }
+
+        public MemberCreditCardsDataTable MemberCreditCards {
+            get { return (MemberCreditCardsDataTable)this.Tables["MemberCreditCards"]; }
+        }
+
+        public MemberCustomDataDataTable MemberCustomData {
+            get { return (MemberCustomDataDataTable)this.Tables["MemberCustomData"]; }
+        }
+
+        public CustomDataValuesDataTable CustomDataValues {
+            get { return (CustomDataValuesDataTable)this.Tables["CustomDataValues"]; }
+        }
+
+        public CustomDataDataTable CustomData {
+            get { return (CustomDataDataTable)this.Tables["CustomData"]; }
+        }
+
+        public MemberNotesDataTable MemberNotes {
+            get { return (MemberNotesDataTable)this.Tables["MemberNotes"]; }
+        }
+
+        public ProjectsDataTable Projects {
+            get { return (ProjectsDataTable)this.Tables["Projects"]; }
+        }
+
+        public MemberResultsDataTable MemberResults {
+            get { return (MemberResultsDataTable)this.Tables["MemberResults"]; }
+        }
+
+        public TasksDataTable Tasks {
+            get { return (TasksDataTable)this.Tables["Tasks"]; }
+        }
+
+        public MemberProductsInterestedDataTable MemberProductsInterested {
+            get { return (MemberProductsInterestedDataTable)this.Tables["MemberProductsInterested"]; }
+        }
+
+        public MemberProductsDataTable MemberProducts {
+            get { return (MemberProductsDataTable)this.Tables["MemberProducts"]; }
+        }
+
+        public MemberQuotesDataTable MemberQuotes {
+            get { return (MemberQuotesDataTable)this.Tables["MemberQuotes"]; }
+        }
+
+        public MemberRFQsDataTable MemberRFQs {
+            get { return (MemberRFQsDataTable)this.Tables["MemberRFQs"]; }
+        }
+
+        public MemberPersonsDataTable MemberPersons {
+            get { return (MemberPersonsDataTable)this.Tables["MemberPersons"]; }
+        }
+
+        public MemberTaxExemptionsDataTable MemberTaxExemptions {
+            get { return (MemberTaxExemptionsDataTable)this.Tables["MemberTaxExemptions"]; }
+        }
+
+        public MemberTaxNumbersDataTable MemberTaxNumbers {
+            get { return (MemberTaxNumbersDataTable)this.Tables["MemberTaxNumbers"]; }
+        }
+
+        public MemberWorkOrdersDataTable MemberWorkOrders {
+            get { return (MemberWorkOrdersDataTable)this.Tables["MemberWorkOrders"]; }
+        }
+
+        public partial class MemberCreditCardsDataTable {
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnModified;
+            private global::System.Data.DataColumn columnModifiedByID;
+            private global::System.Data.DataColumn columnMemberID;
+            private global::System.Data.DataColumn columnCardTypeID;
+            private global::System.Data.DataColumn columnCardNo;
+            private global::System.Data.DataColumn columnExpiry;
+            private global::System.Data.DataColumn columnCheckCode;
+            private global::System.Data.DataColumn columnNameOnCard;
+
+            private MemberCreditCardsRowChangeEventHandler aeb;
+            private MemberCreditCardsRowChangeEventHandler aec;
+            private MemberCreditCardsRowChangeEventHandler aed;
+            private MemberCreditCardsRowChangeEventHandler aee;
+
+            internal MemberCreditCardsDataTable() :
+                        base("MemberCreditCards") {
+                this.InitClass();
+            }
+
+            internal global::System.Data.DataColumn IDColumn {
+                get { return this.columnID; }
+            }
+
+            internal global::System.Data.DataColumn ModifiedColumn {
+                get { return this.columnModified; }
+            }
+
+            internal global::System.Data.DataColumn ModifiedByIDColumn {
+                get { return this.columnModifiedByID; }
+            }
+
+            internal global::System.Data.DataColumn MemberIDColumn {
+                get { return this.columnMemberID; }
+            }
+
+            internal global::System.Data.DataColumn CardTypeIDColumn {
+                get { return this.columnCardTypeID; }
+            }
+
+            internal global::System.Data.DataColumn CardNoColumn {
+                get { return this.columnCardNo; }
+            }
+
+            internal global::System.Data.DataColumn ExpiryColumn {
+                get { return this.columnExpiry; }
+            }
+
+            internal global::System.Data.DataColumn CheckCodeColumn {
+                get { return this.columnCheckCode; }
+            }
+
+            internal global::System.Data.DataColumn NameOnCardColumn {
+                get { return this.columnNameOnCard; }
+            }
+        }
+
+        public class MemberAssignedStaffDataTable : global::System.Data.DataTable {
+            internal MemberAssignedStaffDataTable() :
+                        base("MemberAssignedStaff") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("UserID", typeof(global::System.Guid));
+                this.Columns.Add("MemberID", typeof(global::System.Guid));
+                this.Columns.Add("Note", typeof(string));
+                this.Columns.Add("Modified", typeof(global::System.DateTime));
+                this.Columns.Add("ModifiedByID", typeof(global::System.Guid));
+            }
+        }
+
+        public class MemberBillingCyclesDataTable : global::System.Data.DataTable {
+            internal MemberBillingCyclesDataTable() :
+                        base("MemberBillingCycles") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("StartDate", typeof(global::System.DateTime));
+                this.Columns.Add("EndDate", typeof(global::System.DateTime));
+                this.Columns.Add("PaymentAmount", typeof(decimal));
+                this.Columns.Add("Cycle", typeof(string));
+            }
+        }
+
+        public class MemberCompetitorsDataTable : global::System.Data.DataTable {
+            internal MemberCompetitorsDataTable() :
+                        base("MemberCompetitors") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("MemberID", typeof(global::System.Guid));
+                this.Columns.Add("CompetitorID", typeof(global::System.Guid));
+                this.Columns.Add("Notes", typeof(string));
+                this.Columns.Add("Modified", typeof(global::System.DateTime));
+                this.Columns.Add("ModifiedByID", typeof(global::System.Guid));
+            }
+        }
+
+        public class MemberCustomDataDataTable : global::System.Data.DataTable {
+            internal MemberCustomDataDataTable() :
+                        base("MemberCustomData") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("CustomDataID", typeof(global::System.Guid));
+                this.Columns.Add("MemberID", typeof(global::System.Guid));
+                this.Columns.Add("Value", typeof(string));
+                this.Columns.Add("Modified", typeof(global::System.DateTime));
+                this.Columns.Add("ModifiedByID", typeof(global::System.Guid));
+            }
+        }
+
+        public class CustomDataValuesDataTable : global::System.Data.DataTable {
+            internal CustomDataValuesDataTable() :
+                        base("CustomDataValues") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Value", typeof(string));
+                this.Columns.Add("CustomDataID", typeof(global::System.Guid));
+            }
+        }
+
+        public class CustomDataDataTable : global::System.Data.DataTable {
+            internal CustomDataDataTable() :
+                        base("CustomData") {
+                this.Columns.Add("CategoryName", typeof(string));
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Name", typeof(string));
+                this.Columns.Add("Description", typeof(string));
+                this.Columns.Add("DataType", typeof(byte));
+            }
+        }
+
+        public class MemberNotesDataTable : global::System.Data.DataTable {
+            internal MemberNotesDataTable() :
+                        base("MemberNotes") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Modified", typeof(global::System.DateTime));
+                this.Columns.Add("ModifiedByID", typeof(global::System.Guid));
+                this.Columns.Add("MemberID", typeof(global::System.Guid));
+                this.Columns.Add("UserID", typeof(global::System.Guid));
+                this.Columns.Add("Date", typeof(global::System.DateTime));
+                this.Columns.Add("Message", typeof(string));
+            }
+        }
+
+        public class ProjectsDataTable : global::System.Data.DataTable {
+            internal ProjectsDataTable() :
+                        base("Projects") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Name", typeof(string));
+                this.Columns.Add("Description", typeof(string));
+                this.Columns.Add("StartDate", typeof(global::System.DateTime));
+                this.Columns.Add("EndDate", typeof(global::System.DateTime));
+            }
+        }
+
+        public class MemberResultsDataTable : global::System.Data.DataTable {
+            internal MemberResultsDataTable() :
+                        base("MemberResults") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Name", typeof(string));
+                this.Columns.Add("MemberType", typeof(byte));
+                this.Columns.Add("Status", typeof(string));
+            }
+
+            public MemberResultsRow this[int index] {
+                get { return (MemberResultsRow)this.Rows[index]; }
+            }
+
+            protected override global::System.Type GetRowType() {
+                return typeof(MemberResultsRow);
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new MemberResultsRow(builder);
+            }
+        }
+
+        public class MemberResultsRow : global::System.Data.DataRow {
+            internal MemberResultsRow(global::System.Data.DataRowBuilder builder) :
+                        base(builder) {
+            }
+        }
+
+        public class TasksDataTable : global::System.Data.DataTable {
+            internal TasksDataTable() :
+                        base("Tasks") {
+                this.Columns.Add("Subject", typeof(string));
+                this.Columns.Add("DueDate", typeof(global::System.DateTime));
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Status", typeof(string));
+            }
+        }
+
+        public class MemberProductsInterestedDataTable : global::System.Data.DataTable {
+            internal MemberProductsInterestedDataTable() :
+                        base("MemberProductsInterested") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Name", typeof(string));
+                this.Columns.Add("PurchaseDate", typeof(global::System.DateTime));
+                this.Columns.Add("SerialNumber", typeof(string));
+            }
+        }
+
+        public class MemberProductsDataTable : global::System.Data.DataTable {
+            internal MemberProductsDataTable() :
+                        base("MemberProducts") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Name", typeof(string));
+                this.Columns.Add("PurchaseDate", typeof(global::System.DateTime));
+                this.Columns.Add("SerialNumber", typeof(string));
+            }
+        }
+
+        public class MemberQuotesDataTable : global::System.Data.DataTable {
+            internal MemberQuotesDataTable() :
+                        base("MemberQuotes") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Date", typeof(global::System.DateTime));
+                this.Columns.Add("Note", typeof(string));
+                this.Columns.Add("GrandTotal", typeof(decimal));
+            }
+        }
+
+        public class MemberRFQsDataTable : global::System.Data.DataTable {
+            internal MemberRFQsDataTable() :
+                        base("MemberRFQs") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Date", typeof(global::System.DateTime));
+                this.Columns.Add("Organization", typeof(string));
+                this.Columns.Add("DueDate", typeof(global::System.DateTime));
+                this.Columns.Add("DeliveryRequirements", typeof(string));
+                this.Columns.Add("RequestTotal", typeof(decimal));
+                this.Columns.Add("SalesRep", typeof(string));
+                this.Columns.Add("MemberID", typeof(global::System.Guid));
+                this.Columns.Add("Modified", typeof(global::System.DateTime));
+                this.Columns.Add("EnteredByID", typeof(global::System.Guid));
+                this.Columns.Add("SalesRepID", typeof(global::System.Guid));
+                this.Columns.Add("ContactPerson", typeof(string));
+                this.Columns.Add("Title", typeof(string));
+                this.Columns.Add("Address", typeof(string));
+                this.Columns.Add("Phone", typeof(string));
+                this.Columns.Add("HoldPriceDays", typeof(short));
+                this.Columns.Add("PreviousPerchaseInfo", typeof(string));
+            }
+        }
+
+        public class MemberPersonsDataTable : global::System.Data.DataTable {
+            internal MemberPersonsDataTable() :
+                        base("MemberPersons") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Name", typeof(string));
+                this.Columns.Add("Phone", typeof(string));
+                this.Columns.Add("Email", typeof(string));
+                this.Columns.Add("Cell", typeof(string));
+                this.Columns.Add("PrimaryContact", typeof(bool));
+                this.Columns.Add("Role", typeof(string));
+                this.Columns.Add("OwnerID", typeof(global::System.Guid));
+                this.Columns.Add("Phone1", typeof(string));
+            }
+
+            protected override global::System.Type GetRowType() {
+                return typeof(MemberPersonsRow);
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new MemberPersonsRow(builder);
+            }
+        }
+
+        public class MemberPersonsRow : global::System.Data.DataRow {
+            internal MemberPersonsRow(global::System.Data.DataRowBuilder builder) :
+                        base(builder) {
+            }
+
+            public global::System.Guid ID {
+                get { return (global::System.Guid)this["ID"]; }
+                set { this["ID"] = value; }
+            }
+        }
+
+        public class MemberTaxExemptionsDataTable : global::System.Data.DataTable {
+            internal MemberTaxExemptionsDataTable() :
+                        base("MemberTaxExemptions") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Description", typeof(string));
+                this.Columns.Add("ExemptionNumber", typeof(string));
+                this.Columns.Add("Name", typeof(string));
+            }
+        }
+
+        public class MemberTaxNumbersDataTable : global::System.Data.DataTable {
+            internal MemberTaxNumbersDataTable() :
+                        base("MemberTaxNumbers") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("Modified", typeof(global::System.DateTime));
+                this.Columns.Add("ModifiedByID", typeof(global::System.Guid));
+                this.Columns.Add("MemberID", typeof(global::System.Guid));
+                this.Columns.Add("CompanyDivisionTaxID", typeof(global::System.Guid));
+                this.Columns.Add("TaxNo", typeof(string));
+                this.Columns.Add("ValidUntil", typeof(global::System.DateTime));
+            }
+        }
+
+        public class MemberWorkOrdersDataTable : global::System.Data.DataTable {
+            internal MemberWorkOrdersDataTable() :
+                        base("MemberWorkOrders") {
+                this.Columns.Add("ID", typeof(global::System.Guid));
+                this.Columns.Add("DueDate", typeof(global::System.DateTime));
+                this.Columns.Add("Description", typeof(string));
+                this.Columns.Add("Priority", typeof(string));
+                this.Columns.Add("Complete", typeof(bool));
+            }
+        }
+
+        public class MemberAssignedStaffRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberBillingCyclesRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberCompetitorsRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberCustomDataRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class CustomDataValuesRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class CustomDataRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberNotesRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class ProjectsRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberResultsRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class TasksRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberProductsInterestedRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberProductsRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberQuotesRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberRFQsRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberPersonsRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberTaxExemptionsRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberTaxNumbersRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class MemberWorkOrdersRowChangeEvent : global::System.EventArgs {
+        }
+
+        public class PurchaseOrdersRowChangeEvent : global::System.EventArgs {
+        }
     }
 }
