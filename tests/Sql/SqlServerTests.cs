@@ -1,0 +1,216 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Caltanex.SQL;
+using Xunit;
+
+namespace Evolution.Tests.Sql
+{
+	/// <summary>
+	/// A database of its own on the SQL Server stand-in (stubs/SqlServer), found on 127.0.0.1 at the
+	/// port in EVOLUTION_SQL_PORT (1433 when unset).
+	/// </summary>
+	public class SqlDatabase : IDisposable
+	{
+		public static readonly string Server = "127.0.0.1" + (Port == "1433" ? "" : "," + Port);
+		public readonly string Name = "SqlTests" + Guid.NewGuid().ToString("N");
+
+		static string Port
+		{
+			get { return Environment.GetEnvironmentVariable("EVOLUTION_SQL_PORT") ?? "1433"; }
+		}
+
+		public SqlDatabase()
+		{
+			using (SqlConnection master = new SqlConnection("data source=" + Server + ";initial catalog=master;user id=sa;password=x"))
+			{
+				Utils.ExecuteCmd("CREATE DATABASE [" + Name + "]", master);
+			}
+			using (SqlConnection con = Open())
+			{
+				Utils.ExecuteCmd("CREATE TABLE Notes (ID uniqueidentifier NOT NULL PRIMARY KEY, Modified datetime NOT NULL DEFAULT (getutcdate()), " +
+					"Text nvarchar(200) NULL, Amount money NULL, Rate decimal(18, 2) NULL, Done bit NOT NULL DEFAULT (0))", con);
+			}
+		}
+
+		/// <summary>An open connection in the program's own form (clsMain.GetDatabaseLocation).</summary>
+		public SqlConnection Open()
+		{
+			SqlConnection con = new SqlConnection("data source=" + Server + ";initial catalog=" + Name + ";user id=EvolutionUser;password=DB_PASSWORD;Connect Timeout=9999");
+			con.Open();
+			return con;
+		}
+
+		public void Dispose()
+		{
+			SqlConnection.ClearAllPools();
+			using (SqlConnection master = new SqlConnection("data source=" + Server + ";initial catalog=master;user id=sa;password=x"))
+			{
+				Utils.ExecuteCmd("DROP DATABASE [" + Name + "]", master);
+			}
+		}
+	}
+
+	public class SqlServerTests : IClassFixture<SqlDatabase>
+	{
+		readonly SqlDatabase db;
+
+		public SqlServerTests(SqlDatabase db)
+		{
+			this.db = db;
+		}
+
+		[Fact]
+		public void ProgramConnectionStringReachesTheServer()
+		{
+			using (SqlConnection con = db.Open())
+			{
+				Assert.Equal(ConnectionState.Open, con.State);
+				Assert.Equal(db.Name, con.Database);
+				Assert.Equal(0, Utils.IntValue("SELECT COUNT(*) FROM Notes WHERE ID = '" + Guid.NewGuid() + "'", con));
+			}
+		}
+
+		[Fact]
+		public void QuotedTextWrittenWithExecuteCmdReadsBackTyped()
+		{
+			Guid id = Guid.NewGuid();
+			DateTime when = new DateTime(2026, 3, 4, 17, 6, 7);
+			string text = "O'Brien's \"order\" -- it's ''done''";
+			using (SqlConnection con = db.Open())
+			{
+				Assert.Equal(1, Utils.ExecuteCmd("INSERT INTO Notes (ID, Modified, Text, Amount, Rate, Done) VALUES ('" + id + "', '" +
+					Utils.ToSQLDate(when, Utils.TimeFormats.HourMinuteSecond) + "', '" + Utils.SQLSafeString(text) + "', 12.5, 3.25, 1)", con));
+				using (DataTable dt = Utils.DataTable("SELECT ID, Modified, Text, Amount, Rate, Done FROM Notes WHERE ID = '" + id + "'", con))
+				{
+					DataRow r = dt.Rows[0];
+					Assert.Equal(typeof(Guid), dt.Columns["ID"].DataType);
+					Assert.Equal(typeof(DateTime), dt.Columns["Modified"].DataType);
+					Assert.Equal(typeof(decimal), dt.Columns["Amount"].DataType);
+					Assert.Equal(typeof(decimal), dt.Columns["Rate"].DataType);
+					Assert.Equal(typeof(bool), dt.Columns["Done"].DataType);
+					Assert.Equal(id, r["ID"]);
+					Assert.Equal(when, r["Modified"]);
+					Assert.Equal(text, r["Text"]);
+					Assert.Equal(12.5m, r["Amount"]);
+					Assert.Equal(3.25m, r["Rate"]);
+					Assert.Equal(true, r["Done"]);
+				}
+				// A date-only SQL date matches the row's day in the server and in DataTable.Select alike.
+				Assert.Equal(1, Utils.IntValue("SELECT COUNT(*) FROM Notes WHERE ID = '" + id + "' AND Modified >= '" + Utils.ToSQLDate(when) + "'", con));
+			}
+		}
+
+		[Fact]
+		public void ValueOfAMissingRowIsNull()
+		{
+			using (SqlConnection con = db.Open())
+			{
+				Guid id = Guid.NewGuid();
+				Assert.Null(Utils.Value("SELECT Text FROM Notes WHERE ID = '" + id + "'", con));
+				Assert.Equal(0, Utils.IntValue("SELECT Done FROM Notes WHERE ID = '" + id + "'", con));
+				Utils.ExecuteCmd("INSERT INTO Notes (ID) VALUES ('" + id + "')", con);
+				Assert.Equal(DBNull.Value, Utils.Value("SELECT Text FROM Notes WHERE ID = '" + id + "'", con));
+				Assert.False(Utils.BoolValue("SELECT Done FROM Notes WHERE ID = '" + id + "'", con));
+			}
+		}
+
+		[Fact]
+		public void ParameterisedFillAndCommandBuilderUpdate()
+		{
+			Guid low = Guid.NewGuid(), high = Guid.NewGuid();
+			using (SqlConnection con = db.Open())
+			{
+				Utils.ExecuteCmd("INSERT INTO Notes (ID, Text, Amount) VALUES ('" + low + "', 'low', 1), ('" + high + "', 'high', 5000)", con);
+				using (SqlDataAdapter da = new SqlDataAdapter("SELECT ID, Modified, Text, Amount FROM Notes WHERE Amount > @Min AND ID IN (@Low, @High)", con))
+				using (SqlCommandBuilder cb = new SqlCommandBuilder(da))
+				using (DataTable dt = new DataTable())
+				{
+					da.SelectCommand.Parameters.Add("@Min", SqlDbType.Money).Value = 100m;
+					da.SelectCommand.Parameters.Add("@Low", SqlDbType.UniqueIdentifier).Value = low;
+					da.SelectCommand.Parameters.Add("@High", SqlDbType.UniqueIdentifier).Value = high;
+					da.Fill(dt);
+					Assert.Single(dt.Rows);
+					Assert.Equal(high, dt.Rows[0]["ID"]);
+
+					dt.Rows[0]["Text"] = "it's higher";
+					Assert.Equal(1, da.Update(dt));
+				}
+				Assert.Equal("it's higher", Utils.StringValue("SELECT Text FROM Notes WHERE ID = '" + high + "'", con));
+				Assert.Equal("low", Utils.StringValue("SELECT Text FROM Notes WHERE ID = '" + low + "'", con));
+			}
+		}
+
+		[Fact]
+		public void TransactionRolledBackLeavesNothingCommittedKeepsAll()
+		{
+			string tag = Guid.NewGuid().ToString();
+			using (SqlConnection con = db.Open())
+			{
+				using (SQLTransactionEx t = new SQLTransactionEx(con))
+				{
+					t.AddCommand("INSERT INTO Notes (ID, Text) VALUES ('" + Guid.NewGuid() + "', '" + tag + "')");
+					t.AddCommand("INSERT INTO Notes (ID, Text) VALUES ('" + Guid.NewGuid() + "', '" + tag + "')");
+					t.AddCommand("INSERT INTO Notes (ID, Text) VALUES (NULL, '" + tag + "')");
+					Assert.Throws<SqlException>(() => t.Commit());
+				}
+				using (SQLTransactionEx t = new SQLTransactionEx(con))
+				{
+					t.AddCommand("INSERT INTO Notes (ID, Text) VALUES ('" + Guid.NewGuid() + "', '" + tag + "')");
+				}
+				Assert.Equal(0, Utils.IntValue("SELECT COUNT(*) FROM Notes WHERE Text = '" + tag + "'", con));
+
+				using (SQLTransactionEx t = new SQLTransactionEx(con))
+				{
+					t.AddCommand("INSERT INTO Notes (ID, Text) VALUES ('" + Guid.NewGuid() + "', '" + tag + "')");
+					SqlCommand withParameter = new SqlCommand("INSERT INTO Notes (ID, Text) VALUES (@ID, '" + tag + "')");
+					withParameter.Parameters.AddWithValue("@ID", Guid.NewGuid());
+					t.AddCommand(withParameter);
+					t.Commit();
+				}
+			}
+			using (SqlConnection other = db.Open())
+			{
+				Assert.Equal(2, Utils.IntValue("SELECT COUNT(*) FROM Notes WHERE Text = '" + tag + "'", other));
+			}
+		}
+
+		[Fact]
+		public void SchemaScriptLoadsBatchByBatch()
+		{
+			string script = "";
+			for (string dir = AppDomain.CurrentDomain.BaseDirectory; dir != null; dir = System.IO.Path.GetDirectoryName(dir))
+			{
+				if (System.IO.File.Exists(System.IO.Path.Combine(dir, "006_Evolution/Database/Evolution.sql"))) script = System.IO.Path.Combine(dir, "006_Evolution/Database/Evolution.sql");
+			}
+			if (!System.IO.File.Exists(script)) return;
+			using (SqlDatabase schema = new SqlDatabase())
+			using (SqlConnection con = schema.Open())
+			{
+				foreach (string batch in System.Text.RegularExpressions.Regex.Split(System.IO.File.ReadAllText(script), @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+				{
+					if (batch.Trim().Length > 0) Utils.ExecuteCmd(batch, con);
+				}
+				using (DataTable tables = Utils.DataTable("sp_tables @table_type = \"'Table'\"", con))
+				{
+					Assert.True(tables.Rows.Count > 1);
+				}
+			}
+		}
+
+		[Fact]
+		public void WrongStatementGivesTheServersMessage()
+		{
+			using (SqlConnection con = db.Open())
+			{
+				SqlException e = Assert.Throws<SqlException>(() => Utils.ExecuteCmd("UPDATE NoSuchTable SET Text = 'x'", con));
+				Assert.Equal(208, e.Number);
+				Assert.Equal("Invalid object name 'NoSuchTable'.", e.Errors[0].Message);
+				e = Assert.Throws<SqlException>(() => Utils.DataTable("SELECT Missing FROM Notes", con));
+				Assert.Equal("Invalid column name 'Missing'.", e.Errors[0].Message);
+				// The connection stays usable after an error.
+				Assert.Equal(0, Utils.IntValue("SELECT COUNT(*) FROM Notes WHERE 1 = 0", con));
+			}
+		}
+	}
+}
