@@ -13,7 +13,12 @@ namespace Evolution
         GlobalContact = 6,
         PersonalContact = 7,
         Enquiry = 8,
-        Source = 9
+        Source = 9,
+        // Personal contacts share the categories of contacts.
+        MyContacts = GlobalContact,
+        Enquiries = Enquiry,
+        SourceList = Source,
+        SourceLists = Source
     }
 
     public enum CardTypes
@@ -29,13 +34,25 @@ namespace Evolution
         Application = 0,
         User = 1,
         Database = 2,
-        Instance = 3
+        Instance = 3,
+        // On the desktop: Local and Machine are this computer's settings, as Application; Registry is the user's, as
+        // User; System is the office's, kept in the database.
+        Local = Application,
+        Machine = Application,
+        Registry = User,
+        System = Database
     }
 
     /// <summary>
     /// Names the clauses of a SQL statement, so one part of a query can be picked out.
     /// </summary>
-    public enum SQLParts { QUERY = 1, WHERE = 2, ORDERBY = 3, FROM = 4, GROUPBY = 5 }
+    public enum SQLParts
+    {
+        QUERY = 1, WHERE = 2, ORDERBY = 3, FROM = 4, GROUPBY = 5,
+        Select = QUERY, SELECT = QUERY, SelectAndParams = QUERY, SelectFrom = QUERY, Fields = QUERY, FIELDS = QUERY,
+        Columns = QUERY, prtSELECT = QUERY, Where = WHERE, OrderBy = ORDERBY, Order = ORDERBY, prtORDERBY = ORDERBY,
+        GroupBy = GROUPBY
+    }
 
     /// <summary>
     /// Selects which part ReturnReminder formats: date as yyyy-MM-dd, time as h:mm tt.
@@ -57,7 +74,15 @@ namespace Evolution
         Confirmed,
         Attended,
         NoShow,
-        Cancelled
+        Cancelled,
+        // The names the appointment views draw the statuses by.
+        Busy = Booked,
+        InConsultation = Confirmed,
+        Arrived = Attended,
+        Canceled = Cancelled,
+        Alarmed = Attended,
+        Snoozed = NoShow,
+        Expired = 6
     }
 
     public enum DocumentLocations
@@ -65,7 +90,12 @@ namespace Evolution
         Templates = 1,
         Documents = 2,
         ScannedDocuments = 3,
-        LinkedDocument = 4
+        LinkedDocument = 4,
+        // A document kept in the Documents table, as Documents.
+        Database = Documents,
+        Document = Documents,
+        MappedFile = Documents,
+        Memory = Documents
     }
 
     public enum FieldVersion

@@ -36,7 +36,7 @@ namespace Evolution
 			InitializeComponent();
 			this.SuspendLayout();
 
-			if(dt.PrimaryKey == null)
+			if(dt.PrimaryKey == null || dt.PrimaryKey.Length == 0)
 				dt.PrimaryKey = new DataColumn[]{dt.Columns["ID"]};
 
 			this.dt = dt;

@@ -18,7 +18,9 @@ namespace Evolution.Windows
         Departments = 32,
         AccountingPreferences = 64,
         ReportSettings = 128,
-        Notes = 256
+        Notes = 256,
+        Accounts = ChartOfAccounts,
+        Reports = ReportSettings
     }
 
     /// <summary>
@@ -29,7 +31,10 @@ namespace Evolution.Windows
         None = 0,
         ContactInfo = 2,
         Divisions = 4,
-        Notes = 8
+        Notes = 8,
+        AddressTab = ContactInfo,
+        DivisionsTab = Divisions,
+        NotesTab = Notes
     }
 
     [Flags]
@@ -75,7 +80,11 @@ namespace Evolution.Windows
         BackupRestore = 16,
         CompanySetup = 32,
         SecurityPolicies = 64,
-        Exit = 128
+        Exit = 128,
+        BackupResore = BackupRestore,
+        Export = ExportData,
+        Import = ImportData,
+        Policies = SecurityPolicies
     }
 
     public interface IAboutScreenProvider
@@ -188,7 +197,7 @@ namespace Evolution.Windows
         /// <summary>
         /// Values are implicit from 0, so File is 0 and None is last, at 5.
         /// </summary>
-        File, View, Tools, Help, Custom, None
+        File, View, Tools, Help, Custom, None, Root
     }
 
     [Flags]
@@ -203,7 +212,15 @@ namespace Evolution.Windows
         OutstandingOrders = 64,
         ExpenseReports = 128,
         OutstandingWorkOrders = 256,
-        AdvancedSearch = 512
+        AdvancedSearch = 512,
+        Customers = 1024,
+        // The names the main window tests, each for the task item that it removes.
+        Contacts = TasksDue,
+        Email = Appointments,
+        Expenses = ExpenseReports,
+        Flagged = FlaggedEmail,
+        Orders = OutstandingOrders,
+        WorkOrders = OutstandingWorkOrders
     }
 
     [Flags]
@@ -221,7 +238,14 @@ namespace Evolution.Windows
         SummaryReports = 512,
         CustomReportWizard = 1024,
         Options = 2048,
-        TerminalSettings = 4096
+        TerminalSettings = 4096,
+        IncomingShipments = 8192,
+        DistributionLists = 16384,
+        Expenses = CreateExpenseReport,
+        PunchClock = PunchInOut,
+        ReportingWizard = CustomReportWizard,
+        Sales = SummaryReports,
+        SystemSettings = Options
     }
 
     [Flags]
@@ -245,7 +269,11 @@ namespace Evolution.Windows
         GL = 32768,
         Employees = 65536,
         PunchClock = 131072,
-        KnowledgeBase = 262144
+        KnowledgeBase = 262144,
+        Accounting = GL,
+        Appointments = AppointmentBook,
+        Contacts = GlobalContacts,
+        Warehouse = Warehouses
     }
 
     /// <summary>
@@ -274,6 +302,9 @@ namespace Evolution.Windows
         Employees = 65536,
         PunchClock = 131072,
         KnowledgeBase = 262144,
-        SourceLists = 524288
+        SourceLists = 524288,
+        Appointments = AppointmentBook,
+        Expenses = GL,
+        Warehouse = Warehouses
     }
 }

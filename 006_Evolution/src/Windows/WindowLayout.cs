@@ -157,6 +157,23 @@ namespace Evolution.Windows
 			frm.ResumeLayout();
 		}
 
+		/// <summary>
+		/// Empties the entry controls on a container and on the containers inside it: text is cleared, drop-downs go
+		/// back to null and check boxes to their blank state. Lists and grids keep their rows.
+		/// </summary>
+		public static void ClearControls(Control Parent)
+		{
+			foreach (Control ctl in Parent.Controls)
+			{
+				if (ctl is ComboBoxBaseEx)
+					((ComboBoxBaseEx)ctl).IsNull = true;
+				else if (ctl is TextBoxBase)
+					ctl.Text = string.Empty;
+				else if (ctl is CheckBox)
+					((CheckBox)ctl).CheckState = ((CheckBox)ctl).ThreeState ? CheckState.Indeterminate : CheckState.Unchecked;
+				ClearControls(ctl);
+			}
+		}
 		#endregion
 
 		#region Control Placement

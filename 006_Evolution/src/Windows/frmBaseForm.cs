@@ -11,6 +11,23 @@ namespace Evolution.Windows
 {
 	public class frmBaseForm : Form
 	{
+		/// <summary>
+		/// How a dialog opens: on a new record, or on one that exists. The other names are the ones the screens
+		/// write; a name that the screens use for both kinds opens as Edit, so that closing it deletes nothing.
+		/// </summary>
+		public enum	InitialStates
+		{
+			New,
+			Edit,
+			Add = New, AddMode = New, AddNew = New, AddnewRecord = New, CanInsert = New, Childless = New, Insert = New,
+			Inserting = New, NewItem = New, NewRecord = New,
+			AddEdit = Edit, AllCollapsed = Edit, CanEdit = Edit, Childfull = Edit, Closed = Edit, DatabaseRecord = Edit,
+			Details = Edit, EditItem = Edit, EditMode = Edit, Editing = Edit, Existing = Edit, LayoutHidden = Edit,
+			Locked = Edit, Maximized = Edit, Modify = Edit, NoPost = Edit, Normal = Edit, Off = Edit, Open = Edit,
+			OpenInDesignMode = Edit, Read = Edit, ReadWrite = Edit, Saved = Edit, Update = Edit, UpdateMode = Edit,
+			View = Edit
+		}
+
 		protected Guid							ID					=	Guid.Empty;
 		protected bool							Changed					=	false;
 		protected bool							Searching				=	false;
@@ -459,12 +476,6 @@ namespace Evolution.Windows
 	public class frmDefaultDialog : frmBaseForm
 	{
 
-		public enum	InitialStates
-		{
-			New,
-			Edit
-		}
-
 		protected	frmDefaultDialog.InitialStates InitialState =	frmDefaultDialog.InitialStates.New;
 		private		bool							ShowPrint	=	true;
 		protected	bool							NoSaveAbility=	false;
@@ -479,7 +490,7 @@ namespace Evolution.Windows
 
 		private System.ComponentModel.IContainer components = null;
 
-		public frmDefaultDialog(InitialStates State, bool ShowPrint, bool NoSaveAbility) : base()
+		public frmDefaultDialog(InitialStates State, bool ShowPrint = true, bool NoSaveAbility = false) : base()
 		{
 			this.InitializeComponent();
 			this.ShowPrint =		ShowPrint;
@@ -697,6 +708,14 @@ namespace Evolution.Windows
 				}
 				LockControls(C);
 			}
+		}
+
+		/// <summary>
+		/// Brings the values a dialog works out from others in line with what was entered; each dialog that has such
+		/// values does it in its own override.
+		/// </summary>
+		protected virtual void Reconcile()
+		{
 		}
 
 		/// <summary>

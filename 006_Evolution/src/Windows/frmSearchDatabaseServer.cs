@@ -69,7 +69,8 @@ namespace Evolution.Windows
 				foreach(DataRow dr in dt1.Rows)
 				{
 					// Keeps the text before the first NUL, less one more character.
-					cboTapeDrives.Items.Add(dr[0].ToString().Substring(0, dr[0].ToString().IndexOf('\0'.ToString())-1 )  );
+					string Drive = dr[0].ToString().Substring(0, dr[0].ToString().IndexOf('\0'.ToString())-1 );
+					cboTapeDrives.Items.Add(Drive, Drive);
 				}
 			}
 		}

@@ -6,15 +6,7 @@ using System.Data.SqlClient;
 using Evolution;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using Caltanex.UI;
-using Evolution.ExcelCreator;
-using Caltanex.IO;
-using Caltanex.Application;
-using Caltanex.UI.Util;
 using System.Drawing.Drawing2D;
-using Caltanex.Wizard;
-using Evolution.Options;
-using Caltanex.Collections;
 
 namespace Evolution.Windows
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text.RegularExpressions;
+using Caltanex;
 
 namespace Evolution
 {
@@ -42,6 +43,14 @@ namespace Evolution
 			} // switch
 			return true;
 		} // PostalZIP
+
+		/// <summary>
+		/// Checks the rows for each field named (Field = column, Value = the caption in the message).
+		/// </summary>
+		public static bool DataTable(System.Data.DataTable dt, params FieldValuePair[] Fields)
+		{
+			return Caltanex.Validation.DataTable(dt, Fields);
+		} // DataTable
 
 		public static bool DataTable(System.Data.DataTable dt, string ColumnID, string Item1)
 		{
@@ -94,6 +103,22 @@ namespace Evolution
 		{
 			return Value == null || Value == DBNull.Value;
 		} // Null
+
+		/// <summary>
+		/// True when both are null or equal; values of different types are compared by their text.
+		/// </summary>
+		public static bool Compare(object Value1, object Value2)
+		{
+			return Caltanex.Validation.Compare(Value1, Value2);
+		} // Compare
+
+		/// <summary>
+		/// True for a name that has text.
+		/// </summary>
+		public static bool Name(string Name)
+		{
+			return !Empty(Name);
+		} // Name
 
 		/// <summary>
 		/// Returns true if the Value is either null, DBNull.Value or an empty string.
@@ -186,6 +211,11 @@ namespace Evolution
 			}
 			return returnStr;
 		} // ReturnValidFileName
+
+		public static bool Attachment(string FileName)
+		{
+			return CheckAttachment(FileName);
+		} // Attachment
 
 		public static bool CheckAttachment(string FileName)
 		{

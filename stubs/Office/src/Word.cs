@@ -69,6 +69,20 @@ namespace Microsoft.Office.Interop.Word
 			get { return formFields; }
 		}
 
+		// The whole document as a range; inserting a file at its
+		// collapsed end appends that file's text.
+		public Range Content
+		{
+			get { return new Range(this); }
+		}
+
+		internal void Append(string fileName)
+		{
+			Document other = new Document(fileName);
+			parts.AddRange(other.parts);
+			formFields.fields.AddRange(other.formFields.fields);
+		}
+
 		public void SaveAs(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password,
 			ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts,
 			ref object SaveNativePictureFormat, ref object SaveFormsData, ref object SaveAsAOCELetter, ref object Encoding,
@@ -131,9 +145,35 @@ namespace Microsoft.Office.Interop.Word
 		}
 	}
 
+	public enum WdCollapseDirection
+	{
+		wdCollapseEnd = 0,
+		wdCollapseStart = 1
+	}
+
 	public class Range
 	{
+		private readonly Document document;
+
+		internal Range()
+		{
+		}
+
+		internal Range(Document document)
+		{
+			this.document = document;
+		}
+
 		public string Text { get; set; }
+
+		public void Collapse(ref object Direction)
+		{
+		}
+
+		public void InsertFile(string FileName, ref object Range, ref object ConfirmConversions, ref object Link, ref object Attachment)
+		{
+			document.Append(FileName);
+		}
 
 		public void Delete(ref object Unit, ref object Count)
 		{
