@@ -62,6 +62,11 @@ namespace Caltanex
 			return List.Add(item);
 		}
 
+		public int Add(object Item)
+		{
+			return Add(Item, ConvertEx.ToString(Item));
+		}
+
 		public int Add(object Key, string Value)
 		{
 			return Add(new ComboItem(Key, Value));

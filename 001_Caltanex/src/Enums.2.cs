@@ -235,7 +235,7 @@ namespace Caltanex
 			Prov = 4,
 			Postal = 5,
 			Country = 6,
-			Street1 = Street, Province = Prov, PostalCode = Postal
+			Street1 = Street, Province = Prov, PostalCode = Postal, State = Prov, ZIP = Postal, PostCode = Postal, Address2 = Street2, StreetPart = Street
 		}
 		#endregion
 }

@@ -104,7 +104,7 @@ namespace Caltanex
 	public enum NameParts
 	{
 		FirstName = 0, MiddleInitial = 1, LastName = 2, Salutation = 3, Suffix = 4, Comma = 5, Initial = 6, ReverseFirstLast = 7,
-		First = FirstName, Last = LastName, Title = Salutation
+		First = FirstName, Last = LastName, Title = Salutation, Firstname = FirstName, Lastname = LastName
 	}
 
 	public enum TextType

@@ -530,7 +530,7 @@ namespace Caltanex.Text
 
 			//Find the position of the ending string
 			if (EndChars != null && EndChars != string.Empty)
-				EndPos = OriginalString.ToUpper().IndexOf(EndChars);
+				EndPos = OriginalString.ToUpper().IndexOf(EndChars, StartChars == null || StartChars == string.Empty ? 0 : StartPos + 1);
 
 			//If either char is left as -1
 			if (StartPos == -1 || EndPos == -1)

@@ -20,7 +20,7 @@ namespace ImportExportProvider
 		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.RadioButton[] rButtons;
 		private Caltanex.Panel[] wPanels;
-		private Guid pUserID = Guid.Empty;
+		private Guid pUserID = Evolution.User.UserID;
 		private Caltanex.Wizard pWizard = null;
 		private Caltanex.Panel pnlSelectLocation;
 		private Caltanex.HiButton btnFindLocation;

@@ -13,6 +13,7 @@ using Caltanex.Text;
 using Caltanex.SQL;
 using Evolution;
 using Evolution.Windows;
+using Validation = Caltanex.Validation;
 
 namespace ImportExportProvider
 {
@@ -601,7 +602,7 @@ namespace ImportExportProvider
 
 					if (product[1].IndexOf(":") != product[1].LastIndexOf(":"))
 					{
-						object SecondID = Caltanex.SQL.Utils.Value("SELECT ID FROM Categories WHERE CategoryType = 12 AND ParentCategory = '" + id.ToString() + "' AND Name = '" + Caltanex.SQL.Utils.SQLSafeString(StringEx.Between(product[1],":",":")) + "'", con);
+						object SecondID = Caltanex.SQL.Utils.Value("SELECT ID FROM Categories WHERE CategoryType = 12 AND ParentCategoryID = '" + id.ToString() + "' AND Name = '" + Caltanex.SQL.Utils.SQLSafeString(StringEx.Between(product[1],":",":")) + "'", con);
 						if (Validation.Null(SecondID))
 						{
 							SecondID = Guid.NewGuid();
@@ -815,7 +816,7 @@ namespace ImportExportProvider
 		{
 			pWizard.SelectedPage = pWizard.Pages["pnlQBSelectFile"];
 			pWizard.BackEnabled = false;
-			pWizard.NextEnabled = !Validation.Empty(txtQBImportListFile);
+			pWizard.NextEnabled = !Validation.Empty(txtQBImportListFile.Text);
 			pWizard.FinishEnabled = false;
 			pWizard.CancelEnabled = true;
 		}
@@ -906,7 +907,7 @@ namespace ImportExportProvider
 		}
 		private void txtQBImportListFile_TextChanged(object sender, System.EventArgs e)
 		{
-			pWizard.NextEnabled = !Validation.Empty(txtQBImportListFile);
+			pWizard.NextEnabled = !Validation.Empty(txtQBImportListFile.Text);
 		}
 		private void CheckBoxes_Click(object sender, System.EventArgs e)
 		{
