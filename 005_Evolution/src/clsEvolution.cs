@@ -24,7 +24,7 @@ using System.Drawing;
 
 namespace Evolution 
 {
-	public class clsEvolution 
+	public partial class clsEvolution 
 	{
 
 		#region constructors

@@ -19,7 +19,7 @@ namespace Evolution
 	/// The helpers that every window of the program shares: SQL text, lists and grids filled from the database, security,
 	/// settings encryption, images and files.
 	/// </summary>
-	public class Common
+	public partial class Common
 	{
 		private Common()
 		{
