@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using Caltanex;
 using Caltanex.Text;
+using AddressParts = Caltanex.AddressParts;
 
 namespace Evolution.Reports
 {
@@ -841,10 +842,10 @@ namespace Evolution.Reports
 		{
 			string FullAddress = string.Empty;
 			StringEx.Append(ref FullAddress, Parse.Address(Address, AddressParts.Street), string.Empty);
-			StringEx.Append(ref FullAddress, Parse.Address(Address, AddressParts.Suite), "\n");
+			StringEx.Append(ref FullAddress, Parse.Address(Address, AddressParts.Street2), "\n");
 			StringEx.Append(ref FullAddress, Parse.Address(Address, AddressParts.City), "\n", true);
-			StringEx.Append(ref FullAddress, Parse.Address(Address, AddressParts.State), ", ");
-			StringEx.Append(ref FullAddress, Parse.Address(Address, AddressParts.Zip), ", ");
+			StringEx.Append(ref FullAddress, Parse.Address(Address, AddressParts.Prov), ", ");
+			StringEx.Append(ref FullAddress, Parse.Address(Address, AddressParts.Postal), ", ");
 
 			if ((Parse.Address(Address, AddressParts.Country) != string.Empty) &&
 				(Parse.Address(Address, AddressParts.Country) != Parse.Address(ReturnAddress, AddressParts.Country)) || StringEx.Equals(Address, ReturnAddress))

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Caltanex;
 using Xunit;
 
-namespace Evolution.Tests.Caltanex
+namespace Evolution.Tests.Controls
 {
 	/// <summary>
 	/// Wizard, XPTabControl and HTMLEditor as forms lay them out and drive them.

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Caltanex;
 using Xunit;
 
-namespace Evolution.Tests.Caltanex
+namespace Evolution.Tests.Controls
 {
 	/// <summary>
 	/// The entry, validation and picker controls, used on a shown form as a user would.

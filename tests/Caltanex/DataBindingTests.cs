@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Caltanex;
 using Xunit;
 
-namespace Evolution.Tests.Caltanex
+namespace Evolution.Tests.Controls
 {
 	/// <summary>
 	/// DataBinding's parts that need no database. Loading, saving and conflict detection go

@@ -6,7 +6,7 @@ using Caltanex;
 using Caltanex.Text;
 using Xunit;
 
-namespace Evolution.Tests.Caltanex
+namespace Evolution.Tests.Controls
 {
 	/// <summary>
 	/// Conversions and parsing that forms call on Caltanex.

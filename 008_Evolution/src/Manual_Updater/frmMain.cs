@@ -49,7 +49,7 @@ namespace Manual_Updater
 		#region Private Methods
 		private static string GetDestinationPath(string DestinationFolder, string FileName)
 		{
-			string BaseFolder = Path.GetFullPath(DestinationFolder + "\\").TrimEnd('\\') + "\\";
+			string BaseFolder = Path.GetFullPath(DestinationFolder + "\\").TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
 			string FullPath = Path.GetFullPath(DestinationFolder + "\\" + FileName);
 			if (!FullPath.StartsWith(BaseFolder, StringComparison.OrdinalIgnoreCase))
 				throw (new IOException("The file " + FileName + " could not be downloaded because its name is not valid."));
@@ -174,7 +174,7 @@ namespace Manual_Updater
 					DateTime ExpiryDate = us.ExpiryDate();
 					Evolution.Common.ExecuteCmd("EXEC sp_updateextendedproperty 'ExpiryDate', '" + Evolution.Common.SQLSafeString(Evolution.Common.EncryptString(ExpiryDate.ToString("MMM/d/yyyy"))) + "', 'user', 'dbo', 'table', 'Settings', NULL, NULL");
 					if (ExpiryDate < DateTime.Today)
-						throw (new ArgumentOutOfRangeException("Your office registration has expired. Please contact your local administrator and instruct them to Please login to the Evolution web site or call Evolution Technical Support to update your registration information."));
+						throw (new ArgumentOutOfRangeException(null, "Your office registration has expired. Please contact your local administrator and instruct them to Please login to the Evolution web site or call Evolution Technical Support to update your registration information."));
 					else
 						throw (new System.Security.SecurityException("Logon to the update service failed."));
 				} // if
@@ -185,7 +185,7 @@ namespace Manual_Updater
 						DateTime ExpiryDate = us.ExpiryDate();
 						Evolution.Common.ExecuteCmd("EXEC sp_updateextendedproperty 'ExpiryDate', '" + Evolution.Common.SQLSafeString(Evolution.Common.EncryptString(ExpiryDate.ToString("MMM/d/yyyy"))) + "', 'user', 'dbo', 'table', 'Settings', NULL, NULL");
 						if (ExpiryDate < DateTime.Today)
-							throw (new ArgumentOutOfRangeException("Your office registration has expired. Please contact your local administrator and instruct them to Please login to the Evolution web site or call Evolution Technical Support to update your registration information."));
+							throw (new ArgumentOutOfRangeException(null, "Your office registration has expired. Please contact your local administrator and instruct them to Please login to the Evolution web site or call Evolution Technical Support to update your registration information."));
 					} // if
 				} // else
 			} // if
@@ -227,7 +227,7 @@ namespace Manual_Updater
 				else
 					ThisVersion = DBVersion;
 				string[] Version = ThisVersion.Split(".".ToCharArray());
-				ThisVersion = Version[0] + "." + Version[1] + "." + Version[2] + "." + (Evolution.ConvertEx.ToInt(Version[3]) - 1);
+				ThisVersion = Version[0] + "." + Version[1] + "." + Version[2] + "." + (Caltanex.ConvertEx.ToInt(Version[3]) - 1);
 				using (System.Data.DataSet ds = us.GetUpdateInformation(ThisVersion))
 				{
 					if (ds.Tables["Updates"].Rows.Count == 0)
@@ -239,14 +239,14 @@ namespace Manual_Updater
 					lblOverallStatus.Text = "Downloading Updated Files...";
 					System.Data.DataRow[] StartFiles = ds.Tables["UpdateFiles"].Select("FileName = 'Start.exe'");
 					if (StartFiles.Length > 0)
-						GetFile(us, "Start.exe", (Guid)StartFiles[0]["ID"], Evolution.Common.Path(Application.ExecutablePath), Evolution.ConvertEx.ToString(StartFiles[0]["CRC"]));
+						GetFile(us, "Start.exe", (Guid)StartFiles[0]["ID"], Evolution.Common.Path(Application.ExecutablePath), Caltanex.ConvertEx.ToString(StartFiles[0]["CRC"]));
 					using (System.Data.DataTable dt = ds.Tables["UpdateFiles"])
 					{
 						for (int i = 0; i < dt.Rows.Count; i++)
 						{
 							System.Data.DataRow dr = dt.Rows[i];
 							if (dr["FileName"].ToString().ToLower() != "start.exe" && dr["FileName"].ToString().ToLower() != "manual updater.exe")
-								GetFile(us, Evolution.ConvertEx.ToString(dr["FileName"]), (Guid)dr["ID"], Evolution.Common.Path(Application.ExecutablePath) + "Updates", Evolution.ConvertEx.ToString(dr["CRC"]));
+								GetFile(us, Caltanex.ConvertEx.ToString(dr["FileName"]), (Guid)dr["ID"], Evolution.Common.Path(Application.ExecutablePath) + "Updates", Caltanex.ConvertEx.ToString(dr["CRC"]));
 							pb.Value = Convert.ToInt32(Convert.ToDecimal(i) / Convert.ToDecimal(dt.Rows.Count) * 100);
 						} // for
 					} // using
@@ -261,12 +261,12 @@ namespace Manual_Updater
 					ds.WriteXml(Evolution.Common.Path(Application.ExecutablePath) + "Updates\\DataChanges.ds", System.Data.XmlWriteMode.WriteSchema);
 				} // using
 				Version = CurrentVersion.Split(".".ToCharArray());
-				ThisVersion = Version[0] + "." + Version[1] + "." + Version[2] + "." + (Evolution.ConvertEx.ToInt(Version[3]) - 1);
+				ThisVersion = Version[0] + "." + Version[1] + "." + Version[2] + "." + (Caltanex.ConvertEx.ToInt(Version[3]) - 1);
 				CurrentVersion = ThisVersion;
 				Evolution.Config.SaveSetting(Evolution.ConfigLocation.Application, "CurrentVersion", CurrentVersion);
 
 				Version = DBVersion.Split(".".ToCharArray());
-				ThisVersion = Version[0] + "." + Version[1] + "." + Version[2] + "." + (Evolution.ConvertEx.ToInt(Version[3]) - 1);
+				ThisVersion = Version[0] + "." + Version[1] + "." + Version[2] + "." + (Caltanex.ConvertEx.ToInt(Version[3]) - 1);
 				DBVersion = ThisVersion;
 				Evolution.Config.SaveSetting(Evolution.ConfigLocation.Database, "DatabaseVersion", DBVersion);
 
@@ -384,7 +384,7 @@ namespace Manual_Updater
 		{
 			Evolution.Program.ConfigFile = Evolution.Common.Path(Application.ExecutablePath) + "\\Evolution.UserConfig";
 			Evolution.Program.HelpFile = Evolution.Common.Path(Application.ExecutablePath) + "\\Evolution Help.chm";
-			Evolution.Program.Remote = Evolution.ConvertEx.ToBool(Evolution.Config.ReturnSetting(Evolution.ConfigLocation.Application, "Remote", "false"));
+			Evolution.Program.Remote = Caltanex.ConvertEx.ToBool(Evolution.Config.ReturnSetting(Evolution.ConfigLocation.Application, "Remote", "false"));
 			Evolution.Program.ServerName = Evolution.Config.ReturnSetting(Evolution.ConfigLocation.Application, "ServerName", string.Empty);
 			Evolution.Program.DatabaseName = Evolution.Config.ReturnSetting(Evolution.ConfigLocation.Application, "DatabaseName", string.Empty);
 			Evolution.Program.ConnectionString = "data source=" + Evolution.Program.ServerName + ";initial catalog=" + Evolution.Program.DatabaseName + ";password=SECRET_PLACEHOLDER;persist security info=True;user id=EvolutionUser;packet size=4096";

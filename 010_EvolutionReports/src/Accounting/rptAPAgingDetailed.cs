@@ -34,7 +34,7 @@ namespace Evolution.Reports.Accounting
 			Where = Where.Substring(0, Where.IndexOf(" AND ([Date"));
 			
             //Sql string for data
-			daMain.SelectCommand.CommandText = Evolution.Reports.Common.ConstructSQLQuery(Evolution.Reports.Common.SQLPart(Evolution.Reports.Common.SQLParts.Column, daMain.SelectCommand.CommandText), Evolution.Reports.Common.AppendToWhere(Evolution.Reports.Common.SQLPart(Evolution.Reports.Common.SQLParts.Where, daMain.SelectCommand.CommandText), Where, false), Evolution.Reports.Common.SQLPart(Evolution.Reports.Common.SQLParts.Order, daMain.SelectCommand.CommandText), Evolution.Reports.Common.SQLPart(Evolution.Reports.Common.SQLParts.Table, daMain.SelectCommand.CommandText));
+			daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.Columns, daMain.SelectCommand.CommandText), Common.AppendToWhere(Common.SQLPart(SQLParts.Where, daMain.SelectCommand.CommandText), Where, false), Common.SQLPart(SQLParts.GroupBy, daMain.SelectCommand.CommandText), Common.SQLPart(SQLParts.OrderBy, daMain.SelectCommand.CommandText));
 			this.Where = Where;
 
 			//Company Info

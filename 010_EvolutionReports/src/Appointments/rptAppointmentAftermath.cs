@@ -17,7 +17,7 @@ using DevExpress.XtraReports.UI;
 using Caltanex;
 using Caltanex.Text;
 using Caltanex.SQL;
-using Caltanex.DateTimeEx;
+using static Caltanex.DateTimeEx;
 
 #endregion
 

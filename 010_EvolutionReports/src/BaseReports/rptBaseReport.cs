@@ -103,6 +103,7 @@ namespace Evolution.Reports.BaseReports
 		{
 			if( disposing )
 			{
+				con.Dispose();
 				if (components != null) 
 				{
 					components.Dispose();

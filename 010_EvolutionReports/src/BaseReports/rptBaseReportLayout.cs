@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using Caltanex;
-using Caltanex.Objects;
 
 namespace Evolution.Reports.BaseReports
 
@@ -63,7 +62,7 @@ namespace Evolution.Reports.BaseReports
         protected virtual void SetCompanyInfo()
         {
             using (System.Data.DataTable CompInfo =
-            SQL.Utils.DataTable("SELECT ID, Name, Address, " +
+            Caltanex.SQL.Utils.DataTable("SELECT ID, Name, Address, " +
             "Phone1, Phone1Ext, Fax1 " +
             "FROM Companies WHERE ID = '" + Convert.ToString(User.CompanyID).Replace("'", "''") + "'", con))
             {
@@ -84,7 +83,7 @@ namespace Evolution.Reports.BaseReports
         protected virtual void SetDivisionInfo(System.Guid DivisionID)
         {
             using (System.Data.DataTable CompInfo =
-            SQL.Utils.DataTable("SELECT ID, Name, Address, " +
+            Caltanex.SQL.Utils.DataTable("SELECT ID, Name, Address, " +
             "Phone1, Phone1Ext, Fax1 " +
             "FROM CompanyDivisions WHERE ID = '" + DivisionID.ToString() + "'", con))
             {

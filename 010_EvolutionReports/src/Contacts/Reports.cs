@@ -31,9 +31,9 @@ namespace Evolution.Reports.Contacts
 
 			//Add our where statement to the sql statement for loading our datasource
 			this.daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(
-				Evolution.Reports.Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
+				Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
 				this.Where, string.Empty,
-				Evolution.Reports.Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
+				Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
 				);
 		}
         public rptContactsByBDCRep(string Where, string FriendlyWhere, bool New, bool Active)
@@ -57,9 +57,9 @@ namespace Evolution.Reports.Contacts
 
 			//Add our where statement to the sql statement for loading our datasource
 			this.daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(
-				Evolution.Reports.Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
+				Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
 				this.Where, string.Empty,
-				Evolution.Reports.Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
+				Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
 				);
 		}
 		/// <summary>
@@ -155,9 +155,9 @@ namespace Evolution.Reports.Contacts
 
 			//Add our where statement to the sql statement for loading our datasource
 			this.daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(
-				Evolution.Reports.Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
+				Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
 				this.Where, string.Empty,
-				Evolution.Reports.Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
+				Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
 				);
 		}
         public rptContactsByCategory(string Where, string FriendlyWhere, bool New, bool Active)
@@ -176,9 +176,9 @@ namespace Evolution.Reports.Contacts
 
 			//Add our where statement to the sql statement for loading our datasource
 			this.daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(
-				Evolution.Reports.Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
+				Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
 				this.Where, string.Empty,
-				Evolution.Reports.Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
+				Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
 				);
 		}
 		public rptContactsByCategory(System.Guid CustomReportID, string Where, string OrderBy, string FriendlyWhere) : base(CustomReportID, Where, OrderBy, FriendlyWhere)
@@ -269,9 +269,9 @@ namespace Evolution.Reports.Contacts
 
 			//Add our where statement to the sql statement for loading our datasource
 			this.daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(
-				Evolution.Reports.Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
+				Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
 				this.Where, string.Empty,
-				Evolution.Reports.Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
+				Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
 				);
 		}
         public rptContactsBySalesPerson(string Where, string FriendlyWhere, bool New, bool Active)
@@ -293,9 +293,9 @@ namespace Evolution.Reports.Contacts
 
 			//Add our where statement to the sql statement for loading our datasource
 			this.daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(
-				Evolution.Reports.Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
+				Common.SQLPart(SQLParts.Select,daMain.SelectCommand.CommandText),
 				this.Where, string.Empty,
-				Evolution.Reports.Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
+				Common.SQLPart(SQLParts.OrderBy,daMain.SelectCommand.CommandText)
 				);
 		}
 		public rptContactsBySalesPerson(System.Guid CustomReportID, string Where, string OrderBy, string FriendlyWhere) : base(CustomReportID, Where, OrderBy, FriendlyWhere)

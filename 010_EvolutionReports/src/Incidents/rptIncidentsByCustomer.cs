@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
-using EvoBLL;
 
 namespace Evolution.Reports.Incidents 
 {

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data.Filtering;
 using System.Data.SqlClient;
 using System.Data;
 using Evolution.Reports.BaseReports;

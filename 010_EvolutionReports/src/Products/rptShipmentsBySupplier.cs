@@ -30,7 +30,7 @@ namespace Evolution.Reports.Products
 
             // Rebuilds the query from the designer's SELECT and ORDER BY around the final Where,
             // so it must run after the overdue check.
-            this.daMain.SelectCommand.CommandText = Engine.Common.ConstructSQLQuery(Engine.Common.SQLPart(SQLParts.SELECT, this.daMain.SelectCommand.CommandText), this.Where, string.Empty, Engine.Common.SQLPart(SQLParts.ORDERBY, this.daMain.SelectCommand.CommandText));
+            this.daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.SELECT, this.daMain.SelectCommand.CommandText), this.Where, string.Empty, Common.SQLPart(SQLParts.ORDERBY, this.daMain.SelectCommand.CommandText));
         }
 
         public rptShipmentsBySupplier(System.Guid CustomReportID, String Where, String OrderBy, String FriendlyWhere)

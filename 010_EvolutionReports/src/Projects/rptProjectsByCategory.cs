@@ -30,7 +30,7 @@ namespace Evolution.Reports.Projects
                 this.Where = "(" + this.Where + ") AND (Projects.Status < 3)";
 
             // Runs after the overdue clause is appended so the rebuilt query includes it.
-            daMain.SelectCommand.CommandText = Engine.Common.ConstructSQLQuery(Engine.Common.SQLPart(SQLParts.SELECT, this.daMain.SelectCommand.CommandText), this.Where, string.Empty, Engine.Common.SQLPart(SQLParts.ORDERBY, this.daMain.SelectCommand.CommandText));
+            daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.SELECT, this.daMain.SelectCommand.CommandText), this.Where, string.Empty, Common.SQLPart(SQLParts.ORDERBY, this.daMain.SelectCommand.CommandText));
         }
 
         public rptProjectsByCategory(System.Guid CustomReportID, String Where, String OrderBy, String FriendlyWhere)

@@ -34,7 +34,7 @@ namespace Evolution.Reports.Quotes
             if (OverDue)
                 this.Where = "(" + this.Where + ") AND (MemberQuotes.Status <> 1 AND MemberQuotes.Status <> 2)";
 
-            this.daMain.SelectCommand.CommandText = Engine.Common.ConstructSQLQuery(Engine.Common.SQLPart(SQLParts.SELECT, this.daMain.SelectCommand.CommandText), this.Where, string.Empty, Engine.Common.SQLPart(SQLParts.ORDERBY, this.daMain.SelectCommand.CommandText));
+            this.daMain.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.SELECT, this.daMain.SelectCommand.CommandText), this.Where, string.Empty, Common.SQLPart(SQLParts.ORDERBY, this.daMain.SelectCommand.CommandText));
         }
 
         /// <summary>
