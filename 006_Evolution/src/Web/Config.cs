@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using Caltanex;
 using Caltanex.SQL;
 using System.Collections.Specialized;
-using Caltanex.Diagnostics;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Web.Services2;
 using System.Web.Services;

@@ -10,7 +10,6 @@ using System.IO;
 using Caltanex;
 using Caltanex.SQL;
 using Caltanex.Text;
-using Caltanex.Diagnostics;
 
 namespace Evolution.Web
 {

@@ -9,8 +9,6 @@ using System.Collections;
 
 using Caltanex;
 using Caltanex.SQL;
-using Caltanex.Imaging;
-using Caltanex.Collections;
 
 
 namespace Evolution.Web

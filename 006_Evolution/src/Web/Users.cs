@@ -44,7 +44,9 @@ namespace Evolution.Web
             Password = 256,
             SecurityTypeName = 512,
             SecurityTypeID = 1024,
-            Individual = 2048
+            Individual = 2048,
+            ID = 4096,
+            CompanyMemberType = 8192
         }
 
         public enum CompanyFields

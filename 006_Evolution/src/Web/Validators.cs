@@ -4,7 +4,6 @@ namespace Evolution.Web
 	using System.Security.Principal;
 	using System.Data;
     using System.ComponentModel;
-	using DataTools;
 	using System.Web.UI.HtmlControls;
     using System.Collections;
     using Caltanex;

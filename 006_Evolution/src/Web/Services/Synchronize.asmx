@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Evolution.Web.Services.Synchronize, Evolution.Web" %>
