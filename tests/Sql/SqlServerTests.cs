@@ -142,6 +142,56 @@ namespace Evolution.Tests.Sql
 		}
 
 		[Fact]
+		public void CommandBuilderOnDboQualifiedSelectWritesTheTable()
+		{
+			Guid id = Guid.NewGuid(), added = Guid.NewGuid();
+			using (SqlConnection con = db.Open())
+			{
+				Utils.ExecuteCmd("INSERT INTO dbo.Notes (ID, Text) VALUES ('" + id + "', 'old')", con);
+				using (SqlDataAdapter da = new SqlDataAdapter("SELECT ID, Text FROM [dbo].[Notes] WHERE ID = '" + id + "'", con))
+				using (SqlCommandBuilder cb = new SqlCommandBuilder(da))
+				using (DataTable dt = new DataTable())
+				{
+					da.Fill(dt);
+					dt.Rows[0]["Text"] = "new";
+					dt.Rows.Add(added, "added");
+					Assert.Equal(2, da.Update(dt));
+				}
+				Assert.Equal("new", Utils.StringValue("SELECT Text FROM Notes WHERE ID = '" + id + "'", con));
+				Assert.Equal("added", Utils.StringValue("SELECT Text FROM Notes WHERE ID = '" + added + "'", con));
+			}
+		}
+
+		[Fact]
+		public void ComputedColumnsTypedByTheirExpression()
+		{
+			using (SqlConnection con = db.Open())
+			{
+				using (DataTable dt = Utils.DataTable("SELECT CASE WHEN n.Text = '' THEN 'None' ELSE n.Text END AS Name, n.Amount * n.Rate AS Cost " +
+					"FROM Notes n WHERE 1 = 0", con))
+				{
+					Assert.Equal(typeof(string), dt.Columns["Name"].DataType);
+					Assert.Equal(typeof(decimal), dt.Columns["Cost"].DataType);
+				}
+				Utils.ExecuteCmd("INSERT INTO Notes (ID, Amount) VALUES ('" + Guid.NewGuid() + "', 2)", con);
+				Assert.IsType<decimal>(Utils.Value("SELECT SUM(Amount * 2) FROM Notes", con));
+			}
+		}
+
+		[Fact]
+		public void BracedGuidLiteralIsTheSameUniqueidentifier()
+		{
+			Guid id = Guid.NewGuid();
+			using (SqlConnection con = db.Open())
+			{
+				Utils.ExecuteCmd("INSERT INTO Notes (ID, Text) VALUES ('{" + id.ToString().ToUpper() + "}', 'braced')", con);
+				Assert.Equal(1, Utils.IntValue("SELECT COUNT(*) FROM Notes WHERE ID = '" + id + "'", con));
+				Assert.Equal(0, Utils.IntValue("SELECT COUNT(*) FROM Notes WHERE Text = 'braced' AND ID <> '{" + id + "}'", con));
+				Assert.Equal(id, Utils.Value("SELECT ID FROM Notes WHERE Text = 'braced'", con));
+			}
+		}
+
+		[Fact]
 		public void TransactionRolledBackLeavesNothingCommittedKeepsAll()
 		{
 			string tag = Guid.NewGuid().ToString();

@@ -122,7 +122,7 @@ namespace SqlServerStandIn
 					}
 					Item item = tr.Items != null && i < tr.Items.Count ? tr.Items[i] : null;
 					if (item?.Name != null) col.Name = item.Name;
-					if (col.Type == null && item?.Hint != null) col.Type = SqlType.Parse(item.Hint);
+					if (col.Type == null) col.Type = item?.Type;
 					cols.Add(col);
 				}
 				List<object[]> rows = new List<object[]>();

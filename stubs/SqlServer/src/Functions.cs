@@ -8,7 +8,7 @@ namespace SqlServerStandIn
 {
 	public static class Functions
 	{
-		static readonly Regex GuidText = new Regex(@"^[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}$");
+		static readonly Regex GuidText = new Regex(@"^\{?[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}\}?$");
 
 		public static void Register(SqliteConnection c)
 		{
@@ -17,6 +17,8 @@ namespace SqlServerStandIn
 			c.CreateFunction("newid", () => Guid.NewGuid().ToString());
 			c.CreateFunction("tsql_convert", (string type, object v, object style, string source) => Convert(type, v, style, source));
 			c.CreateFunction("dateadd", (string part, object n, object d) => DateAdd(part, n, d));
+			// A uniqueidentifier written with braces or without, in either case, is the same value.
+			c.CreateCollation("GUID", (a, b) => string.Compare(a.Trim('{', '}'), b.Trim('{', '}'), StringComparison.OrdinalIgnoreCase));
 		}
 
 		static bool Null(object v) { return v == null || v is DBNull; }
@@ -56,7 +58,7 @@ namespace SqlServerStandIn
 			int st = Null(style) ? 0 : System.Convert.ToInt32(style);
 			if (v is string s)
 			{
-				if (GuidText.IsMatch(s)) return s.ToUpperInvariant();
+				if (GuidText.IsMatch(s) && (s[0] != '{' || from?.Kind == Kind.Guid)) return s.Trim('{', '}').ToUpperInvariant();
 				if (from?.Kind == Kind.DateTime || (!Null(style) && from == null))
 					if (SqlType.TryParseDate(s, out DateTime d)) return DateText(d, st);
 				return s;

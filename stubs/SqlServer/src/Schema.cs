@@ -9,7 +9,10 @@ namespace SqlServerStandIn
 	{
 		static readonly HashSet<string> Skipped = new HashSet<string> { "CLUSTERED", "NONCLUSTERED", "ROWGUIDCOL" };
 
-		/// <summary>CREATE TABLE: the SQL Server type names are kept (SQLite reports them back); text and uniqueidentifier columns compare without case.</summary>
+		/// <summary>
+		/// CREATE TABLE: the SQL Server type names are kept (SQLite reports them back); text columns compare without case,
+		/// uniqueidentifier columns as uniqueidentifiers (GUID collation).
+		/// </summary>
 		public static string CreateTable(Session s, List<Tok> st)
 		{
 			int i = 2;
@@ -104,7 +107,7 @@ namespace SqlServerStandIn
 			SqlType type = SqlType.Parse(typeText);
 			if (type == null) throw new SqlError(2715, "Column, parameter, or variable #1: Cannot find data type " + d[1].S + ".");
 			o.Add(typeText);
-			if (type.IsText) o.Add("COLLATE NOCASE");
+			if (type.IsText) o.Add(type.Kind == Kind.Guid ? "COLLATE GUID" : "COLLATE NOCASE");
 			for (; k < d.Count; k++)
 			{
 				Tok w = d[k];

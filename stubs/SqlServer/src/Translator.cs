@@ -9,7 +9,7 @@ namespace SqlServerStandIn
 	public class Item
 	{
 		public string Name;
-		public string Hint;
+		public SqlType Type;
 	}
 
 	public class Translated
@@ -73,7 +73,7 @@ namespace SqlServerStandIn
 		public Translated Statement(List<Tok> st)
 		{
 			List<Tok> o = Level(st, false);
-			return new Translated { Sql = Lexer.Text(o), Items = SelectItems(o) };
+			return new Translated { Sql = Lexer.Text(o), Items = SelectItems(o, new List<string[]>()) };
 		}
 
 		public List<Tok> Expression(List<Tok> ts) { return Level(ts, false); }
@@ -102,7 +102,8 @@ namespace SqlServerStandIn
 					if (dbo >= 0 && dbo < parts.Count - 1)
 					{
 						parts = parts.GetRange(dbo + 1, parts.Count - dbo - 1);
-						if (parts.Count == 1 && j + 1 < n && ts[j + 1].K == T.Group)
+						// INSERT [INTO] dbo.T (columns) names a table, not a call of a function dbo.T.
+						if (parts.Count == 1 && j + 1 < n && ts[j + 1].K == T.Group && !(i > 0 && (ts[i - 1].IsWord("INTO") || ts[i - 1].IsWord("INSERT"))))
 						{
 							o.Add(Inline(parts[0].S, ts[j + 1].Kids));
 							i = j + 1;
@@ -206,9 +207,7 @@ namespace SqlServerStandIn
 				case "ISNULL":
 					Tok ifn = new Tok(T.Word, "ifnull");
 					Tok grp = Tok.Group(Level(g.Kids, false));
-					List<Tok> first = Lexer.Commas(grp.Kids)[0];
-					ifn.Hint = HintOf(first);
-					ifn.Stringy = Stringy(first);
+					ifn.Stringy = Stringy(Lexer.Commas(grp.Kids)[0]);
 					o.Add(ifn);
 					o.Add(grp);
 					return true;
@@ -276,23 +275,12 @@ namespace SqlServerStandIn
 					if (f.Upper.StartsWith("GET")) fn.Hint = "datetime";
 					else if (f.Upper == "COUNT") fn.Hint = "int";
 					else if (f.Upper == "NEWID") fn.Hint = "uniqueidentifier";
-					else if (f.Upper.Length == 3) fn.Hint = HintOf(inner.Kids);
-					else fn.Stringy = true;
+					else if (f.Upper.Length > 3) fn.Stringy = true;
 					o.Add(fn);
 					o.Add(inner);
 					return true;
 			}
 			return false;
-		}
-
-		/// <summary>The type of an expression when it is one column, one call or one typed value.</summary>
-		string HintOf(List<Tok> e)
-		{
-			if (e.Count == 1 && e[0].Hint != null) return e[0].Hint;
-			if (e.Count == 1 && e[0].IsName) return s.ColumnType(e[0].S);
-			if (e.Count == 3 && e[1].IsOp(".") && e[2].IsName) return s.ColumnType(e[2].S);
-			if (e.Count == 2 && e[0].K == T.Word && e[1].K == T.Group) return e[0].Hint;
-			return null;
 		}
 
 		static bool Stringy(List<Tok> e)
@@ -439,13 +427,21 @@ namespace SqlServerStandIn
 		}
 
 		/// <summary>The output columns of a statement's SELECT, for naming and typing them as SQL Server does.</summary>
-		static List<Item> SelectItems(List<Tok> o)
+		List<Item> SelectItems(List<Tok> o, List<string[]> outer)
 		{
 			if (o.Count == 0 || !o[0].IsWord("SELECT")) return null;
 			int start = 1;
 			while (start < o.Count && (o[start].IsWord("DISTINCT") || o[start].IsWord("ALL"))) start++;
 			int end = start;
 			while (end < o.Count && !(o[end].K == T.Word && ClauseEnds.Contains(o[end].Upper)) && !(o[end].K == T.Raw && o[end].S.StartsWith("LIMIT"))) end++;
+			List<string[]> scope = new List<string[]>();
+			if (end < o.Count && o[end].IsWord("FROM"))
+			{
+				int stop = end + 1;
+				while (stop < o.Count && !(o[stop].K == T.Word && ClauseEnds.Contains(o[stop].Upper)) && !(o[stop].K == T.Raw && o[stop].S.StartsWith("LIMIT"))) stop++;
+				Tables(o.GetRange(end + 1, stop - end - 1), scope);
+			}
+			scope.AddRange(outer);
 			List<Item> items = new List<Item>();
 			foreach (List<Tok> item in Lexer.Commas(o.GetRange(start, end - start)))
 			{
@@ -460,12 +456,172 @@ namespace SqlServerStandIn
 					e = item.GetRange(0, item.Count - (item[item.Count - 2].IsWord("AS") ? 2 : 1));
 				}
 				bool column = (e.Count == 1 && e[0].IsName) || (e.Count == 3 && e[1].IsOp(".") && e[2].IsName);
-				Item it = new Item { Name = column ? alias : alias ?? "" };
-				if (e.Count == 1 && e[0].Hint != null) it.Hint = e[0].Hint;
-				else if (e.Count == 2 && e[0].K == T.Word && e[1].K == T.Group) it.Hint = e[0].Hint;
-				items.Add(it);
+				items.Add(new Item { Name = column ? alias : alias ?? "", Type = TypeOf(e, scope) });
 			}
 			return items;
+		}
+
+		/// <summary>The tables of a FROM clause: {alias, table} each (table null for a derived table or a system function).</summary>
+		static void Tables(List<Tok> r, List<string[]> scope)
+		{
+			bool expect = true;
+			for (int k = 0; k < r.Count; k++)
+			{
+				Tok t = r[k];
+				bool sub = (t.K == T.Group && t.Kids.Count > 0 && t.Kids[0].IsWord("SELECT")) || t.K == T.Raw;
+				if (t.IsWord("JOIN") || t.IsOp(",")) expect = true;
+				else if (expect && t.K == T.Group && !sub)
+				{
+					Tables(t.Kids, scope);
+					expect = false;
+				}
+				else if (expect && (sub || (t.IsName && !Keywords.Contains(t.Upper))))
+				{
+					expect = false;
+					while (k + 2 < r.Count && r[k + 1].IsOp(".")) k += 2;
+					string table = sub ? null : r[k].S;
+					int a = k + 1 < r.Count && r[k + 1].IsWord("AS") ? k + 2 : k + 1;
+					scope.Add(new[] { a < r.Count && r[a].IsName && !Keywords.Contains(r[a].Upper) ? r[a].S : table, table });
+				}
+			}
+		}
+
+		static readonly SqlType NullType = new SqlType(Kind.Int, "int");
+		static readonly Kind[] Precedence = { Kind.VarBinary, Kind.NVarChar, Kind.Guid, Kind.Bit, Kind.TinyInt, Kind.SmallInt, Kind.Int, Kind.BigInt,
+			Kind.Money, Kind.Decimal, Kind.Real, Kind.Float, Kind.DateTime };
+
+		/// <summary>
+		/// The type SQL Server gives an expression, worked out from its operands (null where it can't be:
+		/// the values decide then). Arithmetic takes the operand of higher precedence, with decimal's precision and scale.
+		/// </summary>
+		SqlType TypeOf(List<Tok> e, List<string[]> scope)
+		{
+			if (e.Exists(k => k.K == T.Raw && k.S == "||")) return SqlType.Parse("nvarchar(4000)");
+			foreach (string ops in new[] { "+-", "*/%" })
+			{
+				SqlType r = null;
+				int from = 0;
+				for (int k = 1; k <= e.Count; k++)
+				{
+					if (k < e.Count && !(e[k].K == T.Op && ops.Contains(e[k].S) && e[k].S.Length == 1 && e[k - 1].K != T.Op)) continue;
+					if (from == 0 && k == e.Count) break;
+					SqlType t = TypeOf(e.GetRange(from, k - from), scope);
+					r = from == 0 ? t : Arithmetic(r, e[from - 1].S, t);
+					from = k + 1;
+				}
+				if (from > 0) return r;
+			}
+			if (e.Count > 1 && (e[0].IsOp("-") || e[0].IsOp("+"))) return TypeOf(e.GetRange(1, e.Count - 1), scope);
+			if (e.Count == 3 && e[1].IsOp(".") && e[2].IsName) return Column(scope, e[0].S, e[2].S);
+			if (e.Count == 2 && e[0].K == T.Word && e[1].K == T.Group) return Function(e[0], Lexer.Commas(e[1].Kids), scope);
+			if (e.Count != 1) return null;
+			Tok x = e[0];
+			if (x.Hint != null) return SqlType.Parse(x.Hint);
+			if (x.IsWord("NULL")) return NullType;
+			if (x.K == T.Str) return SqlType.Parse("nvarchar(" + Math.Max(1, x.S.Length) + ")");
+			if (x.K == T.Num)
+			{
+				if (x.S.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) return SqlType.Parse("varbinary");
+				if (x.S.IndexOfAny(new[] { 'e', 'E' }) >= 0) return SqlType.Parse("float");
+				int dot = x.S.IndexOf('.');
+				if (dot < 0 && long.TryParse(x.S, out long v) && v <= int.MaxValue) return SqlType.Parse("int");
+				int scale = dot < 0 ? 0 : x.S.Length - dot - 1;
+				return SqlType.Parse("decimal(" + Math.Max(scale, x.S.Length - (dot < 0 ? 0 : 1)) + ", " + scale + ")");
+			}
+			if (x.IsName && !Keywords.Contains(x.Upper)) return Column(scope, null, x.S);
+			if (x.K == T.Group && x.Kids.Count > 0 && x.Kids[0].IsWord("SELECT")) return SelectItems(x.Kids, scope)?[0].Type;
+			if (x.K == T.Group) return TypeOf(x.Kids, scope);
+			if (x.K != T.Raw || x.S != "CASE") return null;
+			// CASE: the branch of highest precedence among its THEN and ELSE results.
+			SqlType c = NullType;
+			for (int k = 0, from = -1; k < x.Kids.Count; k++)
+			{
+				bool mark = x.Kids[k].IsWord("WHEN") || x.Kids[k].IsWord("THEN") || x.Kids[k].IsWord("ELSE") || k == x.Kids.Count - 1;
+				if (!mark) continue;
+				if (from >= 0) c = Higher(c, TypeOf(x.Kids.GetRange(from, k - from), scope));
+				from = x.Kids[k].IsWord("THEN") || x.Kids[k].IsWord("ELSE") ? k + 1 : -1;
+			}
+			return c;
+		}
+
+		/// <summary>A column by its table or alias, else by the tables in scope, else by name alone (unknown if a derived table may hold it).</summary>
+		SqlType Column(List<string[]> scope, string table, string name)
+		{
+			foreach (string[] t in scope)
+				if (table == null || table.Equals(t[0], StringComparison.OrdinalIgnoreCase))
+				{
+					if (t[1] == null && table != null) return null;
+					if (t[1] != null && s.ColumnType(t[1] + "." + name) != null) return SqlType.Parse(s.ColumnType(t[1] + "." + name));
+				}
+			if (scope.Exists(t => t[1] == null)) return null;
+			return SqlType.Parse((table == null ? null : s.ColumnType(table + "." + name)) ?? s.ColumnType(name));
+		}
+
+		SqlType Function(Tok f, List<List<Tok>> args, List<string[]> scope)
+		{
+			SqlType a = args.Count > 0 ? TypeOf(args[0], scope) : null;
+			switch (f.Upper)
+			{
+				case "IFNULL": return a == NullType && args.Count > 1 ? TypeOf(args[1], scope) : a;
+				case "COALESCE": return args.Aggregate(NullType, (t, x) => Higher(t, TypeOf(x, scope)));
+				case "MIN": case "MAX": case "ABS": case "ROUND": case "FLOOR": case "CEILING": return a;
+				case "SUM": case "AVG":
+					if (a == null || a.Kind == Kind.Money || a.Kind == Kind.Float || a.Kind == Kind.BigInt) return a;
+					if (a.Kind == Kind.Real) return SqlType.Parse("float");
+					if (a.Kind != Kind.Decimal) return SqlType.Parse("int");
+					return SqlType.Parse("decimal(38, " + (f.Upper == "AVG" ? Math.Max(6, (int)a.Scale) : a.Scale) + ")");
+			}
+			return f.Hint != null ? SqlType.Parse(f.Hint) : f.Stringy ? SqlType.Parse("nvarchar(4000)") : null;
+		}
+
+		/// <summary>Of two types, the one of higher precedence (longer text, wider decimal); null if one is unknown.</summary>
+		static SqlType Higher(SqlType a, SqlType b)
+		{
+			if (a == NullType) return b;
+			if (b == NullType || a == null || b == null) return b == NullType ? a : null;
+			int d = Array.IndexOf(Precedence, a.Kind) - Array.IndexOf(Precedence, b.Kind);
+			if (d != 0) return d > 0 ? a : b;
+			if (a.Kind == Kind.NVarChar || a.Kind == Kind.VarBinary) return a.Length < 0 || (b.Length >= 0 && a.Length >= b.Length) ? a : b;
+			if (a.Kind != Kind.Decimal) return a;
+			int scale = Math.Max(a.Scale, b.Scale);
+			return Decimal(Math.Max(a.Precision - a.Scale, b.Precision - b.Scale) + scale, scale);
+		}
+
+		/// <summary>The type of "a op b": the operand of higher precedence; a decimal's precision and scale as SQL Server works them out.</summary>
+		static SqlType Arithmetic(SqlType a, string op, SqlType b)
+		{
+			SqlType h = Higher(a, b);
+			if (h == null || h.Kind != Kind.Decimal || a == NullType || b == NullType) return h;
+			int p1 = Digits(a), s1 = a.Kind == Kind.Decimal ? a.Scale : a.Kind == Kind.Money ? 4 : 0;
+			int p2 = Digits(b), s2 = b.Kind == Kind.Decimal ? b.Scale : b.Kind == Kind.Money ? 4 : 0;
+			int p, sc;
+			switch (op)
+			{
+				case "*": p = p1 + p2 + 1; sc = s1 + s2; break;
+				case "/": sc = Math.Max(6, s1 + p2 + 1); p = p1 - s1 + s2 + sc; break;
+				case "%": sc = Math.Max(s1, s2); p = Math.Min(p1 - s1, p2 - s2) + sc; break;
+				default: sc = Math.Max(s1, s2); p = Math.Max(p1 - s1, p2 - s2) + sc + 1; break;
+			}
+			if (p > 38) { sc = Math.Max(38 - (p - sc), Math.Min(sc, 6)); p = 38; }
+			return Decimal(p, sc);
+		}
+
+		static int Digits(SqlType t)
+		{
+			switch (t.Kind)
+			{
+				case Kind.Decimal: return t.Precision;
+				case Kind.Money: case Kind.BigInt: return 19;
+				case Kind.SmallInt: return 5;
+				case Kind.TinyInt: return 3;
+				case Kind.Bit: return 1;
+			}
+			return 10;
+		}
+
+		static SqlType Decimal(int precision, int scale)
+		{
+			return SqlType.Parse("decimal(" + Math.Min(38, precision) + ", " + Math.Max(0, scale) + ")");
 		}
 
 		/// <summary>::fn_listextendedproperty(name, level0type, level0name, ...) as a query on the stand-in's own table.</summary>
