@@ -3,7 +3,7 @@ using System;
 namespace Caltanex
 {
 	/// <summary>
-	/// DateTimeEx and ConvertEx conversions written as calls on the value.
+	/// DateTimeEx and ConvertEx conversions, and StringEx.Append and Truncate, written as calls on the value.
 	/// </summary>
 	public static class DateTimeExtensions
 	{
@@ -26,6 +26,16 @@ namespace Caltanex
 		public static DateTime ToDate(this object Value)
 		{
 			return ConvertEx.ToDate(Value);
+		}
+
+		public static string Append(this string theString, string ToAppend, string LeadChars)
+		{
+			return Caltanex.Text.StringEx.Append(theString, ToAppend, LeadChars);
+		}
+
+		public static string Truncate(this string theString, int MaxLength)
+		{
+			return Caltanex.Text.StringEx.Truncate(theString, MaxLength);
 		}
 	}
 }

@@ -9,12 +9,10 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using Caltanex;
-using Caltanex.Data;
 using Caltanex.Text;
 using C1.Win.C1FlexGrid;
 using Evolution.Windows;
 
-using EUDLib;
 
 namespace Evolution
 {
@@ -41,6 +39,14 @@ namespace Evolution
 		private bool pAllowDelete = false;
 		private bool pAllowChange = false;
 		private bool pAllowChangeWeb = false;
+
+		/// <summary>
+		/// Kinds of Documents row (DocumentType): a scanned document keeps its pages in DocumentPages.
+		/// </summary>
+		public enum DocumentTypes
+		{
+			Scan = 3
+		}
 
 		public Documents()
 		{

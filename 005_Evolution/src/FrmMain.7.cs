@@ -7,33 +7,19 @@ using System.Data;
 using System.Windows.Forms;
 
 using Microsoft.Web.Services2.Security;
-using Microsoft.Web.Services2.Security.X509;
 using System.Security.Cryptography.X509Certificates;
 
 using Caltanex;
-using Caltanex.Deployment;
-using Caltanex.Settings;
-using Caltanex.Settings.Security;
 using Caltanex.SQL;
-using Caltanex.TCP;
-using Caltanex.Threading;
-using Caltanex.Win32;
 
-using Evolution.RECService;
 using Evolution.Dialogs;
-using Evolution.Printer;
-using Evolution.Web.WAYS;
-using Evolution.Web.WebPage;
 
 using System.Data.SqlClient;
 using C1.Win.C1FlexGrid;
 
-using Evolution.DataSets;
 
-using Caltanex.SQL.Types;
 using Caltanex.Web;
 
-using EvolutionEUD;
 
 #endregion
 #pragma warning disable 1591

@@ -15,9 +15,7 @@ using Microsoft.Web.Services2.Security.Tokens;
 using Caltanex;
 using Caltanex.Text;
 using Caltanex.SQL;
-using Caltanex.IO;
-using Caltanex.Windows.Forms;
-using Caltanex.Report;
+using AddressParts = Caltanex.AddressParts;
 using Evolution.Reports.BaseReports;
 using MapPoint;
 using System.Drawing;
@@ -433,11 +431,11 @@ namespace Evolution
 
 			if (ParentAccountID == Guid.Empty) 
 			{
-				SQLUtils.ExecuteCmd("INSERT INTO CompanyDivisionAccounts (ID, ModifiedByID, CompanyDivisionID, Type, AccountNo, Name) VALUES ('" + NewAccountID + "', '" + User.UserID + "', '" + CompanyDivisionID + "', " + ParentNode.Attributes["Type"].InnerText + ", '" + Caltanex.SQL.Utils.SQLSafeString(ParentNode.Attributes["AccountNo"].InnerText) + "', '" + Caltanex.SQL.Utils.SQLSafeString(ParentNode.Attributes["Name"].InnerText) + "')");
+				SQLUtils.ExecuteCmd("INSERT INTO CompanyDivisionAccounts (ID, ModifiedByID, CompanyDivisionID, Type, AccountNo, Name) VALUES ('" + NewAccountID + "', '" + User.UserID + "', '" + CompanyDivisionID + "', " + (byte)(Account.AccountTypes)Enum.Parse(typeof(Account.AccountTypes), ParentNode.Attributes["Type"].InnerText, true) + ", '" + Caltanex.SQL.Utils.SQLSafeString(ParentNode.Attributes["AccountNo"].InnerText) + "', '" + Caltanex.SQL.Utils.SQLSafeString(ParentNode.Attributes["Name"].InnerText) + "')");
 			} 
 			else 
 			{
-				SQLUtils.ExecuteCmd("INSERT INTO CompanyDivisionAccounts (ID, ModifiedByID, CompanyDivisionID, ParentAccountID, Type, AccountNo, Name) VALUES ('" + NewAccountID + "', '" + User.UserID + "', '" + CompanyDivisionID + "', '" + ParentAccountID + "', " + ParentNode.Attributes["Type"].InnerText + ", '" + Caltanex.SQL.Utils.SQLSafeString(ParentNode.Attributes["AccountNo"].InnerText) + "', '" + Caltanex.SQL.Utils.SQLSafeString(ParentNode.Attributes["Name"].InnerText) + "')");
+				SQLUtils.ExecuteCmd("INSERT INTO CompanyDivisionAccounts (ID, ModifiedByID, CompanyDivisionID, ParentAccountID, Type, AccountNo, Name) VALUES ('" + NewAccountID + "', '" + User.UserID + "', '" + CompanyDivisionID + "', '" + ParentAccountID + "', " + (byte)(Account.AccountTypes)Enum.Parse(typeof(Account.AccountTypes), ParentNode.Attributes["Type"].InnerText, true) + ", '" + Caltanex.SQL.Utils.SQLSafeString(ParentNode.Attributes["AccountNo"].InnerText) + "', '" + Caltanex.SQL.Utils.SQLSafeString(ParentNode.Attributes["Name"].InnerText) + "')");
 			}
 
 			foreach (XmlNode xNode in ParentNode.ChildNodes) 
@@ -905,7 +903,7 @@ namespace Evolution
 										if (ConvertEx.ToBool(drMember["Individual"])) 
 										{
 											sContactName = ConvertEx.ToString(drMember["Name"]);
-											Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberContact SET ContactName = '" + Caltanex.SQL.Utils.SQLSafeString(sContactName) + "' WHERE ID = '" + NewItem + "'", cn);
+											Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberContacts SET ContactName = '" + Caltanex.SQL.Utils.SQLSafeString(sContactName) + "' WHERE ID = '" + NewItem + "'", cn);
 										}
 
 										Prompt = (sContactName == string.Empty) || Validation.Null(dr["CategoryID"]) || Validation.Null(dr["StatusID"]);
@@ -922,7 +920,7 @@ namespace Evolution
 							case EventItemTypes.IncidentCategory:
 							case EventItemTypes.IncidentStatus:
 									
-								DataRow drIncident = Caltanex.SQL.Utils.DataTable("SELECT * FROM MemberContact WHERE ID = '" + ParentItem + "'", cn).Rows[0];
+								DataRow drIncident = Caltanex.SQL.Utils.DataTable("SELECT * FROM MemberContacts WHERE ID = '" + ParentItem + "'", cn).Rows[0];
 								
 								drMember = Caltanex.SQL.Utils.DataTable("SELECT * FROM Members WHERE ID = '" + drIncident["MemberID"] + "'", cn).Rows[0];
 
@@ -985,7 +983,7 @@ namespace Evolution
 										if (ConvertEx.ToBool(drMember["Individual"])) 
 										{
 											sContactName = ConvertEx.ToString(drMember["Name"]);
-											Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberContact SET ContactName = '" + Caltanex.SQL.Utils.SQLSafeString(sContactName) + "' WHERE ID = '" + NewItem + "'", cn);
+											Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberContacts SET ContactName = '" + Caltanex.SQL.Utils.SQLSafeString(sContactName) + "' WHERE ID = '" + NewItem + "'", cn);
 										}
 
 										Prompt = (sContactName == string.Empty) || Validation.Null(dr["CategoryID"]) || Validation.Null(dr["StatusID"]);

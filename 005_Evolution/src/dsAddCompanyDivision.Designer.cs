@@ -54,9 +54,9 @@ namespace Evolution
 				this.Columns.Add("Name", typeof(string));
 				this.Columns.Add("Description", typeof(string));
 				this.Columns.Add("AccountNo", typeof(string));
-				this.Columns.Add("OpeningBalance", typeof(decimal));
+				this.Columns.Add("OpeningBalance", typeof(decimal)).DefaultValue = 0m;
 				this.Columns.Add("OpeningDate", typeof(DateTime));
-				this.Columns.Add("Type", typeof(int));
+				this.Columns.Add("Type", typeof(int)).DefaultValue = 0;
 				this.PrimaryKey = new DataColumn[] { this.Columns["ID"] };
 			}
 
@@ -156,6 +156,7 @@ namespace Evolution
 				this.Columns.Add("ID", typeof(Guid));
 				this.Columns.Add("CompanyDivisionID", typeof(Guid));
 				this.Columns.Add("UserID", typeof(Guid));
+				this.Columns.Add("Extension", typeof(string));
 			}
 		}
 
@@ -188,10 +189,13 @@ namespace Evolution
 				this.Columns.Add("ID", typeof(Guid));
 				this.Columns.Add("CompanyDivisionID", typeof(Guid));
 				this.Columns.Add("Name", typeof(string));
+				this.Columns.Add("Amount", typeof(decimal)).DefaultValue = 0m;
 				this.Columns.Add("AccountID", typeof(Guid));
 				this.Columns.Add("ExpenseAccountID", typeof(Guid));
-				this.Columns.Add("StateSpecific", typeof(bool));
+				this.Columns.Add("Expense", typeof(bool)).DefaultValue = false;
+				this.Columns.Add("StateSpecific", typeof(bool)).DefaultValue = false;
 				this.Columns.Add("State", typeof(string));
+				this.Columns.Add("CountrySpecific", typeof(bool)).DefaultValue = false;
 				this.Columns.Add("DoNotChargeTaxID", typeof(Guid));
 			}
 		}

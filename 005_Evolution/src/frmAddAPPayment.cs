@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Caltanex;
-using Caltanex.Windows;
 using Caltanex.SQL;
 using Evolution.Windows;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraGrid.Columns;
 using System.Security.Cryptography;
 using System.Resources;
 using System.Reflection;

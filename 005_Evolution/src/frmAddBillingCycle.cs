@@ -28,7 +28,7 @@ namespace Evolution
 			{
 				if (cboCycle.SelectedItem != null)
 				{
-					byte bCycle = (byte) cboCycle.Value;
+					int bCycle = (int) cboCycle.Value;
 
 					TimeSpan ts = ((DateTime) dtEnd.Value).Subtract((DateTime) dtStart.Value);
 

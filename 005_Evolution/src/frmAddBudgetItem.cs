@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using Microsoft.Win32;
 using DevExpress.XtraReports.UI;
-using EvoEud = EvolutionEUD;
 using Evolution.Windows;
 
 namespace Evolution

@@ -152,7 +152,7 @@ namespace Evolution
         {
             // With ConfirmDeletions off the question is skipped; Change is marked only when
             // DeleteRows reports that rows were removed.
-            if (((this.User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove these user(s) from this Division?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !this.User.ConfirmDeletions) && Common.DeleteRows(ref this.fgEmployees))
+            if (((User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove these user(s) from this Division?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !User.ConfirmDeletions) && Common.DeleteRows(ref this.fgEmployees))
             {
                 this.Change();
             }
@@ -196,7 +196,7 @@ namespace Evolution
         {
             // The delete also removes every descendant account, which is why the question warns
             // about child accounts.
-            if ((this.User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove this Account from this Division? Doing so will delete all child accounts and should not be taken lightly.", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !this.User.ConfirmDeletions)
+            if ((User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove this Account from this Division? Doing so will delete all child accounts and should not be taken lightly.", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !User.ConfirmDeletions)
             {
                 this.DeleteAccountRow((System.Guid) this.fgAccounts[this.fgAccounts.Row, "ID"], false);
             }
@@ -219,13 +219,13 @@ namespace Evolution
                     this.DeleteAccountRow(row2.ID, true);
                     // Tax rows pointing at a removed account are cleared in the database at once,
                     // outside the dataset save.
-                    SQLUtils.ExecuteCmd("UPDATE CompanyDivisionTaxes SET AccountID = NULL, Modified = GETUTCDATE(), ModifiedByID = '" + this.User.UserID + "' WHERE AccountID = '" + row2.ID + "'");
+                    SQLUtils.ExecuteCmd("UPDATE CompanyDivisionTaxes SET AccountID = NULL, Modified = GETUTCDATE(), ModifiedByID = '" + User.UserID + "' WHERE AccountID = '" + row2.ID + "'");
                     row2.Delete();
                 }
             }
             if (!isChild)
             {
-                SQLUtils.ExecuteCmd("UPDATE CompanyDivisionTaxes SET AccountID = NULL, Modified = GETUTCDATE(), ModifiedByID = '" + this.User.UserID + "' WHERE AccountID = '" + row.ID + "'");
+                SQLUtils.ExecuteCmd("UPDATE CompanyDivisionTaxes SET AccountID = NULL, Modified = GETUTCDATE(), ModifiedByID = '" + User.UserID + "' WHERE AccountID = '" + row.ID + "'");
                 row.Delete();
                 this.DisplayAccounts(System.Guid.Empty, 0);
                 this.Change();
@@ -250,7 +250,7 @@ namespace Evolution
 
         private void btnTaxDelete_Click(object sender, System.EventArgs e)
         {
-            if ((this.User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove these tax(es) from this Division?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !this.User.ConfirmDeletions)
+            if ((User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove these tax(es) from this Division?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !User.ConfirmDeletions)
             {
                 Common.DeleteRows(ref this.fgTaxes);
                 this.Change();
@@ -462,7 +462,7 @@ namespace Evolution
 
         private void btnDepartmentDelete_Click(object sender, System.EventArgs e)
         {
-            if (((this.User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove these department(s) from this Division?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !this.User.ConfirmDeletions) && Common.DeleteRows(ref this.fgDepartments))
+            if (((User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove these department(s) from this Division?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !User.ConfirmDeletions) && Common.DeleteRows(ref this.fgDepartments))
             {
                 this.Change();
             }
@@ -478,7 +478,7 @@ namespace Evolution
 
         private void btnCustomReportsDelete_Click(object sender, System.EventArgs e)
         {
-            if ((this.User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove these Custom Report(s) from this Division?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !this.User.ConfirmDeletions)
+            if ((User.ConfirmDeletions && (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove these Custom Report(s) from this Division?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)) || !User.ConfirmDeletions)
             {
                 // The report row is deleted in the database at once, not through the dataset save;
                 // the tab handler then reloads the list.
@@ -506,7 +506,7 @@ namespace Evolution
         /// </summary>
         private void btnCustomReportsClearOverride_Click(object sender, System.EventArgs e)
         {
-            Caltanex.SQL.Utils.ExecuteCmd("UPDATE CustomReports SET ModifiedByID = '" + this.User.UserID + "', Modified = GETUTCDATE(), Override = 0 WHERE ID = '" + Common.FGID(ref this.fgCustomReports) + "'", this.con);
+            Caltanex.SQL.Utils.ExecuteCmd("UPDATE CustomReports SET ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE(), Override = 0 WHERE ID = '" + Common.FGID(ref this.fgCustomReports) + "'", this.con);
             this.Change();
             this.tabs_SelectedIndexChanged(sender, System.EventArgs.Empty);
         }

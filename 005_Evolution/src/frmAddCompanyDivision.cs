@@ -9,12 +9,9 @@ using System.Xml;
 using C1.Win.C1FlexGrid;
 using DevComponents.DotNetBar;
 using Evolution;
-using Evolution.Products;
 using Evolution.Windows;
-using Evolution.DataControls;
 using Evolution.User_Controls;
 using Evolution.PluginManager;
-using Tax_API;
 
 namespace Evolution
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Caltanex;
-using Caltanex.Controls;
 using Caltanex.SQL;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;

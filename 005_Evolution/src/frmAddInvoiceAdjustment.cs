@@ -3,14 +3,11 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Caltanex.Reporting;
 using Caltanex.SQL;
 using Caltanex.Text;
 using System.Data.SqlClient ;
-using Caltanex.Collections ;
 using Evolution.Windows;
 using Caltanex;
-using Caltanex.Windows;
 using C1.Win.C1FlexGrid;    
 
 namespace Evolution

@@ -47,15 +47,15 @@ namespace Evolution
 				this.Columns.Add("ProductID", typeof(Guid));
 				this.Columns.Add("InvoiceID", typeof(Guid));
 				this.Columns.Add("Date", typeof(DateTime));
-				this.Columns.Add("Cost", typeof(decimal));
-				this.Columns.Add("Units", typeof(double));
-				this.Columns.Add("Discount", typeof(decimal));
+				this.Columns.Add("Cost", typeof(decimal)).DefaultValue = 0m;
+				this.Columns.Add("Units", typeof(double)).DefaultValue = 0d;
+				this.Columns.Add("Discount", typeof(decimal)).DefaultValue = 0m;
 				this.Columns.Add("Note", typeof(string));
 				this.Columns.Add("OrderID", typeof(Guid));
 				this.Columns.Add("ModifiedByID", typeof(Guid));
 				this.Columns.Add("CustomerModelNo", typeof(string));
 				this.Columns.Add("AppointmentID", typeof(Guid));
-				this.Columns.Add("InventoryRemoved", typeof(int));
+				this.Columns.Add("InventoryRemoved", typeof(int)).DefaultValue = 0;
 			}
 
 			public void AddInvoiceDetailsRow(InvoiceDetailsRow row)
@@ -167,8 +167,8 @@ namespace Evolution
 				this.Columns.Add("ID", typeof(Guid));
 				this.Columns.Add("Modified", typeof(DateTime));
 				this.Columns.Add("ModifiedByID", typeof(Guid));
-				this.Columns.Add("Amount", typeof(decimal));
-				this.Columns.Add("Type", typeof(byte));
+				this.Columns.Add("Amount", typeof(decimal)).DefaultValue = 0m;
+				this.Columns.Add("Type", typeof(byte)).DefaultValue = (byte)1;
 				this.Columns.Add("Description", typeof(string));
 				this.Columns.Add("InvoiceID", typeof(Guid));
 				this.Columns.Add("GLAccountID", typeof(Guid));
@@ -218,8 +218,8 @@ namespace Evolution
 				this.Columns.Add("ID", typeof(Guid));
 				this.Columns.Add("Modified", typeof(DateTime));
 				this.Columns.Add("ModifiedByID", typeof(Guid));
-				this.Columns.Add("Amount", typeof(decimal));
-				this.Columns.Add("Type", typeof(byte));
+				this.Columns.Add("Amount", typeof(decimal)).DefaultValue = 0m;
+				this.Columns.Add("Type", typeof(byte)).DefaultValue = (byte)0;
 				this.Columns.Add("Description", typeof(string));
 				this.Columns.Add("InvoiceID", typeof(Guid));
 				this.Columns.Add("GLAccountID", typeof(Guid));
@@ -271,7 +271,7 @@ namespace Evolution
 				this.Columns.Add("ModifiedByID", typeof(Guid));
 				this.Columns.Add("InvoiceID", typeof(Guid));
 				this.Columns.Add("ProductID", typeof(Guid));
-				this.Columns.Add("Price", typeof(decimal));
+				this.Columns.Add("Price", typeof(decimal)).DefaultValue = 0m;
 				this.Columns.Add("WarehouseID", typeof(Guid));
 				this.Columns.Add("SerialNo", typeof(string));
 			}

@@ -7,9 +7,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using Common;
 using Caltanex;
-using Caltanex.Reports;
 using Caltanex.SQL;
 using Evolution.User_Controls;
 using Evolution.Windows;
@@ -470,6 +468,69 @@ namespace Evolution
 			{
 				Change();
 			}
+		}
+		/// <summary>
+		/// Saves a new entry once its lines balance, and posts each line to its account.
+		/// </summary>
+		protected override bool ValidateRecord()
+		{
+			bool Errors = false;
+			decimal debit = 0;
+			decimal credit = 0;
+
+			foreach ( DataRow row in frmAddJournalEntryDS.JournalEntryDetails.Rows )
+			{
+				if ( row.RowState != DataRowState.Deleted )
+				{
+					debit += ConvertEx.ToDecimal( row[ "Debit" ] );
+					credit += ConvertEx.ToDecimal( row[ "Credit" ] );
+				}
+			}
+
+			if ( dtDateOfPayment.IsNull )
+			{
+				errorProvider.SetError( dtDateOfPayment, "You must enter a valid Date of Transfer." );
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError( dtDateOfPayment, "" );
+			}
+
+			if ( debit == 0 || debit != credit )
+			{
+				errorProvider.SetError( fgDetails, "The debits and credits must balance before you can save this transfer." );
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError( fgDetails, "" );
+			}
+
+			if ( !Validation.DataTable( frmAddJournalEntryDS.JournalEntryDetails, new FieldValuePair( "AccountID", "G/L Account" ) ) )
+				Errors = true;
+
+			if ( Errors || !UpdateRecord() || !SQLUtils.UpdateTable( daDetails, frmAddJournalEntryDS.JournalEntryDetails, "Transfer", "AccountID" ) )
+				return false;
+
+			using ( SQLTransactionEx sTrans = new SQLTransactionEx( con ) )
+			{
+				foreach ( DataRow row in frmAddJournalEntryDS.JournalEntryDetails.Rows )
+				{
+					SqlCommand cmd = new SqlCommand( "INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], Debit, Credit, ItemID, ItemType, Note) VALUES (@ModifiedByID, @AccountID, @Date, @Debit, @Credit, @ItemID, 5, @Note)" );
+					cmd.Parameters.AddWithValue( "@ModifiedByID", User.UserID );
+					cmd.Parameters.AddWithValue( "@AccountID", row[ "AccountID" ] );
+					cmd.Parameters.AddWithValue( "@Date", dtDateOfPayment.Date );
+					cmd.Parameters.AddWithValue( "@Debit", ConvertEx.ToDecimal( row[ "Debit" ] ) );
+					cmd.Parameters.AddWithValue( "@Credit", ConvertEx.ToDecimal( row[ "Credit" ] ) );
+					cmd.Parameters.AddWithValue( "@ItemID", ID );
+					cmd.Parameters.AddWithValue( "@Note", txtNote.Text );
+					sTrans.AddCommand( cmd );
+				}
+				sTrans.Commit();
+			}
+
+			return true;
 		}
 		#endregion Methods
 

@@ -29,8 +29,8 @@ namespace Evolution
 				this.Columns.Add("ModifiedByID", typeof(Guid));
 				this.Columns.Add("JournalEntryID", typeof(Guid));
 				this.Columns.Add("AccountID", typeof(Guid));
-				this.Columns.Add("Credit", typeof(decimal));
-				this.Columns.Add("Debit", typeof(decimal));
+				this.Columns.Add("Credit", typeof(decimal)).DefaultValue = 0m;
+				this.Columns.Add("Debit", typeof(decimal)).DefaultValue = 0m;
 			}
 		}
 	}

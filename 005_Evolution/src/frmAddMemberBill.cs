@@ -1204,5 +1204,100 @@ namespace Evolution
 			GiveTotal(false);
 			Change();
 		}
+		/// <summary>
+		/// Saves the bill and its lines. A bill saved complete is posted: each line, the additional
+		/// amount and the taxes on their accounts against the grand total on the division's A/P
+		/// account.
+		/// </summary>
+		protected override bool ValidateRecord()
+		{
+			bool Errors = false;
+
+			if (cboFrom.IsNull)
+			{
+				errorProvider.SetError(cboFrom, "You must select who this bill is from.");
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError(cboFrom, "");
+			}
+			if (cboTo.IsNull)
+			{
+				errorProvider.SetError(cboTo, "You must select the Division this bill is to.");
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError(cboTo, "");
+			}
+			if (chkComplete.CheckState == CheckState.Indeterminate)
+			{
+				errorProvider.SetError(chkComplete, "You must say whether this bill is complete.");
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError(chkComplete, "");
+			}
+			if (ConvertEx.ToDecimal(txtAdditional.Value) != 0 && tcAdditionalAccount.IsNull)
+			{
+				errorProvider.SetError(tcAdditionalAccount, "You must select the account of the additional amount.");
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError(tcAdditionalAccount, "");
+			}
+			if (!Validation.DataTable(frmAddMemberBillds.MemberBillDetails, new FieldValuePair("Product", "Product"), new FieldValuePair("CompanyDivisionAccountID", "Account")))
+				Errors = true;
+			if (Errors)
+				return false;
+
+			object APAccountID = SQLUtils.Value("CompanyDivisions", "APAccountID", cboTo.Value);
+			if (chkComplete.Checked && Validation.Null(APAccountID))
+			{
+				MessageBox.Show(this, "You cannot complete a Bill until you have setup your A/P Account.\r\nTo do so, go into your Company Division Setup and click on Accounting Preferences and enter the A/P Account.");
+				return false;
+			}
+
+			GiveTotal(false);
+			if (!UpdateRecord() || !SQLUtils.UpdateTable(daBillDetails, frmAddMemberBillds.MemberBillDetails, "Bill Item", "Product"))
+				return false;
+
+			if (chkComplete.Checked)
+			{
+				using (SQLTransactionEx sTrans = new SQLTransactionEx(con))
+				{
+					foreach (frmAddMemberBillds.MemberBillDetailsRow Row in frmAddMemberBillds.MemberBillDetails.Rows)
+						if (Row.RowState != DataRowState.Deleted)
+							sTrans.AddCommand(JournalCommand(Row["CompanyDivisionAccountID"], "Credit", Row.Cost * Convert.ToDecimal(Row.Units)));
+					if (ConvertEx.ToDecimal(txtAdditional.Value) != 0)
+						sTrans.AddCommand(JournalCommand(tcAdditionalAccount.Value, "Credit", ConvertEx.ToDecimal(txtAdditional.Value)));
+					if (!cboTax1.IsNull && ConvertEx.ToDecimal(txtTax1.Value) != 0)
+						sTrans.AddCommand(JournalCommand(SQLUtils.Value("CompanyDivisionTaxes", chkTax1Expense.Checked ? "ExpenseAccountID" : "AccountID", cboTax1.Value), "Credit", ConvertEx.ToDecimal(txtTax1.Value)));
+					if (!cboTax2.IsNull && ConvertEx.ToDecimal(txtTax2.Value) != 0)
+						sTrans.AddCommand(JournalCommand(SQLUtils.Value("CompanyDivisionTaxes", chkTax2Expense.Checked ? "ExpenseAccountID" : "AccountID", cboTax2.Value), "Credit", ConvertEx.ToDecimal(txtTax2.Value)));
+					sTrans.AddCommand(JournalCommand(APAccountID, "Debit", ConvertEx.ToDecimal(txtGrandTotal.Value)));
+					sTrans.Commit();
+				}
+			}
+
+			return true;
+		}
+
+		/// <summary>
+		/// A journal line of this bill (ItemType 3) on an account, as a Debit or a Credit.
+		/// </summary>
+		private SqlCommand JournalCommand(object AccountID, string DebitCredit, decimal Amount)
+		{
+			SqlCommand cmd = new SqlCommand("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], " + DebitCredit + ", ItemID, ItemType) VALUES (@ModifiedByID, @AccountID, @Date, @Amount, @ItemID, 3)");
+			cmd.Parameters.AddWithValue("@ModifiedByID", User.UserID);
+			cmd.Parameters.AddWithValue("@AccountID", AccountID);
+			cmd.Parameters.AddWithValue("@Date", dtBillDate.Value);
+			cmd.Parameters.AddWithValue("@Amount", Amount);
+			cmd.Parameters.AddWithValue("@ItemID", ID);
+			return cmd;
+		}
 	}
 }

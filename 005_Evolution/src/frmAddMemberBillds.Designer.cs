@@ -29,8 +29,8 @@ namespace Evolution
 				this.Columns.Add("ModifiedByID", typeof(Guid));
 				this.Columns.Add("MemberBillID", typeof(Guid));
 				this.Columns.Add("Product", typeof(string));
-				this.Columns.Add("Units", typeof(double));
-				this.Columns.Add("Cost", typeof(decimal));
+				this.Columns.Add("Units", typeof(double)).DefaultValue = 0d;
+				this.Columns.Add("Cost", typeof(decimal)).DefaultValue = 0m;
 				this.Columns.Add("Description", typeof(string));
 				this.Columns.Add("CompanyDivisionAccountID", typeof(Guid));
 				this.Columns.Add("CompanyDepartmentID", typeof(Guid));

@@ -596,6 +596,19 @@ namespace Evolution
 			daAccessories.Fill(frmAddMemberProductDS.MemberProductAccessories);
 		}
 
+		/// <summary>
+		/// Saves the product with its accessories and its specifications.
+		/// </summary>
+		protected override bool ValidateRecord()
+		{
+			if (!UpdateRecord())
+				return false;
+			Changed = false;
+			UpdateTable(daAccessories, frmAddMemberProductDS.MemberProductAccessories, "Accessories", "ID");
+			UpdateTable(daCustomData, frmAddMemberProductDS.MemberProductsCustomData, "Specifications", "ID");
+			return !Changed;
+		}
+
 		private void pbSpecs_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
 		{
 			Change();

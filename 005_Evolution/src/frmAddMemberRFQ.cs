@@ -949,6 +949,18 @@ namespace Evolution
 		}
 		#endregion
 
+        /// <summary>
+        /// Saves the request with its items.
+        /// </summary>
+        protected override bool ValidateRecord()
+        {
+            if (!UpdateRecord())
+                return false;
+            Changed = false;
+            UpdateTable(daRFQDetails, frmAddMemberRFQds.MemberRFQDetails, "Items", "ID");
+            return !Changed;
+        }
+
         #region btnDelete_Click
         /// <summary>
         /// Confirms and deletes the selected row from the grid

@@ -14,13 +14,6 @@ using System.Web;
 using System.Xml;
 using System.Collections.Generic;
 using C1.Win.C1FlexGrid;
-using Caltanex.Windows.Forms;
-using Caltanex.Collections;
-using Caltanex.Common;
-using Caltanex.BusinessObjects;
-using Caltanex.Data;
-using Caltanex.Reporting;
-using Caltanex.Web.Drawing;
 using Microsoft.Office.Interop.Outlook;
 using RalbeZo.Net.Mail;
 using MapPoint;
@@ -1243,7 +1236,7 @@ namespace Evolution
 			this.cboSex.SelectedItem = null;
 			this.cboSex.Size = new System.Drawing.Size(116, 24);
 			this.cboSex.TabIndex = 6;
-			this.cboSex.ValueDataType = Caltanex.ValueDataTypes.Integer;
+			this.cboSex.ValueDataType = Caltanex.ValueDataTypes.String;
 			this.cboSex.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// cboOwner

@@ -248,6 +248,32 @@ namespace Evolution
             btnRolesDelete.Enabled = ReturnSecurityPermission("ContactPersonnelAllowAddRemoveRoles");
         }
 
+        /// <summary>
+        /// Saves the person when it has changed: the record, its roles, its attributes and the communications
+        /// ticked. A name is required. Nothing to save lets the dialog close.
+        /// </summary>
+        protected override bool ValidateRecord()
+        {
+            if (!base.ValidateRecord())
+            {
+                Changed = false;
+                return true;
+            }
+            if (txtName.Text.Trim() == string.Empty)
+            {
+                errorProvider.SetError(txtName, "You must enter a valid Name.");
+                return false;
+            }
+            errorProvider.SetError(txtName, "");
+            if (!UpdateRecord())
+                return false;
+            Changed = false;
+            UpdateTable(daMemberPersonRoles, dsAddMemberStaff.MemberPersonRoles, "Roles", "ID");
+            UpdateTable(daCustomData, dsAddMemberStaff.MemberPersonCustomData, "Attributes", "ID");
+            Common.SaveCheckedListBox(ref clbCommunications, "MemberPersonCommunications", "CommunicationID", "MemberPersonID", ID);
+            return !Changed;
+        }
+
 	    protected override void OnLoad(System.EventArgs e)
         {
             base.OnLoad(e);

@@ -8,13 +8,11 @@ namespace Evolution
 	using System.Windows.Forms;
 	using Microsoft.Win32;
 	using Caltanex;	
-	using Caltanex.UI;	
 	using Evolution;
 	using Evolution.Windows;
 	using Microsoft.Office.Interop.Outlook;
     using MapPoint;  // Can't use MSAUT_MapPointLib - it's required by Debtors_AR and therefore creates a circular reference
     using C1.Win.C1FlexGrid;
-	using DevComponents.AdvTree;
 	using DevComponents.DotNetBar;
 	using DevExpress.XtraPrinting;
 	using DevExpress.XtraReports.UI;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using Caltanex.SQL;
-using Caltanex.UI;
 using System.Threading;
 using Caltanex;
 

@@ -194,7 +194,7 @@ namespace Evolution
 						nR.Date=System.DateTime.Today;
 						nR.Discount=(decimal)R["Discount"];
 						nR.MemberOrderID=ID;
-						nR.Note=(string)R["Note"];
+						nR.Note=ConvertEx.ToString(R["Note"]);
 						nR.ProductID=(Guid)R["ProductID"];
 						nR.Units=Convert.ToSingle(R["Units"]);
 						nR.Cost=(decimal)R["Cost"];
@@ -272,7 +272,7 @@ namespace Evolution
 					nR.Date=System.DateTime.Today;
 					nR.Discount=(decimal)R["Discount"];
 					nR.MemberOrderID=ID;
-					nR.Note=(string)R["Note"];
+					nR.Note=ConvertEx.ToString(R["Note"]);
 					nR.ProductID=(Guid)R["ProductID"];
 					nR.Units=Convert.ToSingle(R["Units"]);
 					nR.Cost=(decimal)R["Cost"];

@@ -9,7 +9,7 @@ using Caltanex;
 
 namespace Evolution
 {
-	public class frmAddPO : Evolution.Windows.frmDefaultDialog
+	public partial class frmAddPO : Evolution.Windows.frmDefaultDialog
 	{
 		#region Fields...
 		public enum Directions

@@ -313,6 +313,98 @@ namespace Evolution
 			txtTotalRemaining.Value = TotalRemaining;
 		}
 
+		/// <summary>
+		/// Saves the payment with its allocations and the trust entries made for it. A new payment
+		/// saved as deposited (not undeposited funds) is posted to its deposit account as a deposit
+		/// from the General Ledger is.
+		/// </summary>
+		protected override bool ValidateRecord()
+		{
+			bool Errors = false;
+
+			if (cboPaymentType.IsNull)
+			{
+				errorProvider.SetError(cboPaymentType, "You must enter a valid Payment Type.");
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError(cboPaymentType, "");
+			}
+			if (dtDateOfPayment.IsNull)
+			{
+				errorProvider.SetError(dtDateOfPayment, "You must enter a valid Date Of Payment.");
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError(dtDateOfPayment, "");
+			}
+			if (ConvertEx.ToDecimal(txtAmount.Value) == 0)
+			{
+				errorProvider.SetError(txtAmount, "You must enter a valid Amount.");
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError(txtAmount, "");
+			}
+			if (cboMembers.IsNull)
+			{
+				errorProvider.SetError(cboMembers, "You must enter who the payment is from.");
+				Errors = true;
+			}
+			else
+			{
+				errorProvider.SetError(cboMembers, "");
+			}
+			if (!Validation.DataTable(frmAddPaymentds.PaymentDetails, new FieldValuePair("ItemID", "Allocation"), new FieldValuePair("Amount", "Amount"), new FieldValuePair("Date", "Date")))
+				Errors = true;
+			if (Errors)
+				return false;
+
+			dataBinding.SetField("NameOnPayment", cboMembers.Text);
+			if (!UpdateRecord() || !SQLUtils.UpdateTable(daPaymentDetails, frmAddPaymentds.PaymentDetails, "Allocation", "ItemID"))
+				return false;
+
+			using (SQLTransactionEx sTrans = new SQLTransactionEx(con))
+			{
+				if (dtTrust != null)
+				{
+					foreach (DataRow row in dtTrust.Rows)
+					{
+						if (row.RowState == DataRowState.Added)
+							sTrans.AddCommand(JournalCommand(row["CompanyDivisionAccountID"], row["Date"], row["Debit"], row["Credit"], row["ItemType"], row["Note"]));
+					}
+				}
+				if ((State == StateTypes.NewPayment || State == StateTypes.NewPaymentAdjustment || State == StateTypes.NewAdjustmentPaymentAdjustment)
+					&& ConvertEx.ToInt(cboStatus.Value) != 0 && !tcDepositAccount.IsNull)
+				{
+					sTrans.AddCommand(JournalCommand(tcDepositAccount.Value, dtDateOfPayment.Value, txtAmount.Value, 0m, 1, DBNull.Value));
+				}
+				sTrans.Commit();
+			}
+
+			return true;
+		}
+
+		/// <summary>
+		/// A journal line of this payment on an account.
+		/// </summary>
+		private SqlCommand JournalCommand(object AccountID, object Date, object Debit, object Credit, object ItemType, object Note)
+		{
+			SqlCommand cmd = new SqlCommand("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], Debit, Credit, ItemID, ItemType, Note) VALUES (@ModifiedByID, @AccountID, @Date, @Debit, @Credit, @ItemID, @ItemType, @Note)");
+			cmd.Parameters.AddWithValue("@ModifiedByID", User.UserID);
+			cmd.Parameters.AddWithValue("@AccountID", AccountID);
+			cmd.Parameters.AddWithValue("@Date", Date);
+			cmd.Parameters.AddWithValue("@Debit", Debit);
+			cmd.Parameters.AddWithValue("@Credit", Credit);
+			cmd.Parameters.AddWithValue("@ItemID", ID);
+			cmd.Parameters.AddWithValue("@ItemType", ItemType);
+			cmd.Parameters.AddWithValue("@Note", Note);
+			return cmd;
+		}
+
 		protected override void Print()
 		{
 		}

@@ -12,7 +12,7 @@ using Caltanex;
 
 namespace Evolution {
 
-    public class frmAddPriceListRevision : Evolution.Windows.frmDefaultDialog {
+    public partial class frmAddPriceListRevision : Evolution.Windows.frmDefaultDialog {
         private Caltanex.DateCombo dtStart;
         private Caltanex.DateCombo dateCombo1;
         private System.Windows.Forms.Label lbl;
@@ -56,7 +56,7 @@ namespace Evolution {
 
             //Copy the previous revision's details
             if (PreviousID != Guid.Empty) {
-                using (System.Data.DataTable dt = SQL.Utils.DataTable("SELECT ProductID, Price FROM PriceListRevisionDetails WHERE PriceListRevisionID = '" + PreviousID + "'", this.con)) {
+                using (System.Data.DataTable dt = Caltanex.SQL.Utils.DataTable("SELECT ProductID, Price FROM PriceListRevisionDetails WHERE PriceListRevisionID = '" + PreviousID + "'", this.con)) {
                     foreach (System.Data.DataRow row in dt.Rows) {
                         frmAddPriceListRevisionDs.PriceListRevisionDetailsRow dr = frmAddPriceListRevisionDs.PriceListRevisionDetails.NewPriceListRevisionDetailsRow();
                         // Each copied row gets a fresh ID and stays in the Added state, so saving
@@ -122,7 +122,7 @@ namespace Evolution {
             fgPrices.Cols["ProductID"].Editor = searchCombo;
             // The product column shows the model and name of products in the user's company. The
             // search combo is the editor used to pick a product.
-            fgPrices.Cols["ProductID"].DataMap = new SQL.DataTableDictionary("SELECT Products.ID, Products.Model + ' - ' + Products.Name AS Name FROM Products WHERE CompanyID = '" + User.CompanyID + "' ORDER BY Name",
+            fgPrices.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary("SELECT Products.ID, Products.Model + ' - ' + Products.Name AS Name FROM Products WHERE CompanyID = '" + User.CompanyID + "' ORDER BY Name",
                                                                               "ID", "Name", con);
         }
         #endregion
@@ -615,7 +615,7 @@ namespace Evolution {
             // the load replaces the grid contents instead of adding to them.
             fgPrices.Rows.Count = 1;
 
-            using (System.Data.DataTable dt = SQL.Utils.DataTable("SELECT ID, ListPrice FROM Products WHERE CompanyID = '" + User.CompanyID + "' ORDER BY Name",
+            using (System.Data.DataTable dt = Caltanex.SQL.Utils.DataTable("SELECT ID, ListPrice FROM Products WHERE CompanyID = '" + User.CompanyID + "' ORDER BY Name",
                 this.con)) {
                 foreach (System.Data.DataRow row in dt.Rows) {
                     frmAddPriceListRevisionDs.PriceListRevisionDetailsRow dr = frmAddPriceListRevisionDs.PriceListRevisionDetails.NewPriceListRevisionDetailsRow();
@@ -641,7 +641,7 @@ namespace Evolution {
             if (e.Col == fgPrices.Cols["ProductID"].Index
                 && !Caltanex.Validation.Empty(this.fgPrices[e.Row, e.Col])) {
 
-                ((SQL.DataTableDictionary)fgPrices.Cols["ProductID"].DataMap).Add(this.fgPrices[e.Row, e.Col],
+                ((Caltanex.SQL.DataTableDictionary)fgPrices.Cols["ProductID"].DataMap).Add(this.fgPrices[e.Row, e.Col],
                     ((Evolution.User_Controls.fgSearchCombo)fgPrices.Cols["ProductID"].Editor).Text);
 
                 // Choosing a product overwrites whatever price the row held with that product's

@@ -84,7 +84,7 @@ namespace Evolution
                 errorProvider.SetError(cboDivision, "You must enter a valid Division.");
                 invalid = true;
             }
-            else if (SQL.Utils.IntValue("SELECT COUNT(*) FROM ProductAccounting WHERE ProductID = '" + ConvertEx.ToString(dataBinding["ProductID"]).Replace("'", "''") + "' AND CompanyDivisionID = '" + ConvertEx.ToString(cboDivision.Value).Replace("'", "''") + "' AND ID <> '" + ConvertEx.ToString(dataBinding.ID).Replace("'", "''") + "'", con) > 0)
+            else if (Caltanex.SQL.Utils.IntValue("SELECT COUNT(*) FROM ProductAccounting WHERE ProductID = '" + ConvertEx.ToString(dataBinding["ProductID"]).Replace("'", "''") + "' AND CompanyDivisionID = '" + ConvertEx.ToString(cboDivision.Value).Replace("'", "''") + "' AND ID <> '" + ConvertEx.ToString(dataBinding.ID).Replace("'", "''") + "'", con) > 0)
             {
                 // The query excludes this record's own ID, so re-saving an existing entry does not
                 // count as its own duplicate. Only one entry is allowed per product and division.

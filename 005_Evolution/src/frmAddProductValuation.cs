@@ -10,7 +10,7 @@ namespace Evolution
 	public class frmAddProductValuation : Windows.frmDefaultDialog
 	{
 		private Label lblNote;
-		private Panel pnlInfo;
+		private System.Windows.Forms.Panel pnlInfo;
 		private SearchCombo cboSupplier;
 		private DateCombo dtEnd;
 		private NumberEditor txtShipping;

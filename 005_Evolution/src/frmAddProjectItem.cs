@@ -8,7 +8,6 @@ using Caltanex;
 using Caltanex.SQL;
 using System.Data.SqlClient;
 using System.Globalization;
-using Caltanex.Collections;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Caltanex;
 using Caltanex.SQL;
-using Caltanex.GUI.DataGrid;
 using System.Globalization;
 
 namespace Evolution {

@@ -264,7 +264,7 @@ namespace Evolution {
 			Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO Payments (ID, ModifiedByID, PaymentTypeID, MemberID, UserID, DateOfPayment, CheckNo, NameOnPayment, Note, Amount, TotalAllocated, Status, DepositAccountID, CompanyDivisionID) VALUES ('" + PaymentID + "', '" + User.UserID + "', '" + cboPaymentType.Value + "', '" + MemberID + "', '" + User.UserID + "', '" + Caltanex.SQL.Utils.ToSQLDate(dtAsOf.Date) + "', '" + Caltanex.SQL.Utils.SQLSafeString(txtCheckNo.Text) + "', '" + Caltanex.SQL.Utils.SQLSafeString(txtPayTo.Text) + "', 'Refund', " + txtAmount.Value + ", " + txtAmount.Value + ", " + cboStatus.Value + ", '" + cboDepositAccount.Value + "', '" + CompanyDivisionID + "')", con);
 
 			Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO PaymentDetails (PaymentID, ModifiedByID, ItemID, [Date], Amount) VALUES ('" + PaymentID + "', '" + User.UserID + "', '" + BillID + "', '" + Caltanex.SQL.Utils.ToSQLDate(dtAsOf.Date) + "', " + txtAmount.Value + ")", con);
-			Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], Debit, ItemID, ItemType) VALUES ('" + User.UserID + "', '" + cboDepositAccount.Value + "', '" + Caltanex.SQL.Utils.ToSQLDate(dataBinding["DateOfPayment"]) + "', " + Math.Abs(Convert.ToDouble(txtAmount.Value)) + ", '" + PaymentID + "', 1)", con);
+			Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], Debit, ItemID, ItemType) VALUES ('" + User.UserID + "', '" + cboDepositAccount.Value + "', '" + Caltanex.SQL.Utils.ToSQLDate(dtAsOf.Date) + "', " + Math.Abs(Convert.ToDouble(txtAmount.Value)) + ", '" + PaymentID + "', 1)", con);
 
 			return true;
 		}

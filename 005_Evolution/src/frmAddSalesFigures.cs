@@ -253,6 +253,16 @@ namespace Evolution
 		}
 		#endregion
 
+		/// <summary>
+		/// Saves the figures as the grid holds them.
+		/// </summary>
+		protected override bool ValidateRecord()
+		{
+			Changed = false;
+			UpdateTable(daSalesFigures, frmAddSalesFiguresds.MemberSalesFigures, "Sales Figures", "ID");
+			return !Changed;
+		}
+
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
 			// Mark the dialog modified only when DeleteRows reports success.

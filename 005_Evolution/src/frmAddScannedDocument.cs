@@ -6,7 +6,6 @@ using System.Data;
 using Caltanex;
 using System.Drawing.Printing;
 using System.Resources;
-using EvolutionEUD;
 using Evolution.Windows;
 
 namespace Evolution {

@@ -3,13 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Caltanex.Tools;
-using DUP;
-using DUP.Tools;
-using Evolution.Workflow;
-using Evolution.Tools;
 using Evolution.Windows;
-using Evolution.DataAccess;
 using Evolution;
 using Caltanex;
 

@@ -67,6 +67,9 @@ namespace Evolution
 			}
 		}
 
+		/// <summary>
+		/// The parts of a work order; a line starts at no cost and no units, as the totals read them.
+		/// </summary>
 		public class MemberWorkOrderDetailsDataTable : DataTable
 		{
 			internal MemberWorkOrderDetailsDataTable()
@@ -78,9 +81,9 @@ namespace Evolution
 				this.Columns.Add("MemberWorkOrderID", typeof(Guid));
 				this.Columns.Add("ProductID", typeof(Guid));
 				this.Columns.Add("Description", typeof(string));
-				this.Columns.Add("Cost", typeof(decimal));
-				this.Columns.Add("Units", typeof(double));
-				this.Columns.Add("Amount", typeof(decimal));
+				this.Columns.Add("Cost", typeof(decimal)).DefaultValue = 0m;
+				this.Columns.Add("Units", typeof(double)).DefaultValue = 0d;
+				this.Columns.Add("Amount", typeof(decimal)).DefaultValue = 0m;
 				this.Columns.Add("LabourItem", typeof(bool));
 				this.Columns.Add("InventoryRemoved", typeof(int));
 			}
@@ -133,9 +136,9 @@ namespace Evolution
 				this.Columns.Add("MemberWorkOrderID", typeof(Guid));
 				this.Columns.Add("ProductID", typeof(Guid));
 				this.Columns.Add("Description", typeof(string));
-				this.Columns.Add("Cost", typeof(decimal));
-				this.Columns.Add("Units", typeof(double));
-				this.Columns.Add("Amount", typeof(decimal));
+				this.Columns.Add("Cost", typeof(decimal)).DefaultValue = 0m;
+				this.Columns.Add("Units", typeof(double)).DefaultValue = 0d;
+				this.Columns.Add("Amount", typeof(decimal)).DefaultValue = 0m;
 				this.Columns.Add("LabourItem", typeof(bool));
 				this.Columns.Add("InventoryRemoved", typeof(int));
 			}

@@ -4,7 +4,6 @@ namespace Evolution
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using Caltanex.Windows;
 	using System.Data;
 	using System.Data.SqlClient;
 	using Evolution.Windows;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Evolution.Windows;
 using C1.Win.C1FlexGrid;
-using Caltanex.Utilities;
 
 namespace Evolution
 {

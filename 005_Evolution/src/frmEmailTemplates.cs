@@ -249,7 +249,7 @@ namespace Evolution
 			// Any pending edit is saved before a new template named "New" is added.
 			if (!ValidateRecord())
 				return;
-			if (base.AddItem(new Caltanex.FieldValuePair("Subject", "New")))
+			if (base.AddItem(new Caltanex.FieldValuePair[] { new Caltanex.FieldValuePair("Subject", "New") }, "Subject"))
 				txtName.Focus();
 		}
 

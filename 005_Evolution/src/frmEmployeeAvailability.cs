@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 
-using Caltanex.DateTimeEx;
+using static Caltanex.DateTimeEx;
 
 using CaltanexText = Caltanex.Text;
 using CaltanexConvert = Caltanex.ConvertEx;

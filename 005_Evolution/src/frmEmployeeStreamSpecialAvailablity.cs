@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Caltanex.DateTimeEx;
+using static Caltanex.DateTimeEx;
 
 namespace Evolution
 {
@@ -292,6 +292,13 @@ namespace Evolution
 				if (MessageBox.Show(this, "Are you sure you wish to delete these special availability(s)?", "Delete Confirmation",  MessageBoxButtons.YesNo) != DialogResult.Yes)
 					return;
 			Common.DeleteRows(ref fgSpecials);
+		}
+
+		private void btnClose_Click(object sender, System.EventArgs e)
+		{
+			// "Close And Save": the window stays open when the special days could not be written and the user keeps them.
+			if (SQLUtils.UpdateTable(daStreamSpecialAvailability, dsUsers.UserSpecialDays, "Special Availability", "FromDate"))
+				Close();
 		}
 	}
 }

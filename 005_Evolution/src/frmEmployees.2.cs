@@ -7,16 +7,12 @@ using System.Security.Cryptography;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using EvolutionEUD;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Interop;
 using C1.Win.C1FlexGrid;
-using Reports;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
 using System.Collections.Generic;
 
-using Evolution.Services.Microsoft.GeoLocation;
 
 namespace Evolution
 {

@@ -74,7 +74,7 @@ namespace Evolution
 			this.cboSex.Size = new System.Drawing.Size(107, 24);
 			this.cboSex.TabIndex = 379;
 			this.cboSex.Text = "Not Specified";
-			this.cboSex.ValueDataType = Caltanex.ValueDataTypes.Int;
+			this.cboSex.ValueDataType = Caltanex.ValueDataTypes.String;
 			this.cboSex.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// pnlAttributes

@@ -5,10 +5,8 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using Caltanex;
-using Caltanex.Windows;
 using Caltanex.SQL;
 using Caltanex.Text;
-using Caltanex.XML;
 using Evolution.Windows;
 using C1.Win.C1FlexGrid;
 using DevExpress.XtraReports.UI;
@@ -327,6 +325,43 @@ namespace Evolution
 
             fgAppointments.Redraw = true;
             fgAppointments.AutoSizeCols();
+        }
+
+        /// <summary>
+        /// Saves the employee when it has changed: the record, then the divisions, streams, book views, e-mail
+        /// accounts, attributes and locations. A name is required. Nothing to save lets the user move on.
+        /// </summary>
+        protected override bool ValidateRecord(Caltanex.Panel curTabPage)
+        {
+            if (!base.ValidateRecord(curTabPage))
+            {
+                Changed = false;
+                return true;
+            }
+            if (txtName.Text.Trim() == string.Empty)
+            {
+                errorProvider.SetError(txtName, "You must enter a valid Name.");
+                return false;
+            }
+            errorProvider.SetError(txtName, "");
+
+            // The push type is shown by the radio buttons of the Preferences tab, as tabs_SelectedIndexChanged reads it.
+            if (curTabPage == pnlPreferences)
+                dataBinding["OutlookContactPushType"] = rPushPersonalContacts.Checked ? 1 : rOutlookPushOwnedContacts.Checked ? 2 : rOutlookPushAllContacts.Checked ? 3 : 0;
+
+            if (!UpdateRecord())
+                return false;
+            Changed = false;
+            // The attribute browser adds its values without the employee they belong to.
+            foreach (DataRow dr in dsUsers.UserAttributes.Select("", "", DataViewRowState.Added))
+                dr["UserID"] = ID;
+            UpdateTable(daUserDivisions, dsUsers.CompanyDivisionUsers, "Division", "CompanyDivisionID");
+            UpdateTable(daUserStreams, dsUsers.UserStreams, "Stream", "Name");
+            UpdateTable(daUserViews, dsUsers.UserViews, "Appointment Book", "UserStreamViewID");
+            UpdateTable(daUserEmail, dsUsers.UserEmailSettings, "Email Account", "Name");
+            UpdateTable(daUserAttributes, dsUsers.UserAttributes, "Attribute", "AttributeID");
+            Common.SaveCheckedListBox(ref clbLocations, "UserWarehouses", "WarehouseID", "UserID", ID);
+            return !Changed;
         }
 
         /// <summary>

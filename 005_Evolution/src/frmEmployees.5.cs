@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Caltanex;
 using Caltanex.SQL;
-using Intranet.Misc;
 using Drawing = System.Drawing;
 
 namespace Evolution
@@ -184,6 +183,37 @@ namespace Evolution
 		{
 			// OrderNo puts the new view at the end: with 3 views the new one gets 4.
 			Common.AddDataTableRow(ref fgUserViews, dsUsers.UserViews, "UserID", ID, "OrderNo", dsUsers.UserViews.Rows.Count+1, "UserStreamViewID");
+			Changed = true;
+		}
+
+		private void btnUserUp_Click(object sender, System.EventArgs e)
+		{
+			MoveUserView(-1);
+		}
+
+		private void btnUserDown_Click(object sender, System.EventArgs e)
+		{
+			MoveUserView(1);
+		}
+
+		/// <summary>
+		/// Moves the selected book view one place up (-1) or down (1): the views are numbered afresh in the order
+		/// shown, with the selected one and its neighbour swapped.
+		/// </summary>
+		private void MoveUserView(int Direction)
+		{
+			int Row = fgUserViews.Row;
+			DataRow[] drs = new DataRow[fgUserViews.Rows.Count - 1];
+			for(int i=1; i<fgUserViews.Rows.Count; i++)
+				drs[i - 1] = dsUsers.UserViews.Select("ID = '" + fgUserViews[i, "ID"] + "'")[0];
+			DataRow dr = drs[Row - 1];
+			drs[Row - 1] = drs[Row - 1 + Direction];
+			drs[Row - 1 + Direction] = dr;
+			for(int i=0; i<drs.Length; i++)
+				drs[i]["OrderNo"] = i + 1;
+
+			fgUserViews.Sort(SortFlags.Ascending, fgUserViews.Cols["OrderNo"].Index);
+			fgUserViews.Row = Row + Direction;
 			Changed = true;
 		}
 

@@ -5,7 +5,6 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Caltanex;
-using Caltanex.Windows;
 using Evolution.Windows;
 
 namespace Evolution {
@@ -1892,7 +1891,7 @@ namespace Evolution {
       // Only the part before WHERE is kept from the current command text, so repeated searches do
       // not stack clauses. The find text is a prefix match, and an empty box lists every type-8
       // member.
-      daEnquiryResults.SelectCommand.CommandText = Common.SQLPart(SQLParts.Where,daEnquiryResults.SelectCommand.CommandText)+" WHERE Name LIKE @Find + '%' AND MemberType = "+8+" ORDER BY Name";
+      daEnquiryResults.SelectCommand.CommandText = Common.SQLPart(SQLParts.Select,daEnquiryResults.SelectCommand.CommandText)+" WHERE Name LIKE @Find + '%' AND MemberType = "+8+" ORDER BY Name";
       daEnquiryResults.SelectCommand.Parameters.Clear();
       daEnquiryResults.SelectCommand.Parameters.Add("@Find",SqlDbType.NVarChar).Value = txtFind.Text;
       dsEnquiries.EnquiryResults.Clear();

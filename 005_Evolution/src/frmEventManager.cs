@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Evolution;
 using System.Data;
-using Caltanex.Windows;
 using Caltanex.Text;
 
 namespace Evolution
@@ -325,7 +324,7 @@ namespace Evolution
 			{
 			    default:
 					return;
-			    case (int)Events.EventType.Task:
+			    case (int)Common.EventTypes.Task:
 				    frmNewEvent=new frmAddTaskTemplate(ID);
 					frmNewEvent.ShowDialog(this);
 
@@ -338,7 +337,7 @@ namespace Evolution
 
 
 					break;
-			    case (int)Events.EventType.Appointment:
+			    case (int)Common.EventTypes.Appointment:
 				    frmNewEvent=new frmAddAppointmentTemplate(ID);
 					frmNewEvent.ShowDialog(this);
 
@@ -348,7 +347,7 @@ namespace Evolution
                     }
 
 					break;
-			    case (int)Events.EventType.Email:
+			    case (int)Common.EventTypes.Email:
 				    frmNewEvent=new frmAddEmailEventTemplate(ID);
 					frmNewEvent.ShowDialog(this);
 
@@ -358,7 +357,7 @@ namespace Evolution
                     }
 
 					break;
-			    case (int)Events.EventType.Communication:
+			    case (int)Common.EventTypes.ContactActivity:
 				    frmNewEvent=new frmAddIncidentTemplate(ID);
 					frmNewEvent.ShowDialog(this);
 

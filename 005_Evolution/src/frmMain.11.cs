@@ -11,19 +11,12 @@ using System.Web.Services.Protocols;
 using Caltanex;
 using Evolution;
 using Evolution.Windows;
-using Evolution.Forms;
-using Evolution.Email;
 
 
 namespace Evolution
 {
     public partial class frmMain : System.Windows.Forms.Form
     {
-        private clsUpdateSync cUpdateSync;
-        private System.Data.SqlClient.SqlConnection con;
-        private System.Windows.Forms.Timer tSyncronize;
-        private C1.Win.C1FlexGrid.C1FlexGrid fgAppointments;
-        private System.Guid ID;
 
         #region Appointments
 
@@ -158,8 +151,6 @@ namespace Evolution
 
         #region Query Builder
 
-        private StringBuilder sbQuery;
-        private string Errors;
 
         /// <summary>
         /// Strips a leading conjunction when the query is empty or just "(". For example, "(" plus

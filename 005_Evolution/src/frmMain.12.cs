@@ -6,20 +6,10 @@ using System.Data;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using DevComponents.DotNetBar;
-using DevComponents.Editors.DateTimeAdv;
 using C1.Win.C1FlexGrid;
 
 using Caltanex;
-using Caltanex.Data;
-using Caltanex.Application;
-using Caltanex.Collections;
-using Caltanex.ComponentModel;
-using Caltanex.Threading;
-using Caltanex.Tracing;
-using Caltanex.Control;
-using Caltanex.UI.WindowsForms;
 
-using Caltanex.Utilities;
 using RalbeZo.Net.Mail;
 
 using Caltanex.Text;

@@ -4,17 +4,10 @@ using System.Windows.Forms;
 using System.IO;
 using System.Security.Cryptography;
 using Caltanex;
-using Caltanex.Layout;
-using Caltanex.TreeGrid;
 using C1.Win.C1FlexGrid;
 using System.Threading;
-using Caltanex.Window.Form;
 using Evolution;
 using Evolution.Windows;
-using Evolution.Windows.Dialogs;
-using Evolution.Windows.Dialogs.Industries;
-using Evolution.Windows.Wizards;
-using Evolution.Dock;
 
 namespace Evolution {
 	public partial class frmMain : System.Windows.Forms.Form {

@@ -12,11 +12,6 @@ using C1.Win.C1FlexGrid.Util.BaseControls;
 using DevComponents.DotNetBar;
 
 using Caltanex;
-using Caltanex.UI;
-using Caltanex.Threading;
-using Caltanex.Tools;
-using Caltanex.MyWeb;
-using Caltanex.EnterpriseUtility;
 
 namespace Evolution
 {

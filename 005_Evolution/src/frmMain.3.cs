@@ -9,7 +9,6 @@ namespace Evolution
 	using Caltanex;
 	using DevComponents.DotNetBar;
 	using RalbeZo.Net.Mail;
-	using EvolutionEUD.Controls;
 	/// <summary>
 	/// Summary description for frmMain.
 	/// </summary>

@@ -12,11 +12,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Caltanex;
-using Caltanex.Business;
-using Caltanex.Business.Outlook;
-using Caltanex.MapPoint;
 using Caltanex.SQL;
-using Caltanex.SQLite;
 using Caltanex.Text;
 
 
@@ -38,7 +34,7 @@ namespace Evolution
         /// that check it stay quiet while the lists fill.
         /// </summary>
         private void FillAdvancedSearch() {
-            Caltanex.Common.FillDropDownList(ref cboSearch, "Searches", "ID", "Name", "UserID = '" + User.UserID.ToString() + "'");
+            Common.FillDropDownList(ref cboSearch, "Searches", "ID", "Name", "UserID = '" + User.UserID.ToString() + "'");
             cboParentCompany.DropDownControl = new frmSearchMembers("ParentCompanyID IS NULL");
             cboReferredTo.DropDownControl = new frmSearchMembers("AcceptLeads = 1");
             dsAdvancedSearch.Clear();
@@ -51,42 +47,42 @@ namespace Evolution
             clbContactType.Items.Add(new ComboItem(5, "Leads"));
             clbContactType.Items.Add(new ComboItem(4, "Customers"));
             clbContactType.Items.Add(new ComboItem(6, "Contacts"));
-            Caltanex.Common.FillCheckedListBox(ref clbContactStatus, "SELECT ID, CASE MemberType WHEN 1 THEN 'Supplier: ' WHEN 2 THEN 'Manufacturer: ' WHEN 3 THEN 'Dealer: ' WHEN 4 THEN 'Customer: ' WHEN 5 THEN 'Lead: ' WHEN 6 THEN 'Global: ' WHEN 7 THEN 'Personal: ' WHEN 8 THEN 'Equiry: ' WHEN 9 THEN 'Source: ' END + Name AS Name FROM ContactStatuses WHERE MemberType < 9 AND Type = 0 ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbContactCategories, "SELECT ID, CASE CategoryType WHEN 1 THEN 'Supplier: ' WHEN 2 THEN 'Manufacturer: ' WHEN 3 THEN 'Dealer: ' WHEN 4 THEN 'Customer: ' WHEN 5 THEN 'Lead: ' WHEN 6 THEN 'Contacts: ' WHEN 32 THEN 'Enquiries: ' END + Categories.Name AS Name FROM Categories WHERE CategoryType < 7" + " ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbContactStatus, "SELECT ID, CASE MemberType WHEN 1 THEN 'Supplier: ' WHEN 2 THEN 'Manufacturer: ' WHEN 3 THEN 'Dealer: ' WHEN 4 THEN 'Customer: ' WHEN 5 THEN 'Lead: ' WHEN 6 THEN 'Global: ' WHEN 7 THEN 'Personal: ' WHEN 8 THEN 'Equiry: ' WHEN 9 THEN 'Source: ' END + Name AS Name FROM ContactStatuses WHERE MemberType < 9 AND Type = 0 ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbContactCategories, "SELECT ID, CASE CategoryType WHEN 1 THEN 'Supplier: ' WHEN 2 THEN 'Manufacturer: ' WHEN 3 THEN 'Dealer: ' WHEN 4 THEN 'Customer: ' WHEN 5 THEN 'Lead: ' WHEN 6 THEN 'Contacts: ' WHEN 32 THEN 'Enquiries: ' END + Categories.Name AS Name FROM Categories WHERE CategoryType < 7" + " ORDER BY Name", "ID", "Name", CheckState.Checked);
             if (User.Admin) {
-                Caltanex.Common.FillCheckedListBox(ref clbContactTerritory, "SELECT ID, Name FROM Territories ORDER BY Name", "ID", "Name", CheckState.Checked);
+                Common.FillCheckedListBox(ref clbContactTerritory, "SELECT ID, Name FROM Territories ORDER BY Name", "ID", "Name", CheckState.Checked);
             }
             else if (SQLUtils.IntValue("SELECT COUNT(*) FROM Territories Where UserID = '" + User.UserID.ToString() + "'") > 0) {
-                Caltanex.Common.FillCheckedListBox(ref clbContactTerritory, "SELECT ID, Name FROM Territories Where UserID = '" + User.UserID.ToString() + "'" + " ORDER BY Name", "ID", "Name", CheckState.Checked);
+                Common.FillCheckedListBox(ref clbContactTerritory, "SELECT ID, Name FROM Territories Where UserID = '" + User.UserID.ToString() + "'" + " ORDER BY Name", "ID", "Name", CheckState.Checked);
             }
             else {
-                Caltanex.Common.FillCheckedListBox(ref clbContactTerritory, "SELECT ID, Name FROM Territories ORDER BY Name", "ID", "Name", CheckState.Checked);
+                Common.FillCheckedListBox(ref clbContactTerritory, "SELECT ID, Name FROM Territories ORDER BY Name", "ID", "Name", CheckState.Checked);
             }
             // Users limited by EmployeeViewThemselves see only themselves in the three user lists.
             // Admins, and users without that permission, see every user.
-            if (User.Admin || !Caltanex.Common.ReturnSecurityPermission("EmployeeViewThemselves")) {
-                Caltanex.Common.FillCheckedListBox(ref clbContactManagers, "SELECT ID, FullName FROM Users ORDER BY FullName", "ID", "FullName", CheckState.Checked);
-                Caltanex.Common.FillCheckedListBox(ref clbBDCRep, "SELECT ID, FullName FROM Users ORDER BY FullName", "ID", "FullName", CheckState.Checked);
-                Caltanex.Common.FillCheckedListBox(ref clbTaskAssignedTo, "SELECT ID, FullName FROM Users ORDER BY FullName", "ID", "FullName", CheckState.Checked);
+            if (User.Admin || !Common.ReturnSecurityPermission("EmployeeViewThemselves")) {
+                Common.FillCheckedListBox(ref clbContactManagers, "SELECT ID, FullName FROM Users ORDER BY FullName", "ID", "FullName", CheckState.Checked);
+                Common.FillCheckedListBox(ref clbBDCRep, "SELECT ID, FullName FROM Users ORDER BY FullName", "ID", "FullName", CheckState.Checked);
+                Common.FillCheckedListBox(ref clbTaskAssignedTo, "SELECT ID, FullName FROM Users ORDER BY FullName", "ID", "FullName", CheckState.Checked);
             }
             else {
-                Caltanex.Common.FillCheckedListBox(ref clbContactManagers, "SELECT ID, FullName FROM Users WHERE ID = '" + User.UserID.ToString() + "'" + " ORDER BY FullName", "ID", "FullName", CheckState.Checked);
-                Caltanex.Common.FillCheckedListBox(ref clbBDCRep, "SELECT ID, FullName FROM Users WHERE ID = '" + User.UserID.ToString() + "'" + " ORDER BY FullName", "ID", "FullName", CheckState.Checked);
-                Caltanex.Common.FillCheckedListBox(ref clbTaskAssignedTo, "SELECT ID, FullName FROM Users WHERE ID = '" + User.UserID.ToString() + "'" + " ORDER BY FullName", "ID", "FullName", CheckState.Checked);
+                Common.FillCheckedListBox(ref clbContactManagers, "SELECT ID, FullName FROM Users WHERE ID = '" + User.UserID.ToString() + "'" + " ORDER BY FullName", "ID", "FullName", CheckState.Checked);
+                Common.FillCheckedListBox(ref clbBDCRep, "SELECT ID, FullName FROM Users WHERE ID = '" + User.UserID.ToString() + "'" + " ORDER BY FullName", "ID", "FullName", CheckState.Checked);
+                Common.FillCheckedListBox(ref clbTaskAssignedTo, "SELECT ID, FullName FROM Users WHERE ID = '" + User.UserID.ToString() + "'" + " ORDER BY FullName", "ID", "FullName", CheckState.Checked);
             }
-            Caltanex.Common.FillCheckedListBox(ref clbContactOwners, "SELECT CompanyDivisions.ID, CompanyDivisions.NAME FROM CompanyDivisions INNER JOIN CompanyDivisionUsers ON CompanyDivisions.ID = CompanyDivisionUsers.CompanyDivisionID WHERE (CompanyDivisionUsers.UserID = '" + User.UserID.ToString() + "') ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbEnquiryMethods, "SELECT ID, Name FROM EnquiryMethods ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbSources, "SELECT ID, Name FROM Sources ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbTaskCategories, "SELECT ID, Name FROM Categories WHERE CategoryType = 15 ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbAppointmentCategories, "SELECT ID, Name FROM Categories WHERE CategoryType = 7 ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbOfficeType, "SELECT ID, [Type] FROM AddressType ORDER BY [Type]", "ID", "Type", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbWebAccessTypes, "SELECT ID, Name FROM WebAccessTypes ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbCommunicationTypes, "SELECT ID, Name FROM Communications ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbRoles, "SELECT ID, Name FROM Roles ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbIncidentCategory, "SELECT ID, Name FROM Categories WHERE (CategoryType = 11 OR CategoryType = 24 OR CategoryType = 25 OR CategoryType = 26 OR CategoryType = 27 OR CategoryType = 28 OR CategoryType = 29) ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbIndustry, "SELECT ID, Name FROM Industries ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbProbability, "SELECT ID, Name FROM Probabilities ORDER BY Name", "ID", "Name", CheckState.Checked);
-            Caltanex.Common.FillCheckedListBox(ref clbSupportStatus, "SELECT ID, CASE MemberType WHEN 1 THEN 'Supplier: ' WHEN 2 THEN 'Manufacturer: ' WHEN 3 THEN 'Dealer: ' WHEN 4 THEN 'Customer: ' WHEN 5 THEN 'Lead: ' WHEN 6 THEN 'Global: ' WHEN 7 THEN 'Personal: ' WHEN 8 THEN 'Equiry: ' WHEN 9 THEN 'Source: ' END + Name AS Name FROM ContactStatuses WHERE Type = 1 AND MemberType < 9 ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbContactOwners, "SELECT CompanyDivisions.ID, CompanyDivisions.NAME FROM CompanyDivisions INNER JOIN CompanyDivisionUsers ON CompanyDivisions.ID = CompanyDivisionUsers.CompanyDivisionID WHERE (CompanyDivisionUsers.UserID = '" + User.UserID.ToString() + "') ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbEnquiryMethods, "SELECT ID, Name FROM EnquiryMethods ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbSources, "SELECT ID, Name FROM Sources ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbTaskCategories, "SELECT ID, Name FROM Categories WHERE CategoryType = 15 ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbAppointmentCategories, "SELECT ID, Name FROM Categories WHERE CategoryType = 7 ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbOfficeType, "SELECT ID, [Type] FROM AddressType ORDER BY [Type]", "ID", "Type", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbWebAccessTypes, "SELECT ID, Name FROM WebAccessTypes ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbCommunicationTypes, "SELECT ID, Name FROM Communications ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbRoles, "SELECT ID, Name FROM Roles ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbIncidentCategory, "SELECT ID, Name FROM Categories WHERE (CategoryType = 11 OR CategoryType = 24 OR CategoryType = 25 OR CategoryType = 26 OR CategoryType = 27 OR CategoryType = 28 OR CategoryType = 29) ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbIndustry, "SELECT ID, Name FROM Industries ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbProbability, "SELECT ID, Name FROM Probabilities ORDER BY Name", "ID", "Name", CheckState.Checked);
+            Common.FillCheckedListBox(ref clbSupportStatus, "SELECT ID, CASE MemberType WHEN 1 THEN 'Supplier: ' WHEN 2 THEN 'Manufacturer: ' WHEN 3 THEN 'Dealer: ' WHEN 4 THEN 'Customer: ' WHEN 5 THEN 'Lead: ' WHEN 6 THEN 'Global: ' WHEN 7 THEN 'Personal: ' WHEN 8 THEN 'Equiry: ' WHEN 9 THEN 'Source: ' END + Name AS Name FROM ContactStatuses WHERE Type = 1 AND MemberType < 9 ORDER BY Name", "ID", "Name", CheckState.Checked);
             // Checks every status again, even though the fill already asked for
             // CheckState.Checked.
             for (int I = 0; I < clbContactStatus.Items.Count; I++) {

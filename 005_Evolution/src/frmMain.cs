@@ -9,8 +9,6 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using Caltanex;
-using CaltanexSearch;
-using Evolution.Bo;
 using Evolution.Windows;
 
 namespace Evolution

@@ -7,13 +7,9 @@ using System.Net.Mail;
 using System.Net.Mime;
 using System.Collections. Generic;
 
-using Reports;
 
 using Caltanex;
-using Caltanex.Helpers;
-using Caltanex.Threading;
 
-using C1.Win.C1Zip;
 
 namespace Evolution
 {

@@ -6,14 +6,9 @@ using System.Net.Mail;
 using System.Web;
 using System.Windows.Forms;
 using Caltanex;
-using Caltanex.Controls;
-using Caltanex.Reports;
 using Caltanex.SQL;
-using Caltanex.Windows;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 using Evolution;
-using EvolutionEUD;
 
 namespace Evolution
 {

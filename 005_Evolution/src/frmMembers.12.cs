@@ -7,11 +7,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Web.Services2.Security.Tokens;
 using Microsoft.Office.Interop.Outlook;
-using AddressBook;
-using Evolution.Members;
 
 namespace Evolution
 {
@@ -239,6 +236,60 @@ namespace Evolution
                 clsEvolution.CreateEventItems(MdiParent, ID, (Guid)cboEnquiryMethod.Value, EventItemTypes.ContactEnquiryType);
             }
             isValidating = false;
+        }
+
+
+        /// <summary>
+        /// Saves the record when it has changed: the contact, an individual's personal record and the grids
+        /// edited on the tab that is open, then the event items for the lookups that changed. Nothing to save
+        /// lets the caller go on; a failed save keeps Changed and stops it.
+        /// </summary>
+        protected override bool ValidateRecord(Caltanex.Panel curTabPage)
+        {
+            if (!base.ValidateRecord(curTabPage))
+            {
+                Changed = false;
+                return true;
+            }
+            object OldStatusID = dataBinding.GetField("ContactStatus", DataRowVersion.Original);
+            object OldCategoryID = dataBinding.GetField("CategoryID", DataRowVersion.Original);
+            object OldLeadSourceID = dataBinding.GetField("SourceID", DataRowVersion.Original);
+            object OldEnquiryMethodID = dataBinding.GetField("EnquiryID", DataRowVersion.Original);
+            if (!UpdateRecord())
+                return false;
+            if (chkIndividual.Checked && !Caltanex.Validation.Null(dbPersonal.ID))
+            {
+                dbPersonal.SetField("Name", txtName.Text);
+                dbPersonal.SetField("Address", txtAddress.Text);
+                dbPersonal.SetField("Email", txtEmailAddress.Text);
+                dbPersonal.SetField("ModifiedByID", User.UserID);
+                if (!dbPersonal.Update())
+                    return false;
+            }
+            Changed = false;
+            switch (curTabPage == null ? string.Empty : curTabPage.Name)
+            {
+                case "pnlCompany":
+                    UpdateTable(daTaxNumbers, dsMembers.MemberTaxNumbers, "Tax Numbers", "ID");
+                    break;
+                case "pnlAccount":
+                    UpdateTable(daAssignedStaff, dsMembers.MemberAssignedStaff, "Assigned Staff", "ID");
+                    UpdateTable(daCreditCards, dsMembers.MemberCreditCards, "Credit Cards", "ID");
+                    break;
+                case "pnlProductLines":
+                    UpdateTable(daCompetitors, dsMembers.MemberCompetitors, "Competitors", "ID");
+                    break;
+                case "pnlCustom":
+                    UpdateTable(daCustomData, dsMembers.MemberCustomData, "Custom Data", "ID");
+                    break;
+                case "pnlPersonnel":
+                    if (chkIndividual.Checked && !Caltanex.Validation.Null(dbPersonal.ID))
+                        Common.SaveCheckedListBox(ref clbCommunications, "MemberPersonCommunications", "CommunicationID", "MemberPersonID", dbPersonal.ID);
+                    break;
+            }
+            HandleEvents(OldStatusID, OldCategoryID, OldLeadSourceID, OldEnquiryMethodID);
+            // UpdateTable marks the record changed again when a grid could not be saved.
+            return !Changed;
         }
 
 

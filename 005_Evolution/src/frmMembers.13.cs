@@ -3,15 +3,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using System.Data;
 using System.Data.SqlClient;
-using Caltanex.Windows;
-using Caltanex.Windows.Controls;
-using EvolutionUtils = Evolution.Utils;
 using Evolution.Windows;
 
-using Caltanex.DBReps;
 using Microsoft.VisualBasic;
 using C1.Win.C1FlexGrid;
-using Caltanex.Reports;
 using System.Drawing;
 using Caltanex.SQL;
 
@@ -19,9 +14,6 @@ namespace Evolution
 {
     public partial class frmMembers : frmDefaultForm
     {
-        C1FlexGrid fgAppointments;
-        C1FlexGrid fgPO;
-
         /// <summary>
         /// Doubles single quotes so the value can sit inside a quoted SQL literal, for example
         /// O'Brien becomes O''Brien.

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Data.SqlClient;
 using Evolution.Windows;
-using Caltanex.Windows;
 using Caltanex;
 using Caltanex.SQL;
 using Caltanex.Text;
@@ -14,8 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraGrid.Columns;
-using CaltanexEvolutionEUD;
 
 namespace Evolution
 {

@@ -10,7 +10,6 @@ using Evolution.Windows;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using Caltanex;
-using Caltanex.Reporting;
 using Caltanex.SQL;
 
 namespace Evolution

@@ -9,28 +9,14 @@ namespace Evolution {
 	using System.Data.SqlClient;
 	using System.Data.OleDb;
 	using DevExpress.XtraEditors;
-	using DevExpress.XtraGrid.Views.Grid;
 	using DevExpress.XtraPrinting;
-	using Caltanex.Net.Mail;
-	using MyWIALib;
 	using Evolution.Windows;
 	using Microsoft.Office.Interop.Outlook;
 	using Caltanex;
-	using Caltanex.Windows;
-	using Caltanex.Toolbars;
-	using MyDataReader=Caltanex.DataHelper.MyDataReader;
-	using Caltanex.Collections;
-	using Caltanex.Data;
 	using Caltanex.SQL;
-	using Caltanex.IO;
 	using Caltanex.Forms;
-	using EvolutionEUD.Database;
-	using EvolutionEUD;
-	using Caltanex.Reporting;
 
 	#region " Evolution Custom Namespace Imports "
-	using Evolution.Reporting;
-	using Evolution.EvolutionWebServices.Website;
 	#endregion
 
 	public partial class frmMembers : frmDefaultForm {
@@ -236,7 +222,7 @@ namespace Evolution {
 		}
 
 		private void btnEmail_Click(object sender, System.EventArgs e) {
-			if( !this.User.canEmail) {
+			if( !User.canEmail) {
 				MessageBox.Show(this, "You must have an email account set up to perform this action.\nPlease set up an email account on the Employees window or contact an Administrator for assistance.", "Warning: No Email Account");
 				return;
 			}

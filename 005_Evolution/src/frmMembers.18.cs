@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
@@ -16,9 +15,6 @@ using DevExpress.Utils;
 using C1.Win.C1FlexGrid;
 using Caltanex;
 using Caltanex.SQL;
-using Caltanex.Controls;
-using Caltanex.Reports;
-using Caltanex.Collections;
 
 using SqlCommand = System.Data.SqlClient.SqlCommand;
 using SqlConnection = System.Data.SqlClient.SqlConnection;

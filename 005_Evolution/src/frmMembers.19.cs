@@ -10,8 +10,6 @@ using C1.Win.C1FlexGrid;
 using Caltanex;
 using Caltanex.SQL;
 using DevComponents.DotNetBar;
-using Evolution.Data;
-using Evolution.Utils;
 using Evolution.Windows;
 using CI = System.Globalization.CultureInfo;
 using Nodes = DevExpress.XtraTreeList.Nodes;

@@ -4,14 +4,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 
-using CaltanexEUD;
 using Caltanex.SQL;
-using Caltanex.Utilities;
-using Caltanex.Parser;
 using C1.Win.C1FlexGrid;
 using System.Collections.Generic;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.TabStripTabControl;
+using Evolution.Windows;
 
 namespace Evolution
 {
@@ -132,6 +129,44 @@ namespace Evolution
             Common.FillDropDownList(ref cboSupportStatus, "ContactStatuses", "ID", "Name", "Type = 1 AND MemberType = " + MemberType + " AND CategoryID IS NULL");
 
 			isFilling = false;
+		}
+
+		/// <summary>
+		/// Sets the window up for its MemberType: the caption, the tag that frmBaseForm.CreateInstance finds the
+		/// window again by (the name the main menu opens it with), the icon, the type whose categories and statuses
+		/// are listed, and the contact window plug-in, whose quote forms the Quotes tab uses and whose RemoveTabs
+		/// hides tabs.
+		/// </summary>
+		private void SetupWindow()
+		{
+			string[] Captions = { "Members", "Suppliers", "Manufacturers", "Dealers", "Customers", "Leads", "Global Contacts", "Personal Contacts", "Enquiries", "Source Lists" };
+			string[] Tags = { "", "Supplier", "Manufacturer", "Dealer", "Customer", "Lead", "Contact", "PersonalContact", "Enquiry", "Source" };
+			Text = Captions[MemberType];
+			Tag = Tags[MemberType];
+			Icon = Icon.FromHandle(((Bitmap)ilIcons.Images[MemberType]).GetHicon());
+			// FillLists reads the categories and statuses of this type (GetData keeps it for each record).
+			CategoryMemberType = MemberType == 7 ? (byte)6 : MemberType;
+
+			Type[] plugins = PluginManager.PluginManager.GetPlugins(typeof(IContactWindowConfig));
+			if (plugins.Length == 0)
+				return;
+			provider = (IContactWindowConfig)PluginManager.PluginManager.CreateInstance(plugins[0]);
+			ContactWindowTabs RemoveTabs = provider.RemoveTabs();
+			Dictionary<ContactWindowTabs, Caltanex.Panel> TabPanels = new Dictionary<ContactWindowTabs, Caltanex.Panel>
+			{
+				{ ContactWindowTabs.Contact, pnlContact }, { ContactWindowTabs.Company, pnlCompany }, { ContactWindowTabs.Lead, pnlLead },
+				{ ContactWindowTabs.Sales, pnlSales }, { ContactWindowTabs.Custom, pnlCustom }, { ContactWindowTabs.Personnel, pnlPersonnel },
+				{ ContactWindowTabs.ProductLines, pnlProductLines }, { ContactWindowTabs.Projects, pnlProjects }, { ContactWindowTabs.Tasks, pnlTasks },
+				{ ContactWindowTabs.Communication, pnlSupport }, { ContactWindowTabs.Email, pnlEmail }, { ContactWindowTabs.Appointments, pnlAppointments },
+				{ ContactWindowTabs.RFQs, pnlRFQs }, { ContactWindowTabs.Quotes, pnlQuotes }, { ContactWindowTabs.Documents, pnlDocuments },
+				{ ContactWindowTabs.Notes, pnlNotes }, { ContactWindowTabs.Account, pnlAccount }, { ContactWindowTabs.WorkOrders, pnlWorkOrders },
+				{ ContactWindowTabs.Orders, pnlOrders }, { ContactWindowTabs.AR, pnlAR }, { ContactWindowTabs.AP, pnlAP }
+			};
+			foreach (KeyValuePair<ContactWindowTabs, Caltanex.Panel> Tab in TabPanels)
+			{
+				if ((RemoveTabs & Tab.Key) == Tab.Key)
+					tabs.TabPages.Remove(Tab.Value);
+			}
 		}
 
 		#region Reports

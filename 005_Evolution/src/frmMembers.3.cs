@@ -5,16 +5,10 @@ namespace Evolution
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Data.SqlClient;
-	using Evolution.Mail;
 	using Microsoft.Win32;
     using System.Web;
     using System.Drawing.Drawing2D;
-    using _Accounting.DataSets.dsJournalEntryTableAdapters;
-    using _Accounting.DataSets;
     using System.Linq;
-    using Evolution.FinancingApplicationsManager.Documents;
-    using _Accounting.ImportExportMappings.ImportAccounting;
-    using _DxBoxing;
 
 	public partial class frmMembers : Evolution.Windows.frmDefaultForm
 	{

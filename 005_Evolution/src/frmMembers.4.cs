@@ -5,17 +5,12 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 
-using Reports;
 using Microsoft.Office.Interop.Outlook;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Microsoft.Web.Services2;
-using Microsoft.Web.Services2.Referral;
 using System.Security.Cryptography.X509Certificates;
 
 using Evolution;
-using Evolution.DataVerification;
-using Evolution.Virtuoso.Install;
-using Evolution.Virtuoso.Services;
 using DevExpress.XtraTreeList;
 
 using TreeList = DevExpress.XtraTreeList.TreeList;

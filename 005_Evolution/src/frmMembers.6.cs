@@ -8,7 +8,6 @@ using System.Net.Mail;
 using System.Resources;
 using Caltanex;
 using C1.Win.C1FlexGrid;
-using Window = Caltanex.Window;
 using SystemObject = System.Object;
 using SystemString = System.String;
 using Evolution.Windows;

@@ -7,25 +7,13 @@ using System.Data.SqlClient;
 using System.Net.Mail;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using Caltanex.UI;
-using Caltanex.UI.Member;
 using Microsoft.Office.Interop.Outlook;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraGrid.Views.Card;
 using App = Microsoft.Office.Interop.Outlook.Application;
-using Tasks = Microsoft.Office.Interop.Outlook.Tasks;
-using Caltanex.Helpers;
-using Caltanex.Controls;
 using Caltanex;
-using Caltanex.Reports;
-using Evolution.WebServices;
 using DevComponents.DotNetBar;
-using Evolution.Wizards;
 
 namespace Evolution
 {
@@ -457,7 +445,7 @@ namespace Evolution
             this.cboSex.SelectedItem = null;
             this.cboSex.Size = new System.Drawing.Size(116, 24);
             this.cboSex.TabIndex = 2;
-            this.cboSex.ValueDataType = Caltanex.ValueDataTypes.Byte;
+            this.cboSex.ValueDataType = Caltanex.ValueDataTypes.String;
             // 
             // label2
             // 

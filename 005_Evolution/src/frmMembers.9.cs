@@ -5,14 +5,8 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using Caltanex.Windows;
-using Caltanex.Gdi;
 
-using Caltanex.UI;
-using Caltanex.Database;
-using Caltanex.Collections;
 using Caltanex;
-using Caltanex.Configuration;
 
 namespace Evolution {
 	/// <summary>

@@ -8,10 +8,8 @@ namespace Evolution
 	using System.Drawing.Drawing2D;
 
 	using Evolution;
-	using Evolution.Members;
 	using System.Drawing.Imaging;
 
-	using Evolution.System;
 	using Evolution.Windows;
     using C1.Win.C1FlexGrid;
 

@@ -554,9 +554,9 @@ namespace Evolution
 			// Members.Name. With a filter, the ID test and the filter are each wrapped in
 			// parentheses so any OR inside the filter cannot widen the match past this ID.
 			if (sWhere != string.Empty)
-				daMemberResults.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.WHERE, daMemberResults.SelectCommand.CommandText), "(Members.ID = '" + ID + "') AND (" + sWhere + ")", "Members.Name");
+				daMemberResults.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.Select, daMemberResults.SelectCommand.CommandText), "(Members.ID = '" + ID + "') AND (" + sWhere + ")", "Members.Name");
 			else
-			    daMemberResults.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.WHERE, daMemberResults.SelectCommand.CommandText), "Members.ID = '" + ID + "'", "Members.Name");
+			    daMemberResults.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.Select, daMemberResults.SelectCommand.CommandText), "Members.ID = '" + ID + "'", "Members.Name");
 
 			// When the security filter excludes the record, MemberResults stays empty and GetData
 			// has no row to show.

@@ -19,44 +19,20 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid.Events;
-using DevExpress.XtraVerticalGrid.Editors;
 using DevExpress.XtraVerticalGrid.ViewInfo;
-using DevExpress.XtraVerticalGrid.Painter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
 using Caltanex.SQL;
-using Caltanex.Security;
-using EvolutionEUD;
 using RalbeZo.Net.Mail;
 using Caltanex.Text;
-using Evolution.Internationalization;
-using AxPurOrder;
-using Evolution.Utilities;
 using Caltanex;
-using CaltanexGraphics;
 using Evolution.Dialogs;
-using Evolution.Items;
-using Evolution.Requisitions;
-using Evolution.PurchaseOrders;
-using Evolution.TaxExemptions;
-using Evolution.ProductSearch;
-using Evolution.Printing;
-using Evolution.ImportExport;
 using Evolution.Windows;
-using Evolution.Orders;
-using Evolution.Sales;
-using StateManagement;
 
 #endregion
 
@@ -1221,9 +1197,8 @@ namespace Evolution
 							nameValueCollection.Add(new Caltanex.FieldValuePair(XMLEx.AttributeValue(xnItem, "FieldName"), tlItems.FocusedNode["ID"]));
 						else if (StringEx.Equals(XMLEx.AttributeValue(xnItem, "Type"), "UserProperty"))
 						{
-							// The type was just matched against "UserProperty", so this switch
-							// compares the same attribute with the user-property names.
-							switch (XMLEx.AttributeValue(xnItem, "Type").ToLower())
+							// The value names the signed-in user's property that the field takes.
+							switch (XMLEx.AttributeValue(xnItem, "value").ToLower())
 							{
 								case "companydivisionid":
 									nameValueCollection.Add(new Caltanex.FieldValuePair(XMLEx.AttributeValue(xnItem, "FieldName"), User.CompanyDivisionID));
@@ -1389,6 +1364,17 @@ namespace Evolution
 				isDown = false;
 				vgItem.Invalidate(rAddEnumBounds);
 			}
+		}
+
+		private void vgItem_CustomDrawRowHeaderCell(object sender, DevExpress.XtraVerticalGrid.Events.CustomDrawRowHeaderCellEventArgs e)
+		{
+			// The header of an "Enumeration Values" list carries the button that adds a value to it; its bounds are
+			// kept for the mouse handlers, and it is drawn pressed while the mouse is down on it.
+			if (!StringEx.Equals(e.Row.Name, "Enum List"))
+				return;
+			rAddEnumBounds = new Rectangle(e.Bounds.Right - 18, e.Bounds.Top + (e.Bounds.Height - 16) / 2, 16, 16);
+			ControlPaint.DrawButton(e.Graphics, rAddEnumBounds, isDown ? ButtonState.Pushed : ButtonState.Normal);
+			e.Graphics.DrawImage(iltv.Images[28], rAddEnumBounds);
 		}
 
 		protected override void OnLoad(EventArgs e)

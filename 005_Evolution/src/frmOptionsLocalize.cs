@@ -1291,6 +1291,22 @@ namespace Evolution
         }
 
         /// <summary>
+        /// Saves the pending edits of the translation shown (and its detail values); false when they could not be
+        /// saved, which keeps the user on it.
+        /// </summary>
+        private bool ValidateRecord()
+        {
+            if (!Changed || dbLocalized == null)
+                return true;
+            if (!dbLocalized.Update())
+                return false;
+            if (SpecDetails)
+                daSpecDetailsLocalized.Update(this.frmOptionsLocalizeds.SpecificationDetailsLocalized);
+            Changed = false;
+            return true;
+        }
+
+        /// <summary>
         /// DisableControls is true when the current item has no translation in the chosen language.
         /// The editors on every page are toggled together, whichever page is showing.
         /// </summary>

@@ -5,10 +5,7 @@ namespace Evolution
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Caltanex;
-	using Caltanex.Controls;
-	using Caltanex.UI;
 	using Evolution;
-	using config = Caltanex.Commands.CommandConfig;
 
 	public class frmPressReleaseTemplateEdit : Evolution.Windows.frmDefaultDialog
 	{

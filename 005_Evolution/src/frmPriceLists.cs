@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Globalization;
 
 using Caltanex;
-using Caltanex.Reports;
 using Caltanex.SQL;
 using System.Data.Common;
 using System.Data.OleDb;
@@ -452,7 +451,7 @@ namespace Evolution
 		{
 			// Any pending edits to the current record are saved first. If they don't validate,
 			// nothing is added.
-			if(!base.ValidateRecord(this.tabs.SelectedTab))
+			if(!this.ValidateRecord(this.tabs.SelectedTab))
 				return;
 			if(this.dataBinding.AddNew(new FieldValuePair("Name", "New"), 
 				new FieldValuePair("CompanyID", User.CompanyID), 
@@ -471,7 +470,7 @@ namespace Evolution
 		
 		private void mnuNewPriceList_Click(object sender, System.EventArgs e)
 		{
-			if(!base.ValidateRecord(this.tabs.SelectedTab))
+			if(!this.ValidateRecord(this.tabs.SelectedTab))
 				return;
 			if(base.AddItem(new FieldValuePair[] { new FieldValuePair("Name", "New"), new FieldValuePair("CompanyID", User.CompanyID) }, "Name"))
 			{
@@ -556,8 +555,8 @@ namespace Evolution
 		{
 			// The delete goes ahead either when confirmations are turned off or when the user
 			// answers Yes.
-			if(this.User.ConfirmDeletions && (MessageBox.Show(this, "Are you sure you wish to delete these Revision(s)?", "Delete Confirmation", 
-				MessageBoxButtons.YesNo) == DialogResult.Yes) || !this.User.ConfirmDeletions)
+			if(User.ConfirmDeletions && (MessageBox.Show(this, "Are you sure you wish to delete these Revision(s)?", "Delete Confirmation", 
+				MessageBoxButtons.YesNo) == DialogResult.Yes) || !User.ConfirmDeletions)
 			{
 				Common.DeleteRows(ref this.fgRevisions, "PriceListRevisions");
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using Caltanex;
-using Caltanex.Collections;
 using Evolution.Reports;
 
 namespace Evolution
@@ -432,11 +431,11 @@ namespace Evolution
 
 		private void SetupReport()
 		{
-			// A missing Detail band or lblReportTitle control leaves the title empty, so the
-			// caption reads just "Print Preview: ".
+			// The title label is in the report header; a report without one leaves the title empty,
+			// so the caption reads just "Print Preview: ".
 			try
 			{
-				ReportTitle	= rpt.Bands[DevExpress.XtraReports.UI.BandKind.Detail].Controls["lblReportTitle"].Text;
+				ReportTitle	= rpt.Bands.GetBandByType(typeof(DevExpress.XtraReports.UI.ReportHeaderBand)).Controls["lblReportTitle"].Text;
 			}
 			catch{}
 

@@ -14,9 +14,6 @@ using C1.Win.C1FlexGrid;
 using DevComponents.DotNetBar;
 using DevExpress.XtraReports.UI;
 
-using Caltanex.Data;
-using Caltanex.UI;
-using Evolution.Utilities;
 
 namespace Evolution {
 	/// <summary>

@@ -384,7 +384,7 @@ namespace Evolution
         private void btnAddToShipment_Click(object sender, System.EventArgs e)
         {
             // Nothing is opened if the record on the current tab fails validation.
-            if (!base.ValidateRecord(this.tabs.SelectedTab)) return;
+            if (!this.ValidateRecord(this.tabs.SelectedTab)) return;
 		    // The wizard gets the product, the supplier member on the first selected row and that
 		    // supplier's cost.
 		    frmWizardAddProductToShipment virtualDialog = new frmWizardAddProductToShipment(ID, (Guid)fgSuppliers.Rows.Selected[0]["MemberID"], Caltanex.ConvertEx.ToDecimal(fgSuppliers.Rows.Selected[0]["Cost"]));
@@ -409,7 +409,7 @@ namespace Evolution
         }
         private void btnInventoryAddProductToShipment_Click(object sender, System.EventArgs e)
         {
-            if (!base.ValidateRecord(this.tabs.SelectedTab)) return;
+            if (!this.ValidateRecord(this.tabs.SelectedTab)) return;
             // The wizard gets the product and the warehouse on the first selected inventory row.
             frmWizardAddProductToShipment virtualDialog = new frmWizardAddProductToShipment(ID, (Guid)fgInventory.Rows.Selected[0]["WarehouseID"]);
             virtualDialog.ShowDialog(this);

@@ -7,16 +7,8 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 
 using Caltanex;
-using Caltanex.Database;
-using Caltanex.Classes;
-using Caltanex.Collections;
-using Caltanex.Helpers;
-using Caltanex.Utilities;
 
-using Documents;
 
-using Evolution.Classes;
-using Evolution.MessageControl;
 using Evolution.Reports;
 using Evolution.Windows;
 
@@ -122,7 +114,7 @@ namespace Evolution
 		private ComboBoxEx cboCategory;
 		private TextBoxEx txtStockWeight;
 		private TextBoxEx txtStockVolume;
-		private Documents.Documents Documents;
+		private Evolution.Documents Documents;
 		private SqlCommand sqlSelectCommand3;
 		private C1FlexGrid fgDivisionInfo;
 		private ComboBoxEx cboSubCategory;

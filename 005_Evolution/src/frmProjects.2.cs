@@ -5,13 +5,9 @@ namespace Evolution
 	using System.Data;
 	using System.Data.SqlClient;
 	using System.Windows.Forms;
-	using Caltanex.Validation;
 	using Microsoft.Office.Interop.Outlook;
-	using Caltanex.Configuration;
-	using Caltanex.Database;
 	using C1.Win.C1FlexGrid;
 	using System.ComponentModel;
-	using Caltanex.Reporting;
 	using System.Collections.Generic;
 	using System.Runtime.InteropServices;
 

@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using Caltanex;
 using Caltanex.SQL;
 
-using Evolution.Windows.Menus;
 using Evolution.Windows;
 
 namespace Evolution
@@ -418,7 +417,7 @@ namespace Evolution
 		private void cboStatus_Validated(object sender, System.EventArgs e)
 		{
 			// Status 3 fills in today as the completion date, but only if no date is set yet.
-			if ((byte)cboStatus.Value == 3 && dtCompletedOn.IsNull)
+			if (Caltanex.ConvertEx.ToByte(cboStatus.Value) == 3 && dtCompletedOn.IsNull)
 				dtCompletedOn.Value = DateTime.Today;
 		}
 

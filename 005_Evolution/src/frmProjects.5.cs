@@ -5,16 +5,9 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Caltanex.Collections;
 using Caltanex.SQL;
-using Caltanex.Gui;
-using Caltanex.Application;
 using Caltanex;
-using Caltanex.Interop.Outlook;
 
-using Evolution.Data;
-using Evolution.Data.DataSets;
-using ErrorBox;
 using Evolution.Windows;
 
 namespace Evolution

@@ -3,12 +3,10 @@ namespace Evolution
 	#region Designer Code
 	using System.Windows.Forms;
 	using Caltanex;
-	using Caltanex.UI;
 	using Evolution.Windows;
 	using Evolution.User_Controls;
 	using C1.Win.C1FlexGrid;
 	using DevComponents.DotNetBar;
-	using DevComponents.DotNetBar.Controls;
 
 	partial class frmProjects
 	{

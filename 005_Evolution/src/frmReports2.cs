@@ -2728,6 +2728,24 @@ namespace Evolution {
 			}
 		}
 		
+		/// <summary>
+		/// A report node's Tag is its template, or "template|ID" for a saved custom report; a header has none.
+		/// </summary>
+		private void tv_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) {
+			string[] Parts = ConvertEx.ToString(e.Node.Tag).Split('|');
+
+			this.CurrentReport = Parts[0];
+			this.CustomReportID = Parts.Length > 1 ? new Guid(Parts[1]) : Guid.Empty;
+			btnDeleteReport.Enabled = this.CustomReportID != Guid.Empty;
+			tabs.Visible = this.CurrentReport != string.Empty;
+			lblMessage.Visible = this.CurrentReport == string.Empty;
+			btnGo.Enabled = tabs.Visible;
+			if(tabs.Visible) {
+				this.ReportFile = GetReportFile(this.CurrentReport);
+				tabs_SelectedIndexChanged(tabs, EventArgs.Empty);
+			}
+		}
+
 		private void tabs_SelectedIndexChanged(object sender, System.EventArgs e) {
 			switch(tabs.SelectedTab.Name) {
 				case "pnlCustom":

@@ -8,51 +8,11 @@ using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid.Rows;
 using Caltanex;
 using Caltanex.SQL;
+using SQL = Caltanex.SQL;
 using Evolution.Windows;
 
 namespace Evolution {
-	public class frmSecurity : Evolution.Windows.frmDefaultForm {
-		private Caltanex.TextBoxEx txtName;
-		private Caltanex.CheckBoxXP chkAdministrator;
-		private System.Windows.Forms.ContextMenu contextMenu;
-		private System.Windows.Forms.MenuItem mnuNewFromCurrent;
-		private Caltanex.Panel pnlMain;
-		private Caltanex.Panel pnlEmployees;
-		private Caltanex.Panel pnlProject;
-		private Caltanex.Panel pnlProduct;
-		private Caltanex.Panel pnlConfiguration;
-		private Caltanex.Panel pnlOther;
-		private System.Data.SqlClient.SqlDataAdapter daResults;
-		private frmSecurityds frmSecurityds;
-		private Caltanex.Panel pnlEmployeeList;
-		private SqlDataAdapter daAssignedEmployees;
-		private Caltanex.Panel pnlSuppliers;
-		private Caltanex.Panel pnlManufacturers;
-		private Caltanex.Panel pnlDealers;
-		private Caltanex.Panel pnlCustomers;
-		private Caltanex.Panel pnlLeads;
-		private Caltanex.Panel pnlGlobalContacts;
-		private Caltanex.Panel pnlEnquiries;
-		private Caltanex.Panel pnlGL;
-		private Caltanex.Panel pnlSources;
-		private DevExpress.XtraVerticalGrid.VGridControl vgSuppliers;
-		private SqlDataAdapter daDetail;
-		private DevExpress.XtraVerticalGrid.VGridControl vgManufacturers;
-		private DevExpress.XtraVerticalGrid.VGridControl vgDealers;
-		private DevExpress.XtraVerticalGrid.VGridControl vgCustomers;
-		private DevExpress.XtraVerticalGrid.VGridControl vgLeads;
-		private DevExpress.XtraVerticalGrid.VGridControl vgEnquiries;
-		private DevExpress.XtraVerticalGrid.VGridControl vgSources;
-		private DevExpress.XtraVerticalGrid.VGridControl vgContacts;
-		private DevExpress.XtraVerticalGrid.VGridControl vgMain;
-		private DevExpress.XtraVerticalGrid.VGridControl vgEmployees;
-		private DevExpress.XtraVerticalGrid.VGridControl vgProjects;
-		private DevExpress.XtraVerticalGrid.VGridControl vgProducts;
-		private DevExpress.XtraVerticalGrid.VGridControl vgOptions;
-		private DevExpress.XtraVerticalGrid.VGridControl vgGL;
-		private DevExpress.XtraVerticalGrid.VGridControl vgOther;
-		private Caltanex.Panel pnlCompanySetup;
-		private DevExpress.XtraVerticalGrid.VGridControl vgCompanySetup;
+	public partial class frmSecurity : Evolution.Windows.frmDefaultForm {
 
 		protected override void GetData()	{
 			Cursor = Cursors.WaitCursor;
@@ -293,16 +253,16 @@ namespace Evolution {
 				drw[0]["Value"] = e.Value;
 				drw[0]["ModifiedByID"] = User.UserID;
 			} else {
-				frmSecurityds.UserTypeDetailsRow row = this.frmSecurityds.UserTypeDetails.NewUserTypeDetailsRow(); 
-				row.Modified = DateTime.UtcNow;
-				row.ModifiedByID = User.UserID;
-				row.Name = propName;
+				DataRow row = this.frmSecurityds.UserTypeDetails.NewRow(); 
+				row["Modified"] = DateTime.UtcNow;
+				row["ModifiedByID"] = User.UserID;
+				row["Name"] = propName;
 				// New rows store the value as a byte. Updated rows take the edited value as given.
-				row.Value = Caltanex.ConvertEx.ToByte(e.Value);
-				row.ID = Guid.NewGuid();
-				row.UserTypeID = ID;
+				row["Value"] = Caltanex.ConvertEx.ToByte(e.Value);
+				row["ID"] = Guid.NewGuid();
+				row["UserTypeID"] = ID;
 
-				this.frmSecurityds.UserTypeDetails.AddUserTypeDetailsRow(row);
+				this.frmSecurityds.UserTypeDetails.Rows.Add(row);
 			}
 
 			// Marks the form dirty so ValidateRecord writes the detail table.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using Caltanex;
-using Caltanex.Collections;
 using Caltanex.Text;
 using System.Windows.Forms;
 

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using Caltanex.Text;
-using Caltanex.Windows;
 using Caltanex.SQL;
 
 #endregion

@@ -426,6 +426,26 @@ namespace Evolution
 			}
 		}
 
+		/// <summary>
+		/// Writes the grid's edits back to the table of the last SELECT, through the commands that a command builder
+		/// makes from it.
+		/// </summary>
+		private void btnCommandSave_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				SqlCommandBuilder bld = new SqlCommandBuilder(daCommand);
+				daCommand.UpdateCommand = bld.GetUpdateCommand();
+				daCommand.InsertCommand = bld.GetInsertCommand();
+				daCommand.DeleteCommand = bld.GetDeleteCommand();
+				MessageBox.Show(this, daCommand.Update(dtResults).ToString() + " Rows Affected");
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show(this, "There was an error saving your changes. Please try again.\r\nError: " + ex.Message);
+			}
+		}
+
 		private void txtCommand_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			if(e.KeyChar == '\r')

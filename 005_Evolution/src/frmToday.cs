@@ -12,6 +12,7 @@ using Caltanex.Text;
 using Evolution;
 using Evolution.Windows;
 using CaltanexText = Caltanex.Text;
+using NameParts = Caltanex.NameParts;
 
 namespace Evolution
 {
@@ -62,6 +63,28 @@ namespace Evolution
         private static string HtmlText(object value)
         {
             return System.Net.WebUtility.HtmlEncode(Convert.ToString(value));
+        }
+
+        public frmToday(Guid UserID)
+        {
+            InitializeComponent();
+
+            this.UserID = UserID;
+            // The territory and the divisions that AllowViewRecord compares the contacts with.
+            object Territory = SQLUtils.Value("Users", "DefaultTerritoryID", UserID);
+            if (Territory is Guid)
+                TerritoryID = (Guid)Territory;
+            DivisonIDs = new ArrayList();
+            using (SqlDataAdapter da = new SqlDataAdapter("SELECT CompanyDivisionID FROM CompanyDivisionUsers WHERE UserID = @UserID", Program.ConnectionString))
+            using (DataTable dt = new DataTable())
+            {
+                da.SelectCommand.Parameters.AddWithValue("@UserID", UserID);
+                da.Fill(dt);
+                foreach (DataRow dr in dt.Rows)
+                    DivisonIDs.Add(dr["CompanyDivisionID"]);
+            }
+
+            DisplayToday();
         }
 
         public void DisplayToday()
@@ -961,11 +984,11 @@ namespace Evolution
         /// </summary>
         private void html_BeforeNavigate(object s, BeforeNavigateEventArgs e)
         {
-            string Target = e.Target.ToUpper();
+            string Target = ConvertEx.ToString(e.Target).ToUpper();
 
             if (Target.StartsWith("MAILTO://"))
             {
-                Evolution.frmEmailNew EmailNew = new Evolution.frmEmailNew(e.Target.Substring(9));
+                Evolution.frmEmailNew EmailNew = new Evolution.frmEmailNew(ConvertEx.ToString(e.Target).Substring(9));
 
                 EmailNew.MdiParent = MdiParent;
                 EmailNew.Show();

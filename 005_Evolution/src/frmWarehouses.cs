@@ -7,8 +7,6 @@ using System.Web.Services.Protocols;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 
-using Caltanex.UI;
-using Caltanex.Tools;
 using Evolution.Windows;
 using Evolution.User_Controls;
 
@@ -1666,7 +1664,7 @@ ORDER BY InventoryTransfers.Date DESC";
 
 			// The WHERE part is rebuilt on every search, so the name and owner filter replaces the
 			// previous one instead of being appended.
-			daWarehouseResults.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.Where, daWarehouseResults.SelectCommand.CommandText), "Name LIKE @Find AND OwnerID = @OwnerID", "Name");
+			daWarehouseResults.SelectCommand.CommandText = Common.ConstructSQLQuery(Common.SQLPart(SQLParts.Select, daWarehouseResults.SelectCommand.CommandText), "Name LIKE @Find AND OwnerID = @OwnerID", "Name");
 			// Parameters are cleared first because each search adds @Find and @OwnerID again, and
 			// duplicates would be added otherwise.
 			daWarehouseResults.SelectCommand.Parameters.Clear();

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
  
 using Caltanex;
-using Caltanex.UI;
-using Caltanex.Windows;
 using Evolution;
 
 using DevExpress.XtraEditors;

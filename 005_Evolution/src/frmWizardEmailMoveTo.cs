@@ -6,7 +6,6 @@ using System.Data;
 using System.Resources;
 using System.Globalization;
 using System.Data.SqlClient;
-using Caltanex.DataExchange;
 using C1.Win.C1FlexGrid;
 
 using Evolution.Windows;

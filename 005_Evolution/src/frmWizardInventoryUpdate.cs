@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Evolution.Windows;
 using Caltanex.SQL;
-using Caltanex.UI.Controls;
 
 namespace Evolution
 {

@@ -1492,7 +1492,7 @@ namespace Evolution
 
 		private string ReturnEmailBody(string Body, DataRow row)
 		{
-			string newBody = Caltanex.SQL.Utils.SQLSafeString(html.HTML);
+			string newBody = html.HTML;
 			newBody = newBody.Replace("MemberPersonID", row["ID"].ToString());
 			newBody = newBody.Replace("EmailSubject", txtSubject.Text);
 			string merge = "";
@@ -1922,7 +1922,7 @@ namespace Evolution
 							else
 							{
 								mailAddresses = mailAddresses.Substring(0, mailAddresses.Length - 2).Trim();
-								baseBody = Caltanex.SQL.Utils.SQLSafeString(html.HTML);
+								baseBody = html.HTML;
 								CreateEmail(User.EmailAddress, mailAddresses, baseBody);
 								mailAddresses = row["EmailAddress"].ToString().Trim() + "; ";
 								i = 1;
@@ -1936,7 +1936,7 @@ namespace Evolution
 				if (mailAddresses != "")
 				{
 					mailAddresses = mailAddresses.Substring(0, mailAddresses.Length - 2).Trim();
-					baseBody = Caltanex.SQL.Utils.SQLSafeString(html.HTML);
+					baseBody = html.HTML;
 					CreateEmail(User.EmailAddress, mailAddresses, baseBody);
 				}
 				pbStatus.Value = Convert.ToInt32("100");

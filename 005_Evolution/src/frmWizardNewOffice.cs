@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Evolution.Windows;
 using Caltanex.SQL;
-using Caltanex.Application;
 
 namespace Evolution
 {

@@ -4,8 +4,8 @@ namespace Evolution
 	using System.Drawing;
 	using System.Windows.Forms;
 	using Caltanex;
-	using CaltanexDAL;
 	using Caltanex.Text;
+	using AddressParts = Caltanex.AddressParts;
 
 	/// <summary>
 	/// Four-page wizard that ships the order in OrderID from WarehouseID. State gathered on earlier
@@ -679,7 +679,7 @@ namespace Evolution
 				{
 					foreach(System.Data.DataRow dr2 in dtItems.Rows)
 					{
-						if(dr2["ProductID"] == dr["ProductID"])
+						if(dr2["ProductID"].Equals(dr["ProductID"]))
 						{
 							// Adds the consumed item's valuation to the first loaded detail of the
 							// same product. That total later becomes the asset debit and the COGS

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Evolution.Windows;
 using Evolution;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using Evolution.Reports.Shipments;
 

@@ -4,12 +4,8 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using Caltanex;
-using Caltanex.Controls;
-using Caltanex.Configuration;
-using Caltanex.Windows;
-using Caltanex.Data;
 using Caltanex.Text;
-using Caltanex.DateTimeEx;
+using static Caltanex.DateTimeEx;
 using Caltanex.SQL;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
@@ -1146,7 +1142,7 @@ namespace Evolution
                                     {
                                         foreach (DataRow dra in dtAssignees.Rows)
                                         {
-                                            Caltanex.Text.StringEx.Append(ref strAssignees, Caltanex.Text.Parse.Name(ConvertEx.ToString(dra["FullName"]), NameParts.FirstName) + " " + Caltanex.Text.Parse.Name(ConvertEx.ToString(dra["FullName"]), NameParts.LastName), "\r\n", false);
+                                            Caltanex.Text.StringEx.Append(ref strAssignees, Caltanex.Text.Parse.Name(ConvertEx.ToString(dra["FullName"]), Caltanex.NameParts.FirstName) + " " + Caltanex.Text.Parse.Name(ConvertEx.ToString(dra["FullName"]), Caltanex.NameParts.LastName), "\r\n", false);
                                         }
                                     }
 

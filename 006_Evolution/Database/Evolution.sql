@@ -203,6 +203,7 @@ CREATE TABLE dbo.CompanyDivisionAccountJournal (
 	Debit money DEFAULT 0,
 	ItemID uniqueidentifier,
 	ItemType tinyint,
+	LastCRC nvarchar(50),
 	Note nvarchar(255)
 )
 GO
@@ -275,6 +276,7 @@ CREATE TABLE dbo.CompanyDivisions (
 	MailingWebsite nvarchar(255),
 	MinPerShipment int,
 	Name nvarchar(255),
+	Notes ntext,
 	OrderAssignment int,
 	Phone1 nvarchar(20),
 	Phone1Ext nvarchar(6),
@@ -322,6 +324,15 @@ CREATE TABLE dbo.CompanyDivisionUsers (
 	CompanyDivisionID uniqueidentifier,
 	Extension nvarchar(25),
 	UserID uniqueidentifier
+)
+GO
+
+CREATE TABLE dbo.CompanyDivisionWarehouses (
+	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
+	ModifiedByID uniqueidentifier,
+	CompanyDivisionID uniqueidentifier,
+	WarehouseID uniqueidentifier
 )
 GO
 
@@ -375,12 +386,12 @@ CREATE TABLE dbo.CustomReports (
 	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
 	ModifiedByID uniqueidentifier,
 	CompanyDivisionID uniqueidentifier,
-	Filter nvarchar(255),
+	Filter ntext,
 	Name nvarchar(100),
-	OrderBy nvarchar(255),
+	OrderBy ntext,
 	Override bit DEFAULT 0,
-	Report nvarchar(25),
-	SelectedTemplate ntext,
+	Report image,
+	SelectedTemplate nvarchar(100),
 	UserID uniqueidentifier
 )
 GO
@@ -540,7 +551,9 @@ CREATE TABLE dbo.Events (
 	Complete bit DEFAULT 0,
 	ContactedBy int,
 	Direction int,
+	DueDate int,
 	Duration int,
+	EstCompleteDate int,
 	IncludeOriginalAttendees bit DEFAULT 0,
 	ItemID uniqueidentifier,
 	Notes ntext,
@@ -548,10 +561,21 @@ CREATE TABLE dbo.Events (
 	Prompt bit DEFAULT 0,
 	ReminderDate int,
 	ReminderTime int,
+	Script ntext,
 	StartDate int,
 	StatusID uniqueidentifier,
 	Subject nvarchar(255),
 	Type int
+)
+GO
+
+CREATE TABLE dbo.EventUsers (
+	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
+	ModifiedByID uniqueidentifier,
+	EventID uniqueidentifier,
+	Type tinyint,
+	UserID uniqueidentifier
 )
 GO
 
@@ -952,6 +976,15 @@ CREATE TABLE dbo.KnowledgeBaseTemplates (
 )
 GO
 
+CREATE TABLE dbo.KnowledgeBaseUserTypes (
+	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
+	ModifiedByID uniqueidentifier,
+	KnowledgeBaseID uniqueidentifier,
+	UserTypeID uniqueidentifier
+)
+GO
+
 CREATE TABLE dbo.KnowledgeBaseWebAccess (
 	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
@@ -1264,7 +1297,7 @@ CREATE TABLE dbo.MemberPersons (
 	PlainTextOnly bit DEFAULT 0,
 	PrimaryContact bit DEFAULT 0,
 	RoleID uniqueidentifier,
-	Sex int,
+	Sex nvarchar(1),
 	SIN nvarchar(30),
 	SiteURL nvarchar(250),
 	Spouse nvarchar(255),
@@ -1372,7 +1405,7 @@ CREATE TABLE dbo.MemberQuotes (
 	Note nvarchar(255),
 	QuoteNo int,
 	SalesRepID uniqueidentifier,
-	Status int,
+	Status tinyint DEFAULT 0,
 	SubTotal money,
 	Tax1 money,
 	Tax2 money
@@ -1760,6 +1793,15 @@ CREATE TABLE dbo.PressReleaseTemplates (
 )
 GO
 
+CREATE TABLE dbo.PressReleaseUserTypes (
+	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
+	ModifiedByID uniqueidentifier,
+	PressReleaseID uniqueidentifier,
+	UserTypeID uniqueidentifier
+)
+GO
+
 CREATE TABLE dbo.PressReleaseWebAccess (
 	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
@@ -2094,7 +2136,8 @@ CREATE TABLE dbo.Projects (
 	PotentialCustomerID uniqueidentifier,
 	Profit money,
 	StartDate datetime,
-	Status int
+	Status int,
+	UserID uniqueidentifier
 )
 GO
 
@@ -2559,6 +2602,16 @@ CREATE TABLE dbo.UserProductsOnLoan (
 	ReturnedShippingMethodID uniqueidentifier,
 	ReturnedShippingNo nvarchar(50),
 	SerialNumber nvarchar(50),
+	UserID uniqueidentifier
+)
+GO
+
+CREATE TABLE dbo.UserPunchClock (
+	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
+	ModifiedByID uniqueidentifier,
+	PunchIn datetime,
+	PunchOut datetime,
 	UserID uniqueidentifier
 )
 GO

@@ -458,6 +458,9 @@ namespace Evolution
 			DataRow dr = dt.NewRow();
 			if (dt.Columns.Contains("ID") && dt.Columns["ID"].DataType == typeof(Guid))
 				dr["ID"] = Guid.NewGuid();
+			// As frmDefaultForm.AddItem stamps a new record.
+			if (dt.Columns.Contains("Modified"))
+				dr["Modified"] = DateTime.UtcNow;
 			ArrayList Values = new ArrayList();
 			for (int i = 0; i < Fields.Length - 1; i++)
 				if (Fields[i] is FieldValuePair[])
@@ -575,7 +578,8 @@ namespace Evolution
 		}
 
 		/// <summary>
-		/// Puts text that ReturnGridMatrix gave back in the grid from a cell on, with as many rows as it has lines.
+		/// Puts text that ReturnGridMatrix gave back in the grid from a cell on, with as many rows as it has lines; a blank
+		/// cell stays empty (null).
 		/// </summary>
 		public static void SetGridMatrix(ref C1FlexGrid fg, string Matrix, int Row, int Col)
 		{
@@ -585,7 +589,7 @@ namespace Evolution
 			{
 				string[] Cells = Lines[r].Split('\t');
 				for (int c = 0; c < Cells.Length && Col + c < fg.Cols.Count; c++)
-					fg[Row + r, Col + c] = Cells[c];
+					fg[Row + r, Col + c] = Cells[c] == string.Empty ? null : Cells[c];
 			}
 		}
 		#endregion

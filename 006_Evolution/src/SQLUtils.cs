@@ -90,9 +90,9 @@ namespace Evolution
 						User.UserID + "')");
 					if (dt.Columns.Contains("ModifiedByID"))
 					{
-						// The stamp goes on a copy from GetChanges, so the rows in dt keep their
-						// own row state. Deleted rows are skipped because writing a field on a
-						// deleted row throws.
+						// The stamp goes on a copy from GetChanges, and dt's changes are accepted
+						// once the copy is saved, so a later save does not write them again.
+						// Deleted rows are skipped because writing a field on a deleted row throws.
 						DChanges=dt.GetChanges();
 						for (int i=0;i<DChanges.Rows.Count;i++) 
 						{
@@ -102,6 +102,7 @@ namespace Evolution
 							}					
 						}
 						da.Update(DChanges);
+						dt.AcceptChanges();
 					}
 					else
 					{

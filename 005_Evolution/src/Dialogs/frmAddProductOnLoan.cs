@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Caltanex;
-using Caltanex.UI;
-using Caltanex.UI.Grid;
 using Caltanex.SQL;
 
 using Evolution.Windows;

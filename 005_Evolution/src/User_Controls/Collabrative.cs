@@ -3,7 +3,8 @@ using System.Drawing;
 using System.Windows;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Caltanex.DateTimeEx;
+using static Caltanex.DateTimeEx;
+using Caltanex;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 

@@ -3,7 +3,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Caltanex.DateTimeEx;
+using static Caltanex.DateTimeEx;
+using Caltanex;
 
 namespace Evolution.User_Controls
 {

@@ -555,7 +555,6 @@ namespace Evolution.Windows
 			// btnSave
 			// 
 			this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnSave.Location = new System.Drawing.Point(373, 344);
 			this.btnSave.Name = "btnSave";
@@ -581,7 +580,6 @@ namespace Evolution.Windows
 			// btnCancel
 			// 
 			this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnCancel.Location = new System.Drawing.Point(451, 344);
 			this.btnCancel.Name = "btnCancel";
@@ -595,7 +593,6 @@ namespace Evolution.Windows
 			// btnClose
 			// 
 			this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Abort;
 			this.btnClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnClose.Location = new System.Drawing.Point(451, 344);
 			this.btnClose.Name = "btnClose";
@@ -789,8 +786,8 @@ namespace Evolution.Windows
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
 
-			// btnSave carries DialogResult.OK from the designer and would close the dialog by
-			// itself, so a failed validation resets it to None to keep the window open.
+			// The buttons set DialogResult here rather than in the designer: Mono closes a modal
+			// dialog as soon as a button's DialogResult is set, before its Click handler runs.
 			if (this.ValidateRecord())
 			{
 				//	Handle the start printing part of things

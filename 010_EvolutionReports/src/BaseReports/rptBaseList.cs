@@ -240,6 +240,7 @@ namespace Evolution.Reports.BaseReports
 
 		private void InitializeComponent()
 		{
+			((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
 			this.daMain = new SqlDataAdapter();
 			this.daMain.SelectCommand = new SqlCommand(string.Empty, this.con);
 			this.lblFilterInfo = new XRLabel();
@@ -249,6 +250,7 @@ namespace Evolution.Reports.BaseReports
 			this.lblFilterInfo.Size = new Size(380, 58);
 			this.lblFilterInfo.TextAlignment = TextAlignment.TopCenter;
 			this.ReportHeader.Controls.Add(this.lblFilterInfo);
+			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
 		}
 	}
 }

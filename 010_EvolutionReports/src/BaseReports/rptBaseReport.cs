@@ -69,11 +69,11 @@ namespace Evolution.Reports.BaseReports
 			string safeDivision = Convert.ToString(User.CompanyDivisionID).Replace("'", "''");
 			
 			// A stored layout for this template and division is applied only when its Override
-			// flag is set.
-			if (Caltanex.SQL.Utils.BoolValue("SELECT Override FROM CustomReports WHERE SelectedTemplate = '" + safeName + "' AND CompanyDivisionID = '" + safeDivision + "'", con))
+			// flag is set (the division's other custom reports of the template keep it clear).
+			if (Caltanex.SQL.Utils.BoolValue("SELECT Override FROM CustomReports WHERE SelectedTemplate = '" + safeName + "' AND CompanyDivisionID = '" + safeDivision + "' AND Override = 1", con))
 			{
-				byte[] bBuffer = (byte[]) Caltanex.SQL.Utils.Value("SELECT Report FROM CustomReports WHERE SelectedTemplate = '" + safeName + "' AND CompanyDivisionID = '" + safeDivision + "'", con);
-				CustomReportID = (System.Guid) Caltanex.SQL.Utils.Value("SELECT ID FROM CustomReports WHERE SelectedTemplate = '" + safeName + "' AND CompanyDivisionID = '" + safeDivision + "'", con);
+				byte[] bBuffer = (byte[]) Caltanex.SQL.Utils.Value("SELECT Report FROM CustomReports WHERE SelectedTemplate = '" + safeName + "' AND CompanyDivisionID = '" + safeDivision + "' AND Override = 1", con);
+				CustomReportID = (System.Guid) Caltanex.SQL.Utils.Value("SELECT ID FROM CustomReports WHERE SelectedTemplate = '" + safeName + "' AND CompanyDivisionID = '" + safeDivision + "' AND Override = 1", con);
 			
 				if (bBuffer.Length > 0)
 				{	

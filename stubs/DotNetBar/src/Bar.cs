@@ -179,6 +179,10 @@ namespace DevComponents.DotNetBar
 				if (tab != null && tab.Control == null)
 					tab.LoadControl();
 				Controls.Clear();
+				// The controls of the other tabs belong to the bar too: they are out of sight.
+				foreach (BaseItem i in Items)
+					if (i != tab && i is DockContainerItem && ((DockContainerItem)i).Control != null)
+						((DockContainerItem)i).Control.Parent = null;
 				if (tab != null && tab.Control != null)
 				{
 					tab.Control.Dock = DockStyle.Fill;

@@ -86,9 +86,12 @@ namespace SqlServerStandIn
 			SqliteCommand cmd = Con.CreateCommand();
 			cmd.CommandText = sql;
 			foreach (KeyValuePair<string, object> p in prms)
-				if (sql.IndexOf(p.Key, StringComparison.Ordinal) >= 0) cmd.Parameters.AddWithValue(p.Key, SqlType.ToDb(p.Value));
+				if (sql.IndexOf(ParamName(p.Key), StringComparison.Ordinal) >= 0) cmd.Parameters.AddWithValue(ParamName(p.Key), SqlType.ToDb(p.Value));
 			return cmd;
 		}
+
+		/// <summary>A parameter's name as SQLite takes it: T-SQL allows # in a name (@Invoice#), SQLite does not.</summary>
+		internal static string ParamName(string name) { return name.ToLowerInvariant().Replace("#", "_x23_"); }
 
 		void Change(List<Tok> st, ushort cmd)
 		{

@@ -164,7 +164,7 @@ namespace SqlServerStandIn
 					case T.Var:
 						if (t.S.Equals("@@SPID", StringComparison.OrdinalIgnoreCase)) o.Add(new Tok(T.Num, s.Spid.ToString()) { Hint = "smallint" });
 						else if (t.S.StartsWith("@@")) throw new SqlError(137, "Must declare the scalar variable \"" + t.S + "\".");
-						else o.Add(new Tok(T.Var, t.S.ToLowerInvariant()));
+						else o.Add(new Tok(T.Var, Session.ParamName(t.S)));
 						break;
 					case T.Word:
 					case T.Quoted:

@@ -499,7 +499,8 @@ namespace C1.Win.C1FlexGrid
 			}
 			view.ListChanged += OnListChanged;
 			DataColumnCollection fields = view.Table.Columns;
-			if (AutoGenerateColumns)
+			// A table that has no fields yet keeps the columns that the grid was given.
+			if (AutoGenerateColumns && fields.Count > 0)
 			{
 				List<Column> list = cols.list.Take(fixedCols).ToList();
 				foreach (DataColumn field in fields)
@@ -528,7 +529,12 @@ namespace C1.Win.C1FlexGrid
 				Changed(false);
 				return;
 			}
-			if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) return;
+			// A field added or removed (as a table's columns come in at its EndInit) binds the columns anew.
+			if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+			{
+				Bind();
+				return;
+			}
 			lastChange = e;
 			dirty = true;
 			Changed(true);

@@ -20,6 +20,22 @@ namespace DevExpress.XtraReports.UI {
 		// The control made from each element of the loaded layout; one that InitializeComponent makes later under the same
 		// name replaces it.
 		readonly Dictionary<XmlElement, XRControl> madeFrom = new Dictionary<XmlElement, XRControl>();
+		// The values each control was given by the last merge, and the properties that code set after it, outside an
+		// InitializeComponent (the report's own filter, date...): a later merge leaves those as the code set them.
+		readonly Dictionary<XRControl, Dictionary<string, string>> merged = new Dictionary<XRControl, Dictionary<string, string>>();
+		readonly Dictionary<XRControl, HashSet<string>> kept = new Dictionary<XRControl, HashSet<string>>();
+
+		/// <summary>
+		/// Notes the properties that code changed since the layout was last merged.
+		/// </summary>
+		public void BeginInit() {
+			foreach(KeyValuePair<XRControl, Dictionary<string, string>> m in merged)
+				foreach(KeyValuePair<string, string> p in m.Value)
+					if(Value(m.Key, p.Key) != p.Value) {
+						if(!kept.ContainsKey(m.Key)) kept[m.Key] = new HashSet<string>();
+						kept[m.Key].Add(p.Key);
+					}
+		}
 
 		public void SaveState(Stream stream) {
 			XmlDocument doc = new XmlDocument();
@@ -71,7 +87,12 @@ namespace DevExpress.XtraReports.UI {
 		}
 
 		void Apply(XRControl c, XmlElement el) {
-			ReadProperties(el, c);
+			HashSet<string> skip;
+			kept.TryGetValue(c, out skip);
+			ReadProperties(el, c, skip);
+			Dictionary<string, string> values = new Dictionary<string, string>();
+			foreach(XmlAttribute a in el.Attributes) values[a.Name] = Value(c, a.Name);
+			merged[c] = values;
 			XmlNodeList bindings = el.SelectNodes("Binding");
 			if(bindings.Count > 0) c.DataBindings.list.Clear();
 			foreach(XmlElement b in bindings)
@@ -126,8 +147,15 @@ namespace DevExpress.XtraReports.UI {
 			}
 		}
 
-		static void ReadProperties(XmlElement el, object o) {
+		static string Value(object o, string name) {
+			PropertyInfo p = o.GetType().GetProperty(name);
+			object value = p != null ? p.GetValue(o, null) : null;
+			return value != null ? TypeDescriptor.GetConverter(p.PropertyType).ConvertToInvariantString(value) : null;
+		}
+
+		static void ReadProperties(XmlElement el, object o, HashSet<string> skip = null) {
 			foreach(XmlAttribute a in el.Attributes) {
+				if(skip != null && skip.Contains(a.Name)) continue;
 				PropertyInfo p = o.GetType().GetProperty(a.Name);
 				if(p != null && p.CanWrite) p.SetValue(o, TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString(a.Value), null);
 			}

@@ -54,8 +54,6 @@ namespace DevExpress.XtraReports.UI {
 
 		public event DataSourceRowEventHandler DataSourceRowChanged;
 
-		public void BeginInit() { }
-
 		/// <summary>
 		/// Merges a layout given to LoadState again, now that InitializeComponent has made this level's controls.
 		/// </summary>
@@ -74,15 +72,19 @@ namespace DevExpress.XtraReports.UI {
 		}
 
 		/// <summary>
-		/// Fills the data source through DataAdapter (when one is set), then returns its rows sorted by the group fields,
-		/// outer groups first; null when the report has no data source.
+		/// Fills the data source through DataAdapter (when one is set; anew for each document), then returns its rows sorted
+		/// by the group fields, outer groups first; null when the report has no data source.
 		/// </summary>
 		internal DataView GetRows(List<GroupHeaderBand> groups) {
 			DataTable table = DataSource as DataTable;
 			DataSet ds = DataSource as DataSet;
 			if(DataSource is DataView) table = ((DataView)DataSource).Table;
 			if(ds == null && table != null) ds = table.DataSet;
-			if(DataAdapter != null && ds != null) DataAdapter.Fill(ds);
+			if(DataAdapter != null && ds != null) {
+				// A document made again (the designer's preview) reads the rows anew rather than adding them twice.
+				if(ds.Tables.Contains(DataMember)) ds.Tables[DataMember].Clear();
+				DataAdapter.Fill(ds);
+			}
 			if(DataSource is DataSet)
 				table = DataMember.Length > 0 ? ds.Tables[DataMember] : ds.Tables.Count > 0 ? ds.Tables[0] : null;
 			if(table == null) return null;

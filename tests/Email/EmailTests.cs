@@ -1,0 +1,262 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Evolution.Tests.Library;
+using Xunit;
+
+namespace Evolution.Tests.Email
+{
+	[Collection("Library")]
+	public class EmailTests : EmailForms
+	{
+		public EmailTests(Office office) : base(office)
+		{
+		}
+
+		/// <summary>
+		/// The Administrator's standard folder of the type given (1 Inbox, 2 Outbox, 3 Deleted Items, 4 Sent Items,
+		/// 5 Drafts), as the mailbox makes them when it first opens.
+		/// </summary>
+		static Guid Folder(int type)
+		{
+			if (Sql("SELECT ID FROM EmailFolders WHERE UserID = @p0 AND Type = @p1", User.UserID, type).Rows.Count == 0)
+				new frmEmail().Dispose();
+			return (Guid)Sql("SELECT ID FROM EmailFolders WHERE UserID = @p0 AND Type = @p1", User.UserID, type).Rows[0][0];
+		}
+
+		static Guid Account(string spamPrefix)
+		{
+			return Insert("UserEmailSettings", "UserID, Name, EmailAddress, Active, isDefault, SpamPrefix", User.UserID, "Office", "admin@office.example", true, true, spamPrefix);
+		}
+
+		/// <summary>
+		/// A received message filed as clsEmail files it: its rules pick the folder, and the message is written into
+		/// the store as clsEmail writes it.
+		/// </summary>
+		static Guid Receive(Guid account, string from, string subject, string body, out Guid[] rules)
+		{
+			clsEmail mail = new clsEmail(Folder(1), Folder(2), Folder(4), Folder(3), Folder(5));
+			Guid ID = Guid.NewGuid();
+			object[] args = { ID, account, "Sender", from, body, subject, "admin@office.example", "", "[SPAM]", null, 0 };
+			Guid folder = (Guid)Call(mail, "ProcessRules", args);
+			rules = (Guid[])args[9];
+			Sql("INSERT INTO Email (ID, FolderID, ServerID, Importance, Message, Date, Subject, FromName, FromAddress, Attachments, ToAddress, CC, New, UserID, MessageType, ModifiedByID, LocationType) " +
+				"VALUES (@p0, @p1, @p2, 0, @p3, GETDATE(), @p4, 'Sender', @p5, 0, 'admin@office.example', '', 1, @p6, 1, @p6, @p7)", ID, folder, ID.ToString(), body, args[5], from, User.UserID, args[10]);
+			return ID;
+		}
+
+		[Fact]
+		public void MessageWithAttachmentAndTemplateWaitsInOutboxAsSendIsRefused()
+		{
+			Guid template = Insert("EmailTemplates", "Subject, Email", "Spring prices", "<HTML><BODY>Our prices from April</BODY></HTML>");
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "price list");
+
+			// A document sent by e-mail from the Documents list.
+			frmEmailNew frm = Open(new frmEmailNew(string.Empty, "Please find attached the document that has been sent to you.", new[] { file }, new[] { "prices.txt" }, false));
+			Get<Control>(frm, "txtTo").Text = "buyer@example.com";
+			Get<Caltanex.ComboBoxEx>(frm, "cboTemplate").Value = template;
+			Call(frm, "cboTemplate_CloseUp", frm, EventArgs.Empty);
+			Get<DevComponents.DotNetBar.DotNetBarManager>(frm, "Toolbar").GetItem("mnuSend").RaiseClick();
+
+			DataRow mail = Sql("SELECT * FROM Email WHERE Subject = 'Spring prices'").Rows[0];
+			Assert.Equal(Folder(2), mail["FolderID"]);
+			Assert.Equal("buyer@example.com", mail["ToAddress"]);
+			Assert.Contains("Our prices from April", mail["Message"].ToString());
+			Assert.Equal("price list", System.Text.Encoding.ASCII.GetString((byte[])Sql("SELECT Attachment FROM EmailAttachments WHERE EmailID = @p0 AND FileName = 'prices.txt'", mail["ID"]).Rows[0][0]));
+
+			// The mailbox's Send and Receive stops where the mail component refuses the licence.
+			frmEmail box = Open(new frmEmail());
+			Item(box, "mnuSendReceive");
+			for (int i = 0; i < 100 && Get<Label>(box, "lblStatus").Text == string.Empty; i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				Application.DoEvents();
+			}
+			Assert.Contains("licen", Get<Label>(box, "lblStatus").Text.ToLower());
+			Assert.Equal(Folder(2), Sql("SELECT FolderID FROM Email WHERE ID = @p0", mail["ID"]).Rows[0][0]);
+		}
+
+		[Fact]
+		public void ReceivedMessageIsFiledByRuleUnderItsContact()
+		{
+			Guid member = Insert("Members", "Name, Email, MemberType, Individual", "Northwind Traders", "orders@northwind.example", 4, false);
+			Guid account = Account("[SPAM]");
+
+			// The account's rules (Employees window), New: mail from Northwind goes to the contact.
+			frmAddEmailRule rule = Open(new frmAddEmailRule(account, true));
+			Get<Control>(rule, "textBoxEx2").Text = "northwind.example";
+			Get<RadioButton>(rule, "optMemberPerson").Checked = true;
+			Get<Control>(rule, "txtFind").Text = "Northwind";
+			Click(rule, "btnSearch");
+			Click(rule, "btnSave");
+			Guid ruleID = (Guid)Sql("SELECT ID FROM UserEmailSettingRules WHERE UserEmailID = @p0", account).Rows[0][0];
+
+			Guid[] rules;
+			Guid ID = Receive(account, "orders@northwind.example", "[SPAM] Order 1001", "Please ship", out rules);
+			DataRow mail = Sql("SELECT * FROM Email WHERE ID = @p0", ID).Rows[0];
+			Assert.Equal(member, mail["FolderID"]);
+			Assert.Equal(1, mail["LocationType"]);
+			Assert.Equal(new[] { ruleID }, rules);
+			// A known sender's message loses the spam mark.
+			Assert.Equal("Order 1001", mail["Subject"]);
+		}
+
+		[Fact]
+		public void RuleTermsThatDoNotMatchLeaveMailInInbox()
+		{
+			Guid account = Account("[SPAM]");
+			Guid folder = Insert("EmailFolders", "UserID, Name, Type", User.UserID, "Suppliers", 0);
+			Insert("UserEmailSettingRules", "UserEmailID, [From], NotBody, MoveToFolderID", account, "supplier.example|AND|sales", "unsubscribe", folder);
+
+			Guid[] rules;
+			Assert.Equal(folder, Sql("SELECT FolderID FROM Email WHERE ID = @p0", Receive(account, "Sales@Supplier.example", "Offer", "New stock", out rules)).Rows[0][0]);
+			// Every From term must be found, and no NotBody term may be.
+			Assert.Equal(Folder(1), Sql("SELECT FolderID FROM Email WHERE ID = @p0", Receive(account, "info@supplier.example", "Offer", "New stock", out rules)).Rows[0][0]);
+			Assert.Equal(Folder(1), Sql("SELECT FolderID FROM Email WHERE ID = @p0", Receive(account, "sales@supplier.example", "Offer", "To unsubscribe reply", out rules)).Rows[0][0]);
+			// An unknown sender keeps the spam mark.
+			Assert.Equal("[SPAM] Offer", Sql("SELECT Subject FROM Email WHERE ID = @p0", Receive(account, "x@unknown.example", "[SPAM] Offer", "", out rules)).Rows[0][0]);
+		}
+
+		[Fact]
+		public void MassEmailToTeamIsMergedPerPerson()
+		{
+			Account("");
+			Guid member = Insert("Members", "Name, MemberType, Individual", "Contoso Team", 4, false);
+			Insert("MemberPersons", "MemberID, Name, Email, Active", member, "Smith, Anna", "anna@contoso.example", true);
+			Insert("MemberPersons", "MemberID, Name, Email, Active", member, "Jones, Ben", "ben@contoso.example", true);
+			Folder(1);
+
+			DataTable results = new DataTable();
+			results.Columns.Add("ID", typeof(Guid));
+			results.Columns.Add("Name", typeof(string));
+			results.Rows.Add(member, "Contoso Team");
+			// The contacts window's Tools menu, Mass E-mail Wizard.
+			frmWizardMassEmail frm = Open(new frmWizardMassEmail(results, frmWizardMassEmail.ResultsType.Members));
+			Get<RadioButton>(frm, "optDocNew").Checked = true;
+			Get<Caltanex.ComboBoxEx>(frm, "cboStaff").Value = 1;
+			Get<Control>(frm, "txtSubject").Text = "Team day";
+			Get<Caltanex.HTMLEditor>(frm, "html").Body = "Dear &lt;FirstName&gt;, we'd like to see you.";
+			Get<CheckBox>(frm, "chkMergeFields").Checked = true;
+			Get<RadioButton>(frm, "optSendLater").Checked = true;
+			Caltanex.Wizard wizard = Get<Caltanex.Wizard>(frm, "wizard");
+			wizard.SelectedPageIndex = 6;
+			Call(frm, "wizard_NextClick", wizard, EventArgs.Empty);
+
+			DataTable mail = Sql("SELECT ToAddress, Message, FolderID FROM Email WHERE Subject = 'Team day' ORDER BY ToAddress");
+			Assert.Equal(2, mail.Rows.Count);
+			Assert.Equal("anna@contoso.example", mail.Rows[0]["ToAddress"]);
+			Assert.Contains("Dear Anna, we'd like", mail.Rows[0]["Message"].ToString());
+			Assert.Contains("Dear Ben, we'd like", mail.Rows[1]["Message"].ToString());
+			Assert.Equal(Folder(2), mail.Rows[1]["FolderID"]);
+		}
+
+		[Fact]
+		public void MessageIsMovedToProject()
+		{
+			Guid project = Insert("Projects", "Name", "Warehouse move");
+			Insert("ProjectUsers", "ProjectID, UserID", project, User.UserID);
+			Guid ID = Insert("Email", "FolderID, Subject, FromAddress, Date", Folder(1), "Shelving quote", "shelves@example.com", DateTime.Now.AddYears(1));
+
+			// The main menu's Email item; the message is first in its Inbox.
+			frmEmail box = Open(new frmEmail());
+			C1FlexGrid list = Get<C1FlexGrid>(box, "fgEmail");
+			list.Row = 1;
+			Assert.Equal(ID, list[1, "ID"]);
+			Item(box, "mnuMoveTo");
+			frmWizardEmailMoveTo move = Opened<frmWizardEmailMoveTo>();
+			Get<RadioButton>(move, "optProject").Checked = true;
+			Get<Control>(move, "txtFindProject").Text = "Warehouse";
+			Click(move, "btnProjectSearch");
+			Click(move, "btnSave");
+
+			DataRow mail = Sql("SELECT FolderID, LocationType FROM Email WHERE ID = @p0", ID).Rows[0];
+			Assert.Equal(project, mail["FolderID"]);
+			Assert.Equal(3, mail["LocationType"]);
+			Assert.NotEqual(ID, list.Rows.Count > 1 ? list[1, "ID"] : null);
+		}
+
+		[Fact]
+		public void ArticleIsWrittenTranslatedAndFoundByCategory()
+		{
+			Guid category = Insert("Categories", "Name, CategoryType", "Printers", 16);
+			Guid other = Insert("Categories", "Name, CategoryType", "Scanners", 16);
+			if (Sql("SELECT ID FROM CompanyDivisionLanguages WHERE RegionID = 1036").Rows.Count == 0)
+				Insert("CompanyDivisionLanguages", "CompanyDivisionID, RegionID", User.CompanyDivisionID, 1036);
+
+			// The main menu's Knowledge Base item.
+			frmKnowledgeBase kb = Open(new frmKnowledgeBase());
+			Item(kb, "mnuNew");
+			frmKnowledgeBaseEdit edit = Opened<frmKnowledgeBaseEdit>();
+			Get<Control>(edit, "txtDocumentSubject").Text = "Clearing a paper jam";
+			Get<User_Controls.HTMLSourceEditor>(edit, "txtDocument").Body = "Open the front tray.";
+			Check(edit, "clbDocumentCategories", category);
+			Click(edit, "btnLocalize");
+
+			frmKnowledgeBaseInternationalization intl = Opened<frmKnowledgeBaseInternationalization>();
+			Get<Caltanex.ComboBoxEx>(intl, "cboLanguage").Value = 1036;
+			Get<Control>(intl, "txtSubject").Text = "Dégager un bourrage";
+			Message(() => Click(intl, "btnArticleSave"));
+			Assert.Equal("Dégager un bourrage", Sql("SELECT KnowledgeBaseLocalized.Subject FROM KnowledgeBaseLocalized INNER JOIN KnowledgeBase ON KnowledgeBase.ID = KnowledgeBaseLocalized.KnowledgeBaseID WHERE KnowledgeBase.Subject = 'Clearing a paper jam' AND RegionID = 1036").Rows[0][0]);
+
+			C1FlexGrid list = Get<C1FlexGrid>(kb, "fgList");
+			Get<Caltanex.ComboBoxEx>(kb, "cboCategory").Value = category;
+			Assert.Equal(2, list.Rows.Count);
+			Assert.Equal("Clearing a paper jam", list[1, "Subject"]);
+			Get<Caltanex.ComboBoxEx>(kb, "cboCategory").Value = other;
+			Assert.Equal(1, list.Rows.Count);
+		}
+
+		[Fact]
+		public void PressReleaseIsSavedWithRelatedProduct()
+		{
+			Guid primary = Insert("Categories", "Name, CategoryType", "Company News", 20);
+			Guid secondary = Insert("Categories", "Name, CategoryType, ParentCategoryID", "Products", 20, primary);
+			Guid product = Insert("Products", "Name", "Laser Printer 500");
+
+			// The main menu's Press Relations item.
+			frmPressRelations list = Open(new frmPressRelations());
+			Item(list, "mnuNew");
+			frmPressRelationsEdit edit = Opened<frmPressRelationsEdit>();
+			Get<Control>(edit, "txtSubject").Text = "Laser Printer 500 launched";
+			Get<Caltanex.ComboBoxEx>(edit, "cboPrimaryCategory").Value = primary;
+			Get<Caltanex.ComboBoxEx>(edit, "cboSecondaryCategory").Value = secondary;
+			Check(edit, "clbRelatedProducts", product);
+			Click(edit, "btnSave");
+
+			Guid ID = (Guid)Sql("SELECT ID FROM PressReleases WHERE Subject = 'Laser Printer 500 launched' AND SecondaryCategoryID = @p0", secondary).Rows[0][0];
+			Assert.Equal(product, Sql("SELECT ProductID FROM PressReleaseRelatedProducts WHERE PressReleaseID = @p0", ID).Rows[0][0]);
+			Get<Caltanex.ComboBoxEx>(list, "cboCategory").Value = primary;
+			Assert.Equal(ID, Get<C1FlexGrid>(list, "fgList")[1, "ID"]);
+		}
+
+		[Fact]
+		public void WebSiteTextIsLocalizedForSecondLanguage()
+		{
+			if (Sql("SELECT ID FROM CompanyDivisionLanguages WHERE RegionID = 1036").Rows.Count == 0)
+				Insert("CompanyDivisionLanguages", "CompanyDivisionID, RegionID", User.CompanyDivisionID, 1036);
+			Guid french = (Guid)Sql("SELECT ID FROM CompanyDivisionLanguages WHERE RegionID = 1036").Rows[0][0];
+
+			// The main menu's Web Site Management item; the French node under the office's division.
+			frmWebSiteManagement frm = Open(new frmWebSiteManagement());
+			TreeView tree = Get<TreeView>(frm, "tvCompanies");
+			foreach (TreeNode node in tree.Nodes[0].Nodes[0].Nodes)
+				if (node.Tag.ToString() == "RegionID = " + french)
+					tree.SelectedNode = node;
+			Item(frm, "mnuWebSiteText");
+			Click(frm, "btnNew");
+			Get<Control>(frm, "txtKeyTag").Text = "WelcomeTitle";
+			Get<User_Controls.HTMLSourceEditor>(frm, "htmlGeneralDescription").Body = "Welcome";
+			Get<User_Controls.HTMLSourceEditor>(frm, "htmlLocalizedVersion").Body = "Bienvenue";
+			Call(frm, "ChangeEvent", frm, EventArgs.Empty);
+			Item(frm, "mnuConfiguration");
+
+			DataRow text = Sql("SELECT WebSiteText.Text, WebSiteTextLocalized.LocalizedText, WebSiteTextLocalized.CompanyDivisionLanguageID FROM WebSiteText INNER JOIN WebSiteTextLocalized ON WebSiteText.ID = WebSiteTextLocalized.WebSiteTextID WHERE WebSiteText.WebKey = 'WelcomeTitle' AND WebSiteText.CompanyID = @p0", User.CompanyID).Rows[0];
+			Assert.Contains("Welcome", text["Text"].ToString());
+			Assert.Contains("Bienvenue", text["LocalizedText"].ToString());
+			Assert.Equal(french, text["CompanyDivisionLanguageID"]);
+		}
+	}
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Windows.Forms;
+using Caltanex.SQL;
+using Evolution.Tests.Library;
+using Xunit;
+
+namespace Evolution.Tests.Options
+{
+	[Collection("Library")]
+	public class BackupTests : OptionsForms
+	{
+		public BackupTests(Office office) : base(office)
+		{
+		}
+
+		/// <summary>
+		/// The office's database backed up to a file chosen in the server's folders, and the file restored as another
+		/// database, which then holds the same rows.
+		/// </summary>
+		[Fact]
+		public void BackupRestoredIntoANewDatabaseHasTheSameRows()
+		{
+			SqlConnectionStringBuilder office = new SqlConnectionStringBuilder(Program.ConnectionString);
+			Program.ServerName = office.DataSource;
+			Program.DatabaseName = office.InitialCatalog;
+			string name = "Backup" + Guid.NewGuid().ToString("N"), restored = "Restored" + Guid.NewGuid().ToString("N");
+			Sql("INSERT INTO Industries (Name, ModifiedByID) VALUES (@p0, @p1)", name, User.UserID);
+
+			using (frmBackupRestoreLocation frm = new frmBackupRestoreLocation())
+			{
+				// The backup's place: the server's /tmp folder, picked in its tree, and a file name.
+				Answer("frmSearchDatabaseServer", () => Call(frm, "btnBackupFile_Click", frm, EventArgs.Empty), f =>
+				{
+					TreeView tv = Get<TreeView>(f, "tFiles");
+					TreeNode root = tv.Nodes[0].Nodes[0];
+					root.Expand();
+					foreach (TreeNode n in root.Nodes)
+						if (n.Text == "tmp")
+							tv.SelectedNode = n;
+					Get<Caltanex.TextBoxEx>(f, "txtBackupName").Text = name + ".bak";
+					Call(f, "btnSave_Click", f, EventArgs.Empty);
+				});
+				string file = Get<Label>(frm, "lblBackupPath").Text;
+				Assert.EndsWith("tmp\\" + name + ".bak", file);
+				Assert.Contains("The backup was successfull!", Messages(() => Call(frm, "btnBackup_Click", frm, EventArgs.Empty)));
+
+				// Restored as the program restores, into the database it names.
+				Program.DatabaseName = restored;
+				Get<Label>(frm, "lblRestorePath").Text = file;
+				try
+				{
+					Assert.Contains(Messages(() => Call(frm, "btnRestore_Click", frm, EventArgs.Empty)), m => m.StartsWith("The restore was successfull!"));
+					Application.DoEvents();
+				}
+				finally
+				{
+					Program.DatabaseName = office.InitialCatalog;
+					File.Delete(Path.Combine(Path.GetTempPath(), name + ".bak"));
+				}
+			}
+
+			SqlConnectionStringBuilder copy = new SqlConnectionStringBuilder(Program.ConnectionString) { InitialCatalog = restored };
+			using (SqlConnection con = new SqlConnection(copy.ConnectionString))
+			using (SqlConnection original = SQLUtils.Connection)
+			{
+				con.Open();
+				foreach (string table in new[] { "Users", "Companies", "CompanyDivisions", "Industries" })
+					Assert.Equal(Utils.IntValue("SELECT COUNT(*) FROM " + table, original), Utils.IntValue("SELECT COUNT(*) FROM " + table, con));
+				Assert.Equal(1, Utils.IntValue("SELECT COUNT(*) FROM Industries WHERE Name = '" + name + "'", con));
+			}
+			SqlConnection.ClearAllPools();
+			copy.InitialCatalog = "master";
+			copy.UserID = "sa";
+			using (SqlConnection master = new SqlConnection(copy.ConnectionString))
+				Utils.ExecuteCmd("DROP DATABASE [" + restored + "]", master);
+		}
+	}
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraVerticalGrid;
+using Evolution.Tests.Library;
+using Xunit;
+
+namespace Evolution.Tests.Options
+{
+	[Collection("Library")]
+	public class OptionsTests : OptionsForms
+	{
+		public OptionsTests(Office office) : base(office)
+		{
+		}
+
+		/// <summary>
+		/// The node that a path of names leads to in the options tree.
+		/// </summary>
+		static TreeListNode Node(TreeList tl, params string[] path)
+		{
+			TreeListNodes nodes = tl.Nodes;
+			TreeListNode found = null;
+			foreach (string name in path)
+			{
+				found = null;
+				foreach (TreeListNode n in nodes)
+					if (Convert.ToString(n["Name"]) == name)
+						found = n;
+				Assert.NotNull(found);
+				nodes = found.Nodes;
+			}
+			return found;
+		}
+
+		/// <summary>
+		/// A customer category added where the customer window's "New..." button opens the options, named in the grid and
+		/// saved when the window closes, is one of the categories that customers are given.
+		/// </summary>
+		[Fact]
+		public void CategoryAddedUnderOptionsIsListedForCustomers()
+		{
+			frmOptions frm = Open(new frmOptions("Contacts\\Customers\\Categories"));
+			TreeList tl = Get<TreeList>(frm, "tlItems");
+			Assert.Equal("Categories", tl.FocusedNode["Name"]);
+			Click(frm, "btnNew");
+			VGridControl vg = Get<VGridControl>(frm, "vgItem");
+			// As the user types the name into its cell.
+			Call(vg, "SetValue", vg.Rows[0].ChildRows["Name"], 0, "Wholesale");
+			frm.Close();
+			Assert.True(frm.IsDisposed);
+
+			DataTable dt = Sql("SELECT ID FROM Categories WHERE Name = 'Wholesale' AND CategoryType = 4");
+			Assert.Equal(1, dt.Rows.Count);
+			Caltanex.ComboBoxEx cbo = new Caltanex.ComboBoxEx();
+			Common.FillDropDownList(ref cbo, "Categories", "ID", "Name", "CategoryType = 4");
+			bool listed = false;
+			foreach (Caltanex.ComboItem i in cbo.Items)
+				listed |= i.Key.Equals(dt.Rows[0]["ID"]);
+			Assert.True(listed);
+		}
+
+		/// <summary>
+		/// An industry deleted in the options, with "replace" chosen in the delete window, leaves its contact with the
+		/// industry put in its place.
+		/// </summary>
+		[Fact]
+		public void OptionDeletedMovesItsContactsToTheReplacement()
+		{
+			Guid retail = Guid.NewGuid(), trade = Guid.NewGuid(), member = Guid.NewGuid();
+			Sql("INSERT INTO Industries (ID, Name, ModifiedByID) VALUES (@p0, 'Retail', @p2); INSERT INTO Industries (ID, Name, ModifiedByID) VALUES (@p1, 'Trade', @p2)", retail, trade, User.UserID);
+			Sql("INSERT INTO Members (ID, Name, MemberType, IndustryID, ModifiedByID) VALUES (@p0, 'Corner Shop', 4, @p1, @p2)", member, retail, User.UserID);
+
+			frmOptions frm = Open(new frmOptions("Contacts\\Industries"));
+			TreeList tl = Get<TreeList>(frm, "tlItems");
+			tl.FocusedNode = Node(tl, "Contacts", "Industries", "Retail");
+			Answer("frmOptionDelete", () => Click(frm, "btnDelete"), f =>
+			{
+				Get<Caltanex.ComboBoxEx>(f, "cboReplaceWith").Value = trade;
+				Call(f, "btnSave_Click", f, EventArgs.Empty);
+			});
+
+			Assert.Equal(trade, Sql("SELECT IndustryID FROM Members WHERE ID = @p0", member).Rows[0][0]);
+			Assert.Equal(0, Sql("SELECT ID FROM Industries WHERE ID = @p0", retail).Rows.Count);
+			foreach (TreeListNode n in Node(tl, "Contacts", "Industries").Nodes)
+				Assert.NotEqual("Retail", n["Name"]);
+		}
+
+		/// <summary>
+		/// A value added to the list of a "List" custom data field with the add button of its "Enumeration Values" header
+		/// is saved as one of the field's values.
+		/// </summary>
+		[Fact]
+		public void ListValueAddedToACustomDataFieldIsSaved()
+		{
+			Guid category = Guid.NewGuid(), field = Guid.NewGuid();
+			Sql("INSERT INTO Categories (ID, Name, CategoryType, MemberType, ModifiedByID) VALUES (@p0, 'Preferences', 10, 4, @p2); " +
+				"INSERT INTO CustomData (ID, Name, CategoryID, CustomDataType, DataType, ModifiedByID) VALUES (@p1, 'Colour', @p0, 4, 5, @p2)", category, field, User.UserID);
+			frmOptions frm = Open(new frmOptions("Contacts\\Customers\\Custom Data\\Categories\\Preferences\\Colour"));
+			VGridControl vg = Get<VGridControl>(frm, "vgItem");
+			vg.Refresh();
+			System.Drawing.Rectangle add = Get<System.Drawing.Rectangle>(frm, "rAddEnumBounds");
+			MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, add.X + add.Width / 2, add.Y + add.Height / 2, 0);
+			Call(vg, "OnMouseDown", click);
+			Call(vg, "OnMouseUp", click);
+			Call(vg, "SetValue", vg.FocusedRow, 0, "Blue");
+			frm.Close();
+
+			Assert.Equal("Blue", Sql("SELECT Value FROM CustomDataValues WHERE CustomDataID = @p0", field).Rows[0][0]);
+		}
+
+		/// <summary>
+		/// The "Shipping Rates" button of a shipping method opens its billing table, where a rate added and saved is the
+		/// method's.
+		/// </summary>
+		[Fact]
+		public void ShippingRateAddedToAShippingMethodIsSaved()
+		{
+			Guid method = Guid.NewGuid();
+			Sql("INSERT INTO ShippingMethods (ID, Name, CompanyDivisionID, ModifiedByID) VALUES (@p0, 'Courier', @p1, @p2)", method, User.CompanyDivisionID, User.UserID);
+			frmOptions frm = Open(new frmOptions("Accounting\\Shipping Methods\\Courier"));
+			VGridControl vg = Get<VGridControl>(frm, "vgItem");
+			foreach (DevExpress.XtraVerticalGrid.Rows.BaseRow row in vg.Rows[0].ChildRows)
+				if (row.Tag is System.Xml.XmlNode)
+					vg.FocusedRow = row;
+			Answer("frmAddShippingMethodOption", () => Call(frm, "beLinkedList_ButtonClick", vg, null), f =>
+			{
+				Click(f, "btnNew");
+				C1.Win.C1FlexGrid.C1FlexGrid fg = Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "fgBillingTables");
+				fg[fg.Row, "Location"] = (byte)2;
+				fg[fg.Row, "WeightBottom"] = 0.0;
+				fg[fg.Row, "WeightTop"] = 10.0;
+				fg[fg.Row, "EndUserCost"] = 12.5m;
+				Call(f, "btnSave_Click", f, EventArgs.Empty);
+			});
+
+			DataTable dt = Sql("SELECT Location, WeightTop, EndUserCost FROM ShippingMethodBillingTables WHERE ShipmentMethodID = @p0", method);
+			Assert.Equal(1, dt.Rows.Count);
+			Assert.Equal(2, Convert.ToInt32(dt.Rows[0]["Location"]));
+			Assert.Equal(12.5m, Convert.ToDecimal(dt.Rows[0]["EndUserCost"]));
+		}
+	}
+}

@@ -1,0 +1,566 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Caltanex.SQL;
+using Evolution.Tests.Library;
+using Evolution.Windows;
+using Xunit;
+
+namespace Evolution.Tests.Products
+{
+	[CollectionDefinition("Products")]
+	public class ProductsCollection : ICollectionFixture<Office>
+	{
+	}
+
+	/// <summary>
+	/// The product, inventory, sales and purchasing jobs, each through its screens' own code as the program opens
+	/// them, on the set-up office with a chart of the accounts these jobs post to.
+	/// </summary>
+	[Collection("Products")]
+	public class ProductsTests : IDisposable
+	{
+		static readonly Guid Company = new Guid("a0000000-0000-0000-0000-000000000003");
+		static readonly Guid Division = new Guid("a0000000-0000-0000-0000-000000000004");
+		readonly Office office;
+		readonly Guid Asset = Guid.NewGuid(), COGS = Guid.NewGuid(), Income = Guid.NewGuid(), Receivable = Guid.NewGuid(),
+			Liability = Guid.NewGuid(), Damaged = Guid.NewGuid();
+		readonly List<string> Shown = new List<string>();
+		readonly HashSet<Form> forms = new HashSet<Form>();
+		readonly string config = System.IO.Path.GetTempFileName();
+		readonly Timer answer = new Timer();
+		Action<Form> modal;
+		Form worked;
+
+		public ProductsTests(Office office)
+		{
+			this.office = office;
+			// Signed in as the office's Administrator, as frmLogin leaves it: the company and the administrator's rights.
+			User.CompanyID = Company;
+			User.Admin = true;
+			// The window positions the screens keep go to a settings file of the test's own.
+			System.IO.File.Delete(config);
+			Program.ConfigFile = config;
+			foreach (Guid account in new[] { Asset, COGS, Income, Receivable, Liability, Damaged })
+				office.Execute("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name) VALUES (@p0, @p1, 'Account')", account, Division);
+			office.Execute("UPDATE CompanyDivisions SET InventoryAccountID = @p0, COGSAccountID = @p1, ARAccountID = @p2, InventoryLiabilityAccountID = @p3, " +
+				"DamagedGoodsAccountID = @p4, UseInventoryOnInvoices = 1, InvoiceOnOrderComplete = 1, RequireSerialNosIncoming = 0 WHERE ID = @p5",
+				Asset, COGS, Receivable, Liability, Damaged, Division);
+			// Answers the message boxes the jobs end with, noting their text, and works the modal dialogs they open.
+			answer.Interval = 50;
+			answer.Tick += delegate
+			{
+				foreach (Form box in new ArrayList(Application.OpenForms))
+				{
+					forms.Add(box);
+					FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					if (text != null)
+					{
+						Shown.Add((string)text.GetValue(box));
+						box.Close();
+					}
+					else if (box.Modal && modal != null)
+					{
+						// Worked from the dialog's own message loop, so that the boxes it shows are answered in turn.
+						Action<Form> work = modal;
+						modal = null;
+						worked = box;
+						box.BeginInvoke((MethodInvoker)delegate { work(box); });
+					}
+					else if (box.Modal && box != worked)
+					{
+						// A dialog the test did not expect is noted and closed, instead of waiting for a user.
+						Shown.Add("Dialog: " + box.Text);
+						box.Close();
+					}
+				}
+			};
+			answer.Start();
+		}
+
+		/// <summary>
+		/// Closes the windows the test opened, and the connections they leave open, so that the office's database can go.
+		/// </summary>
+		public void Dispose()
+		{
+			answer.Dispose();
+			foreach (Form form in new ArrayList(Application.OpenForms))
+				forms.Add(form);
+			foreach (Form form in forms)
+			{
+				Close(form);
+				form.Dispose();
+			}
+			User.Admin = false;
+			Program.ConfigFile = string.Empty;
+			System.IO.File.Delete(config);
+		}
+
+		/// <summary>
+		/// Closes the connection of a window, and those of the search drop-downs of its controls.
+		/// </summary>
+		static void Close(Control control)
+		{
+			for (Type type = control.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo con = type.GetField("con", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				if (con != null && con.GetValue(control) != null)
+					((System.Data.SqlClient.SqlConnection)con.GetValue(control)).Close();
+			}
+			PropertyInfo drop = control.GetType().GetProperty("DropDownControl");
+			if (drop != null && drop.GetValue(control) is Control)
+				Close((Control)drop.GetValue(control));
+			foreach (Control child in control.Controls)
+				Close(child);
+		}
+
+		#region Helpers
+		/// <summary>
+		/// Shows a window, kept to be closed when the test ends.
+		/// </summary>
+		T Open<T>(T form) where T : Form
+		{
+			forms.Add(form);
+			form.Show();
+			return form;
+		}
+
+		/// <summary>
+		/// The window of the type given that a click opened.
+		/// </summary>
+		T Opened<T>() where T : Form
+		{
+			T form = Application.OpenForms.OfType<T>().Single();
+			forms.Add(form);
+			return form;
+		}
+
+		static object Call(object target, string method, params object[] args)
+		{
+			for (Type type = target.GetType(); type != null; type = type.BaseType)
+			{
+				MethodInfo info = type.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+					.FirstOrDefault(m => m.Name == method && m.GetParameters().Length == args.Length);
+				if (info != null)
+					return info.Invoke(target, args);
+			}
+			throw new MissingMethodException(method);
+		}
+
+		static T Get<T>(object target, string field)
+		{
+			for (Type type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo info = type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				if (info != null)
+					return (T)info.GetValue(target);
+			}
+			throw new MissingFieldException(field);
+		}
+
+		static void Click(object form, string button)
+		{
+			Get<Caltanex.HiButton>(form, button).RaiseClick();
+		}
+
+		/// <summary>
+		/// What the user's typing in a field does: the form counts as changed.
+		/// </summary>
+		static void Typed(Form form)
+		{
+			Call(form, "Change");
+		}
+
+		/// <summary>
+		/// A cell edited in a grid, with the grid's AfterEdit handler run as the grid runs it.
+		/// </summary>
+		static void Edit(Form form, string grid, int row, string col, object value)
+		{
+			C1FlexGrid fg = Get<C1FlexGrid>(form, grid);
+			fg[row, col] = value;
+			Call(form, grid + "_AfterEdit", fg, Activator.CreateInstance(typeof(RowColEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { row, fg.Cols[col].Index }, null));
+		}
+
+		static void Next(Form wizard)
+		{
+			Call(wizard, "wizard_NextClick", wizard, EventArgs.Empty);
+		}
+
+		object Value(string sql, params object[] values)
+		{
+			using (System.Data.SqlClient.SqlConnection con = SQLUtils.Connection)
+			using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, con))
+			{
+				for (int i = 0; i < values.Length; i++)
+					cmd.Parameters.AddWithValue("@p" + i, values[i]);
+				return cmd.ExecuteScalar();
+			}
+		}
+
+		Guid Member(string name, int type)
+		{
+			Guid id = Guid.NewGuid();
+			office.Execute("INSERT INTO Members (ID, Name, MemberType, Address, CompanyDivisionID) VALUES (@p0, @p1, @p2, @p3, @p4)", id, name, type,
+				"2 Side Street\r\nSpringfield, ON\r\nCanada", Division);
+			return id;
+		}
+
+		/// <summary>
+		/// A product sold at Price by its default price list, with its accounts in the division.
+		/// </summary>
+		Guid Product(string model, decimal price)
+		{
+			Guid id = Guid.NewGuid(), list = Guid.NewGuid(), revision = Guid.NewGuid();
+			office.Execute("INSERT INTO PriceLists (ID, CompanyID, Name) VALUES (@p0, @p1, 'Retail')", list, Company);
+			office.Execute("INSERT INTO PriceListRevisions (ID, PriceListID, StartDate, Type) VALUES (@p0, @p1, @p2, 0)", revision, list, DateTime.Today.AddDays(-1));
+			office.Execute("INSERT INTO PriceListRevisionDetails (PriceListRevisionID, ProductID, Price) VALUES (@p0, @p1, @p2)", revision, id, price);
+			office.Execute("INSERT INTO Products (ID, CompanyID, Name, Model, ListPrice, Cost, Product, Active, DefaultPriceList) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 1, 1, @p6)",
+				id, Company, "Widget " + model, model, price, price / 2, list);
+			office.Execute("INSERT INTO ProductAccounting (ProductID, CompanyDivisionID, InventoryAccountID, COGSAccountID, IncomeAccountID) VALUES (@p0, @p1, @p2, @p3, @p4)",
+				id, Division, Asset, COGS, Income);
+			return id;
+		}
+
+		Guid Warehouse(string name)
+		{
+			Guid id = Guid.NewGuid();
+			office.Execute("INSERT INTO Warehouses (ID, Name, OwnerID, Active) VALUES (@p0, @p1, @p2, 1)", id, name, Division);
+			return id;
+		}
+
+		/// <summary>
+		/// Units of a product in a warehouse, each item valued at Valuation.
+		/// </summary>
+		Guid Stock(Guid warehouse, Guid product, int units, decimal valuation)
+		{
+			Guid id = Guid.NewGuid();
+			office.Execute("INSERT INTO Inventory (ID, WarehouseID, ProductID, Quantity) VALUES (@p0, @p1, @p2, @p3)", id, warehouse, product, units);
+			for (int i = 0; i < units; i++)
+				office.Execute("INSERT INTO InventoryItems (InventoryID, SerialNo, Valuation, Date) VALUES (@p0, @p1, @p2, @p3)", id, "SN" + i, valuation, DateTime.Today.AddDays(-i));
+			return id;
+		}
+
+		decimal Journal(Guid account, string column)
+		{
+			return Convert.ToDecimal(Value("SELECT ISNULL(SUM(" + column + "), 0) FROM CompanyDivisionAccountJournal WHERE CompanyDivisionAccountID = @p0", account));
+		}
+		#endregion
+
+		[Fact]
+		public void ProductWithAPriceASupplierAndADivisionsWebText()
+		{
+			Guid supplier = Member("Parts Supplier", 1);
+			frmProducts products = Open((frmProducts)frmBaseForm.CreateInstance(typeof(frmProducts)));
+			Click(products, "btnNew");
+			Get<Caltanex.TextBoxEx>(products, "txtName").Text = "Gadget";
+			Get<Caltanex.TextBoxEx>(products, "txtModelNo").Text = "G-1";
+			Get<Caltanex.NumberEditor>(products, "txtListPrice").Value = 25m;
+			Get<Caltanex.NumberEditor>(products, "txtCost").Value = 10m;
+			Typed(products);
+
+			Caltanex.XPTabControl tabs = Get<Caltanex.XPTabControl>(products, "tabs");
+			tabs.SelectedTab = Get<Caltanex.Panel>(products, "pnlSuppliers");
+			Guid product = (Guid)Value("SELECT ID FROM Products WHERE Model = 'G-1'");
+			Assert.Equal(25m, Convert.ToDecimal(Value("SELECT ListPrice FROM Products WHERE ID = @p0", product)));
+
+			Click(products, "btnSupplierNew");
+			Edit(products, "fgSuppliers", 1, "MemberID", supplier);
+			Edit(products, "fgSuppliers", 1, "Cost", 9m);
+			tabs.SelectedTab = Get<Caltanex.Panel>(products, "pnlDivisionInfo");
+			Assert.Equal(9m, Convert.ToDecimal(Value("SELECT Cost FROM ProductSuppliers WHERE ProductID = @p0 AND MemberID = @p1", product, supplier)));
+
+			// The division's row, then its new information in its one language, with the web page's text.
+			C1FlexGrid divisions = Get<C1FlexGrid>(products, "fgDivisionInfo");
+			divisions.Rows[1].Selected = true;
+			modal = dialog =>
+			{
+				Get<Caltanex.ComboBoxEx>(dialog, "cboLanguage").SelectedIndex = 0;
+				Click(dialog, "btnSave");
+			};
+			Click(products, "btnDivisionInfoNew");
+			frmAddProductDivisionInfo info = Opened<frmAddProductDivisionInfo>();
+			Get<Evolution.User_Controls.HTMLSourceEditor>(info, "html").Body = "<p>The gadget, for the web.</p>";
+			Typed(info);
+			Click(info, "btnSave");
+			Assert.Equal("<p>The gadget, for the web.</p>", Value("SELECT Description FROM ProductDivisionInfo WHERE ProductID = @p0 AND CompanyDivisionID = @p1 AND RegionID = 1033", product, Division));
+		}
+
+		[Fact]
+		public void QuoteTurnedIntoAnOrderAndTheOrderFulfilled()
+		{
+			Guid customer = Member("Customer", 0);
+			Guid product = Product("Q-1", 40m);
+			Guid warehouse = Warehouse("Main");
+			Guid inventory = Stock(warehouse, product, 5, 12m);
+
+			// The quote, as the contact's new quote button opens it.
+			frmAddQuote quote = Open(new frmAddQuote(customer, true));
+			Get<Caltanex.ComboBoxEx>(quote, "cboFrom").Value = Division;
+			Click(quote, "btnNew");
+			Edit(quote, "fgDetails", 1, "ProductID", product);
+			Edit(quote, "fgDetails", 1, "Units", 2.0);
+			Typed(quote);
+			Click(quote, "btnSave");
+			Guid quoteID = (Guid)Value("SELECT ID FROM MemberQuotes WHERE MemberID = @p0", customer);
+			Assert.Equal(80m, Convert.ToDecimal(Value("SELECT SubTotal FROM MemberQuotes WHERE ID = @p0", quoteID)));
+
+			// The quote as its edit button opens it, its line turned into an order that ships from the main warehouse.
+			frmAddQuote saved = Open(new frmAddQuote(quoteID));
+			C1FlexGrid lines = Get<C1FlexGrid>(saved, "fgDetails");
+			lines.Rows[1].Selected = true;
+			Call(saved, "fgDetails_AfterSelChange", lines, null);
+			Click(saved, "btnToOrder");
+			frmAddOrder order = Opened<frmAddOrder>();
+			Get<Caltanex.ComboBoxEx>(order, "cboWarehouse").Value = warehouse;
+			Typed(order);
+			Click(order, "btnSave");
+			Guid orderID = (Guid)Value("SELECT ID FROM MemberOrders WHERE MemberID = @p0", customer);
+			Assert.Equal(2, Convert.ToInt32(Value("SELECT SUM(Units) FROM InventoryAllocated WHERE ItemID = @p0 AND InventoryID = @p1", orderID, inventory)));
+
+			// Fulfilled as the outstanding orders list opens it: both units by their serial numbers, shipped, invoiced and posted.
+			frmWizardOrderFulfillment wizard = Open(new frmWizardOrderFulfillment(orderID));
+			Next(wizard);
+			C1FlexGrid items = Get<C1FlexGrid>(wizard, "fgItems");
+			Assert.Equal(3, items.Rows.Count);
+			for (int i = 1; i < 3; i++)
+			{
+				items[i, "Included"] = true;
+				items[i, "SerialNo"] = "SN" + (i - 1);
+			}
+			Next(wizard);
+			Get<Caltanex.NumberEditor>(wizard, "txtWeight").Value = 2m;
+			Get<Caltanex.NumberEditor>(wizard, "txtShippingCost").Value = 5m;
+			Get<Caltanex.TextBoxEx>(wizard, "txtTrackingNo").Text = "TRACK-1";
+			Next(wizard);
+			Call(wizard, "wizard_FinishClick", wizard, EventArgs.Empty);
+
+			Assert.Equal(3, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE ID = @p0", inventory)));
+			Assert.Equal(0, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems WHERE InventoryID = @p0 AND SerialNo IN ('SN0', 'SN1')", inventory)));
+			Assert.Equal(6, Convert.ToInt32(Value("SELECT Status FROM MemberOrders WHERE ID = @p0", orderID)));
+			Guid invoice = (Guid)Value("SELECT ID FROM Invoices WHERE BillToMemberID = @p0", customer);
+			Assert.Equal(85m, Convert.ToDecimal(Value("SELECT GrandTotal FROM Invoices WHERE ID = @p0", invoice)));
+			Assert.Equal(85m, Journal(Receivable, "Credit"));
+			Assert.Equal(80m, Journal(Income, "Debit"));
+			Assert.Equal(24m, Journal(Asset, "Debit"));
+			Assert.Equal(24m, Journal(COGS, "Credit"));
+			Assert.Contains(Shown, text => text.StartsWith("Note: This order has had an invoice created for it automatically."));
+		}
+
+		[Fact]
+		public void AnOrdersTaxFallsOnTheLinesWhoseProductCarriesItWhileItsBoxIsTicked()
+		{
+			Guid customer = Member("Taxed Customer", 0);
+			Guid taxed = Product("X-1", 100m), untaxed = Product("X-2", 50m);
+			Guid warehouse = Warehouse("Tax Stock");
+			Stock(warehouse, taxed, 1, 40m);
+			Stock(warehouse, untaxed, 1, 20m);
+			Guid tax = Guid.NewGuid();
+			office.Execute("INSERT INTO CompanyDivisionTaxes (ID, CompanyDivisionID, Name, Amount) VALUES (@p0, @p1, 'Sales Tax', 0.05)", tax, Division);
+			office.Execute("INSERT INTO ProductAccountTaxes (ProductAccountingID, CompanyDivisionTaxID) SELECT ID, @p1 FROM ProductAccounting WHERE ProductID = @p0", taxed, tax);
+
+			frmAddOrder order = Open(new frmAddOrder(customer, true));
+			Get<Caltanex.ComboBoxEx>(order, "cboWarehouse").Value = warehouse;
+			Click(order, "btnNew");
+			Edit(order, "fgDetails", 1, "ProductID", taxed);
+			Click(order, "btnNew");
+			Edit(order, "fgDetails", 2, "ProductID", untaxed);
+			Assert.Equal(5m, Convert.ToDecimal(Get<Caltanex.NumberEditor>(order, "txtTax1").Value));
+			Assert.Equal(155m, Convert.ToDecimal(Get<Caltanex.NumberEditor>(order, "txtGrandTotal").Value));
+
+			Caltanex.CheckBoxXP box = Get<Caltanex.CheckBoxXP>(order, "chkTax1");
+			box.Checked = false;
+			Call(order, "chkTax1_Click", box, EventArgs.Empty);
+			Assert.Equal(0m, Convert.ToDecimal(Get<Caltanex.NumberEditor>(order, "txtTax1").Value));
+			Assert.Equal(150m, Convert.ToDecimal(Get<Caltanex.NumberEditor>(order, "txtGrandTotal").Value));
+		}
+
+		[Fact]
+		public void PurchaseOrderPlacedAndItsShipmentReceivedIntoAWarehouse()
+		{
+			Guid supplier = Member("Widget Maker", 1);
+			Guid product = Product("P-1", 30m);
+			Guid warehouse = Warehouse("Receiving");
+			office.Execute("INSERT INTO ProductSuppliers (ProductID, MemberID, Cost) VALUES (@p0, @p1, 15)", product, supplier);
+			office.Execute("INSERT INTO ProductValuations (ProductID, CompanyDivisionID, SupplierID, StartDate, Total) VALUES (@p0, @p1, @p2, @p3, 16)", product, Division, supplier, DateTime.Today.AddDays(-1));
+
+			// Four units ordered from the product's supplier, into the receiving warehouse.
+			frmProducts products = Open((frmProducts)frmBaseForm.CreateInstance(typeof(frmProducts)));
+			Get<Caltanex.TextBoxEx>(products, "txtFind").Text = "P-1";
+			Click(products, "btnSearch");
+			Get<Caltanex.XPTabControl>(products, "tabs").SelectedTab = Get<Caltanex.Panel>(products, "pnlSuppliers");
+			C1FlexGrid suppliers = Get<C1FlexGrid>(products, "fgSuppliers");
+			suppliers.Rows[1].Selected = true;
+			Call(products, "fgSuppliers_AfterSelChange", suppliers, null);
+			modal = dialog =>
+			{
+				Get<Caltanex.ComboBoxEx>(dialog, "cboWarehouse").Value = warehouse;
+				Get<NumericUpDown>(dialog, "txtUnits").Value = 4;
+				Click(dialog, "btnSave");
+			};
+			Click(products, "btnAddToShipment");
+			Guid order = (Guid)Value("SELECT ID FROM MemberPurchaseOrders WHERE MemberID = @p0", supplier);
+			Assert.Equal(60m, Convert.ToDecimal(Value("SELECT GrandTotalEstCost FROM MemberPurchaseOrders WHERE ID = @p0", order)));
+
+			// The shipment received against the order, as the supplier's new shipment button opens it.
+			frmWizardInventory receive = Open(new frmWizardInventory(order, true));
+			Next(receive);
+			Get<Caltanex.ComboBoxEx>(receive, "cboWarehouse").Value = warehouse;
+			Next(receive);
+			Get<C1FlexGrid>(receive, "fgJustTotals")[1, "NoReceived"] = 4;
+			Next(receive);
+			Get<Caltanex.TextBoxEx>(receive, "txtReferenceNo").Text = "REF-9";
+			Call(receive, "wizard_FinishClick", receive, EventArgs.Empty);
+
+			Assert.Equal(4, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", warehouse, product)));
+			Assert.Equal(64m, Convert.ToDecimal(Value("SELECT SUM(Valuation) FROM InventoryItems INNER JOIN Inventory ON InventoryItems.InventoryID = Inventory.ID WHERE WarehouseID = @p0", warehouse)));
+			Assert.Equal(60m, Convert.ToDecimal(Value("SELECT Total FROM Shipments WHERE MemberPurchaseOrderID = @p0 AND ReferenceNo = 'REF-9'", order)));
+			Assert.Equal(64m, Journal(Asset, "Credit"));
+			Assert.Equal(64m, Journal(Liability, "Debit"));
+		}
+
+		[Fact]
+		public void StockMovedBetweenTwoWarehouses()
+		{
+			Guid product = Product("T-1", 20m);
+			Guid from = Warehouse("Transfer From"), to = Warehouse("Transfer To");
+			Stock(from, product, 5, 8m);
+
+			// Three units moved from the first warehouse's inventory to the second, as the warehouse screen's transfer button does.
+			frmWarehouses warehouses = Open((frmWarehouses)frmBaseForm.CreateInstance(typeof(frmWarehouses)));
+			Get<Caltanex.TextBoxEx>(warehouses, "txtFind").Text = "Transfer From";
+			Click(warehouses, "btnSearch");
+			Get<Caltanex.XPTabControl>(warehouses, "tabs").SelectedTab = Get<Caltanex.Panel>(warehouses, "pnlInventory");
+			C1FlexGrid stock = Get<C1FlexGrid>(warehouses, "fgInventory");
+			stock.Rows[1].Selected = true;
+			Call(warehouses, "fgInventory_AfterSelChange", stock, null);
+			modal = dialog =>
+			{
+				Get<Caltanex.ComboBoxEx>(dialog, "cboDestWarehouse").Value = to;
+				Next(dialog);
+				Next(dialog);
+				Click(dialog, "btnTotalsAdd");
+				Edit(dialog, "fgTotals", 1, "Product", product);
+				Edit(dialog, "fgTotals", 1, "Units", 3);
+				Edit(dialog, "fgTotals", 1, "Value", 8.0);
+				Next(dialog);
+				Call(dialog, "wizard_FinishClick", dialog, EventArgs.Empty);
+			};
+			Click(warehouses, "btnTransferInventory");
+
+			Assert.Equal(2, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", from, product)));
+			Assert.Equal(3, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", to, product)));
+			Assert.Equal(3, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems INNER JOIN Inventory ON InventoryItems.InventoryID = Inventory.ID WHERE WarehouseID = @p0", to)));
+			Assert.Equal(24m, Convert.ToDecimal(Value("SELECT TotalValue FROM InventoryTransfers WHERE SourceWarehouseID = @p0 AND DestinationWarehouseID = @p1", from, to)));
+		}
+
+		[Fact]
+		public void InventoryAdjustedForDamagedGoods()
+		{
+			Guid product = Product("D-1", 20m);
+			Guid warehouse = Warehouse("Damaged Goods");
+			Guid inventory = Stock(warehouse, product, 3, 9m);
+			office.Execute("INSERT INTO ProductValuations (ProductID, CompanyDivisionID, StartDate, Total) VALUES (@p0, @p1, @p2, 9)", product, Division, DateTime.Today.AddDays(-1));
+
+			// The unit with serial number SN1 written off as damaged, as the warehouse inventory's edit button opens the wizard.
+			frmWizardInventoryUpdate update = Open(new frmWizardInventoryUpdate(product, warehouse));
+			Next(update);
+			Get<RadioButton>(update, "rDamaged").Checked = true;
+			Next(update);
+			Next(update);
+			Get<Caltanex.NumberEditor>(update, "txtQuantity").Value = 1;
+			Get<C1FlexGrid>(update, "fgItems")[1, "SerialNo"] = "SN1";
+			Next(update);
+			Get<Caltanex.TextBoxEx>(update, "txtReason").Text = "Dropped";
+			Call(update, "wizard_FinishClick", update, EventArgs.Empty);
+
+			Assert.Equal(2, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE ID = @p0", inventory)));
+			Assert.Equal(0, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems WHERE InventoryID = @p0 AND SerialNo = 'SN1'", inventory)));
+			Assert.Equal(9m, Convert.ToDecimal(Value("SELECT ValueChange FROM InventoryAdjustmentDetails INNER JOIN InventoryAdjustments ON InventoryAdjustmentDetails.InventoryAdjustmentID = InventoryAdjustments.ID WHERE InventoryID = @p0 AND Reason = 'Dropped'", inventory)));
+			Assert.Equal(9m, Journal(Damaged, "Credit"));
+			Assert.Equal(9m, Journal(Asset, "Debit"));
+		}
+
+		[Fact]
+		public void ProductLentToAnEmployeeAndReturned()
+		{
+			Guid product = Product("L-1", 300m);
+
+			frmProductsOnLoan loans = Open((frmProductsOnLoan)frmBaseForm.CreateInstance(typeof(frmProductsOnLoan)));
+			Click(loans, "btnNew");
+			Get<Caltanex.SearchCombo>(loans, "cboProduct").Value = product;
+			Get<Caltanex.TextBoxEx>(loans, "txtSerialNo").Text = "LAPTOP-7";
+			Typed(loans);
+			Click(loans, "btnSearch");
+			Guid loan = (Guid)Value("SELECT ID FROM UserProductsOnLoan WHERE ProductID = @p0 AND UserID = @p1 AND ReturnedOn IS NULL", product, User.UserID);
+
+			// Back from the employee: the loan's returned date.
+			Get<Caltanex.CheckBoxXP>(loans, "chkFindReturned").CheckState = CheckState.Indeterminate;
+			Click(loans, "btnSearch");
+			Get<Caltanex.DateCombo>(loans, "dtReturnedOn").Value = DateTime.Today;
+			Typed(loans);
+			Click(loans, "btnSearch");
+			Assert.Equal(DateTime.Today, Convert.ToDateTime(Value("SELECT ReturnedOn FROM UserProductsOnLoan WHERE ID = @p0", loan)).Date);
+		}
+
+		[Fact]
+		public void PriceListRevisionWithAMarkUp()
+		{
+			Guid product = Product("M-1", 50m);
+
+			// A new revision of a price list, from the price list screen, holding the product marked up by ten per cent.
+			frmPriceLists lists = Open((frmPriceLists)frmBaseForm.CreateInstance(typeof(frmPriceLists)));
+			Call(lists, "mnuNewPriceList_Click", lists, EventArgs.Empty);
+			Get<Caltanex.TextBoxEx>(lists, "txtName").Text = "Wholesale";
+			Typed(lists);
+			Get<Caltanex.XPTabControl>(lists, "tabs").SelectedTab = Get<Caltanex.Panel>(lists, "pnlRevisions");
+			Guid list = (Guid)Value("SELECT ID FROM PriceLists WHERE Name = 'Wholesale'");
+			Click(lists, "btnRevisionNew");
+			frmAddPriceListRevision revision = Opened<frmAddPriceListRevision>();
+			Get<RadioButton>(revision, "optSelectedProducts").Checked = true;
+			Click(revision, "btnNew");
+			Edit(revision, "fgPrices", 1, "ProductID", product);
+			Get<C1FlexGrid>(revision, "fgPrices").Rows[1].Selected = true;
+			modal = dialog =>
+			{
+				Get<RadioButton>(dialog, "optPercent").Checked = true;
+				Get<RadioButton>(dialog, "optMarkUp").Checked = true;
+				Get<Caltanex.NumberEditor>(dialog, "txtPercent").Value = 0.1m;
+				Click(dialog, "btnSave");
+			};
+			Click(revision, "btnMarkUpDown");
+			Typed(revision);
+			Click(revision, "btnSave");
+
+			Assert.Equal(55m, Convert.ToDecimal(Value("SELECT Price FROM PriceListRevisionDetails INNER JOIN PriceListRevisions ON PriceListRevisionDetails.PriceListRevisionID = PriceListRevisions.ID WHERE PriceListID = @p0 AND ProductID = @p1", list, product)));
+		}
+
+		[Fact]
+		public void OrderForMoreThanTheStockHoldsIsNotSaved()
+		{
+			Guid customer = Member("Big Customer", 0);
+			Guid product = Product("S-1", 10m);
+			Guid warehouse = Warehouse("Small Stock");
+			Stock(warehouse, product, 2, 5m);
+
+			// Five units asked of a warehouse that holds two: the line is flagged, a re-order is offered and declined, and the
+			// order is refused with the summary.
+			frmAddOrder order = Open(new frmAddOrder(customer, true));
+			Get<Caltanex.ComboBoxEx>(order, "cboWarehouse").Value = warehouse;
+			Click(order, "btnNew");
+			Edit(order, "fgDetails", 1, "ProductID", product);
+			Edit(order, "fgDetails", 1, "Units", 5.0);
+			Typed(order);
+			Click(order, "btnSave");
+
+			Assert.Equal("The selected quantity is unavailable. There are currently 2 units available in the selected Warehouse.", Get<dsOrders>(order, "dsOrders").MemberOrderDetails.Rows[0].RowError);
+			Assert.Contains(Shown, text => text.StartsWith("The selected quantity is greater than the number of items in the warehouse. (2 items available)"));
+			Assert.Contains(Shown, text => text.StartsWith("One or more of the selected Products are not available from the current Inventory of the selected Warehouse."));
+			Assert.Null(Value("SELECT ID FROM MemberOrders WHERE MemberID = @p0", customer));
+		}
+	}
+}

@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Caltanex;
+using System.Windows.Forms;
+using Evolution.Tests.Library;
+using Evolution.User_Controls;
+using Xunit;
+
+namespace Evolution.Tests.Support
+{
+	[Collection("Library")]
+	public class AppointmentTests : SupportTest
+	{
+		readonly Guid stream, category;
+		frmAppointments book;
+
+		/// <summary>
+		/// The Administrator's appointment book: one stream, open 9 to 5 on every day, that the day sheet shows him.
+		/// </summary>
+		public AppointmentTests(Office office) : base(office)
+		{
+			Set("Users", User.UserID, "ActivationDate", new DateTime(2000, 1, 1));
+			Set("Users", User.UserID, "CollabrativeDays", 7);
+			Set("Users", User.UserID, "PlanningDays", 60);
+			Set("Users", User.UserID, "DefaultAppointmentView", 2);
+			stream = Add("UserStreams", "UserID", User.UserID, "Name", "Clinic", "DefaultStream", true);
+			Add("UserViews", "UserID", User.UserID, "UserStreamViewID", stream, "Edit", true, "OrderNo", 0);
+			object[] hours = { "UserStreamID", stream, "FromDate", new DateTime(2000, 1, 1) };
+			foreach (string day in Enum.GetNames(typeof(DayOfWeek)))
+				hours = Concat(hours, day + "From", "09:00", day + "To", "17:00", day + "LunchFrom", "12:00", day + "LunchTo", "13:00");
+			Add("UserAvailability", hours);
+			category = Add("Categories", "CategoryType", 7, "Name", "Consultation", "Colour", 0xFFFF);
+		}
+
+		static object[] Concat(object[] a, params object[] b)
+		{
+			object[] c = new object[a.Length + b.Length];
+			a.CopyTo(c, 0);
+			b.CopyTo(c, a.Length);
+			return c;
+		}
+
+		/// <summary>
+		/// The main menu's appointment book, on today.
+		/// </summary>
+		void OpenBook()
+		{
+			book = Open(new frmAppointments());
+			Call(book, "frmAppointments_Enter", book, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// The test's stream as the day sheet shows it today.
+		/// </summary>
+		StreamInfo Stream()
+		{
+			foreach (StreamInfo info in Get<DaySheet>(book, "dView").Days[0].Streams)
+				if (stream.Equals(info.StreamID))
+					return info;
+			return null;
+		}
+
+		/// <summary>
+		/// Books an appointment from a double click on the stream at a time, as the day sheet reports it.
+		/// </summary>
+		Guid Book(string time, string subject)
+		{
+			Call(book, "StreamDoubleClicked", book, new StreamClickedEventArgs(0, 0, MouseButtons.Left, Stream(), DateTime.Parse(time), DateTime.Today));
+			frmAddAppointment appointment = Opened<frmAddAppointment>();
+			Type(appointment, "txtSubject", subject);
+			Pick(appointment, "cboCategory", category);
+			Click(appointment, "btnSave");
+			Call(book, "RefreshDisplay");
+			return (Guid)Value("SELECT ID FROM Appointments WHERE Subject = @p0", subject);
+		}
+
+		/// <summary>
+		/// Draws the day sheet and right-clicks it where an appointment was drawn.
+		/// </summary>
+		void RightClick(AppointmentInfo info)
+		{
+			DaySheet sheet = Get<DaySheet>(book, "dView");
+			Caltanex.Panel days = Get<Caltanex.Panel>(sheet, "pnlDays");
+			using (Bitmap bmp = new Bitmap(800, 1600))
+			using (Graphics g = Graphics.FromImage(bmp))
+				Call(sheet, "pnlDays_Paint", days, new PaintEventArgs(g, new Rectangle(0, 0, 800, 1600)));
+			PointF p = new PointF(info.Location.X + info.Location.Width / 2, info.Location.Y + info.Location.Height / 2);
+			Call(sheet, "pnlDays_MouseUp", days, new MouseEventArgs(MouseButtons.Right, 1, (int)p.X, (int)p.Y, 0));
+		}
+
+		[Fact]
+		public void AppointmentBookedInAStreamIsAttendedAndGetsItsMinutes()
+		{
+			OpenBook();
+			Guid id = Book("10:00 AM", "Check-up");
+			Assert.Equal(stream, Value("SELECT UserStreamID FROM AppointmentAttendees WHERE AppointmentID = @p0", id));
+			Assert.Equal(DateTimeEx.IntTimes.Local.ToUTC(600), Convert.ToInt32(Value("SELECT TimeFrom FROM AppointmentAttendees WHERE AppointmentID = @p0", id)));
+			AppointmentInfo info = Stream().Appointments[0];
+			Assert.Equal(id, info.ID);
+			Assert.Equal("10:00 AM", info.StartTime.ToString("h:mm tt"));
+			Assert.Equal("10:15 AM", info.EndTime.ToString("h:mm tt"));
+
+			RightClick(info);
+			Call(book, "mnuStatusAttended_Click", book, EventArgs.Empty);
+			Assert.Equal((int)AppointmentStatuses.Attended, Convert.ToInt32(Value("SELECT Status FROM Appointments WHERE ID = @p0", id)));
+			Assert.Equal(AppointmentStatuses.Attended, Stream().Appointments[0].Status);
+
+			Call(book, "mnuAppointmentMinutes_Click", book, EventArgs.Empty);
+			frmAddAppointmentMinutes minutes = Opened<frmAddAppointmentMinutes>();
+			Get<Caltanex.HTMLEditor>(minutes, "htmlEditor").HTML = "<p>All well.</p>";
+			Click(minutes, "btnSave");
+			Assert.Empty(messages);
+			Assert.Contains("All well.", (string)Value("SELECT Minutes FROM Appointments WHERE ID = @p0", id));
+			Assert.Equal(User.UserID, Value("SELECT MinutesTakenByID FROM Appointments WHERE ID = @p0", id));
+		}
+
+		[Fact]
+		public void TwoAppointmentsAtOneTimeInAStreamAreBothBookedAndTheFirstTakesTheClick()
+		{
+			OpenBook();
+			Guid first = Book("11:00 AM", "First visit");
+			Guid second = Book("11:00 AM", "Second visit");
+			// The book takes both; the day sheet draws them one over the other.
+			AppointmentCollection booked = Stream().Appointments;
+			Assert.Equal(2, booked.Count);
+			RightClick(booked[1]);
+			Assert.Equal(booked[0].Location, booked[1].Location);
+			// A click on the place goes to the one listed first.
+			Assert.Equal(booked[0].ID, Get<AppointmentInfo>(book, "curAppointmentInfo").ID);
+			Assert.Equal(new HashSet<Guid> { first, second }, new HashSet<Guid> { (Guid)booked[0].ID, (Guid)booked[1].ID });
+		}
+	}
+}

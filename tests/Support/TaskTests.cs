@@ -1,0 +1,48 @@
+using System;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Evolution.Tests.Library;
+using Evolution.Windows;
+using Xunit;
+
+namespace Evolution.Tests.Support
+{
+	[Collection("Library")]
+	public class TaskTests : SupportTest
+	{
+		public TaskTests(Office office) : base(office)
+		{
+		}
+
+		[Fact]
+		public void TaskAddedAndCompletedShowsInTheMainWindowsList()
+		{
+			Guid category = Add("Categories", "CategoryType", 15, "Name", "Calls");
+			// The main window's new task button.
+			frmAddTask task = Open(new frmAddTask());
+			Type(task, "txtSubject", "Call the supplier");
+			Pick(task, "cboCategory", category);
+			Click(task, "btnSave");
+			Assert.Empty(messages);
+			Guid id = (Guid)Value("SELECT ID FROM Tasks WHERE Subject = 'Call the supplier'");
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT Type FROM TaskUsers WHERE TaskID = @p0 AND UserID = @p1", id, User.UserID)));
+
+			// The main window's edit button opens it again; complete is status 3.
+			task = Open((frmAddTask)frmBaseForm.CreateInstance(typeof(frmAddTask), id));
+			Pick(task, "cboStatus", (byte)3);
+			Click(task, "btnSave");
+			Assert.Equal(100, Convert.ToInt32(Value("SELECT PercentComplete FROM Tasks WHERE ID = @p0", id)));
+			Assert.Equal(DateTime.Today, Convert.ToDateTime(Value("SELECT CompletedOn FROM Tasks WHERE ID = @p0", id)));
+
+			// The main window's task list, filtered on the completed tasks (9).
+			frmMain main = Open(new frmMain());
+			Get<Caltanex.ComboBoxEx>(main, "cboTaskFilter").Value = 9;
+			Call(main, "DisplayTasks");
+			C1FlexGrid fg = Get<C1FlexGrid>(main, "fgTasks");
+			int row = fg.FindRow(id, 1, fg.Cols["ID"].Index, false);
+			Assert.True(row > 0);
+			Assert.Equal("Call the supplier", fg[row, "Subject"]);
+			Assert.Equal("100%", fg[row, "PercentComplete"]);
+		}
+	}
+}
