@@ -2000,7 +2000,7 @@ namespace Evolution
 
 				if (wiaImages != null && wiaImages.Count > 0) 
 				{
-					WIALib.ItemClass wiaImage = (WIALib.ItemClass)System.Runtime.InteropServices.Marshal.CreateWrapperOfType(wiaImages[0],typeof(WIALib.ItemClass));
+					WIALib.ItemClass wiaImage = wiaImages[0] as WIALib.ItemClass ?? (WIALib.ItemClass)System.Runtime.InteropServices.Marshal.CreateWrapperOfType(wiaImages[0],typeof(WIALib.ItemClass));
 
 					string path1 = System.IO.Path.GetTempFileName();
 					Cursor.Current = Cursors.WaitCursor;

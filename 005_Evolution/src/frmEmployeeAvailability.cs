@@ -335,7 +335,7 @@ namespace Evolution
             this.ttMondayTo.SelectedItem = null;
             this.ttMondayTo.Size = new System.Drawing.Size(88, 24);
             this.ttMondayTo.TabIndex = 7;
-            this.ttMondayTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttMondayTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttMondayTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // frmEmployeeAvailabilityds
@@ -359,7 +359,7 @@ namespace Evolution
             this.ttMondayFrom.SelectedItem = null;
             this.ttMondayFrom.Size = new System.Drawing.Size(88, 24);
             this.ttMondayFrom.TabIndex = 6;
-            this.ttMondayFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttMondayFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttMondayFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttMondayLunchTo
@@ -378,7 +378,7 @@ namespace Evolution
             this.ttMondayLunchTo.SelectedItem = null;
             this.ttMondayLunchTo.Size = new System.Drawing.Size(88, 24);
             this.ttMondayLunchTo.TabIndex = 9;
-            this.ttMondayLunchTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttMondayLunchTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttMondayLunchTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttMondayLunchFrom
@@ -397,7 +397,7 @@ namespace Evolution
             this.ttMondayLunchFrom.SelectedItem = null;
             this.ttMondayLunchFrom.Size = new System.Drawing.Size(88, 24);
             this.ttMondayLunchFrom.TabIndex = 8;
-            this.ttMondayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttMondayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttMondayLunchFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttTuesdayLunchTo
@@ -416,7 +416,7 @@ namespace Evolution
             this.ttTuesdayLunchTo.SelectedItem = null;
             this.ttTuesdayLunchTo.Size = new System.Drawing.Size(88, 24);
             this.ttTuesdayLunchTo.TabIndex = 13;
-            this.ttTuesdayLunchTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttTuesdayLunchTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttTuesdayLunchTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttTuesdayLunchFrom
@@ -435,7 +435,7 @@ namespace Evolution
             this.ttTuesdayLunchFrom.SelectedItem = null;
             this.ttTuesdayLunchFrom.Size = new System.Drawing.Size(88, 24);
             this.ttTuesdayLunchFrom.TabIndex = 12;
-            this.ttTuesdayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttTuesdayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttTuesdayLunchFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttTuesdayTo
@@ -454,7 +454,7 @@ namespace Evolution
             this.ttTuesdayTo.SelectedItem = null;
             this.ttTuesdayTo.Size = new System.Drawing.Size(88, 24);
             this.ttTuesdayTo.TabIndex = 11;
-            this.ttTuesdayTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttTuesdayTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttTuesdayTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttTuesdayFrom
@@ -473,7 +473,7 @@ namespace Evolution
             this.ttTuesdayFrom.SelectedItem = null;
             this.ttTuesdayFrom.Size = new System.Drawing.Size(88, 24);
             this.ttTuesdayFrom.TabIndex = 10;
-            this.ttTuesdayFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttTuesdayFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttTuesdayFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttWednesdayLunchTo
@@ -492,7 +492,7 @@ namespace Evolution
             this.ttWednesdayLunchTo.SelectedItem = null;
             this.ttWednesdayLunchTo.Size = new System.Drawing.Size(88, 24);
             this.ttWednesdayLunchTo.TabIndex = 17;
-            this.ttWednesdayLunchTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttWednesdayLunchTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttWednesdayLunchTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttWednesdayLunchFrom
@@ -511,7 +511,7 @@ namespace Evolution
             this.ttWednesdayLunchFrom.SelectedItem = null;
             this.ttWednesdayLunchFrom.Size = new System.Drawing.Size(88, 24);
             this.ttWednesdayLunchFrom.TabIndex = 16;
-            this.ttWednesdayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttWednesdayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttWednesdayLunchFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttWednesdayTo
@@ -530,7 +530,7 @@ namespace Evolution
             this.ttWednesdayTo.SelectedItem = null;
             this.ttWednesdayTo.Size = new System.Drawing.Size(88, 24);
             this.ttWednesdayTo.TabIndex = 15;
-            this.ttWednesdayTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttWednesdayTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttWednesdayTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttWednesdayFrom
@@ -549,7 +549,7 @@ namespace Evolution
             this.ttWednesdayFrom.SelectedItem = null;
             this.ttWednesdayFrom.Size = new System.Drawing.Size(88, 24);
             this.ttWednesdayFrom.TabIndex = 14;
-            this.ttWednesdayFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttWednesdayFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttWednesdayFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttThursdayLunchTo
@@ -568,7 +568,7 @@ namespace Evolution
             this.ttThursdayLunchTo.SelectedItem = null;
             this.ttThursdayLunchTo.Size = new System.Drawing.Size(88, 24);
             this.ttThursdayLunchTo.TabIndex = 21;
-            this.ttThursdayLunchTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttThursdayLunchTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttThursdayLunchTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttThursdayLunchFrom
@@ -587,7 +587,7 @@ namespace Evolution
             this.ttThursdayLunchFrom.SelectedItem = null;
             this.ttThursdayLunchFrom.Size = new System.Drawing.Size(88, 24);
             this.ttThursdayLunchFrom.TabIndex = 20;
-            this.ttThursdayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttThursdayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttThursdayLunchFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttThursdayTo
@@ -606,7 +606,7 @@ namespace Evolution
             this.ttThursdayTo.SelectedItem = null;
             this.ttThursdayTo.Size = new System.Drawing.Size(88, 24);
             this.ttThursdayTo.TabIndex = 19;
-            this.ttThursdayTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttThursdayTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttThursdayTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttThursdayFrom
@@ -625,7 +625,7 @@ namespace Evolution
             this.ttThursdayFrom.SelectedItem = null;
             this.ttThursdayFrom.Size = new System.Drawing.Size(88, 24);
             this.ttThursdayFrom.TabIndex = 18;
-            this.ttThursdayFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttThursdayFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttThursdayFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttFridayLunchTo
@@ -644,7 +644,7 @@ namespace Evolution
             this.ttFridayLunchTo.SelectedItem = null;
             this.ttFridayLunchTo.Size = new System.Drawing.Size(88, 24);
             this.ttFridayLunchTo.TabIndex = 25;
-            this.ttFridayLunchTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttFridayLunchTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttFridayLunchTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttFridayLunchFrom
@@ -663,7 +663,7 @@ namespace Evolution
             this.ttFridayLunchFrom.SelectedItem = null;
             this.ttFridayLunchFrom.Size = new System.Drawing.Size(88, 24);
             this.ttFridayLunchFrom.TabIndex = 24;
-            this.ttFridayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttFridayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttFridayLunchFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttFridayTo
@@ -682,7 +682,7 @@ namespace Evolution
             this.ttFridayTo.SelectedItem = null;
             this.ttFridayTo.Size = new System.Drawing.Size(88, 24);
             this.ttFridayTo.TabIndex = 23;
-            this.ttFridayTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttFridayTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttFridayTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttFridayFrom
@@ -701,7 +701,7 @@ namespace Evolution
             this.ttFridayFrom.SelectedItem = null;
             this.ttFridayFrom.Size = new System.Drawing.Size(88, 24);
             this.ttFridayFrom.TabIndex = 22;
-            this.ttFridayFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttFridayFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttFridayFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttSaturdayLunchTo
@@ -720,7 +720,7 @@ namespace Evolution
             this.ttSaturdayLunchTo.SelectedItem = null;
             this.ttSaturdayLunchTo.Size = new System.Drawing.Size(88, 24);
             this.ttSaturdayLunchTo.TabIndex = 29;
-            this.ttSaturdayLunchTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttSaturdayLunchTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttSaturdayLunchTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttSaturdayLunchFrom
@@ -739,7 +739,7 @@ namespace Evolution
             this.ttSaturdayLunchFrom.SelectedItem = null;
             this.ttSaturdayLunchFrom.Size = new System.Drawing.Size(88, 24);
             this.ttSaturdayLunchFrom.TabIndex = 28;
-            this.ttSaturdayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttSaturdayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttSaturdayLunchFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttSaturdayTo
@@ -758,7 +758,7 @@ namespace Evolution
             this.ttSaturdayTo.SelectedItem = null;
             this.ttSaturdayTo.Size = new System.Drawing.Size(88, 24);
             this.ttSaturdayTo.TabIndex = 27;
-            this.ttSaturdayTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttSaturdayTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttSaturdayTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttSaturdayFrom
@@ -777,7 +777,7 @@ namespace Evolution
             this.ttSaturdayFrom.SelectedItem = null;
             this.ttSaturdayFrom.Size = new System.Drawing.Size(88, 24);
             this.ttSaturdayFrom.TabIndex = 26;
-            this.ttSaturdayFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttSaturdayFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttSaturdayFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttSundayLunchTo
@@ -796,7 +796,7 @@ namespace Evolution
             this.ttSundayLunchTo.SelectedItem = null;
             this.ttSundayLunchTo.Size = new System.Drawing.Size(88, 24);
             this.ttSundayLunchTo.TabIndex = 33;
-            this.ttSundayLunchTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttSundayLunchTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttSundayLunchTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttSundayLunchFrom
@@ -815,7 +815,7 @@ namespace Evolution
             this.ttSundayLunchFrom.SelectedItem = null;
             this.ttSundayLunchFrom.Size = new System.Drawing.Size(88, 24);
             this.ttSundayLunchFrom.TabIndex = 32;
-            this.ttSundayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttSundayLunchFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttSundayLunchFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttSundayTo
@@ -834,7 +834,7 @@ namespace Evolution
             this.ttSundayTo.SelectedItem = null;
             this.ttSundayTo.Size = new System.Drawing.Size(88, 24);
             this.ttSundayTo.TabIndex = 31;
-            this.ttSundayTo.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttSundayTo.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttSundayTo.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // ttSundayFrom
@@ -853,7 +853,7 @@ namespace Evolution
             this.ttSundayFrom.SelectedItem = null;
             this.ttSundayFrom.Size = new System.Drawing.Size(88, 24);
             this.ttSundayFrom.TabIndex = 30;
-            this.ttSundayFrom.ValueDataType = Caltanex.ValueDataTypes.Integer;
+            this.ttSundayFrom.ValueDataType = Caltanex.ValueDataTypes.String;
             this.ttSundayFrom.CloseUp += new System.EventHandler(this.ChangeEvent);
             // 
             // dtStart

@@ -428,7 +428,8 @@ namespace Evolution.Windows
 		#region Misc Utility Methods
 		protected void ClearErrors(Control Parent)
 		{
-			foreach (Control C in Parent.Controls)
+			// A copy of the list: the error provider may add its own windows beside a control.
+			foreach (Control C in new ArrayList(Parent.Controls))
 			{
 				errorProvider.SetError(C, string.Empty);
 				ClearErrors(C);
