@@ -1,0 +1,412 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Evolution.Tests.Library;
+using Evolution.Windows;
+using Xunit;
+
+namespace Evolution.Tests.Contacts
+{
+	/// <summary>
+	/// The contact jobs, each through its screens as the program opens them, on the set-up office.
+	/// </summary>
+	[Collection("Library")]
+	public class ContactsTests : FormTest
+	{
+		public ContactsTests(Office office) : base(office)
+		{
+		}
+
+		/// <summary>
+		/// The contact window as a main menu item opens it (Customer, Lead...).
+		/// </summary>
+		frmMembers Contacts(string Type)
+		{
+			return Open((frmMembers)frmBaseForm.CreateInstance(typeof(frmMembers), Type));
+		}
+
+		frmMembers NewCustomer(string Name)
+		{
+			frmMembers frm = Contacts("Customer");
+			Click(frm, "btnNew");
+			Type(frm, "txtName", Name);
+			return frm;
+		}
+
+		/// <summary>
+		/// Puts the contact's changes away, as leaving its tab does.
+		/// </summary>
+		static void Save(frmMembers frm)
+		{
+			Tab(frm, "pnlNotes");
+			Tab(frm, "pnlContact");
+		}
+
+		static C1FlexGrid Grid(object frm, string name)
+		{
+			return Get<C1FlexGrid>(frm, name);
+		}
+
+		Guid Member(string Name, byte MemberType)
+		{
+			Guid id = Guid.NewGuid();
+			office.Execute("INSERT INTO Members (ID, Name, MemberType, Individual, ModifiedByID) VALUES (@p0, @p1, @p2, 0, @p3)", id, Name, MemberType, User.UserID);
+			return id;
+		}
+
+		Guid Status(string Name, byte MemberType, bool Default = false, bool Prompt = false)
+		{
+			Guid id = Guid.NewGuid();
+			office.Execute("INSERT INTO ContactStatuses (ID, Name, ShortName, MemberType, Type, isDefault, PromptChangeReason, ModifiedByID) VALUES " +
+				"(@p0, @p1, @p2, @p3, 0, @p4, @p5, @p6)", id, Name, Name.Substring(0, 1), MemberType, Default, Prompt, User.UserID);
+			return id;
+		}
+
+		/// <summary>
+		/// The keys a card reader types for a driver's licence: the name track (province and city, surname, given
+		/// and middle names, sex, street), then the number track (postal code, sex, licence number with the birth
+		/// date in it).
+		/// </summary>
+		static string Card(string Sex)
+		{
+			string number = "ON" + "M5V 2T6".PadRight(27) + Sex;
+			number = number.PadRight(52) + "D1234567" + "75" + "0" + "03" + "15";
+			return "%ONTORONTO^DOE,$JOHN,M^123 MAIN ST,$?\r" + "%" + number + "?\r";
+		}
+
+		[Fact]
+		public void CustomerAddedWithPersonAndNoteIsFoundAgain()
+		{
+			frmMembers frm = NewCustomer("Acme Hardware");
+			Tab(frm, "pnlNotes");
+			Type(frm, "txtNote", "Asked for the spring catalogue");
+			Click(frm, "btnNoteNew");
+			Tab(frm, "pnlPersonnel");
+			Click(frm, "btnStaffNew");
+			frmAddMemberStaff staff = Opened<frmAddMemberStaff>();
+			Type(staff, "txtName", "Doe, John");
+			Click(staff, "btnSave");
+			frm.Close();
+
+			frm = Contacts("Customer");
+			Type(frm, "txtFind", "Acme");
+			Click(frm, "btnSearch");
+			Assert.Equal("Acme Hardware", Get<Control>(frm, "txtName").Text);
+			Tab(frm, "pnlNotes");
+			Assert.Equal("Asked for the spring catalogue", Grid(frm, "fgNotes")[1, "Message"]);
+			Tab(frm, "pnlPersonnel");
+			Assert.Equal("Doe, John", Grid(frm, "fgPersonnel")[1, "Personnel"]);
+		}
+
+		[Fact]
+		public void LeadMovedToCustomersByTheWizard()
+		{
+			Guid Active = Status("Active", 4);
+			frmMembers frm = Contacts("Lead");
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Bright Ideas");
+			Answer<frmWizardMoveCopyMember>(() => Click(frm, "btnMoveCopyWizard"), wizard =>
+			{
+				Get<Caltanex.ComboBoxEx>(wizard, "cboMemberType").Value = (byte)4;
+				Get<Caltanex.ComboBoxEx>(wizard, "cboStatus").Value = Active;
+				Click(wizard, "btnSave");
+			});
+
+			Assert.Equal((byte)4, Value("SELECT MemberType FROM Members WHERE Name = 'Bright Ideas'"));
+			Assert.Equal(Active, Value("SELECT ContactStatus FROM Members WHERE Name = 'Bright Ideas'"));
+			Assert.Equal((byte)4, Value("SELECT HistoryMemberType.MemberType FROM HistoryMemberType INNER JOIN Members ON Members.ID = HistoryMemberType.MemberID WHERE Members.Name = 'Bright Ideas'"));
+			// The leads listed again no longer hold it.
+			C1FlexGrid leads = Grid(frm, "fgList");
+			for (int row = 1; row < leads.Rows.Count; row++)
+				Assert.NotEqual("Bright Ideas", leads[row, "Name"]);
+		}
+
+		[Fact]
+		public void TeamOfTwoPeople()
+		{
+			office.Execute("INSERT INTO MemberPersons (ID, MemberID, Name, Email, ModifiedByID) VALUES (@p0, @p1, 'Ames, Kit', 'kit@harbour.example', @p2)",
+				Guid.NewGuid(), Member("Harbour Freight", 4), User.UserID);
+			office.Execute("UPDATE Users SET Email = 'admin@office.example' WHERE ID = @p0", User.UserID);
+			// The main menu's Teams item.
+			frmDistributionLists frm = Open((frmDistributionLists)frmBaseForm.CreateInstance(typeof(frmDistributionLists)));
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Shipping Team");
+
+			Answer<frmAddDistributionListItem>(() => Click(frm, "btnContactNew"), item =>
+			{
+				Get<RadioButton>(item, "optContact").Checked = true;
+				// The person is picked as a user picks one: a key typed into the contact box opens its search, where the
+				// name is looked up and clicked.
+				Caltanex.SearchCombo contact = Get<Caltanex.SearchCombo>(item, "cboContact");
+				Call(contact, "OnKeyDown", new KeyEventArgs(Keys.H));
+				Form search = (Form)contact.DropDownControl;
+				Control text = Get<Control>(search, "txtSearch");
+				text.Text = "Harbour";
+				Call(text, "OnKeyPress", new KeyPressEventArgs('\r'));
+				Call(Get<ListBox>(search, "lstResults"), "OnClick", EventArgs.Empty);
+				Assert.Equal("Ames, Kit (Harbour Freight)", contact.Text);
+				Click(item, "btnOK");
+			});
+			Answer<frmAddDistributionListItem>(() => Click(frm, "btnContactNew"), item =>
+			{
+				Get<RadioButton>(item, "optUser").Checked = true;
+				Get<Caltanex.ComboBoxEx>(item, "cboUser").Value = User.UserID;
+				Click(item, "btnOK");
+			});
+
+			C1FlexGrid people = Grid(frm, "fgDetails");
+			Assert.Equal(3, people.Rows.Count);
+			Assert.Equal("Administrator", people[1, "Name"]);
+			Assert.Equal("kit@harbour.example", people[2, "EmailAddress"]);
+			Assert.Equal("Shipping Team", Value("SELECT Name FROM DistributionLists WHERE ID = @p0", Get<Guid>(frm, "ID")));
+		}
+
+		[Fact]
+		public void CardSwipedIntoTheNameFillsTheContact()
+		{
+			frmMembers frm = Contacts("Customer");
+			Click(frm, "btnNew");
+			Control name = Get<Control>(frm, "txtName");
+			Call(name, "OnEnter", EventArgs.Empty);
+			foreach (char key in Card("M"))
+				Call(name, "OnKeyPress", new KeyPressEventArgs(key));
+
+			Assert.Equal("DOE, JOHN, M, Mr.", name.Text);
+			Assert.Equal("123 MAIN ST\r\nTORONTO, ON\r\nM5V2T6", Get<Control>(frm, "txtAddress").Text);
+			Assert.Equal("D12345677500315", Get<Control>(frm, "txtDriversLicence").Text);
+			Assert.True(Get<CheckBox>(frm, "chkIndividual").Checked);
+			Save(frm);
+			Assert.Equal("DOE, JOHN, M, Mr.", Value("SELECT Members.Name FROM Members INNER JOIN MemberPersons ON MemberPersons.MemberID = Members.ID WHERE DriverLicence = 'D12345677500315'"));
+			Assert.Equal("M", Value("SELECT Sex FROM MemberPersons WHERE DriverLicence = 'D12345677500315'"));
+			Assert.Equal(new DateTime(1975, 3, 15), Value("SELECT Birthday FROM MemberPersons WHERE DriverLicence = 'D12345677500315'"));
+		}
+
+		[Fact]
+		public void EnquiryTurnedIntoALead()
+		{
+			Guid New = Status("New", 5);
+			// The main menu's Enquiries item.
+			frmEnquiry frm = Open((frmEnquiry)frmBaseForm.CreateInstance(typeof(frmEnquiry)));
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Walk In, Wendy");
+			Type(frm, "txtEmailAddress", "wendy@example.com");
+			Answer<frmWizardMoveCopyMember>(() => Click(frm, "btnCreateLead"), wizard =>
+			{
+				Get<Caltanex.ComboBoxEx>(wizard, "cboMemberType").Value = (byte)5;
+				Get<Caltanex.ComboBoxEx>(wizard, "cboStatus").Value = New;
+				Click(wizard, "btnSave");
+			});
+			Assert.Equal((byte)5, Value("SELECT MemberType FROM Members WHERE Name = 'Walk In, Wendy'"));
+			Assert.Equal("wendy@example.com", Value("SELECT Email FROM Members WHERE Name = 'Walk In, Wendy'"));
+		}
+
+		[Fact]
+		public void SourceListSearchedAndOpened()
+		{
+			Member("Bought List Co", 9);
+			// The main menu's Source Lists item.
+			frmSourceLists frm = Open(new frmSourceLists());
+			Type(frm, "txtName", "Bought");
+			Click(frm, "btnSearch");
+			C1FlexGrid found = Grid(frm, "fgResults");
+			Assert.Equal(2, found.Rows.Count);
+			found.Select(1, 1);
+			Click(frm, "btnEdit");
+			Assert.Equal("Bought List Co", Get<Control>(Opened<frmMembers>(), "txtName").Text);
+		}
+
+		[Fact]
+		public void SearchResultsWindowShowsTheContactsFound()
+		{
+			Guid id = Member("Mail Co", 4);
+			office.Execute("UPDATE Members SET Email = 'info@mail.example' WHERE ID = @p0", id);
+			Member("Other Co", 4);
+			// As the main window's advanced search and an e-mail's sender open it.
+			frmMembers frm = Open(new frmMembers("Members.Email = 'info@mail.example'", frmMembers.SearchType.Members));
+			Assert.Equal(2, Grid(frm, "fgList").Rows.Count);
+			Assert.Equal("Mail Co", Get<Control>(frm, "txtName").Text);
+		}
+
+		[Fact]
+		public void MenuOpensOneWindowForEachContactType()
+		{
+			frmMembers customers = Contacts("Customer");
+			Assert.Same(customers, frmBaseForm.CreateInstance(typeof(frmMembers), "customer"));
+			Assert.StartsWith("Customers", customers.Text);
+			frmMembers leads = Contacts("Lead");
+			Assert.NotSame(customers, leads);
+			Assert.StartsWith("Leads", leads.Text);
+		}
+
+		[Fact]
+		public void NameAndAddressDialogsFillTheDetails()
+		{
+			frmMembers frm = NewCustomer("New");
+			Answer<frmName>(() => Click(frm, "btnName"), name =>
+			{
+				Get<Control>(name, "txtFirst").Text = "Jane";
+				Get<Control>(name, "txtLast").Text = "Roe";
+				Click(name, "btnSave");
+			});
+			Answer<frmAddress>(() => Click(frm, "btnAddress"), address =>
+			{
+				Get<Control>(address, "txtStreet").Text = "12 Bay St";
+				Get<Control>(address, "txtCity").Text = "Toronto";
+				Get<Control>(address, "txtProv").Text = "ON";
+				Get<Control>(address, "txtPostal").Text = "M5J 2N8";
+				Click(address, "btnSave");
+			});
+			Assert.Equal("Roe, Jane", Get<Control>(frm, "txtName").Text);
+			Assert.True(Get<CheckBox>(frm, "chkIndividual").Checked);
+			Save(frm);
+			Guid id = Get<Guid>(frm, "ID");
+			Assert.Equal("12 Bay St\r\nToronto, ON\r\nM5J 2N8", Value("SELECT Address FROM Members WHERE ID = @p0", id));
+			Assert.Equal("Toronto", Caltanex.Text.Parse.Address((string)Value("SELECT Address FROM MemberPersons WHERE MemberID = @p0", id), Caltanex.Text.AddressParts.City));
+		}
+
+		[Fact]
+		public void NewDealerTakesTheDefaultStatusAndItsChangeIsExplained()
+		{
+			Guid Preferred = Status("Preferred", 1, true), Active = Status("Active", 3, true, true), Dormant = Status("Dormant", 3);
+			frmMembers frm = Contacts("Dealer");
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Status Co");
+			Caltanex.ComboBoxEx status = Get<Caltanex.ComboBoxEx>(frm, "cboStatus");
+			// The dealers' statuses are listed, and a new dealer starts with their default.
+			Assert.Contains(status.Items.Cast<Caltanex.ComboItem>(), item => Dormant.Equals(item.Key));
+			Assert.DoesNotContain(status.Items.Cast<Caltanex.ComboItem>(), item => Preferred.Equals(item.Key));
+			Assert.Equal(Active, status.Value);
+			Save(frm);
+
+			status.Value = Dormant;
+			Call(frm, "Change");
+			Answer<frmAddStatusChangeNote>(() => Call(status, "OnValidated", EventArgs.Empty), note =>
+			{
+				Get<Caltanex.ComboBoxEx>(note, "cboReason").SelectedIndex = 2;
+				Click(note, "btnSave");
+			});
+			Guid id = Get<Guid>(frm, "ID");
+			Assert.Equal(Dormant, Value("SELECT ContactStatus FROM Members WHERE ID = @p0", id));
+			Assert.Equal("Status Changed: No longer interested\r\nFrom: Active To: Dormant", Value("SELECT Description FROM History WHERE ItemID = @p0", id));
+		}
+
+		[Fact]
+		public void ProductsOwnedAndWantedAreKept()
+		{
+			Guid lathe = Guid.NewGuid();
+			office.Execute("INSERT INTO Products (ID, Name, Model, Product, CompanyID, Deleted, ModifiedByID) VALUES (@p0, 'Lathe', 'L1', 1, @p1, 0, @p2)",
+				lathe, Value("SELECT CompanyID FROM CompanyDivisions WHERE ID = @p0", User.CompanyDivisionID), User.UserID);
+			frmMembers frm = NewCustomer("Machine Shop");
+			Tab(frm, "pnlProductsOwned");
+			Answer<frmAddMemberProduct>(() => Click(frm, "btnProductsOwnedNew"), product =>
+			{
+				Get<Caltanex.SearchCombo>(product, "cboProduct").Value = lathe;
+				Type(product, "txtSerialNo", "SN-9");
+				Click(product, "btnSave");
+			});
+			Assert.Equal(2, Grid(frm, "fgProductsOwned").Rows.Count);
+			Tab(frm, "pnlLead");
+			Answer<frmAddMemberProduct>(() => Click(frm, "btnProductNew"), product =>
+			{
+				Get<Caltanex.SearchCombo>(product, "cboProduct").Value = lathe;
+				Click(product, "btnSave");
+			});
+			Assert.Equal(2, Grid(frm, "fgProducts").Rows.Count);
+			Assert.Equal("SN-9", Value("SELECT SerialNumber FROM MemberProducts WHERE ProductID = @p0 AND LeadProduct = 0", lathe));
+		}
+
+		[Fact]
+		public void RequestForQuotationKeepsItsItems()
+		{
+			frmMembers frm = NewCustomer("Quote Seeker");
+			Tab(frm, "pnlRFQs");
+			Click(frm, "btnRFQNew");
+			frmAddMemberRFQ rfq = Opened<frmAddMemberRFQ>();
+			Tab(rfq, "pnlBidItems");
+			Click(rfq, "btnNew");
+			C1FlexGrid items = Grid(rfq, "fgDetails");
+			items[1, "Item"] = "Widgets";
+			items[1, "Units"] = 4;
+			items[1, "CompetitivePrice"] = 9.5m;
+			Call(rfq, "Change");
+			Click(rfq, "btnSave");
+			// Back on the contact's window.
+			Call(frm, "OnActivated", EventArgs.Empty);
+			Assert.Equal(2, Grid(frm, "fgRFQ").Rows.Count);
+			Assert.Equal("Widgets", Value("SELECT Item FROM MemberRFQDetails INNER JOIN MemberRFQs ON MemberRFQs.ID = MemberRFQDetails.MemberRFQID WHERE MemberRFQs.MemberID = @p0", Get<Guid>(frm, "ID")));
+		}
+
+		[Fact]
+		public void SalesFiguresAndForecastAreKept()
+		{
+			frmMembers frm = NewCustomer("Steady Buyer");
+			Tab(frm, "pnlSales");
+			Click(frm, "btnSalesFiguresEdit");
+			frmAddSalesFigures figures = Opened<frmAddSalesFigures>();
+			Click(figures, "btnAdd");
+			Grid(figures, "fgSales")[1, "Amount"] = 1234m;
+			Call(figures, "Change");
+			Click(figures, "btnSave");
+			Click(frm, "btnSalesForecastEdit");
+			frmAddSalesForecast forecast = Opened<frmAddSalesForecast>();
+			Get<Caltanex.NumberEditor>(forecast, "txtForecast").Value = 5000m;
+			Click(forecast, "btnRevise");
+			Assert.Equal(2, Grid(forecast, "fgForecasts").Rows.Count);
+			Guid id = Get<Guid>(frm, "ID");
+			Assert.Equal(1234m, Value("SELECT Amount FROM MemberSalesFigures WHERE MemberID = @p0", id));
+			Assert.Equal(5000m, Value("SELECT Forcast FROM MemberSalesForecasts WHERE MemberID = @p0", id));
+		}
+
+		[Fact]
+		public void QuarterlyBillingCycleEndsThreeMonthsOnAndOpensAgain()
+		{
+			frmMembers frm = NewCustomer("Subscriber");
+			Tab(frm, "pnlAccount");
+			Click(frm, "btnBillingCycleNew");
+			frmAddBillingCycle cycle = Opened<frmAddBillingCycle>();
+			Caltanex.ComboBoxEx every = Get<Caltanex.ComboBoxEx>(cycle, "cboCycle");
+			every.SelectedItem = every.Items[3];
+			Assert.Equal("Quarterly", every.Text);
+			Get<Caltanex.NumberEditor>(cycle, "txtPaymentAmount").Value = 250m;
+			Call(cycle, "Change");
+			Click(cycle, "btnSave");
+			Guid id = Get<Guid>(frm, "ID");
+			Assert.Equal(DateTime.Today.AddMonths(3), Value("SELECT EndDate FROM MemberBillingCycles WHERE MemberID = @p0", id));
+
+			Call(frm, "OnActivated", EventArgs.Empty);
+			Grid(frm, "fgBillingSchedules").Select(1, 1);
+			Click(frm, "btnBillingCycleEdit");
+			Assert.Equal("Quarterly", Get<Caltanex.ComboBoxEx>(Opened<frmAddBillingCycle>(), "cboCycle").Text);
+		}
+
+		[Fact]
+		public void TaxExemptionIsKept()
+		{
+			office.Execute("INSERT INTO CompanyDivisionTaxes (ID, CompanyDivisionID, Name, ModifiedByID) VALUES (@p0, @p1, 'GST', @p2)", Guid.NewGuid(), User.CompanyDivisionID, User.UserID);
+			frmMembers frm = NewCustomer("Reseller");
+			Tab(frm, "pnlAccount");
+			Click(frm, "btnTaxExemptNew");
+			frmAddTaxExemption exemption = Opened<frmAddTaxExemption>();
+			Get<Caltanex.ComboBoxEx>(exemption, "cboTax").SelectedIndex = 0;
+			Type(exemption, "txtDescription", "Resale");
+			Type(exemption, "txtNumber", "R-1");
+			Click(exemption, "btnSave");
+			Call(frm, "OnActivated", EventArgs.Empty);
+			Assert.Equal(2, Grid(frm, "fgTaxExemptions").Rows.Count);
+		}
+
+		[Fact]
+		public void LedgerShowsTheCustomersInvoices()
+		{
+			Guid id = Member("Good Payer", 4);
+			office.Execute("INSERT INTO Invoices (ID, [Invoice#], InvoiceDate, GrandTotal, Complete, BillToMemberID, CompanyDivisionID, ModifiedByID) VALUES " +
+				"(@p0, 1001, @p1, 100, 1, @p2, @p3, @p4)", Guid.NewGuid(), DateTime.Today, id, User.CompanyDivisionID, User.UserID);
+			frmMembers frm = Open(new frmMembers(id));
+			Tab(frm, "pnlAR");
+			Assert.Equal("Invoice", Grid(frm, "fgLedger")[1, 2]);
+			Assert.Equal(100m, Get<Caltanex.NumberEditor>(frm, "txtBalance").Value);
+			Tab(frm, "pnlAP");
+		}
+	}
+}
