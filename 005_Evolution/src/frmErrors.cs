@@ -225,8 +225,6 @@ namespace Evolution
     {
       // store form position for next time
       WindowLayout.SaveWindowLocation(this);
-
-      this.MdiParent = null;
     }
 
 	  private void btnCopy_Click(object sender, System.EventArgs e)

@@ -41,7 +41,6 @@ namespace Evolution
 			// 
 			this.pnlWelcome.Controls.Add(this.lblWelcome);
 			this.pnlWelcome.Name = "pnlWelcome";
-			this.pnlWelcome.Location = new System.Drawing.Point(0, 0);
 			// 
 			// wizard
 			// 

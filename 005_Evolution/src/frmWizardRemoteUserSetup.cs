@@ -115,7 +115,6 @@ namespace Evolution
 			// 
 			this.pnlDatabase.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblPrompt, this.txtServerName, this.txtDatabaseName, this.txtSyncServiceLocation });
 			this.pnlDatabase.Name = "pnlDatabase";
-			this.pnlDatabase.Location = new System.Drawing.Point(0, 0);
 			// 
 			// wizard
 			// 
@@ -125,6 +124,7 @@ namespace Evolution
 			this.wizard.FinishEnabled = true;
 			this.wizard.Name = "wizard";
 			this.wizard.NextEnabled = false;
+			this.wizard.Size = new System.Drawing.Size(554, 240);
 			this.wizard.Pages.AddRange(new Caltanex.Panel[] { this.pnlDatabase });
 			this.wizard.FinishClick += new Caltanex.ButtonClick(this.wizard_FinishClick);
 			this.wizard.CancelClick += new Caltanex.ButtonClick(this.wizard_CancelClick);
