@@ -800,7 +800,7 @@ namespace Evolution {
                             newRow = fgAP.Rows.Add();
 
                             foreach (C1.Win.C1FlexGrid.Column col in fgAP.Cols)
-                                if (string.Compare(col.Name, "DEBIT", true) != 0 && string.Compare(col.Name, "CompanyDivisionAccountJournalID", true) != 0)
+                                if (string.Compare(col.Name, "DEBIT", true) != 0 && string.Compare(col.Name, "CompanyDivisionAccountJournalID", true) != 0 && string.Compare(col.Name, "Balance", true) != 0)
                                     newRow[col.Name] = cday[col.Name];
 
                             decCredit += Caltanex.ConvertEx.ToDecimal(cday["Credit"]);
@@ -1286,7 +1286,7 @@ namespace Evolution {
             if (frmAccount.ShowDialog(this.MdiParent) == DialogResult.OK) {
                 foreach (C1.Win.C1FlexGrid.Row rowData in fgAP.Rows.Selected)
                     Caltanex.Text.StringEx.Append(ref strID, "ID = '" + rowData["ID"] + "'", " OR ", false);
-                using (dtAmounts = Caltanex.SQL.Utils.DataTable("SELECT ID, Amount, DateOfPayment FROM Payments WHERE DepositAccountID IS NULL AND (" + strID + ")", con))
+                using (dtAmounts = Caltanex.SQL.Utils.DataTable("SELECT ID, Amount, DateOfPayment FROM Payments WHERE (DepositAccountID IS NULL OR Status = 0) AND (" + strID + ")", con))
                     foreach (DataRow rowPayment in dtAmounts.Rows)
                         Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], Debit, ItemID, ItemType) VALUES ('" + User.UserID + "', '" + frmAccount.AccountID + "', '" + Caltanex.SQL.Utils.ToSQLDate(rowPayment["DateOfPayment"]) + "', " + rowPayment["Amount"] + ", '" + rowPayment["ID"] + "', 1)", con);
                 Caltanex.SQL.Utils.ExecuteCmd("UPDATE Payments SET STATUS = 1, DepositAccountID = '" + frmAccount.AccountID + "' WHERE " + strID, con);

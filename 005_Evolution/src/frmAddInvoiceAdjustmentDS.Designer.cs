@@ -125,8 +125,8 @@ namespace Evolution
 				this.Columns.Add("ID", typeof(Guid));
 				this.Columns.Add("Modified", typeof(DateTime));
 				this.Columns.Add("ModifiedByID", typeof(Guid));
-				this.Columns.Add("Credit", typeof(decimal));
-				this.Columns.Add("Debit", typeof(decimal));
+				this.Columns.Add("Credit", typeof(decimal)).DefaultValue = 0m;
+				this.Columns.Add("Debit", typeof(decimal)).DefaultValue = 0m;
 				this.Columns.Add("ItemType", typeof(byte));
 				this.Columns.Add("CompanyDivisionAccountID", typeof(Guid));
 				this.Columns.Add("Date", typeof(DateTime));

@@ -217,7 +217,7 @@ CREATE TABLE dbo.CompanyDivisionAccounts (
 	Description nvarchar(255),
 	Name nvarchar(255),
 	OpeningBalance money DEFAULT 0,
-	OpeningDate datetime,
+	OpeningDate datetime DEFAULT GETDATE(),
 	ParentAccountID uniqueidentifier,
 	Type tinyint
 )

@@ -233,6 +233,8 @@ namespace C1.Win.C1FlexGrid
 				string text = value as string;
 				if (text == null) return Convert.ChangeType(value, type, CultureInfo.CurrentCulture);
 				if (text.Trim().Length == 0) return null;
+				// A check box column takes the numbers that code writes for it (AddItem's "1") as well as True and False.
+				if (type == typeof(bool) && int.TryParse(text.Trim(), out int number)) return number != 0;
 				return TypeDescriptor.GetConverter(type).ConvertFrom(null, CultureInfo.CurrentCulture, text.Trim());
 			}
 			catch (Exception)
