@@ -348,7 +348,7 @@ CREATE TABLE dbo.ContactStatuses (
 	ShortName nvarchar(20),
 	ShouldActivate bit DEFAULT 0,
 	ShouldInactivate bit DEFAULT 0,
-	Type tinyint
+	Type tinyint DEFAULT 0
 )
 GO
 

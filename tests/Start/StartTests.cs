@@ -306,6 +306,14 @@ namespace Evolution.Tests.Start
 
 			Assert.Equal("Assets", SQLUtils.StringValue("SELECT Parent.Name FROM CompanyDivisionAccounts INNER JOIN CompanyDivisionAccounts AS Parent ON Parent.ID = " +
 				"CompanyDivisionAccounts.ParentAccountID WHERE CompanyDivisionAccounts.AccountNo = '1010' AND CompanyDivisionAccounts.CompanyDivisionID = '" + Division + "'"));
+			// The type's restricted policy with its settings, a category with its own status, the employee profiles and the web tags.
+			Assert.Equal(1, SQLUtils.IntValue("SELECT UserTypeDetails.[Value] FROM UserTypes INNER JOIN UserTypeDetails ON UserTypes.ID = UserTypeDetails.UserTypeID " +
+				"WHERE UserTypes.Name = 'Sales Representative' AND UserTypes.isAdmin = 0 AND UserTypeDetails.Name = 'CustomerFilterType'"));
+			Assert.Equal("Retail", SQLUtils.StringValue("SELECT Categories.Name FROM ContactStatuses INNER JOIN Categories ON Categories.ID = ContactStatuses.CategoryID " +
+				"WHERE ContactStatuses.Name = 'Account Open' AND Categories.CategoryType = 4"));
+			Assert.Equal(2, SQLUtils.IntValue("SELECT COUNT(*) FROM ContactStatuses WHERE CategoryID IS NULL AND MemberType = 4"));
+			Assert.Equal(1, SQLUtils.IntValue("SELECT ContactOwnerType FROM Profiles WHERE Name = 'Business Development'"));
+			Assert.Equal("Products", SQLUtils.StringValue("SELECT Text FROM WebSiteText WHERE WebKey = 'ProductsTitle'"));
 		}
 	}
 }
