@@ -194,15 +194,7 @@ namespace Evolution
 		internal static DataTable Query(string Sql, params object[] Values)
 		{
 			using (SqlConnection cn = SQLUtils.Connection)
-			using (SqlCommand cmd = new SqlCommand(Sql, cn))
-			using (SqlDataAdapter da = new SqlDataAdapter(cmd))
-			{
-				for (int i = 0; i < Values.Length; i++)
-					cmd.Parameters.AddWithValue("@p" + i, Values[i]);
-				DataTable dt = new DataTable();
-				da.Fill(dt);
-				return dt;
-			}
+				return clsEvolution.Table(cn, Sql, Values);
 		}
 
 		/// <summary>

@@ -28,7 +28,7 @@ namespace Evolution
 		{
 			InitializeComponent();
 			Common.FillDropDownList(ref cboCategory, "Categories", "ID", "Name", "CategoryType = 16");
-			FillTemplates();
+			FillTemplates(mnuTemplates, "KnowledgeBaseTemplates", mnuTemplate_Click);
 			btnSearch_Click(this, EventArgs.Empty);
 		}
 
@@ -210,20 +210,21 @@ namespace Evolution
 		}
 
 		/// <summary>
-		/// The Templates menu: a new template, then each template by name.
+		/// A Templates menu (this list's, and frmPressRelations'): a new template, then each template of the table by
+		/// name, each item clicking Click.
 		/// </summary>
-		private void FillTemplates()
+		internal static void FillTemplates(DevComponents.DotNetBar.ButtonItem mnuTemplates, string Table, EventHandler Click)
 		{
 			while (mnuTemplates.SubItems.Count > 0)
 				mnuTemplates.SubItems.Remove(mnuTemplates.SubItems[0]);
 			DevComponents.DotNetBar.ButtonItem mnu = new DevComponents.DotNetBar.ButtonItem("mnuTemplateNew", "New Template...");
-			mnu.Click += new System.EventHandler(this.mnuTemplate_Click);
+			mnu.Click += Click;
 			mnuTemplates.SubItems.Add(mnu);
-			foreach (DataRow dr in frmEmail.Query("SELECT ID, Name FROM KnowledgeBaseTemplates ORDER BY Name").Rows)
+			foreach (DataRow dr in frmEmail.Query("SELECT ID, Name FROM " + Table + " ORDER BY Name").Rows)
 			{
 				mnu = new DevComponents.DotNetBar.ButtonItem("mnuTemplate", dr["Name"].ToString());
 				mnu.Tag = dr["ID"];
-				mnu.Click += new System.EventHandler(this.mnuTemplate_Click);
+				mnu.Click += Click;
 				mnuTemplates.SubItems.Add(mnu);
 			}
 		}
@@ -232,7 +233,7 @@ namespace Evolution
 		{
 			object ID = ((DevComponents.DotNetBar.BaseItem)sender).Tag;
 			Form frm = ID is Guid ? new frmKnowledgeBaseTemplateEdit((Guid)ID) : new frmKnowledgeBaseTemplateEdit();
-			frm.Closed += delegate { FillTemplates(); };
+			frm.Closed += delegate { FillTemplates(mnuTemplates, "KnowledgeBaseTemplates", mnuTemplate_Click); };
 			Open(frm);
 		}
 

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 using Evolution.Windows;
 
@@ -26,7 +25,7 @@ namespace Evolution
 		{
 			InitializeComponent();
 			Common.FillDropDownList(ref cboCategory, "Categories", "ID", "Name", "CategoryType = 20 AND ParentCategoryID IS NULL");
-			FillTemplates();
+			frmKnowledgeBase.FillTemplates(mnuTemplates, "PressReleaseTemplates", mnuTemplate_Click);
 			btnSearch_Click(this, EventArgs.Empty);
 		}
 
@@ -196,30 +195,11 @@ namespace Evolution
 			btnSearch_Click(sender, EventArgs.Empty);
 		}
 
-		/// <summary>
-		/// The Templates menu: a new template, then each template by name.
-		/// </summary>
-		private void FillTemplates()
-		{
-			while (mnuTemplates.SubItems.Count > 0)
-				mnuTemplates.SubItems.Remove(mnuTemplates.SubItems[0]);
-			DevComponents.DotNetBar.ButtonItem mnu = new DevComponents.DotNetBar.ButtonItem("mnuTemplateNew", "New Template...");
-			mnu.Click += new System.EventHandler(this.mnuTemplate_Click);
-			mnuTemplates.SubItems.Add(mnu);
-			foreach (DataRow dr in frmEmail.Query("SELECT ID, Name FROM PressReleaseTemplates ORDER BY Name").Rows)
-			{
-				mnu = new DevComponents.DotNetBar.ButtonItem("mnuTemplate", dr["Name"].ToString());
-				mnu.Tag = dr["ID"];
-				mnu.Click += new System.EventHandler(this.mnuTemplate_Click);
-				mnuTemplates.SubItems.Add(mnu);
-			}
-		}
-
 		private void mnuTemplate_Click(object sender, System.EventArgs e)
 		{
 			object ID = ((DevComponents.DotNetBar.BaseItem)sender).Tag;
 			Form frm = ID is Guid ? new frmPressReleaseTemplateEdit((Guid)ID) : new frmPressReleaseTemplateEdit();
-			frm.Closed += delegate { FillTemplates(); };
+			frm.Closed += delegate { frmKnowledgeBase.FillTemplates(mnuTemplates, "PressReleaseTemplates", mnuTemplate_Click); };
 			Open(frm);
 		}
 

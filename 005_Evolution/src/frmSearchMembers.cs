@@ -1,27 +1,11 @@
 namespace Evolution
 {
-	using System;
-	using System.Data;
-
 	/// <summary>
 	/// The drop-down search of a SearchCombo for a contact (Members): the first ten whose name, alias or account
 	/// number starts with the text typed, within the filter given.
 	/// </summary>
-	public class frmSearchMembers : System.Windows.Forms.Form, Caltanex.IDropDownSearch
+	public class frmSearchMembers : frmBaseSearch
 	{
-		private System.Data.SqlClient.SqlDataAdapter daMemberList;
-		private System.Data.SqlClient.SqlConnection con;
-		private System.Windows.Forms.ListBox lstResults;
-		private object pValue;
-		private Caltanex.HiButton btnSearch;
-		private System.Data.SqlClient.SqlCommand sqlSelectCommand1;
-		private Caltanex.TextBoxEx txtSearch;
-		private System.Data.DataSet dsMemberList;
-		private System.Data.DataTable Members;
-		private System.Data.DataColumn IDColumn;
-		private System.Data.DataColumn NameColumn;
-		private System.ComponentModel.Container components = null;
-
 		public frmSearchMembers() : this(string.Empty)
 		{
 		}
@@ -29,203 +13,13 @@ namespace Evolution
 		/// Filter is a condition on the Members columns, spliced into the query as it stands.
 		/// </summary>
 		public frmSearchMembers(string Filter)
+			: base("SELECT TOP 10 ID, Name FROM Members WHERE (Name LIKE @Search + '%' OR Alias LIKE @Search + '%' OR IdentifierNo LIKE @Search + '%')", "Name", Filter)
 		{
-			InitializeComponent();
-			con.ConnectionString = Evolution.Program.ConnectionString;
-			this.lstResults.Click += new System.EventHandler(this.lstResults_Click);
-			this.lstResults.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lstResults_KeyPress);
-			this.Filter = Filter;
 		}
 
-		protected override void Dispose( bool disposing )
+		protected override string TranslateValue(object value)
 		{
-			if( disposing )
-			{
-				if (components != null) 
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
-		}
-
-		#region Windows Form Designer generated code
-		private void InitializeComponent()
-		{
-			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmSearchMembers));
-			this.btnSearch = new Caltanex.HiButton();
-			this.daMemberList = new System.Data.SqlClient.SqlDataAdapter();
-			this.con = new System.Data.SqlClient.SqlConnection();
-			this.sqlSelectCommand1 = new System.Data.SqlClient.SqlCommand();
-			this.lstResults = new System.Windows.Forms.ListBox();
-			this.Members = new System.Data.DataTable();
-			this.IDColumn = new System.Data.DataColumn();
-			this.NameColumn = new System.Data.DataColumn();
-			this.txtSearch = new Caltanex.TextBoxEx();
-			this.dsMemberList = new System.Data.DataSet();
-			((System.ComponentModel.ISupportInitialize)(this.Members)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.dsMemberList)).BeginInit();
-			this.SuspendLayout();
-			// 
-			// btnSearch
-			// 
-			this.btnSearch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-			this.btnSearch.DisabledIcon = ((System.Drawing.Icon)(resources.GetObject("btnSearch.DisabledIcon")));
-			this.btnSearch.Icon = ((System.Drawing.Icon)(resources.GetObject("btnSearch.Icon")));
-			this.btnSearch.Location = new System.Drawing.Point(244, 7);
-			this.btnSearch.Name = "btnSearch";
-			this.btnSearch.Size = new System.Drawing.Size(23, 23);
-			this.btnSearch.TabIndex = 1;
-			this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
-			// 
-			// daMemberList
-			// 
-			this.daMemberList.SelectCommand = this.sqlSelectCommand1;
-			this.daMemberList.TableMappings.AddRange(new System.Data.Common.DataTableMapping[] {
-																								   new System.Data.Common.DataTableMapping("Table", "Members", new System.Data.Common.DataColumnMapping[] {
-																																																			  new System.Data.Common.DataColumnMapping("ID", "ID"),
-																																																			  new System.Data.Common.DataColumnMapping("Name", "Name")})});
-			// 
-			// sqlSelectCommand1
-			// 
-			this.sqlSelectCommand1.CommandText = "SELECT ID, Name FROM Members ORDER BY Name";
-			this.sqlSelectCommand1.Connection = this.con;
-			// 
-			// lstResults
-			// 
-			this.lstResults.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right));
-			this.lstResults.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lstResults.DataSource = this.Members;
-			this.lstResults.DisplayMember = "Name";
-			this.lstResults.IntegralHeight = false;
-			this.lstResults.Location = new System.Drawing.Point(2, 37);
-			this.lstResults.Name = "lstResults";
-			this.lstResults.Size = new System.Drawing.Size(267, 121);
-			this.lstResults.TabIndex = 2;
-			this.lstResults.ValueMember = "ID";
-			// 
-			// Members
-			// 
-			this.Members.Columns.AddRange(new System.Data.DataColumn[] {
-																		   this.IDColumn,
-																		   this.NameColumn});
-			this.Members.Constraints.AddRange(new System.Data.Constraint[] {
-																			   new System.Data.UniqueConstraint("Constraint1", new string[] {
-                                                                                                                    "ID"}, true)});
-			this.Members.PrimaryKey = new System.Data.DataColumn[] {
-																	   this.IDColumn};
-			this.Members.TableName = "Members";
-			// 
-			// IDColumn
-			// 
-			this.IDColumn.AllowDBNull = false;
-			this.IDColumn.ColumnName = "ID";
-			this.IDColumn.DataType = typeof(System.Guid);
-			// 
-			// NameColumn
-			// 
-			this.NameColumn.ColumnName = "Name";
-			this.NameColumn.DefaultValue = "";
-			// 
-			// txtSearch
-			// 
-			this.txtSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right));
-			this.txtSearch.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtSearch.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.txtSearch.Location = new System.Drawing.Point(4, 8);
-			this.txtSearch.Name = "txtSearch";
-			this.txtSearch.Size = new System.Drawing.Size(235, 20);
-			this.txtSearch.TabIndex = 0;
-			this.txtSearch.Text = "";
-			this.txtSearch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSearch_KeyPress);
-			// 
-			// dsMemberList
-			// 
-			this.dsMemberList.DataSetName = "NewDataSet";
-			this.dsMemberList.Locale = new System.Globalization.CultureInfo("en-CA");
-			this.dsMemberList.Tables.AddRange(new System.Data.DataTable[] {
-																			  this.Members});
-			// 
-			// frmSearchMembers
-			// 
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(273, 160);
-			this.ControlBox = false;
-			this.Controls.Add(this.txtSearch);
-			this.Controls.Add(this.lstResults);
-			this.Controls.Add(this.btnSearch);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			this.Name = "frmSearchMembers";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-			((System.ComponentModel.ISupportInitialize)(this.Members)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.dsMemberList)).EndInit();
-			this.ResumeLayout(false);
-		}
-		#endregion
-
-		string Caltanex.IDropDownSearch.TranslateValue(object value)
-		{
-			if(Caltanex.Validation.Null(value)) {
-				return string.Empty;
-			}
 			return SQLUtils.StringValue("Members", "Name", value);
 		}
-		void Caltanex.IDropDownSearch.SendKey(char Key)
-		{
-			this.txtSearch.Text = Key.ToString();
-			this.txtSearch.SelectionStart = 1;
-			this.txtSearch.Focus();
-		}
-		private void lstResults_Click(object sender,System.EventArgs e)
-		{
-			((Caltanex.IDropDownSearch)this).Value = lstResults.SelectedValue;
-			if(ValueChanged != null) {
-				ValueChanged(this,System.EventArgs.Empty);
-			}
-		}
-
-		object Caltanex.IDropDownSearch.Value
-		{
-			get
-			{
-				return pValue;
-			}
-			set
-			{
-				pValue = value;
-			}
-		}
-		protected override void OnGotFocus(EventArgs e) {
-			base.OnGotFocus (e);
-			this.txtSearch.Focus();
-		}
-		private void btnSearch_Click(object sender, System.EventArgs e) {
-			Members.Clear();
-			daMemberList.SelectCommand.CommandText = "SELECT TOP 10 ID, Name FROM Members WHERE (Name LIKE @Search + '%' OR Alias LIKE @Search + '%' OR IdentifierNo LIKE @Search + '%')" +
-				(Filter != null && Filter != string.Empty ? " AND (" + Filter + ")" : string.Empty) + " ORDER BY Name";
-			daMemberList.SelectCommand.Parameters.Clear();
-			daMemberList.SelectCommand.Parameters.AddWithValue("@Search", this.txtSearch.Text);
-			daMemberList.Fill(Members);
-		}
-
-		private void lstResults_KeyPress(object sender,System.Windows.Forms.KeyPressEventArgs e) {
-			if(this.lstResults.SelectedItem != null) {
-				lstResults_Click(sender,e);
-			}
-		}
-		private void txtSearch_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) {
-			if(e.KeyChar == '\r') {
-				e.Handled = true;
-				btnSearch_Click(sender,EventArgs.Empty);
-				this.lstResults.Focus();
-			}
-		}
-		public event EventHandler ValueChanged;
-
-		private string Filter = string.Empty;
 	}
 }

@@ -607,21 +607,9 @@ namespace Evolution
 		/// </summary>
 		public static decimal ProductPrice(Guid DivisionID, Guid ProductID, Guid MemberID, bool Discount)
 		{
-			object List = Scalar("SELECT " + (Discount ? "DiscountPriceListID" : "PriceListID") + " FROM Members WHERE ID = @p0", MemberID);
-			if (Validation.Null(List) && !Discount)
-				List = Scalar("SELECT ISNULL(ProductDivisionInfo.DefaultPriceList, Products.DefaultPriceList) FROM Products LEFT OUTER JOIN ProductDivisionInfo ON " +
-					"ProductDivisionInfo.ProductID = Products.ID AND ProductDivisionInfo.CompanyDivisionID = @p1 WHERE Products.ID = @p0", ProductID, DivisionID);
-			while (!Validation.Null(List))
-			{
-				object Price = Scalar("SELECT TOP 1 PriceListRevisionDetails.Price FROM PriceListRevisionDetails INNER JOIN PriceListRevisions ON " +
-					"PriceListRevisionDetails.PriceListRevisionID = PriceListRevisions.ID WHERE PriceListRevisions.PriceListID = @p0 AND PriceListRevisionDetails.ProductID = @p1 " +
-					"AND PriceListRevisions.StartDate <= @p2 AND (PriceListRevisions.EndDate IS NULL OR PriceListRevisions.EndDate >= @p2) ORDER BY PriceListRevisions.StartDate DESC",
-					List, ProductID, DateTime.Today);
-				if (!Validation.Null(Price))
-					return Convert.ToDecimal(Price);
-				List = Scalar("SELECT ParentPriceList FROM PriceLists WHERE ID = @p0", List);
-			}
-			return Discount ? 0 : ConvertEx.ToDecimal(Scalar("SELECT ListPrice FROM ProductDivisionInfo WHERE ProductID = @p0 AND CompanyDivisionID = @p1", ProductID, DivisionID));
+			return WebPrice(MemberID, ProductID, Discount, Discount ? null : Scalar("SELECT ISNULL(ProductDivisionInfo.DefaultPriceList, Products.DefaultPriceList) FROM Products LEFT OUTER JOIN ProductDivisionInfo ON " +
+				"ProductDivisionInfo.ProductID = Products.ID AND ProductDivisionInfo.CompanyDivisionID = @p1 WHERE Products.ID = @p0", ProductID, DivisionID),
+				Discount ? null : Scalar("SELECT ListPrice FROM ProductDivisionInfo WHERE ProductID = @p0 AND CompanyDivisionID = @p1", ProductID, DivisionID));
 		}
 		#endregion
 
