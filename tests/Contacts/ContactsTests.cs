@@ -12,10 +12,19 @@ namespace Evolution.Tests.Contacts
 	/// The contact jobs, each through its screens as the program opens them, on the set-up office.
 	/// </summary>
 	[Collection("Library")]
-	public class ContactsTests : FormTest
+	public class ContactsTests : OfficeTest
 	{
 		public ContactsTests(Office office) : base(office)
 		{
+		}
+
+		/// <summary>
+		/// A message box that a job shows fails it.
+		/// </summary>
+		public override void Dispose()
+		{
+			try { Assert.Empty(messages); }
+			finally { base.Dispose(); }
 		}
 
 		/// <summary>
@@ -64,6 +73,19 @@ namespace Evolution.Tests.Contacts
 		}
 
 		/// <summary>
+		/// The button that opens the move/copy wizard, which moves the contact to the type given with the status given.
+		/// </summary>
+		void MoveCopy(Form frm, string button, byte MemberType, Guid StatusID)
+		{
+			Answer<frmWizardMoveCopyMember>(() => Click(frm, button), wizard =>
+			{
+				Get<Caltanex.ComboBoxEx>(wizard, "cboMemberType").Value = MemberType;
+				Get<Caltanex.ComboBoxEx>(wizard, "cboStatus").Value = StatusID;
+				Click(wizard, "btnSave");
+			});
+		}
+
+		/// <summary>
 		/// The keys a card reader types for a driver's licence: the name track (province and city, surname, given
 		/// and middle names, sex, street), then the number track (postal code, sex, licence number with the birth
 		/// date in it).
@@ -106,12 +128,7 @@ namespace Evolution.Tests.Contacts
 			frmMembers frm = Contacts("Lead");
 			Click(frm, "btnNew");
 			Type(frm, "txtName", "Bright Ideas");
-			Answer<frmWizardMoveCopyMember>(() => Click(frm, "btnMoveCopyWizard"), wizard =>
-			{
-				Get<Caltanex.ComboBoxEx>(wizard, "cboMemberType").Value = (byte)4;
-				Get<Caltanex.ComboBoxEx>(wizard, "cboStatus").Value = Active;
-				Click(wizard, "btnSave");
-			});
+			MoveCopy(frm, "btnMoveCopyWizard", 4, Active);
 
 			Assert.Equal((byte)4, Value("SELECT MemberType FROM Members WHERE Name = 'Bright Ideas'"));
 			Assert.Equal(Active, Value("SELECT ContactStatus FROM Members WHERE Name = 'Bright Ideas'"));
@@ -191,12 +208,7 @@ namespace Evolution.Tests.Contacts
 			Click(frm, "btnNew");
 			Type(frm, "txtName", "Walk In, Wendy");
 			Type(frm, "txtEmailAddress", "wendy@example.com");
-			Answer<frmWizardMoveCopyMember>(() => Click(frm, "btnCreateLead"), wizard =>
-			{
-				Get<Caltanex.ComboBoxEx>(wizard, "cboMemberType").Value = (byte)5;
-				Get<Caltanex.ComboBoxEx>(wizard, "cboStatus").Value = New;
-				Click(wizard, "btnSave");
-			});
+			MoveCopy(frm, "btnCreateLead", 5, New);
 			Assert.Equal((byte)5, Value("SELECT MemberType FROM Members WHERE Name = 'Walk In, Wendy'"));
 			Assert.Equal("wendy@example.com", Value("SELECT Email FROM Members WHERE Name = 'Walk In, Wendy'"));
 		}

@@ -9,33 +9,34 @@ using Xunit;
 namespace Evolution.Tests.Email
 {
 	[Collection("Library")]
-	public class EmailTests : EmailForms
+	public class EmailTests : OfficeTest
 	{
 		public EmailTests(Office office) : base(office)
 		{
+			User.EmailAddress = "admin@office.example";
 		}
 
 		/// <summary>
 		/// The Administrator's standard folder of the type given (1 Inbox, 2 Outbox, 3 Deleted Items, 4 Sent Items,
 		/// 5 Drafts), as the mailbox makes them when it first opens.
 		/// </summary>
-		static Guid Folder(int type)
+		Guid Folder(int type)
 		{
 			if (Sql("SELECT ID FROM EmailFolders WHERE UserID = @p0 AND Type = @p1", User.UserID, type).Rows.Count == 0)
 				new frmEmail().Dispose();
 			return (Guid)Sql("SELECT ID FROM EmailFolders WHERE UserID = @p0 AND Type = @p1", User.UserID, type).Rows[0][0];
 		}
 
-		static Guid Account(string spamPrefix)
+		Guid Account(string spamPrefix)
 		{
-			return Insert("UserEmailSettings", "UserID, Name, EmailAddress, Active, isDefault, SpamPrefix", User.UserID, "Office", "admin@office.example", true, true, spamPrefix);
+			return Add("UserEmailSettings", "UserID", User.UserID, "Name", "Office", "EmailAddress", "admin@office.example", "Active", true, "isDefault", true, "SpamPrefix", spamPrefix);
 		}
 
 		/// <summary>
 		/// A received message filed as clsEmail files it: its rules pick the folder, and the message is written into
 		/// the store as clsEmail writes it.
 		/// </summary>
-		static Guid Receive(Guid account, string from, string subject, string body, out Guid[] rules)
+		Guid Receive(Guid account, string from, string subject, string body, out Guid[] rules)
 		{
 			clsEmail mail = new clsEmail(Folder(1), Folder(2), Folder(4), Folder(3), Folder(5));
 			Guid ID = Guid.NewGuid();
@@ -50,7 +51,7 @@ namespace Evolution.Tests.Email
 		[Fact]
 		public void MessageWithAttachmentAndTemplateWaitsInOutboxAsSendIsRefused()
 		{
-			Guid template = Insert("EmailTemplates", "Subject, Email", "Spring prices", "<HTML><BODY>Our prices from April</BODY></HTML>");
+			Guid template = Add("EmailTemplates", "Subject", "Spring prices", "Email", "<HTML><BODY>Our prices from April</BODY></HTML>");
 			string file = Path.GetTempFileName();
 			File.WriteAllText(file, "price list");
 
@@ -82,7 +83,7 @@ namespace Evolution.Tests.Email
 		[Fact]
 		public void ReceivedMessageIsFiledByRuleUnderItsContact()
 		{
-			Guid member = Insert("Members", "Name, Email, MemberType, Individual", "Northwind Traders", "orders@northwind.example", 4, false);
+			Guid member = Add("Members", "Name", "Northwind Traders", "Email", "orders@northwind.example", "MemberType", 4, "Individual", false);
 			Guid account = Account("[SPAM]");
 
 			// The account's rules (Employees window), New: mail from Northwind goes to the contact.
@@ -108,8 +109,8 @@ namespace Evolution.Tests.Email
 		public void RuleTermsThatDoNotMatchLeaveMailInInbox()
 		{
 			Guid account = Account("[SPAM]");
-			Guid folder = Insert("EmailFolders", "UserID, Name, Type", User.UserID, "Suppliers", 0);
-			Insert("UserEmailSettingRules", "UserEmailID, [From], NotBody, MoveToFolderID", account, "supplier.example|AND|sales", "unsubscribe", folder);
+			Guid folder = Add("EmailFolders", "UserID", User.UserID, "Name", "Suppliers", "Type", 0);
+			Add("UserEmailSettingRules", "UserEmailID", account, "[From]", "supplier.example|AND|sales", "NotBody", "unsubscribe", "MoveToFolderID", folder);
 
 			Guid[] rules;
 			Assert.Equal(folder, Sql("SELECT FolderID FROM Email WHERE ID = @p0", Receive(account, "Sales@Supplier.example", "Offer", "New stock", out rules)).Rows[0][0]);
@@ -124,9 +125,9 @@ namespace Evolution.Tests.Email
 		public void MassEmailToTeamIsMergedPerPerson()
 		{
 			Account("");
-			Guid member = Insert("Members", "Name, MemberType, Individual", "Contoso Team", 4, false);
-			Insert("MemberPersons", "MemberID, Name, Email, Active", member, "Smith, Anna", "anna@contoso.example", true);
-			Insert("MemberPersons", "MemberID, Name, Email, Active", member, "Jones, Ben", "ben@contoso.example", true);
+			Guid member = Add("Members", "Name", "Contoso Team", "MemberType", 4, "Individual", false);
+			Add("MemberPersons", "MemberID", member, "Name", "Smith, Anna", "Email", "anna@contoso.example", "Active", true);
+			Add("MemberPersons", "MemberID", member, "Name", "Jones, Ben", "Email", "ben@contoso.example", "Active", true);
 			Folder(1);
 
 			DataTable results = new DataTable();
@@ -156,9 +157,9 @@ namespace Evolution.Tests.Email
 		[Fact]
 		public void MessageIsMovedToProject()
 		{
-			Guid project = Insert("Projects", "Name", "Warehouse move");
-			Insert("ProjectUsers", "ProjectID, UserID", project, User.UserID);
-			Guid ID = Insert("Email", "FolderID, Subject, FromAddress, Date", Folder(1), "Shelving quote", "shelves@example.com", DateTime.Now.AddYears(1));
+			Guid project = Add("Projects", "Name", "Warehouse move");
+			Add("ProjectUsers", "ProjectID", project, "UserID", User.UserID);
+			Guid ID = Add("Email", "FolderID", Folder(1), "Subject", "Shelving quote", "FromAddress", "shelves@example.com", "Date", DateTime.Now.AddYears(1));
 
 			// The main menu's Email item; the message is first in its Inbox.
 			frmEmail box = Open(new frmEmail());
@@ -181,10 +182,10 @@ namespace Evolution.Tests.Email
 		[Fact]
 		public void ArticleIsWrittenTranslatedAndFoundByCategory()
 		{
-			Guid category = Insert("Categories", "Name, CategoryType", "Printers", 16);
-			Guid other = Insert("Categories", "Name, CategoryType", "Scanners", 16);
+			Guid category = Add("Categories", "Name", "Printers", "CategoryType", 16);
+			Guid other = Add("Categories", "Name", "Scanners", "CategoryType", 16);
 			if (Sql("SELECT ID FROM CompanyDivisionLanguages WHERE RegionID = 1036").Rows.Count == 0)
-				Insert("CompanyDivisionLanguages", "CompanyDivisionID, RegionID", User.CompanyDivisionID, 1036);
+				Add("CompanyDivisionLanguages", "CompanyDivisionID", User.CompanyDivisionID, "RegionID", 1036);
 
 			// The main menu's Knowledge Base item.
 			frmKnowledgeBase kb = Open(new frmKnowledgeBase());
@@ -198,7 +199,7 @@ namespace Evolution.Tests.Email
 			frmKnowledgeBaseInternationalization intl = Opened<frmKnowledgeBaseInternationalization>();
 			Get<Caltanex.ComboBoxEx>(intl, "cboLanguage").Value = 1036;
 			Get<Control>(intl, "txtSubject").Text = "Dégager un bourrage";
-			Message(() => Click(intl, "btnArticleSave"));
+			Messages(() => Click(intl, "btnArticleSave"));
 			Assert.Equal("Dégager un bourrage", Sql("SELECT KnowledgeBaseLocalized.Subject FROM KnowledgeBaseLocalized INNER JOIN KnowledgeBase ON KnowledgeBase.ID = KnowledgeBaseLocalized.KnowledgeBaseID WHERE KnowledgeBase.Subject = 'Clearing a paper jam' AND RegionID = 1036").Rows[0][0]);
 
 			C1FlexGrid list = Get<C1FlexGrid>(kb, "fgList");
@@ -212,9 +213,9 @@ namespace Evolution.Tests.Email
 		[Fact]
 		public void PressReleaseIsSavedWithRelatedProduct()
 		{
-			Guid primary = Insert("Categories", "Name, CategoryType", "Company News", 20);
-			Guid secondary = Insert("Categories", "Name, CategoryType, ParentCategoryID", "Products", 20, primary);
-			Guid product = Insert("Products", "Name", "Laser Printer 500");
+			Guid primary = Add("Categories", "Name", "Company News", "CategoryType", 20);
+			Guid secondary = Add("Categories", "Name", "Products", "CategoryType", 20, "ParentCategoryID", primary);
+			Guid product = Add("Products", "Name", "Laser Printer 500");
 
 			// The main menu's Press Relations item.
 			frmPressRelations list = Open(new frmPressRelations());
@@ -236,7 +237,7 @@ namespace Evolution.Tests.Email
 		public void WebSiteTextIsLocalizedForSecondLanguage()
 		{
 			if (Sql("SELECT ID FROM CompanyDivisionLanguages WHERE RegionID = 1036").Rows.Count == 0)
-				Insert("CompanyDivisionLanguages", "CompanyDivisionID, RegionID", User.CompanyDivisionID, 1036);
+				Add("CompanyDivisionLanguages", "CompanyDivisionID", User.CompanyDivisionID, "RegionID", 1036);
 			Guid french = (Guid)Sql("SELECT ID FROM CompanyDivisionLanguages WHERE RegionID = 1036").Rows[0][0];
 
 			// The main menu's Web Site Management item; the French node under the office's division.

@@ -1,98 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Caltanex.SQL;
+using Evolution.Tests.Library;
 using Evolution.Windows;
 using Xunit;
 
 namespace Evolution.Tests.ImportExport
 {
-	/// <summary>
-	/// A database of its own on the SQL Server stand-in (EVOLUTION_SQL_PORT) holding the set-up office (the schema and
-	/// tests/data/office.sql), signed in as the office's first user, and the plug-in loaded from bin/Plugins/ as
-	/// PluginManager loads it.
-	/// </summary>
-	public class Office : IDisposable
-	{
-		static readonly string Port = Environment.GetEnvironmentVariable("EVOLUTION_SQL_PORT") ?? "1433";
-		static readonly string Server = "127.0.0.1" + (Port == "1433" ? "" : "," + Port);
-		readonly string name = "ImportExport" + Guid.NewGuid().ToString("N");
-		public readonly Assembly Plugin = Assembly.LoadFrom(Path.Combine(Root(), "bin/Plugins/ImportExportProvider.dll"));
-
-		public Office()
-		{
-			Utils.ExecuteCmd("CREATE DATABASE [" + name + "]", Master());
-			// The program's own connection string (clsMain).
-			Program.ConnectionString = "data source=" + Server + ";initial catalog=" + name + ";password=DB_PASSWORD;persist security info=True;user id=EvolutionUser;packet size=4096";
-			using (SqlConnection con = Open())
-			{
-				foreach (string script in new[] { "006_Evolution/Database/Evolution.sql", "tests/data/office.sql" })
-				{
-					foreach (string batch in Regex.Split(File.ReadAllText(Path.Combine(Root(), script)), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-					{
-						if (batch.Trim() != string.Empty)
-							Utils.ExecuteCmd(batch, con);
-					}
-				}
-				DataRow dr = Utils.DataTable("SELECT TOP 1 CompanyDivisionUsers.UserID, CompanyDivisionID, CompanyID FROM CompanyDivisionUsers INNER JOIN CompanyDivisions ON CompanyDivisions.ID = CompanyDivisionID", con).Rows[0];
-				User.UserID = (Guid)dr["UserID"];
-				User.CompanyDivisionID = (Guid)dr["CompanyDivisionID"];
-				User.CompanyID = (Guid)dr["CompanyID"];
-			}
-		}
-
-		static string Root([CallerFilePath] string file = "")
-		{
-			return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file), "../.."));
-		}
-
-		static SqlConnection Master()
-		{
-			return new SqlConnection("data source=" + Server + ";initial catalog=master;user id=sa;password=x");
-		}
-
-		public SqlConnection Open()
-		{
-			SqlConnection con = new SqlConnection(Program.ConnectionString);
-			con.Open();
-			return con;
-		}
-
-		public DataTable Table(string sql)
-		{
-			using (SqlConnection con = Open())
-				return Utils.DataTable(sql, con);
-		}
-
-		public void Execute(string sql, params object[] values)
-		{
-			using (SqlConnection con = Open())
-			using (SqlCommand cmd = new SqlCommand(sql, con))
-			{
-				for (int i = 0; i < values.Length; i++)
-					cmd.Parameters.AddWithValue("@p" + i, values[i]);
-				cmd.ExecuteNonQuery();
-			}
-		}
-
-		public void Dispose()
-		{
-			// The forms' own connections (frmBaseForm's, SQLUtils.Connection's) are left open: collected, they go back to the
-			// pools, which closes them.
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
-			SqlConnection.ClearAllPools();
-			Utils.ExecuteCmd("DROP DATABASE [" + name + "]", Master());
-		}
-	}
-
 	/// <summary>
 	/// What frmWizardImport and frmWizardExport do with the plug-in: create each provider of the contract, hand it the
 	/// wizard, list its options and add its pages; an option starts its provider, and Next goes to the page's provider.
@@ -164,8 +82,12 @@ namespace Evolution.Tests.ImportExport
 		}
 	}
 
+	/// <summary>
+	/// The plug-in, loaded from bin/Plugins/ as PluginManager loads it, on a set-up office of its own.
+	/// </summary>
 	public class ImportExportTests : IClassFixture<Office>, IDisposable
 	{
+		static readonly Assembly Plugin = Assembly.LoadFrom(Path.Combine(Database.Root, "bin/Plugins/ImportExportProvider.dll"));
 		readonly Office office;
 		readonly string folder = Path.Combine(Path.GetTempPath(), "ImportExport" + Guid.NewGuid().ToString("N"));
 
@@ -194,7 +116,7 @@ namespace Evolution.Tests.ImportExport
 
 		void ImportLists(string file, params string[] sections)
 		{
-			using (Host import = new Host(office.Plugin, typeof(IImportProvider)))
+			using (Host import = new Host(Plugin, typeof(IImportProvider)))
 			{
 				import.Choose("rImportQuickBookLists");
 				Assert.False(import.NextEnabled);
@@ -230,7 +152,7 @@ namespace Evolution.Tests.ImportExport
 			office.Execute("INSERT INTO EmailAttachments (ID, EmailID, FileName, Attachment) VALUES (@p0, @p1, 'quote.pdf', @p2)", Guid.NewGuid(), first, attachment);
 
 			string file = Path.Combine(folder, "mail.eeb");
-			using (Host export = new Host(office.Plugin, typeof(IExportProvider)))
+			using (Host export = new Host(Plugin, typeof(IExportProvider)))
 			{
 				export.Choose("rExportEmail");
 				export.Find<Control>("txtExportFile").Text = file;
@@ -243,7 +165,7 @@ namespace Evolution.Tests.ImportExport
 			office.Execute("DELETE FROM EmailFolders WHERE UserID = @p0", other);
 			office.Execute("DELETE FROM Users WHERE ID = @p0", other);
 
-			using (Host import = new Host(office.Plugin, typeof(IImportProvider)))
+			using (Host import = new Host(Plugin, typeof(IImportProvider)))
 			{
 				import.Choose("rImportEmail");
 				import.Find<Control>("txtExportFile").Text = file;

@@ -8,13 +8,10 @@ using Xunit;
 namespace Evolution.Tests.Library
 {
 	[Collection("Library")]
-	public class CommonTests
+	public class CommonTests : OfficeTest
 	{
-		readonly Office office;
-
-		public CommonTests(Office office)
+		public CommonTests(Office office) : base(office)
 		{
-			this.office = office;
 		}
 
 		[Fact]
@@ -69,21 +66,10 @@ namespace Evolution.Tests.Library
 	}
 
 	[Collection("Library")]
-	public class ConfigTests : IDisposable
+	public class ConfigTests : OfficeTest
 	{
-		readonly string file = Path.GetTempFileName();
-		readonly Guid user = User.UserID;
-
-		public ConfigTests()
+		public ConfigTests(Office office) : base(office)
 		{
-			File.Delete(file);
-			Program.ConfigFile = file;
-		}
-
-		public void Dispose()
-		{
-			File.Delete(file);
-			User.UserID = user;
 		}
 
 		[Fact]
@@ -104,7 +90,7 @@ namespace Evolution.Tests.Library
 		{
 			Windows.Config.SaveSetting(ConfigLocation.Local, "Licence", "OFFICE-KEY-1234", true);
 
-			Assert.DoesNotContain("OFFICE-KEY-1234", File.ReadAllText(file));
+			Assert.DoesNotContain("OFFICE-KEY-1234", File.ReadAllText(config));
 			Assert.Equal("OFFICE-KEY-1234", Evolution.Config.ReturnSetting(ConfigLocation.Application, "Licence", true, string.Empty));
 		}
 
@@ -133,13 +119,10 @@ namespace Evolution.Tests.Library
 	}
 
 	[Collection("Library")]
-	public class ContactTests
+	public class ContactTests : OfficeTest
 	{
-		readonly Office office;
-
-		public ContactTests(Office office)
+		public ContactTests(Office office) : base(office)
 		{
-			this.office = office;
 		}
 
 		void Invoice(Guid member, DateTime date, decimal total, decimal interest, bool complete)
@@ -180,13 +163,10 @@ namespace Evolution.Tests.Library
 	}
 
 	[Collection("Library")]
-	public class SQLUtilsTests
+	public class SQLUtilsTests : OfficeTest
 	{
-		readonly Office office;
-
-		public SQLUtilsTests(Office office)
+		public SQLUtilsTests(Office office) : base(office)
 		{
-			this.office = office;
 		}
 
 		[Fact]

@@ -9,7 +9,7 @@ using Xunit;
 namespace Evolution.Tests.Options
 {
 	[Collection("Library")]
-	public class BackupTests : OptionsForms
+	public class BackupTests : OfficeTest
 	{
 		public BackupTests(Office office) : base(office)
 		{
@@ -31,7 +31,7 @@ namespace Evolution.Tests.Options
 			using (frmBackupRestoreLocation frm = new frmBackupRestoreLocation())
 			{
 				// The backup's place: the server's /tmp folder, picked in its tree, and a file name.
-				Answer("frmSearchDatabaseServer", () => Call(frm, "btnBackupFile_Click", frm, EventArgs.Empty), f =>
+				Answer<Evolution.Windows.frmSearchDatabaseServer>(() => Call(frm, "btnBackupFile_Click", frm, EventArgs.Empty), f =>
 				{
 					TreeView tv = Get<TreeView>(f, "tFiles");
 					TreeNode root = tv.Nodes[0].Nodes[0];

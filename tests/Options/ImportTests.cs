@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Evolution.Tests.Library;
 using Xunit;
@@ -10,15 +9,10 @@ using Xunit;
 namespace Evolution.Tests.Options
 {
 	[Collection("Library")]
-	public class ImportTests : OptionsForms
+	public class ImportTests : OfficeTest
 	{
 		public ImportTests(Office office) : base(office)
 		{
-		}
-
-		static string Root([CallerFilePath] string file = "")
-		{
-			return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file), "../.."));
 		}
 
 		/// <summary>
@@ -29,7 +23,7 @@ namespace Evolution.Tests.Options
 		public void ImportWizardListsThePluginsImports()
 		{
 			typeof(PluginManager.PluginManager).GetField("Plugins", BindingFlags.Static | BindingFlags.NonPublic)
-				.SetValue(null, new[] { Assembly.LoadFrom(Path.Combine(Root(), "bin/Plugins/ImportExportProvider.dll")) });
+				.SetValue(null, new[] { Assembly.LoadFrom(Path.Combine(Database.Root, "bin/Plugins/ImportExportProvider.dll")) });
 			frmWizardImport frm = Open(new frmWizardImport());
 			Caltanex.Wizard wizard = Get<Caltanex.Wizard>(frm, "wizard");
 			List<string> options = new List<string>();

@@ -10,7 +10,7 @@ using Xunit;
 namespace Evolution.Tests.Options
 {
 	[Collection("Library")]
-	public class OptionsTests : OptionsForms
+	public class OptionsTests : OfficeTest
 	{
 		public OptionsTests(Office office) : base(office)
 		{
@@ -76,7 +76,7 @@ namespace Evolution.Tests.Options
 			frmOptions frm = Open(new frmOptions("Contacts\\Industries"));
 			TreeList tl = Get<TreeList>(frm, "tlItems");
 			tl.FocusedNode = Node(tl, "Contacts", "Industries", "Retail");
-			Answer("frmOptionDelete", () => Click(frm, "btnDelete"), f =>
+			Answer<Evolution.Dialogs.frmOptionDelete>(() => Click(frm, "btnDelete"), f =>
 			{
 				Get<Caltanex.ComboBoxEx>(f, "cboReplaceWith").Value = trade;
 				Call(f, "btnSave_Click", f, EventArgs.Empty);
@@ -125,7 +125,7 @@ namespace Evolution.Tests.Options
 			foreach (DevExpress.XtraVerticalGrid.Rows.BaseRow row in vg.Rows[0].ChildRows)
 				if (row.Tag is System.Xml.XmlNode)
 					vg.FocusedRow = row;
-			Answer("frmAddShippingMethodOption", () => Call(frm, "beLinkedList_ButtonClick", vg, null), f =>
+			Answer<frmAddShippingMethodOption>(() => Call(frm, "beLinkedList_ButtonClick", vg, null), f =>
 			{
 				Click(f, "btnNew");
 				C1.Win.C1FlexGrid.C1FlexGrid fg = Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "fgBillingTables");

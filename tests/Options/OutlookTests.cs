@@ -6,7 +6,7 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 namespace Evolution.Tests.Options
 {
 	[Collection("Library")]
-	public class OutlookTests : OptionsForms
+	public class OutlookTests : OfficeTest
 	{
 		public OutlookTests(Office office) : base(office)
 		{

@@ -7,7 +7,7 @@ using Xunit;
 namespace Evolution.Tests.Options
 {
 	[Collection("Library")]
-	public class SupportConsoleTests : OptionsForms
+	public class SupportConsoleTests : OfficeTest
 	{
 		public SupportConsoleTests(Office office) : base(office)
 		{

@@ -24,7 +24,7 @@ namespace Evolution.Tests.Options
 	/// are run in the order that its SynchronizeDatabase runs them.
 	/// </summary>
 	[Collection("Library")]
-	public class SynchronizeTests : OptionsForms
+	public class SynchronizeTests : OfficeTest
 	{
 		readonly string officeDb, remoteDb = "Remote" + Guid.NewGuid().ToString("N");
 		readonly string officeConnection, remoteConnection;

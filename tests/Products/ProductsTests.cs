@@ -1,173 +1,37 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using Caltanex.SQL;
 using Evolution.Tests.Library;
 using Evolution.Windows;
 using Xunit;
 
 namespace Evolution.Tests.Products
 {
-	[CollectionDefinition("Products")]
-	public class ProductsCollection : ICollectionFixture<Office>
-	{
-	}
-
 	/// <summary>
 	/// The product, inventory, sales and purchasing jobs, each through its screens' own code as the program opens
 	/// them, on the set-up office with a chart of the accounts these jobs post to.
 	/// </summary>
-	[Collection("Products")]
-	public class ProductsTests : IDisposable
+	[Collection("Library")]
+	public class ProductsTests : OfficeTest
 	{
-		static readonly Guid Company = new Guid("a0000000-0000-0000-0000-000000000003");
-		static readonly Guid Division = new Guid("a0000000-0000-0000-0000-000000000004");
-		readonly Office office;
+		static readonly Guid Company = Office.Company, Division = Office.Division;
 		readonly Guid Asset = Guid.NewGuid(), COGS = Guid.NewGuid(), Income = Guid.NewGuid(), Receivable = Guid.NewGuid(),
 			Liability = Guid.NewGuid(), Damaged = Guid.NewGuid();
-		readonly List<string> Shown = new List<string>();
-		readonly HashSet<Form> forms = new HashSet<Form>();
-		readonly string config = System.IO.Path.GetTempFileName();
-		readonly Timer answer = new Timer();
-		Action<Form> modal;
-		Form worked;
 
-		public ProductsTests(Office office)
+		public ProductsTests(Office office) : base(office)
 		{
-			this.office = office;
-			// Signed in as the office's Administrator, as frmLogin leaves it: the company and the administrator's rights.
-			User.CompanyID = Company;
-			User.Admin = true;
-			// The window positions the screens keep go to a settings file of the test's own.
-			System.IO.File.Delete(config);
-			Program.ConfigFile = config;
 			foreach (Guid account in new[] { Asset, COGS, Income, Receivable, Liability, Damaged })
 				office.Execute("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name) VALUES (@p0, @p1, 'Account')", account, Division);
 			office.Execute("UPDATE CompanyDivisions SET InventoryAccountID = @p0, COGSAccountID = @p1, ARAccountID = @p2, InventoryLiabilityAccountID = @p3, " +
 				"DamagedGoodsAccountID = @p4, UseInventoryOnInvoices = 1, InvoiceOnOrderComplete = 1, RequireSerialNosIncoming = 0 WHERE ID = @p5",
 				Asset, COGS, Receivable, Liability, Damaged, Division);
-			// Answers the message boxes the jobs end with, noting their text, and works the modal dialogs they open.
-			answer.Interval = 50;
-			answer.Tick += delegate
-			{
-				foreach (Form box in new ArrayList(Application.OpenForms))
-				{
-					forms.Add(box);
-					FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-					if (text != null)
-					{
-						Shown.Add((string)text.GetValue(box));
-						box.Close();
-					}
-					else if (box.Modal && modal != null)
-					{
-						// Worked from the dialog's own message loop, so that the boxes it shows are answered in turn.
-						Action<Form> work = modal;
-						modal = null;
-						worked = box;
-						box.BeginInvoke((MethodInvoker)delegate { work(box); });
-					}
-					else if (box.Modal && box != worked)
-					{
-						// A dialog the test did not expect is noted and closed, instead of waiting for a user.
-						Shown.Add("Dialog: " + box.Text);
-						box.Close();
-					}
-				}
-			};
-			answer.Start();
-		}
-
-		/// <summary>
-		/// Closes the windows the test opened, and the connections they leave open, so that the office's database can go.
-		/// </summary>
-		public void Dispose()
-		{
-			answer.Dispose();
-			foreach (Form form in new ArrayList(Application.OpenForms))
-				forms.Add(form);
-			foreach (Form form in forms)
-			{
-				Close(form);
-				form.Dispose();
-			}
-			User.Admin = false;
-			Program.ConfigFile = string.Empty;
-			System.IO.File.Delete(config);
-		}
-
-		/// <summary>
-		/// Closes the connection of a window, and those of the search drop-downs of its controls.
-		/// </summary>
-		static void Close(Control control)
-		{
-			for (Type type = control.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo con = type.GetField("con", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-				if (con != null && con.GetValue(control) != null)
-					((System.Data.SqlClient.SqlConnection)con.GetValue(control)).Close();
-			}
-			PropertyInfo drop = control.GetType().GetProperty("DropDownControl");
-			if (drop != null && drop.GetValue(control) is Control)
-				Close((Control)drop.GetValue(control));
-			foreach (Control child in control.Controls)
-				Close(child);
 		}
 
 		#region Helpers
-		/// <summary>
-		/// Shows a window, kept to be closed when the test ends.
-		/// </summary>
-		T Open<T>(T form) where T : Form
-		{
-			forms.Add(form);
-			form.Show();
-			return form;
-		}
-
-		/// <summary>
-		/// The window of the type given that a click opened.
-		/// </summary>
-		T Opened<T>() where T : Form
-		{
-			T form = Application.OpenForms.OfType<T>().Single();
-			forms.Add(form);
-			return form;
-		}
-
-		static object Call(object target, string method, params object[] args)
-		{
-			for (Type type = target.GetType(); type != null; type = type.BaseType)
-			{
-				MethodInfo info = type.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
-					.FirstOrDefault(m => m.Name == method && m.GetParameters().Length == args.Length);
-				if (info != null)
-					return info.Invoke(target, args);
-			}
-			throw new MissingMethodException(method);
-		}
-
-		static T Get<T>(object target, string field)
-		{
-			for (Type type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo info = type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-				if (info != null)
-					return (T)info.GetValue(target);
-			}
-			throw new MissingFieldException(field);
-		}
-
-		static void Click(object form, string button)
-		{
-			Get<Caltanex.HiButton>(form, button).RaiseClick();
-		}
-
 		/// <summary>
 		/// What the user's typing in a field does: the form counts as changed.
 		/// </summary>
@@ -189,17 +53,6 @@ namespace Evolution.Tests.Products
 		static void Next(Form wizard)
 		{
 			Call(wizard, "wizard_NextClick", wizard, EventArgs.Empty);
-		}
-
-		object Value(string sql, params object[] values)
-		{
-			using (System.Data.SqlClient.SqlConnection con = SQLUtils.Connection)
-			using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, con))
-			{
-				for (int i = 0; i < values.Length; i++)
-					cmd.Parameters.AddWithValue("@p" + i, values[i]);
-				return cmd.ExecuteScalar();
-			}
 		}
 
 		Guid Member(string name, int type)
@@ -263,26 +116,24 @@ namespace Evolution.Tests.Products
 			Get<Caltanex.NumberEditor>(products, "txtCost").Value = 10m;
 			Typed(products);
 
-			Caltanex.XPTabControl tabs = Get<Caltanex.XPTabControl>(products, "tabs");
-			tabs.SelectedTab = Get<Caltanex.Panel>(products, "pnlSuppliers");
+			Tab(products, "pnlSuppliers");
 			Guid product = (Guid)Value("SELECT ID FROM Products WHERE Model = 'G-1'");
 			Assert.Equal(25m, Convert.ToDecimal(Value("SELECT ListPrice FROM Products WHERE ID = @p0", product)));
 
 			Click(products, "btnSupplierNew");
 			Edit(products, "fgSuppliers", 1, "MemberID", supplier);
 			Edit(products, "fgSuppliers", 1, "Cost", 9m);
-			tabs.SelectedTab = Get<Caltanex.Panel>(products, "pnlDivisionInfo");
+			Tab(products, "pnlDivisionInfo");
 			Assert.Equal(9m, Convert.ToDecimal(Value("SELECT Cost FROM ProductSuppliers WHERE ProductID = @p0 AND MemberID = @p1", product, supplier)));
 
 			// The division's row, then its new information in its one language, with the web page's text.
 			C1FlexGrid divisions = Get<C1FlexGrid>(products, "fgDivisionInfo");
 			divisions.Rows[1].Selected = true;
-			modal = dialog =>
+			Answer<frmAddProductDivisionLanguage>(() => Click(products, "btnDivisionInfoNew"), dialog =>
 			{
 				Get<Caltanex.ComboBoxEx>(dialog, "cboLanguage").SelectedIndex = 0;
 				Click(dialog, "btnSave");
-			};
-			Click(products, "btnDivisionInfoNew");
+			});
 			frmAddProductDivisionInfo info = Opened<frmAddProductDivisionInfo>();
 			Get<Evolution.User_Controls.HTMLSourceEditor>(info, "html").Body = "<p>The gadget, for the web.</p>";
 			Typed(info);
@@ -348,7 +199,7 @@ namespace Evolution.Tests.Products
 			Assert.Equal(80m, Journal(Income, "Debit"));
 			Assert.Equal(24m, Journal(Asset, "Debit"));
 			Assert.Equal(24m, Journal(COGS, "Credit"));
-			Assert.Contains(Shown, text => text.StartsWith("Note: This order has had an invoice created for it automatically."));
+			Assert.Contains(messages, text => text.StartsWith("Note: This order has had an invoice created for it automatically."));
 		}
 
 		[Fact]
@@ -392,17 +243,16 @@ namespace Evolution.Tests.Products
 			frmProducts products = Open((frmProducts)frmBaseForm.CreateInstance(typeof(frmProducts)));
 			Get<Caltanex.TextBoxEx>(products, "txtFind").Text = "P-1";
 			Click(products, "btnSearch");
-			Get<Caltanex.XPTabControl>(products, "tabs").SelectedTab = Get<Caltanex.Panel>(products, "pnlSuppliers");
+			Tab(products, "pnlSuppliers");
 			C1FlexGrid suppliers = Get<C1FlexGrid>(products, "fgSuppliers");
 			suppliers.Rows[1].Selected = true;
 			Call(products, "fgSuppliers_AfterSelChange", suppliers, null);
-			modal = dialog =>
+			Answer<frmWizardAddProductToShipment>(() => Click(products, "btnAddToShipment"), dialog =>
 			{
 				Get<Caltanex.ComboBoxEx>(dialog, "cboWarehouse").Value = warehouse;
 				Get<NumericUpDown>(dialog, "txtUnits").Value = 4;
 				Click(dialog, "btnSave");
-			};
-			Click(products, "btnAddToShipment");
+			});
 			Guid order = (Guid)Value("SELECT ID FROM MemberPurchaseOrders WHERE MemberID = @p0", supplier);
 			Assert.Equal(60m, Convert.ToDecimal(Value("SELECT GrandTotalEstCost FROM MemberPurchaseOrders WHERE ID = @p0", order)));
 
@@ -434,11 +284,11 @@ namespace Evolution.Tests.Products
 			frmWarehouses warehouses = Open((frmWarehouses)frmBaseForm.CreateInstance(typeof(frmWarehouses)));
 			Get<Caltanex.TextBoxEx>(warehouses, "txtFind").Text = "Transfer From";
 			Click(warehouses, "btnSearch");
-			Get<Caltanex.XPTabControl>(warehouses, "tabs").SelectedTab = Get<Caltanex.Panel>(warehouses, "pnlInventory");
+			Tab(warehouses, "pnlInventory");
 			C1FlexGrid stock = Get<C1FlexGrid>(warehouses, "fgInventory");
 			stock.Rows[1].Selected = true;
 			Call(warehouses, "fgInventory_AfterSelChange", stock, null);
-			modal = dialog =>
+			Answer<frmWizardTransferInventory>(() => Click(warehouses, "btnTransferInventory"), dialog =>
 			{
 				Get<Caltanex.ComboBoxEx>(dialog, "cboDestWarehouse").Value = to;
 				Next(dialog);
@@ -449,8 +299,7 @@ namespace Evolution.Tests.Products
 				Edit(dialog, "fgTotals", 1, "Value", 8.0);
 				Next(dialog);
 				Call(dialog, "wizard_FinishClick", dialog, EventArgs.Empty);
-			};
-			Click(warehouses, "btnTransferInventory");
+			});
 
 			Assert.Equal(2, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", from, product)));
 			Assert.Equal(3, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", to, product)));
@@ -517,7 +366,7 @@ namespace Evolution.Tests.Products
 			Call(lists, "mnuNewPriceList_Click", lists, EventArgs.Empty);
 			Get<Caltanex.TextBoxEx>(lists, "txtName").Text = "Wholesale";
 			Typed(lists);
-			Get<Caltanex.XPTabControl>(lists, "tabs").SelectedTab = Get<Caltanex.Panel>(lists, "pnlRevisions");
+			Tab(lists, "pnlRevisions");
 			Guid list = (Guid)Value("SELECT ID FROM PriceLists WHERE Name = 'Wholesale'");
 			Click(lists, "btnRevisionNew");
 			frmAddPriceListRevision revision = Opened<frmAddPriceListRevision>();
@@ -525,14 +374,13 @@ namespace Evolution.Tests.Products
 			Click(revision, "btnNew");
 			Edit(revision, "fgPrices", 1, "ProductID", product);
 			Get<C1FlexGrid>(revision, "fgPrices").Rows[1].Selected = true;
-			modal = dialog =>
+			Answer<frmPriceListMarkup>(() => Click(revision, "btnMarkUpDown"), dialog =>
 			{
 				Get<RadioButton>(dialog, "optPercent").Checked = true;
 				Get<RadioButton>(dialog, "optMarkUp").Checked = true;
 				Get<Caltanex.NumberEditor>(dialog, "txtPercent").Value = 0.1m;
 				Click(dialog, "btnSave");
-			};
-			Click(revision, "btnMarkUpDown");
+			});
 			Typed(revision);
 			Click(revision, "btnSave");
 
@@ -558,8 +406,8 @@ namespace Evolution.Tests.Products
 			Click(order, "btnSave");
 
 			Assert.Equal("The selected quantity is unavailable. There are currently 2 units available in the selected Warehouse.", Get<dsOrders>(order, "dsOrders").MemberOrderDetails.Rows[0].RowError);
-			Assert.Contains(Shown, text => text.StartsWith("The selected quantity is greater than the number of items in the warehouse. (2 items available)"));
-			Assert.Contains(Shown, text => text.StartsWith("One or more of the selected Products are not available from the current Inventory of the selected Warehouse."));
+			Assert.Contains(messages, text => text.StartsWith("The selected quantity is greater than the number of items in the warehouse. (2 items available)"));
+			Assert.Contains(messages, text => text.StartsWith("One or more of the selected Products are not available from the current Inventory of the selected Warehouse."));
 			Assert.Null(Value("SELECT ID FROM MemberOrders WHERE MemberID = @p0", customer));
 		}
 	}

@@ -19,74 +19,28 @@ namespace Evolution.Tests.Reports
 	/// main window (an MDI parent), against the set-up office.
 	/// </summary>
 	[Collection("Library")]
-	public class ReportCentreTests : IDisposable
+	public class ReportCentreTests : OfficeTest
 	{
 		readonly Form main = new Form { IsMdiContainer = true };
-		readonly Timer boxes = new Timer { Interval = 50 };
-		readonly List<string> answered = new List<string>();
 
-		public ReportCentreTests(Office office)
+		public ReportCentreTests(Office office) : base(office)
 		{
-			User.Admin = true;
-			User.CompanyID = (Guid)SQLUtils.Value("CompanyDivisions", "CompanyID", User.CompanyDivisionID);
 			// The report centre reads Reports.dll from beside the program: here the test host.
 			string beside = Common.Path(Application.ExecutablePath) + "Reports.dll", copy = beside + Guid.NewGuid().ToString("N");
 			File.Copy(typeof(frmReportDesigner).Assembly.Location, copy);
 			File.Delete(beside);
 			File.Move(copy, beside);
-			// The message boxes that a click shows ("Filter Saved Successfully!") are closed and counted.
-			boxes.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-				{
-					answered.Add(f.Text);
-					f.Close();
-				}
-			};
-			boxes.Start();
-			main.Show();
-		}
-
-		public void Dispose()
-		{
-			boxes.Dispose();
-			main.Dispose();
-		}
-
-		static T Get<T>(object o, string name)
-		{
-			for (Type t = o.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-				if (f != null) return (T)f.GetValue(o);
-			}
-			throw new MissingFieldException(name);
-		}
-
-		static void Call(object o, string name, params object[] args)
-		{
-			try { o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
-			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-		}
-
-		static void Execute(string sql, params object[] values)
-		{
-			using (SqlConnection con = SQLUtils.Connection)
-			using (SqlCommand cmd = new SqlCommand(sql, con))
-			{
-				for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-				cmd.ExecuteNonQuery();
-			}
+			Open(main);
 		}
 
 		/// <summary>
 		/// Three customers, two in the status named "Prospect" + tag and one in "Active" + tag; the statuses' IDs.
 		/// </summary>
-		static Guid[] Contacts(string tag)
+		Guid[] Contacts(string tag)
 		{
 			Guid prospect = Guid.NewGuid(), active = Guid.NewGuid();
-			Execute("INSERT INTO ContactStatuses (ID, Name, MemberType) VALUES (@p0, @p2, 4), (@p1, @p3, 4)", prospect, active, "Prospect " + tag, "Active " + tag);
-			Execute("INSERT INTO Members (ID, Name, MemberType, ContactStatus, CompanyDivisionID, DateOfEntry) VALUES (NEWID(), @p3, 4, @p0, @p2, GETDATE()), (NEWID(), @p4, 4, @p1, @p2, GETDATE()), (NEWID(), @p5, 4, @p0, @p2, GETDATE())",
+			office.Execute("INSERT INTO ContactStatuses (ID, Name, MemberType) VALUES (@p0, @p2, 4), (@p1, @p3, 4)", prospect, active, "Prospect " + tag, "Active " + tag);
+			office.Execute("INSERT INTO Members (ID, Name, MemberType, ContactStatus, CompanyDivisionID, DateOfEntry) VALUES (NEWID(), @p3, 4, @p0, @p2, GETDATE()), (NEWID(), @p4, 4, @p1, @p2, GETDATE()), (NEWID(), @p5, 4, @p0, @p2, GETDATE())",
 				prospect, active, User.CompanyDivisionID, "Birch " + tag, "Alder " + tag, "Cedar " + tag);
 			return new[] { prospect, active };
 		}
@@ -96,7 +50,7 @@ namespace Evolution.Tests.Reports
 		/// </summary>
 		frmReports Centre(string tag)
 		{
-			frmReports frm = new frmReports(frmReports.Locations.SummaryReports, string.Empty);
+			frmReports frm = Keep(new frmReports(frmReports.Locations.SummaryReports, string.Empty));
 			frm.MdiParent = main;
 			frm.Show();
 			TreeView tv = Get<TreeView>(frm, "tv");
@@ -133,7 +87,7 @@ namespace Evolution.Tests.Reports
 		{
 			Guid[] statuses = Contacts("Tree");
 			frmReports frm = Centre("rptContactsByStatus");
-			Get<XPTabControl>(frm, "tabs").SelectedTab = Get<Caltanex.Panel>(frm, "pnlFilter");
+			Tab(frm, "pnlFilter");
 			Get<CheckBox>(frm, "chkContactCustomers").Checked = true;
 			CheckedListBox status = Get<CheckedListBox>(frm, "cbContactStatus");
 			for (int i = 0; i < status.Items.Count; i++)
@@ -150,7 +104,7 @@ namespace Evolution.Tests.Reports
 		public void ReportByCategoryAsksForACategory()
 		{
 			frmReports frm = Centre("rptOutstandingProjectsByCategory");
-			Get<XPTabControl>(frm, "tabs").SelectedTab = Get<Caltanex.Panel>(frm, "pnlFilter");
+			Tab(frm, "pnlFilter");
 			Get<Button>(frm, "btnGo").PerformClick();
 			Assert.Empty(main.MdiChildren.OfType<frmPrintPreview>());
 			Assert.Equal("You must select a Category.", Get<ErrorProvider>(frm, "errorProvider").GetError(Get<Control>(frm, "gbCategories")));
@@ -161,13 +115,13 @@ namespace Evolution.Tests.Reports
 		{
 			Contacts("Kept");
 			// The designer's Save As makes the custom report that the centre lists under its template.
-			frmReportDesigner designer = new frmReportDesigner(new Evolution.Reports.Contacts.rptContactsByStatus(string.Empty, string.Empty, false));
+			frmReportDesigner designer = Keep(new frmReportDesigner(new Evolution.Reports.Contacts.rptContactsByStatus(string.Empty, string.Empty, false)));
 			Get<TextBox>(designer, "txtName").Text = "Prospects Kept";
 			Guid id = designer.SaveLayout(true);
 			designer.Dispose();
 
 			frmReports frm = Centre("rptContactsByStatus|" + id);
-			Get<XPTabControl>(frm, "tabs").SelectedTab = Get<Caltanex.Panel>(frm, "pnlCustom");
+			Tab(frm, "pnlCustom");
 			C1FlexGrid filter = Get<C1FlexGrid>(frm, "fgFilter"), sort = Get<C1FlexGrid>(frm, "fgSort");
 			// The grids' blank rows to type in (the library's grid comes with them; the stand-in's has the caption row alone).
 			filter.Rows.Count = sort.Rows.Count = 3;
@@ -178,12 +132,12 @@ namespace Evolution.Tests.Reports
 			sort[1, "Direction"] = "Descending";
 			Get<Button>(frm, "btnSaveFilter").PerformClick();
 			Get<Button>(frm, "btnSaveOrder").PerformClick();
-			Assert.Equal(2, answered.Count);
+			Assert.Equal(2, messages.Count);
 			frm.Dispose();
 
 			// Opened again, the report has the saved filter and order.
 			frm = Centre("rptContactsByStatus|" + id);
-			Get<XPTabControl>(frm, "tabs").SelectedTab = Get<Caltanex.Panel>(frm, "pnlCustom");
+			Tab(frm, "pnlCustom");
 			string text = Text(Go(frm));
 			Assert.True(text.IndexOf("|Cedar Kept|") < text.IndexOf("|Birch Kept|") && text.IndexOf("|Cedar Kept|") > 0);
 			Assert.DoesNotContain("Alder Kept", text);
@@ -233,56 +187,37 @@ namespace Evolution.Tests.Reports
 		[Fact]
 		public void DivisionsLayoutReplacesTheTemplatesOwn()
 		{
-			frmReportDesigner plain = new frmReportDesigner(new Evolution.Reports.Contacts.rptContactsByStatus(string.Empty, string.Empty, false));
+			frmReportDesigner plain = Keep(new frmReportDesigner(new Evolution.Reports.Contacts.rptContactsByStatus(string.Empty, string.Empty, false)));
 			Get<TextBox>(plain, "txtName").Text = "Plain Statuses";
 			plain.SaveLayout(true);
 			XtraReport design = new Evolution.Reports.Contacts.rptContactsByStatus(string.Empty, string.Empty, false);
 			design.Bands.GetBandByType(typeof(ReportHeaderBand)).Controls["lblReportTitle"].Text = "Division Statuses";
-			frmReportDesigner division = new frmReportDesigner(design);
+			frmReportDesigner division = Keep(new frmReportDesigner(design));
 			Get<TextBox>(division, "txtName").Text = "Division Statuses";
 			Get<CheckBox>(division, "chkOverride").Checked = true;
-			Guid id = division.SaveLayout(true);
-			try
-			{
-				using (XtraReport rpt = new Evolution.Reports.Contacts.rptContactsByStatus(string.Empty, string.Empty, false))
-					Assert.Equal("Division Statuses", rpt.Bands.GetBandByType(typeof(ReportHeaderBand)).Controls["lblReportTitle"].Text);
-			}
-			finally
-			{
-				Execute("DELETE FROM CustomReports WHERE ID = @p0", id);
-			}
+			division.SaveLayout(true);
+			using (XtraReport rpt = new Evolution.Reports.Contacts.rptContactsByStatus(string.Empty, string.Empty, false))
+				Assert.Equal("Division Statuses", rpt.Bands.GetBandByType(typeof(ReportHeaderBand)).Controls["lblReportTitle"].Text);
 		}
 
 		[Fact]
 		public void InvoiceFormPrintsItsDocument()
 		{
 			Guid invoice = Guid.NewGuid(), customer = Guid.NewGuid();
-			Execute("INSERT INTO Members (ID, Name, Address, MemberType, CompanyDivisionID) VALUES (@p0, 'Rowan Stores', '3 Mill Road', 4, @p1)", customer, User.CompanyDivisionID);
-			Execute("INSERT INTO Invoices (ID, [Invoice#], InvoiceDate, CompanyDivisionID, BillToMemberID, SubTotal, GrandTotal) VALUES (@p0, 4712, @p1, @p2, @p3, 20, 20)", invoice, DateTime.Today, User.CompanyDivisionID, customer);
+			office.Execute("INSERT INTO Members (ID, Name, Address, MemberType, CompanyDivisionID) VALUES (@p0, 'Rowan Stores', '3 Mill Road', 4, @p1)", customer, User.CompanyDivisionID);
+			office.Execute("INSERT INTO Invoices (ID, [Invoice#], InvoiceDate, CompanyDivisionID, BillToMemberID, SubTotal, GrandTotal) VALUES (@p0, 4712, @p1, @p2, @p3, 20, 20)", invoice, DateTime.Today, User.CompanyDivisionID, customer);
 			// The accounts list's Edit opens the invoice as a dialog; its Print shows the document over it.
-			frmAddInvoice frm = new frmAddInvoice(invoice);
-			frm.Show();
+			frmAddInvoice frm = Open(new frmAddInvoice(invoice));
 			string caption = null, text = null;
-			Timer answer = new Timer { Interval = 50 };
-			answer.Tick += delegate
+			Answer<frmPrintPreview>(() => Get<Button>(frm, "btnPrint").PerformClick(), pp =>
 			{
-				frmPrintPreview pp = Application.OpenForms.OfType<frmPrintPreview>().FirstOrDefault();
-				if (pp == null) return;
+				// Activated, as a window manager activates the new window (Xvfb has none).
 				if (pp.LoadException == null && Get<XtraReport>(pp, "rpt").PrintingSystem.Pages.Count == 0)
-				{
-					// Activated, as a window manager activates the new window (Xvfb has none).
 					Call(pp, "frmPrintPreview_Activated", pp, EventArgs.Empty);
-					return;
-				}
-				answer.Stop();
 				caption = pp.Text;
 				text = pp.LoadException != null ? pp.LoadException.ToString() : Text(pp);
 				pp.Close();
-			};
-			answer.Start();
-			Get<Button>(frm, "btnPrint").PerformClick();
-			answer.Dispose();
-			frm.Dispose();
+			});
 			Assert.Equal("Print Preview: Invoice", caption);
 			Assert.Contains("|Invoice #: 4712|", text);
 			Assert.Contains("|Rowan Stores\r\n3 Mill Road|", text);

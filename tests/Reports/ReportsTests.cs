@@ -1,85 +1,22 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Evolution.Reports;
+using Evolution.Tests.Library;
 using Xunit;
 
 namespace Evolution.Tests.Reports
 {
-	/// <summary>
-	/// A database of the set-up office (the schema and tests/data/office.sql) on the SQL Server stand-in, found on
-	/// 127.0.0.1 at the port in EVOLUTION_SQL_PORT (1433 when unset), signed in as the office's first user.
-	/// </summary>
-	public class OfficeDatabase : IDisposable
+	public class ReportsTests : IClassFixture<Office>
 	{
-		static readonly string Server = "127.0.0.1" + (Port == "1433" ? "" : "," + Port);
-		readonly string Name = "ReportTests" + Guid.NewGuid().ToString("N");
+		readonly Office db;
 
-		static string Port
-		{
-			get { return Environment.GetEnvironmentVariable("EVOLUTION_SQL_PORT") ?? "1433"; }
-		}
-
-		public OfficeDatabase()
-		{
-			string root = AppDomain.CurrentDomain.BaseDirectory;
-			while (!Directory.Exists(Path.Combine(root, "006_Evolution")))
-				root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-			using (SqlConnection master = new SqlConnection("data source=" + Server + ";initial catalog=master;user id=sa;password=x"))
-				Caltanex.SQL.Utils.ExecuteCmd("CREATE DATABASE [" + Name + "]", master);
-			Program.ConnectionString = "data source=" + Server + ";initial catalog=" + Name + ";user id=EvolutionUser;password=DB_PASSWORD";
-			using (SqlConnection con = Open())
-			{
-				foreach (string script in new[] { "006_Evolution/Database/Evolution.sql", "tests/data/office.sql" })
-					foreach (string batch in Regex.Split(File.ReadAllText(Path.Combine(root, script)), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-						if (batch.Trim().Length > 0) Caltanex.SQL.Utils.ExecuteCmd(batch, con);
-				DataRow user = Caltanex.SQL.Utils.DataTable("SELECT Users.ID, Users.FullName, CompanyDivisions.ID AS DivisionID, CompanyDivisions.CompanyID FROM Users, CompanyDivisions", con).Rows[0];
-				User.UserID = (Guid)user["ID"];
-				User.FullName = Convert.ToString(user["FullName"]);
-				User.CompanyDivisionID = (Guid)user["DivisionID"];
-				User.CompanyID = (Guid)user["CompanyID"];
-			}
-		}
-
-		public SqlConnection Open()
-		{
-			SqlConnection con = new SqlConnection(Program.ConnectionString);
-			con.Open();
-			return con;
-		}
-
-		/// <summary>
-		/// Runs a statement with its values as the parameters @p0, @p1...
-		/// </summary>
-		public void Execute(string Sql, params object[] Values)
-		{
-			using (SqlConnection con = Open())
-			using (SqlCommand cmd = new SqlCommand(Sql, con))
-			{
-				for (int i = 0; i < Values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, Values[i]);
-				cmd.ExecuteNonQuery();
-			}
-		}
-
-		public void Dispose()
-		{
-			SqlConnection.ClearAllPools();
-			using (SqlConnection master = new SqlConnection("data source=" + Server + ";initial catalog=master;user id=sa;password=x"))
-				Caltanex.SQL.Utils.ExecuteCmd("DROP DATABASE [" + Name + "]", master);
-		}
-	}
-
-	public class ReportsTests : IClassFixture<OfficeDatabase>
-	{
-		readonly OfficeDatabase db;
-
-		public ReportsTests(OfficeDatabase db)
+		public ReportsTests(Office db)
 		{
 			this.db = db;
 		}

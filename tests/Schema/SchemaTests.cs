@@ -5,78 +5,16 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Caltanex;
 using Caltanex.SQL;
+using Evolution.Tests.Library;
 using Xunit;
 
 namespace Evolution.Tests.Schema
 {
-	/// <summary>
-	/// A new database on the SQL Server stand-in (127.0.0.1, port EVOLUTION_SQL_PORT or 1433), made
-	/// from the program's schema script and the set-up office that tests start from.
-	/// </summary>
-	public class OfficeDatabase : IDisposable
+	public class SchemaTests : IClassFixture<Office>
 	{
-		static readonly string Port = Environment.GetEnvironmentVariable("EVOLUTION_SQL_PORT") ?? "1433";
-		static readonly string Server = "127.0.0.1" + (Port == "1433" ? "" : "," + Port);
-		public static readonly Guid Administrator = new Guid("A0000000-0000-0000-0000-000000000002");
-		public static readonly Guid Division = new Guid("A0000000-0000-0000-0000-000000000004");
-		public readonly string Name = "SchemaTests" + Guid.NewGuid().ToString("N");
-		public readonly string Script = File.ReadAllText(RepoFile("006_Evolution/Database/Evolution.sql"));
+		readonly Office db;
 
-		public OfficeDatabase()
-		{
-			using (SqlConnection master = new SqlConnection("data source=" + Server + ";initial catalog=master;user id=sa;password=x"))
-			{
-				Utils.ExecuteCmd("CREATE DATABASE [" + Name + "]", master);
-			}
-			using (SqlConnection con = Open())
-			{
-				Run(Script, con);
-				Run(File.ReadAllText(RepoFile("tests/data/office.sql")), con);
-			}
-		}
-
-		/// <summary>The connection string that clsMain.GetDatabaseLocation builds.</summary>
-		public string ConnectionString
-		{
-			get { return "data source=" + Server + ";initial catalog=" + Name + ";user id=EvolutionUser;password=DB_PASSWORD;Connect Timeout=9999"; }
-		}
-
-		public SqlConnection Open()
-		{
-			SqlConnection con = new SqlConnection(ConnectionString);
-			con.Open();
-			return con;
-		}
-
-		/// <summary>Runs a script batch by batch, split at its GO lines, as the start loads it.</summary>
-		static void Run(string script, SqlConnection con)
-		{
-			foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline))
-				if (batch.Trim().Length > 0) Utils.ExecuteCmd(batch, con);
-		}
-
-		static string RepoFile(string path)
-		{
-			for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-				if (File.Exists(Path.Combine(dir.FullName, path))) return Path.Combine(dir.FullName, path);
-			throw new FileNotFoundException(path);
-		}
-
-		public void Dispose()
-		{
-			SqlConnection.ClearAllPools();
-			using (SqlConnection master = new SqlConnection("data source=" + Server + ";initial catalog=master;user id=sa;password=x"))
-			{
-				Utils.ExecuteCmd("DROP DATABASE [" + Name + "]", master);
-			}
-		}
-	}
-
-	public class SchemaTests : IClassFixture<OfficeDatabase>
-	{
-		readonly OfficeDatabase db;
-
-		public SchemaTests(OfficeDatabase db)
+		public SchemaTests(Office db)
 		{
 			this.db = db;
 		}
@@ -86,7 +24,7 @@ namespace Evolution.Tests.Schema
 		{
 			using (SqlConnection con = db.Open())
 			{
-				MatchCollection tables = Regex.Matches(db.Script, @"^CREATE TABLE dbo\.(\w+)", RegexOptions.Multiline);
+				MatchCollection tables = Regex.Matches(File.ReadAllText(Path.Combine(Database.Root, "006_Evolution/Database/Evolution.sql")), @"^CREATE TABLE dbo\.(\w+)", RegexOptions.Multiline);
 				Assert.True(tables.Count > 150);
 				foreach (Match table in tables)
 					Assert.Equal(0, Utils.IntValue("SELECT COUNT(*) FROM " + table.Groups[1].Value + " WHERE ID = '" + Guid.NewGuid() + "'", con));
@@ -105,10 +43,10 @@ namespace Evolution.Tests.Schema
 				// clsMain.Main runs the New Office wizard when either count is 0.
 				Assert.True(Utils.IntValue("SELECT COUNT(*) FROM Companies", con) > 0);
 				Assert.True(Utils.IntValue("SELECT COUNT(*) FROM Users WHERE ID <> '{00000000-0000-0000-0000-000000000000}'", con) > 0);
-				Assert.Equal(OfficeDatabase.Administrator, (Guid)Utils.Value("SELECT Users.ID FROM Users INNER JOIN UserTypes ON Users.UserTypeID = UserTypes.ID " +
+				Assert.Equal(Office.Administrator, (Guid)Utils.Value("SELECT Users.ID FROM Users INNER JOIN UserTypes ON Users.UserTypeID = UserTypes.ID " +
 					"WHERE Users.UserName = 'Administrator' AND Users.Password = 'Evolution' AND UserTypes.isAdmin = 1", con));
-				Assert.Equal(OfficeDatabase.Division, (Guid)Utils.Value("SELECT CompanyDivisionID FROM CompanyDivisionUsers WHERE UserID = '" + OfficeDatabase.Administrator + "'", con));
-				Assert.Equal(1033, Utils.IntValue("SELECT RegionID FROM CompanyDivisionLanguages WHERE (CompanyDivisionID = '" + OfficeDatabase.Division + "') AND (isDefault = 1)", con));
+				Assert.Equal(Office.Division, (Guid)Utils.Value("SELECT CompanyDivisionID FROM CompanyDivisionUsers WHERE UserID = '" + Office.Administrator + "'", con));
+				Assert.Equal(1033, Utils.IntValue("SELECT RegionID FROM CompanyDivisionLanguages WHERE (CompanyDivisionID = '" + Office.Division + "') AND (isDefault = 1)", con));
 			}
 		}
 
@@ -121,10 +59,10 @@ namespace Evolution.Tests.Schema
 				binding.Connection = con;
 				binding.Table = "Users";
 				binding.TimeStampField = "Modified";
-				binding.ID = OfficeDatabase.Administrator;
+				binding.ID = Office.Administrator;
 				binding.SetField("JobTitle", "Office manager");
 				Assert.True(binding.Update());
-				Assert.Equal("Office manager", Utils.StringValue("SELECT JobTitle FROM Users WHERE ID = '" + OfficeDatabase.Administrator + "'", con));
+				Assert.Equal("Office manager", Utils.StringValue("SELECT JobTitle FROM Users WHERE ID = '" + Office.Administrator + "'", con));
 
 				binding.AddNew(new FieldValuePair[] { new FieldValuePair("UserName", "clerk"), new FieldValuePair("FullName", "Clerk") });
 				Guid id = (Guid)binding.ID;
@@ -159,8 +97,8 @@ namespace Evolution.Tests.Schema
 			string today = DateTime.Today.ToString("yyyy-MM-dd"), tomorrow = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
 			using (SqlConnection con = db.Open())
 			{
-				Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Type, AccountNo, Name, OpeningBalance) VALUES ('" + parent + "', '" + OfficeDatabase.Division + "', 0, '1000', 'Assets', 5)", con);
-				Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, ParentAccountID, Type, AccountNo, Name) VALUES ('" + child + "', '" + OfficeDatabase.Division + "', '" + parent + "', 0, '1010', 'Bank')", con);
+				Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Type, AccountNo, Name, OpeningBalance) VALUES ('" + parent + "', '" + Office.Division + "', 0, '1000', 'Assets', 5)", con);
+				Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, ParentAccountID, Type, AccountNo, Name) VALUES ('" + child + "', '" + Office.Division + "', '" + parent + "', 0, '1010', 'Bank')", con);
 				// Written as the order fulfilment wizard writes it: no date, no credit.
 				Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + child + "', '" + Guid.NewGuid() + "', 0, 30)", con);
 				Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, [Date], Credit, ItemID, ItemType) VALUES ('" + child + "', '" + today + "', 100, '" + Guid.NewGuid() + "', 1)", con);

@@ -2,51 +2,22 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Caltanex.SQL;
+using Evolution.Tests.Library;
 using Xunit;
 
 namespace Evolution.Tests.Sql
 {
 	/// <summary>
-	/// A database of its own on the SQL Server stand-in (stubs/SqlServer), found on 127.0.0.1 at the
-	/// port in EVOLUTION_SQL_PORT (1433 when unset).
+	/// A database of its own on the SQL Server stand-in (stubs/SqlServer), with a table of notes.
 	/// </summary>
-	public class SqlDatabase : IDisposable
+	public class SqlDatabase : Database
 	{
-		public static readonly string Server = "127.0.0.1" + (Port == "1433" ? "" : "," + Port);
-		public readonly string Name = "SqlTests" + Guid.NewGuid().ToString("N");
-
-		static string Port
+		public SqlDatabase() : base("SqlTests")
 		{
-			get { return Environment.GetEnvironmentVariable("EVOLUTION_SQL_PORT") ?? "1433"; }
-		}
-
-		public SqlDatabase()
-		{
-			using (SqlConnection master = new SqlConnection("data source=" + Server + ";initial catalog=master;user id=sa;password=x"))
-			{
-				Utils.ExecuteCmd("CREATE DATABASE [" + Name + "]", master);
-			}
 			using (SqlConnection con = Open())
 			{
 				Utils.ExecuteCmd("CREATE TABLE Notes (ID uniqueidentifier NOT NULL PRIMARY KEY, Modified datetime NOT NULL DEFAULT (getutcdate()), " +
 					"Text nvarchar(200) NULL, Amount money NULL, Rate decimal(18, 2) NULL, Done bit NOT NULL DEFAULT (0))", con);
-			}
-		}
-
-		/// <summary>An open connection in the program's own form (clsMain.GetDatabaseLocation).</summary>
-		public SqlConnection Open()
-		{
-			SqlConnection con = new SqlConnection("data source=" + Server + ";initial catalog=" + Name + ";user id=EvolutionUser;password=DB_PASSWORD;Connect Timeout=9999");
-			con.Open();
-			return con;
-		}
-
-		public void Dispose()
-		{
-			SqlConnection.ClearAllPools();
-			using (SqlConnection master = new SqlConnection("data source=" + Server + ";initial catalog=master;user id=sa;password=x"))
-			{
-				Utils.ExecuteCmd("DROP DATABASE [" + Name + "]", master);
 			}
 		}
 	}
@@ -228,19 +199,10 @@ namespace Evolution.Tests.Sql
 		[Fact]
 		public void SchemaScriptLoadsBatchByBatch()
 		{
-			string script = "";
-			for (string dir = AppDomain.CurrentDomain.BaseDirectory; dir != null; dir = System.IO.Path.GetDirectoryName(dir))
-			{
-				if (System.IO.File.Exists(System.IO.Path.Combine(dir, "006_Evolution/Database/Evolution.sql"))) script = System.IO.Path.Combine(dir, "006_Evolution/Database/Evolution.sql");
-			}
-			if (!System.IO.File.Exists(script)) return;
-			using (SqlDatabase schema = new SqlDatabase())
+			using (Database schema = new Database("SqlTests"))
 			using (SqlConnection con = schema.Open())
 			{
-				foreach (string batch in System.Text.RegularExpressions.Regex.Split(System.IO.File.ReadAllText(script), @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase))
-				{
-					if (batch.Trim().Length > 0) Utils.ExecuteCmd(batch, con);
-				}
+				Database.Run("006_Evolution/Database/Evolution.sql", con);
 				using (DataTable tables = Utils.DataTable("sp_tables @table_type = \"'Table'\"", con))
 				{
 					Assert.True(tables.Rows.Count > 1);

@@ -12,10 +12,23 @@ using Xunit;
 namespace Evolution.Tests.Staff
 {
 	[Collection("Library")]
-	public class StaffTests : StaffTest
+	public class StaffTests : OfficeTest
 	{
+		// The program reads its templates from Defaults.xml beside it: here beside the test host.
+		readonly string defaults = Common.Path(Application.ExecutablePath) + "Defaults.xml";
+		readonly bool hadDefaults;
+
 		public StaffTests(Office office) : base(office)
 		{
+			hadDefaults = File.Exists(defaults);
+			File.Copy(Path.Combine(Database.Root, "005_Evolution/src/Defaults.xml"), defaults, true);
+		}
+
+		public override void Dispose()
+		{
+			if (!hadDefaults)
+				File.Delete(defaults);
+			base.Dispose();
 		}
 
 		/// <summary>
@@ -45,7 +58,7 @@ namespace Evolution.Tests.Staff
 			Assert.Equal("secret", Value("SELECT Password FROM Users WHERE ID = @p0", id));
 			Assert.Equal(policy, Value("SELECT UserTypeID FROM Users WHERE ID = @p0", id));
 			Assert.Equal(User.CompanyDivisionID, Value("SELECT CompanyDivisionID FROM CompanyDivisionUsers WHERE UserID = @p0", id));
-			Assert.Empty(Shown());
+			Assert.Empty(messages);
 		}
 
 		/// <summary>
@@ -77,7 +90,7 @@ namespace Evolution.Tests.Staff
 			Guid employee = Guid.NewGuid();
 			office.Execute("INSERT INTO Users (ID, FullName, UserName, UserTypeID, CollabrativeDays, PlanningDays, ModifiedByID) VALUES (@p0, 'Brown, Ann', 'abrown', @p1, 7, 60, @p2)",
 				employee, policy, User.UserID);
-			SignIn(employee);
+			office.SignIn(employee);
 			Assert.True(Common.ReturnSecurityPermission("EmployeeAllowAdd"));
 			Assert.False(Common.ReturnSecurityPermission("EmployeeAllowDelete"));
 			if (setting.Name != "EmployeeAllowAdd" && setting.Name != "EmployeeAllowDelete")
@@ -87,7 +100,7 @@ namespace Evolution.Tests.Staff
 			Call(employees, "GetData");
 			Assert.True(Get<Caltanex.HiButton>(employees, "btnNew").Enabled);
 			Assert.False(Get<Caltanex.HiButton>(employees, "btnDelete").Enabled);
-			Assert.Empty(Shown());
+			Assert.Empty(messages);
 		}
 
 		static BaseRow Row(VGridRows rows, string field)
@@ -137,7 +150,7 @@ namespace Evolution.Tests.Staff
 			DocumentManagement.SaveDocumentToFS(document, copy, DocumentLocations.Database);
 			Assert.Equal("Terms of the supply contract", File.ReadAllText(copy));
 			Directory.Delete(dir, true);
-			Assert.Empty(Shown());
+			Assert.Empty(messages);
 		}
 
 		/// <summary>
@@ -157,7 +170,7 @@ namespace Evolution.Tests.Staff
 			Type(frm, "txtName", "White, Samuel");
 			Tab(frm, "pnlDetails");
 
-			Assert.Empty(Shown());
+			Assert.Empty(messages);
 			Assert.Equal(1, Value("SELECT COUNT(*) FROM UserStreams INNER JOIN Users ON Users.ID = UserStreams.UserID WHERE Users.FullName = 'White, Samuel'"));
 		}
 
@@ -184,7 +197,7 @@ namespace Evolution.Tests.Staff
 			Tab(frm, "pnlNotes");
 
 			Assert.True(Convert.ToInt32(Value("SELECT OrderNo FROM UserViews WHERE ID = @p0", moved)) < Convert.ToInt32(Value("SELECT OrderNo FROM UserViews WHERE ID = @p0", passed)));
-			Assert.Empty(Shown());
+			Assert.Empty(messages);
 		}
 
 		/// <summary>
@@ -199,7 +212,7 @@ namespace Evolution.Tests.Staff
 			C1FlexGrid list = Get<C1FlexGrid>(frm, "fgList");
 			list.Row = list.FindRow(User.EmployeeType, 1, list.Cols["ID"].Index, false);
 			Click(frm, "btnDelete");
-			Assert.Single(Shown());
+			Assert.Single(messages);
 			list.Row = list.FindRow(other, 1, list.Cols["ID"].Index, false);
 			Click(frm, "btnDelete");
 

@@ -10,7 +10,7 @@ using Xunit;
 namespace Evolution.Tests.Support
 {
 	[Collection("Library")]
-	public class AppointmentTests : SupportTest
+	public class AppointmentTests : OfficeTest
 	{
 		readonly Guid stream, category;
 		frmAppointments book;

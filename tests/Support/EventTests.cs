@@ -7,7 +7,7 @@ using Xunit;
 namespace Evolution.Tests.Support
 {
 	[Collection("Library")]
-	public class EventTests : SupportTest
+	public class EventTests : OfficeTest
 	{
 		public EventTests(Office office) : base(office)
 		{

@@ -5,7 +5,7 @@ using Xunit;
 namespace Evolution.Tests.Support
 {
 	[Collection("Library")]
-	public class IncidentTests : SupportTest
+	public class IncidentTests : OfficeTest
 	{
 		public IncidentTests(Office office) : base(office)
 		{

@@ -6,7 +6,7 @@ using Xunit;
 namespace Evolution.Tests.Support
 {
 	[Collection("Library")]
-	public class ProjectTests : SupportTest
+	public class ProjectTests : OfficeTest
 	{
 		public ProjectTests(Office office) : base(office)
 		{

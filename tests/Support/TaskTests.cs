@@ -8,7 +8,7 @@ using Xunit;
 namespace Evolution.Tests.Support
 {
 	[Collection("Library")]
-	public class TaskTests : SupportTest
+	public class TaskTests : OfficeTest
 	{
 		public TaskTests(Office office) : base(office)
 		{

@@ -6,7 +6,7 @@ using Xunit;
 namespace Evolution.Tests.Support
 {
 	[Collection("Library")]
-	public class WorkOrderTests : SupportTest
+	public class WorkOrderTests : OfficeTest
 	{
 		public WorkOrderTests(Office office) : base(office)
 		{

@@ -4,10 +4,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Caltanex.SQL;
+using Evolution.Tests.Library;
 using Evolution.Tests.Sql;
 using Xunit;
 
@@ -46,10 +46,7 @@ namespace Evolution.Tests.Updater
 		}
 
 		/// <summary>The stand-in's own folder of updates.</summary>
-		static string Served([CallerFilePath] string source = "")
-		{
-			return Path.Combine(Path.GetDirectoryName(source), "../../stubs/VendorServices/updates");
-		}
+		static readonly string Served = Path.Combine(Database.Root, "stubs/VendorServices/updates");
 
 		/// <summary>The updater's download step for one row of UpdateFiles, into Updates/.</summary>
 		void GetFile(DataRow file, string crc)
@@ -75,7 +72,7 @@ namespace Evolution.Tests.Updater
 			foreach (DataRow file in files.Rows)
 			{
 				GetFile(file, (string)file["CRC"]);
-				Assert.Equal(File.ReadAllBytes(Path.Combine(Served(), "1.0.0.1", (string)file["FileName"])), File.ReadAllBytes(Path.Combine(folder, "Updates", (string)file["FileName"])));
+				Assert.Equal(File.ReadAllBytes(Path.Combine(Served, "1.0.0.1", (string)file["FileName"])), File.ReadAllBytes(Path.Combine(folder, "Updates", (string)file["FileName"])));
 			}
 		}
 

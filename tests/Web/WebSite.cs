@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -44,14 +43,8 @@ namespace Evolution.Tests.Web
 				SqlConnection.ClearAllPools();
 				using (SqlConnection con = Open())
 				{
-					foreach (string script in new[] { "006_Evolution/Database/Evolution.sql", "tests/data/office.sql" })
-					{
-						foreach (string batch in Regex.Split(File.ReadAllText(Path.Combine(Root(), script)), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-						{
-							if (batch.Trim() != string.Empty)
-								Utils.ExecuteCmd(batch, con);
-						}
-					}
+					Library.Database.Run("006_Evolution/Database/Evolution.sql", con);
+					Library.Database.Run("tests/data/office.sql", con);
 					// The office's web site, as its options and web site screens set it: a default web access type, and
 					// its language shown on the web.
 					Utils.ExecuteCmd("INSERT INTO WebAccessTypes (ModifiedByID, Name, isDefault) VALUES ('" + Guid.Empty + "', 'Public', 1)", con);
@@ -68,11 +61,6 @@ namespace Evolution.Tests.Web
 				RegionID = Convert.ToInt32(dr["RegionID"]);
 			}
 			Program.ConfigFile = configFile;
-		}
-
-		static string Root([CallerFilePath] string file = "")
-		{
-			return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file), "../.."));
 		}
 
 		public SqlConnection Open()

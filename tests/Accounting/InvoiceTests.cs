@@ -1,0 +1,121 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Caltanex;
+using Evolution.Tests.Library;
+using Xunit;
+
+namespace Evolution.Tests.Accounting
+{
+	public class InvoiceTests : AccountingTest
+	{
+		public InvoiceTests(Office office) : base(office)
+		{
+		}
+
+		[Fact]
+		public void InvoiceOfTwoTaxedLinesIsPostedInBalanceAndOwedByTheCustomer()
+		{
+			Guid customer = Books.Member("Invoice Customer", 4);
+			// The contact's "New Invoice" button.
+			frmAddInvoice frm = Open(new frmAddInvoice(customer, true));
+			Guid invoice = (Guid)Get<DataBinding>(frm, "dataBinding").ID;
+			C1FlexGrid details = Get<C1FlexGrid>(frm, "fgDetails");
+			Click(frm, "btnNew");
+			Type(details, details.Row, "ProductID", Books.Widget);
+			Type(details, details.Row, "Units", 2);
+			Click(frm, "btnNew");
+			Type(details, details.Row, "ProductID", Books.Gadget);
+			Type(details, details.Row, "Units", 1);
+			Get<CheckBoxXP>(frm, "chkComplete").CheckState = CheckState.Checked;
+			Assert.True(Save(frm));
+
+			// 2 x 100.00 + 50.00; GST 5% on both lines, PST 8% on the widgets only.
+			DataRow row = SQLUtils.DataTable("SELECT SubTotal, Tax1, Tax2, GrandTotal, Complete, [Invoice#] FROM Invoices WHERE ID = '" + invoice + "'").Rows[0];
+			Assert.Equal(250m, row["SubTotal"]);
+			Assert.Equal(28.50m, (decimal)row["Tax1"] + (decimal)row["Tax2"]);
+			Assert.Equal(278.50m, row["GrandTotal"]);
+			Assert.True((bool)row["Complete"]);
+			Assert.NotEqual(DBNull.Value, row["Invoice#"]);
+
+			DataTable journal = SQLUtils.DataTable("SELECT CompanyDivisionAccountID, SUM(Debit) AS Debit, SUM(Credit) AS Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + invoice + "' GROUP BY CompanyDivisionAccountID");
+			Assert.Equal(250m, journal.Select("CompanyDivisionAccountID = '" + Books.Sales + "'")[0]["Debit"]);
+			Assert.Equal(12.50m, journal.Select("CompanyDivisionAccountID = '" + Books.GSTPayable + "'")[0]["Debit"]);
+			Assert.Equal(16.00m, journal.Select("CompanyDivisionAccountID = '" + Books.PSTPayable + "'")[0]["Debit"]);
+			Assert.Equal(278.50m, journal.Select("CompanyDivisionAccountID = '" + Books.AR + "'")[0]["Credit"]);
+			Assert.Equal(journal.Compute("SUM(Debit)", ""), journal.Compute("SUM(Credit)", ""));
+			Assert.Equal(278.50m, Contact.Balance(customer));
+		}
+
+		[Fact]
+		public void InvoiceSavedIncompleteIsPostedOnlyOnceItIsCompleted()
+		{
+			Guid customer = Books.Member("Later Customer", 4);
+			frmAddInvoice frm = Open(new frmAddInvoice(customer, true));
+			Guid invoice = (Guid)Get<DataBinding>(frm, "dataBinding").ID;
+			C1FlexGrid details = Get<C1FlexGrid>(frm, "fgDetails");
+			Click(frm, "btnNew");
+			Type(details, details.Row, "ProductID", Books.Gadget);
+			Type(details, details.Row, "Units", 1);
+			CheckBoxXP complete = Get<CheckBoxXP>(frm, "chkComplete");
+			// A new invoice has to be said to be complete or not before it is saved.
+			Assert.False(Save(frm));
+			complete.CheckState = CheckState.Unchecked;
+			Assert.True(Save(frm));
+			Assert.Equal(0, SQLUtils.IntValue("SELECT COUNT(*) FROM CompanyDivisionAccountJournal WHERE ItemID = '" + invoice + "'"));
+			Assert.Equal(0m, Contact.Balance(customer));
+
+			// The ledger's "Edit" on the invoice, completed.
+			frm = Open(new frmAddInvoice(invoice));
+			Get<CheckBoxXP>(frm, "chkComplete").CheckState = CheckState.Checked;
+			Call(frm, "Change");
+			Assert.True(Save(frm));
+			Assert.Equal(52.50m, SQLUtils.DecimalValue("SELECT Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + invoice + "' AND CompanyDivisionAccountID = '" + Books.AR + "'"));
+			Assert.Equal(52.50m, Contact.Balance(customer));
+		}
+
+		[Fact]
+		public void InvoiceAdjustmentThenARefundOfWhatItCredited()
+		{
+			Guid customer = Books.Member("Refund Customer", 4);
+			Guid invoice = Books.Invoice(customer, 200m);
+
+			// The ledger: the invoice chosen, "New Adjustment".
+			frmAddInvoiceAdjustment adjustment = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustment, new[] { invoice }));
+			Guid adjustmentID = (Guid)Get<DataBinding>(adjustment, "dataBinding").ID;
+			Get<ComboBoxEx>(adjustment, "cboPaymentType").Value = Books.CreditNote;
+			Get<NumberEditor>(adjustment, "txtAmount").Value = 50m;
+			C1FlexGrid allocation = Get<C1FlexGrid>(adjustment, "fgAllocation");
+			Type(allocation, 1, "Amount", 50);
+			C1FlexGrid gl = Get<C1FlexGrid>(adjustment, "fgGLAllocation");
+			Click(adjustment, "btnNewGLAllocation");
+			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
+			Type(gl, gl.Row, "Credit", 50);
+			Assert.True(Save(adjustment));
+
+			Assert.Equal(150m, Contact.Balance(customer));
+			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + adjustmentID + "' AND CompanyDivisionAccountID = '" + Books.AR + "'"));
+			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + adjustmentID + "' AND CompanyDivisionAccountID = '" + Books.Sales + "'"));
+
+			// The ledger's "Refund" on the invoice: what was credited on it is paid back.
+			frmAddRefund refund = Open(new frmAddRefund(invoice, customer));
+			Get<ComboBoxEx>(refund, "cboPaymentType").Value = Books.SupplierCheque;
+			Get<ComboBoxEx>(refund, "cboDepositAccount").Value = Books.Bank;
+			Get<ComboBoxEx>(refund, "cboStatus").Value = 1;
+			Get<NumberEditor>(refund, "txtAmount").Value = 50m;
+			C1FlexGrid details = Get<C1FlexGrid>(refund, "fgDetails");
+			Click(refund, "btnNew");
+			Type(details, details.Row, "Product", "Widget returned");
+			Type(details, details.Row, "CompanyDivisionAccountID", "5400: Purchases");
+			Type(details, details.Row, "Cost", 50);
+			Assert.True(Save(refund));
+
+			DataRow bill = SQLUtils.DataTable("SELECT ID, GrandTotal, Complete FROM MemberBills WHERE InvoiceID = '" + invoice + "'").Rows[0];
+			Assert.Equal(50m, bill["GrandTotal"]);
+			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + bill["ID"] + "' AND CompanyDivisionAccountID = '" + Books.Purchases + "'"));
+			Guid payment = (Guid)SQLUtils.Value("SELECT PaymentID FROM PaymentDetails WHERE ItemID = '" + bill["ID"] + "'");
+			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + payment + "' AND CompanyDivisionAccountID = '" + Books.Bank + "'"));
+		}
+	}
+}

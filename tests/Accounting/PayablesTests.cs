@@ -1,0 +1,52 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Caltanex;
+using Evolution.Tests.Library;
+using Xunit;
+
+namespace Evolution.Tests.Accounting
+{
+	public class PayablesTests : AccountingTest
+	{
+		public PayablesTests(Office office) : base(office)
+		{
+		}
+
+		[Fact]
+		public void SupplierBillIsPostedAndThenPaid()
+		{
+			Guid supplier = Books.Member("Paper Supplier", 1);
+
+			// The supplier's "New Bill".
+			frmAddMemberBill bill = Open(new frmAddMemberBill(supplier, true));
+			Guid billID = (Guid)Get<DataBinding>(bill, "dataBinding").ID;
+			Get<TextBoxEx>(bill, "txtBillNo").Text = "B-100";
+			C1FlexGrid details = Get<C1FlexGrid>(bill, "fgDetails");
+			Click(bill, "btnNew");
+			Type(details, details.Row, "Product", "Paper");
+			Type(details, details.Row, "Units", 10);
+			Type(details, details.Row, "Cost", 5);
+			Type(details, details.Row, "CompanyDivisionAccountID", Books.Purchases);
+			Get<CheckBoxXP>(bill, "chkComplete").CheckState = CheckState.Checked;
+			Assert.True(Save(bill));
+
+			Assert.Equal(50m, SQLUtils.DecimalValue("MemberBills", "GrandTotal", billID));
+			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + billID + "' AND CompanyDivisionAccountID = '" + Books.Purchases + "'"));
+			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + billID + "' AND CompanyDivisionAccountID = '" + Books.AP + "'"));
+
+			// The supplier's ledger: the bill chosen, "New Payment".
+			frmAddAPPayment payment = Open(new frmAddAPPayment(supplier, frmAddAPPayment.StateTypes.NewPayment, new[] { billID }));
+			Guid paymentID = (Guid)Get<DataBinding>(payment, "dataBinding").ID;
+			Get<ComboBoxEx>(payment, "cboPaymentType").Value = Books.SupplierCheque;
+			Get<TreeCombo>(payment, "tcWithdrawFrom").Value = Books.Bank;
+			Call(payment, "Change");
+			Assert.True(Save(payment));
+
+			Assert.Equal(0m, SQLUtils.DecimalValue("SELECT dbo.BillBalance('" + billID + "', '9999-01-01')"));
+			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + paymentID + "' AND CompanyDivisionAccountID = '" + Books.Bank + "'"));
+			Assert.Equal(0m, Division.AccountBalance(Books.AP));
+		}
+	}
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Data;
+using C1.Win.C1FlexGrid;
+using Caltanex;
+using Evolution.Tests.Library;
+using Xunit;
+
+namespace Evolution.Tests.Accounting
+{
+	public class PaymentTests : AccountingTest
+	{
+		public PaymentTests(Office office) : base(office)
+		{
+		}
+
+		[Fact]
+		public void PaymentAllocatedToTwoInvoicesPaysBothOff()
+		{
+			Guid customer = Books.Member("Payment Customer", 4);
+			Guid first = Books.Invoice(customer, 100m), second = Books.Invoice(customer, 60m);
+
+			// The ledger: both invoices chosen, "New Payment".
+			frmAddPayment frm = Open(new frmAddPayment(customer, frmAddPayment.StateTypes.NewPayment, new[] { first, second }));
+			Guid payment = (Guid)Get<DataBinding>(frm, "dataBinding").ID;
+			Get<ComboBoxEx>(frm, "cboPaymentType").Value = Books.Cheque;
+			Get<TextBoxEx>(frm, "txtCheckNo").Text = "1001";
+			Call(frm, "Change");
+			Assert.True(Save(frm));
+
+			Assert.Equal(160m, SQLUtils.DecimalValue("Payments", "Amount", payment));
+			Assert.Equal(160m, SQLUtils.DecimalValue("Payments", "TotalAllocated", payment));
+			DataTable details = SQLUtils.DataTable("SELECT ItemID, Amount FROM PaymentDetails WHERE PaymentID = '" + payment + "'");
+			Assert.Equal(100m, details.Select("ItemID = '" + first + "'")[0]["Amount"]);
+			Assert.Equal(60m, details.Select("ItemID = '" + second + "'")[0]["Amount"]);
+			Assert.Equal(0m, SQLUtils.DecimalValue("SELECT dbo.InvoiceBalanceWithPD('" + first + "')"));
+			Assert.Equal(0m, SQLUtils.DecimalValue("SELECT dbo.InvoiceBalanceWithPD('" + second + "')"));
+		}
+
+		[Fact]
+		public void UndepositedPaymentsAreDepositedToTheBank()
+		{
+			Guid customer = Books.Member("Deposit Customer", 4);
+			Guid[] payments = { Guid.NewGuid(), Guid.NewGuid() };
+			foreach (object[] p in new[] { new object[] { payments[0], 120m }, new object[] { payments[1], 80m } })
+				office.Execute("INSERT INTO Payments (ID, PaymentTypeID, MemberID, UserID, DateOfPayment, EntryDate, Amount, Status, DepositAccountID, CompanyDivisionID, ModifiedByID) " +
+					"VALUES (@p0, @p1, @p2, @p3, @p4, @p4, @p5, 0, @p6, @p7, @p3)", p[0], Books.Cheque, customer, User.UserID, DateTime.Today, p[1], Books.Bank, User.CompanyDivisionID);
+			decimal undeposited = clsEvolution.ReturnUndepositedFunds(User.CompanyDivisionID);
+
+			// The General Ledger: Undeposited Funds, the two payments chosen, "Deposit".
+			frmAP frm = Open(new frmAP());
+			C1FlexGrid accounts = Get<C1FlexGrid>(frm, "fgAccounts");
+			for (int r = 1; r < accounts.Rows.Count; r++)
+				if (Convert.ToInt32(accounts[r, "Type"]) == 500)
+					accounts.Select(r, 1);
+			Click(frm, "btnSearch");
+			C1FlexGrid items = Get<C1FlexGrid>(frm, "fgAP");
+			for (int r = 1; r < items.Rows.Count; r++)
+				items.Rows[r].Selected = Array.IndexOf(payments, items[r, "ID"]) >= 0;
+			Call(frm, "fgAP_AfterSelChange", items, null);
+			Answer<frmAPSelectAccount>(() => Click(frm, "btnDeposit"), dialog =>
+			{
+				Get<ComboBoxEx>(dialog, "cboAccounts").Value = Books.Bank;
+				Call(dialog, "Change");
+				Get<HiButton>(dialog, "btnSave").RaiseClick();
+			});
+
+			foreach (Guid p in payments)
+			{
+				Assert.Equal(1, SQLUtils.IntValue("Payments", "Status", p));
+				Assert.Equal(SQLUtils.DecimalValue("Payments", "Amount", p), SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + p + "' AND CompanyDivisionAccountID = '" + Books.Bank + "'"));
+			}
+			Assert.Equal(undeposited - 200m, clsEvolution.ReturnUndepositedFunds(User.CompanyDivisionID));
+		}
+	}
+}
