@@ -123,8 +123,6 @@ namespace Evolution.Tests.Reports
 			frmReports frm = Centre("rptContactsByStatus|" + id);
 			Tab(frm, "pnlCustom");
 			C1FlexGrid filter = Get<C1FlexGrid>(frm, "fgFilter"), sort = Get<C1FlexGrid>(frm, "fgSort");
-			// The grids' blank rows to type in (the library's grid comes with them; the stand-in's has the caption row alone).
-			filter.Rows.Count = sort.Rows.Count = 3;
 			Assert.True(filter.Enabled && sort.Visible);
 			filter[1, "ColumnName"] = "ContactStatuses.Name";
 			filter[1, "Criteria"] = "= 'Prospect Kept'";

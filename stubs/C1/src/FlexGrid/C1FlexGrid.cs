@@ -40,7 +40,9 @@ namespace C1.Win.C1FlexGrid
 		{
 			rows = new RowCollection(this, null);
 			cols = new ColumnCollection(this);
-			rows.list.Add(new Row(this));
+			// As the grid comes unbound: 50 rows, the first of them fixed.
+			for (int i = 0; i < 50; i++)
+				rows.list.Add(new Row(this));
 			Tree = new GridTree();
 			InitView();
 		}
