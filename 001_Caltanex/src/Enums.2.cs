@@ -220,11 +220,15 @@ namespace Caltanex
 			///</summary>
 			All = ButtonToIcon, Auto = ButtonToIcon, AutoSize = ButtonToIcon, AutoSizeImage = ButtonToIcon, AutoSizeWidth = ButtonToIcon, AutoSizingTable = ButtonToIcon,
 			BestFit = ButtonToIcon, Both = ButtonToIcon, BothSmall = ButtonToIcon, ByIcon = ButtonToIcon, Content = ButtonToIcon, Default = ButtonToIcon,
-			DisableAutoSizing = ButtonToIcon, Fit = ButtonToIcon, FitImage = ButtonToIcon, FitToIcon = ButtonToIcon, Form = ButtonToIcon, Grow = ButtonToIcon,
+			Fit = ButtonToIcon, FitImage = ButtonToIcon, FitToIcon = ButtonToIcon, Form = ButtonToIcon, Grow = ButtonToIcon,
 			Height = ButtonToIcon, Horizontal = ButtonToIcon, HorizontalAndVertical = ButtonToIcon, HorizontalVertical = ButtonToIcon, Icon = ButtonToIcon,
 			Icon16 = ButtonToIcon, Icon24 = ButtonToIcon, Image = ButtonToIcon, ImageAndText = ButtonToIcon, Larger = ButtonToIcon, Position = ButtonToIcon,
 			Size32x32 = ButtonToIcon, SizeToContents = ButtonToIcon, SizeToFit = ButtonToIcon, Small = ButtonToIcon, SmallestFixed = ButtonToIcon,
-			Width = ButtonToIcon, WindowsXP = ButtonToIcon
+			Width = ButtonToIcon, WindowsXP = ButtonToIcon,
+			///<summary>
+			///No auto redefinition
+			///</summary>
+			DisableAutoSizing = None
 		}
 		#region Address Bar Part collection
 		public enum AddressParts 

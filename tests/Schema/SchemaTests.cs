@@ -36,8 +36,7 @@ namespace Evolution.Tests.Schema
 		[Fact]
 		public void SetUpOfficeStartsBehindTheNewOfficeWizardWithItsAdministrator()
 		{
-			// 006 (SQLUtils) does not build yet: the reads go through Caltanex.SQL.Utils, its base,
-			// with the program's connection string.
+			// The reads go through Caltanex.SQL.Utils, SQLUtils' base, with the program's connection string.
 			using (SqlConnection con = db.Open())
 			{
 				// clsMain.Main runs the New Office wizard when either count is 0.

@@ -1,7 +1,7 @@
 -- A set-up office for tests and tries, loaded after 006_Evolution/Database/Evolution.sql: the rows
--- that the New Office wizard (frmWizardNewOffice.SaveInfo) writes once the registration service has
--- answered, with no Defaults.xml at hand (so no chart of accounts, categories, security policies,
--- profiles or web site texts). The licence properties on dbo.Settings are not written: the
+-- that the New Office wizard (frmWizardNewOffice.SaveInfo) writes first once the registration service
+-- has answered. The division type's defaults from Defaults.xml that it writes next (chart of accounts,
+-- categories, security policies, profiles, web site texts) are left out: the tests add what they need. The licence properties on dbo.Settings are not written: the
 -- registration check stays in force, and whatever loads this starts behind it.
 --
 -- The Administrator's password is stored as the wizard stores it, as typed: Evolution
