@@ -217,6 +217,8 @@ namespace Caltanex
             
             // update
             this.propertyGrid.SelectedObject = pBag;
+            // The grid may keep the rows it built for the same bag (Mono's does): Refresh reads them anew.
+            this.propertyGrid.Refresh();
             this.propertyGrid.Invalidate();
             this.propertyGrid.Update();
         }

@@ -197,6 +197,30 @@ namespace Caltanex
 		}
 
 		/// <summary>
+		/// Draws the border and each item's label in the rectangle CalcLayout gave it, the selected one highlighted.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			e.Graphics.Clear(pBackColor);
+			for(int i = 0; i < pItemRects.Length && i < pItems.Count; ++i)
+			{
+				string label = i == pItems.Count - 1 ? pItems[i].Value : pItems[i].Value + pSeparator + " ";
+				Brush brush = SystemBrushes.ControlText;
+				if(i == pSelectedItemIndex)
+				{
+					e.Graphics.FillRectangle(SystemBrushes.Highlight, pItemRects[i]);
+					brush = SystemBrushes.HighlightText;
+				}
+				e.Graphics.DrawString(label, this.Font, brush, pItemRects[i].Location);
+			}
+			if(pBorderStyle == BorderStyle.Fixed3D)
+				ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.Sunken);
+			else if(pBorderStyle == BorderStyle.FixedSingle)
+				ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.Black, ButtonBorderStyle.Solid);
+			base.OnPaint(e);
+		}
+
+		/// <summary>
 		/// Lays items out left to right, wrapping to a new line when the next label would pass the
 		/// client width, and sets the scroll area to the widest line start and total height. The
 		/// first item never wraps, even when it is wider than the client area.
@@ -218,6 +242,7 @@ namespace Caltanex
 			try
 			{
 				pLines = 1;
+				pItemRects = new RectangleF[pItems.Count];
 
 				for(int i = 0; i < pItems.Count; ++i)
 				{
@@ -259,6 +284,7 @@ namespace Caltanex
 							maxWidth = labelSize.Width;
 					}
 
+					pItemRects[i] = new RectangleF(left + width, top + height, labelSize.Width, labelSize.Height);
 					width += labelSize.Width;
 
 				}

@@ -130,7 +130,7 @@ namespace Evolution
 
 					if (ExpiryDate < DateTime.Today) 
 					{
-						throw new ArgumentOutOfRangeException("Your office registration has expired. Please contact your local administrator and instruct them to Please login to the Evolution web site or call Evolution Technical Support to update your registration information.");
+						throw new ArgumentOutOfRangeException(null, "Your office registration has expired. Please contact your local administrator and instruct them to Please login to the Evolution web site or call Evolution Technical Support to update your registration information.");
 					} 
 					else 
 					{
@@ -146,7 +146,7 @@ namespace Evolution
 
                     if (ExpiryDate < DateTime.Today)
                     {
-                        throw new ArgumentOutOfRangeException("Your office registration has expired. Please contact your local administrator and instruct them to Please login to the Evolution web site or call Evolution Technical Support to update your registration information.");
+                        throw new ArgumentOutOfRangeException(null, "Your office registration has expired. Please contact your local administrator and instruct them to Please login to the Evolution web site or call Evolution Technical Support to update your registration information.");
                     }
                 }
 			}

@@ -65,6 +65,7 @@ namespace Evolution
 				this.Columns.Add("CustomDataID", typeof(Guid));
 				this.Columns.Add("Value", typeof(string));
 				this.Columns.Add("ModifiedByID", typeof(Guid));
+				this.PrimaryKey = new DataColumn[] { this.Columns["ID"] };
 			}
 		}
 

@@ -67,6 +67,7 @@ namespace Evolution
 				this.Columns.Add("Label", typeof(string));
 				this.Columns.Add("Value", typeof(string));
 				this.Columns.Add("ModifiedByID", typeof(Guid));
+				this.PrimaryKey = new DataColumn[] { this.Columns["ID"] };
 			}
 		}
 	}

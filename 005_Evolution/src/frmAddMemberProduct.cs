@@ -605,6 +605,10 @@ namespace Evolution
 				return false;
 			Changed = false;
 			UpdateTable(daAccessories, frmAddMemberProductDS.MemberProductAccessories, "Accessories", "ID");
+			// Specifications added before the product was saved carry no MemberProductID.
+			foreach (System.Data.DataRow dr in frmAddMemberProductDS.MemberProductsCustomData.Rows)
+				if (dr.RowState != System.Data.DataRowState.Deleted && Validation.Null(dr["MemberProductID"]))
+					dr["MemberProductID"] = ID;
 			UpdateTable(daCustomData, frmAddMemberProductDS.MemberProductsCustomData, "Specifications", "ID");
 			return !Changed;
 		}

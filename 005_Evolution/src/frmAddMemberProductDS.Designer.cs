@@ -63,6 +63,7 @@ namespace Evolution
 				this.Columns.Add("CustomDataID", typeof(Guid));
 				this.Columns.Add("MemberProductID", typeof(Guid));
 				this.Columns.Add("Value", typeof(string));
+				this.PrimaryKey = new DataColumn[] { this.Columns["ID"] };
 			}
 		}
 

@@ -269,6 +269,10 @@ namespace Evolution
                 return false;
             Changed = false;
             UpdateTable(daMemberPersonRoles, dsAddMemberStaff.MemberPersonRoles, "Roles", "ID");
+            // Attributes added before the person was saved carry no MemberPersonID.
+            foreach (DataRow dr in dsAddMemberStaff.MemberPersonCustomData.Rows)
+                if (dr.RowState != DataRowState.Deleted && Validation.Null(dr["MemberPersonID"]))
+                    dr["MemberPersonID"] = ID;
             UpdateTable(daCustomData, dsAddMemberStaff.MemberPersonCustomData, "Attributes", "ID");
             Common.SaveCheckedListBox(ref clbCommunications, "MemberPersonCommunications", "CommunicationID", "MemberPersonID", ID);
             return !Changed;

@@ -191,6 +191,7 @@ namespace Evolution
 				this.Columns.Add("CustomDataID", typeof(Guid));
 				this.Columns.Add("MemberWorkOrderID", typeof(Guid));
 				this.Columns.Add("Value", typeof(string));
+				this.PrimaryKey = new DataColumn[] { this.Columns["ID"] };
 			}
 		}
 	}

@@ -114,6 +114,30 @@ namespace Evolution
             ResumeLayout();
         }
 
+        /// <summary>
+        /// Saves the changed supply, then the suppliers or specifications of the tab it was changed on, as frmProducts
+        /// saves a product; with nothing to save the window goes on.
+        /// </summary>
+        protected override bool ValidateRecord(Caltanex.Panel curTabPage)
+        {
+            if (!base.ValidateRecord(curTabPage))
+            {
+                Changed = false;
+                return true;
+            }
+
+            if (!UpdateRecord())
+                return false;
+
+            string tab = curTabPage == null ? null : curTabPage.Name;
+            if ((tab == "pnlSuppliers" && !SQLUtils.UpdateTable(daProductSuppliers, frmSuppliesDS.ProductSuppliers, curTabPage.Text, "ID"))
+                || (tab == "pnlSpecifications" && !SQLUtils.UpdateTable(daSpecifications, frmSuppliesDS.ProductSpecs, curTabPage.Text, "ID")))
+                return false;
+
+            Changed = false;
+            return true;
+        }
+
         protected override void tabs_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!Visible || fgList.Row < 1 || tabs.SelectedTab == null) return;

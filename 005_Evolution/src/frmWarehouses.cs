@@ -1880,7 +1880,7 @@ ORDER BY InventoryTransfers.Date DESC";
 		private void btnTransferView_Click(object sender, System.EventArgs e)
 		{
 			frmBaseForm FillIn = frmBaseForm.CreateInstance(typeof(frmViewInventoryTransfer), Common.FGID(ref fgTransfers));
-			FillIn.MdiParent = this;
+			FillIn.MdiParent = this.MdiParent;
 			FillIn.Show();
 		}
 
@@ -1899,7 +1899,7 @@ ORDER BY InventoryTransfers.Date DESC";
 		private void btnShipmentEdit_Click(object sender, System.EventArgs e)
 		{
 			frmBaseForm FillIn = frmBaseForm.CreateInstance(typeof(frmAddShipment), Common.FGID(ref fgShipments));
-			FillIn.MdiParent = this;
+			FillIn.MdiParent = this.MdiParent;
 			FillIn.Show();
 		}
 		#endregion

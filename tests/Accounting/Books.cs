@@ -5,12 +5,12 @@ namespace Evolution.Tests.Accounting
 {
 	/// <summary>
 	/// The office's books as its accountant sets them up in Company Setup and the product screens: a chart of accounts
-	/// with the division's bank, A/R and A/P accounts, two sales taxes, payment types and two products that carry them.
+	/// with the division's bank, trust, A/R and A/P accounts, two sales taxes, payment types and two products that carry them.
 	/// </summary>
 	public class Books
 	{
 		public readonly Guid Bank = Guid.NewGuid(), AR = Guid.NewGuid(), AP = Guid.NewGuid(), GSTPayable = Guid.NewGuid(),
-			PSTPayable = Guid.NewGuid(), Sales = Guid.NewGuid(), Purchases = Guid.NewGuid(), Equity = Guid.NewGuid();
+			PSTPayable = Guid.NewGuid(), Sales = Guid.NewGuid(), Purchases = Guid.NewGuid(), Equity = Guid.NewGuid(), Trust = Guid.NewGuid();
 		public readonly Guid GST = Guid.NewGuid(), PST = Guid.NewGuid();
 		public readonly Guid Cheque = Guid.NewGuid(), CreditNote = Guid.NewGuid(), SupplierCheque = Guid.NewGuid();
 		/// <summary>Carries both taxes, at 100.00.</summary>
@@ -23,11 +23,11 @@ namespace Evolution.Tests.Accounting
 		{
 			this.office = office;
 			Guid division = User.CompanyDivisionID;
-			foreach (object[] a in new object[][] { new object[] { Bank, "1010", "Bank", 0 }, new object[] { AR, "1100", "Accounts Receivable", 0 },
+			foreach (object[] a in new object[][] { new object[] { Bank, "1010", "Bank", 0 }, new object[] { Trust, "1020", "Trust Account", 0 }, new object[] { AR, "1100", "Accounts Receivable", 0 },
 				new object[] { AP, "2100", "Accounts Payable", 1 }, new object[] { GSTPayable, "2310", "GST Payable", 1 }, new object[] { PSTPayable, "2320", "PST Payable", 1 },
 				new object[] { Equity, "3000", "Owner's Equity", 2 }, new object[] { Sales, "4100", "Sales", 3 }, new object[] { Purchases, "5400", "Purchases", 4 } })
 				office.Execute("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, AccountNo, Name, Type, ModifiedByID) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", a[0], division, a[1], a[2], a[3], User.UserID);
-			office.Execute("UPDATE CompanyDivisions SET DefaultAccountID = @p0, ARAccountID = @p1, APAccountID = @p2 WHERE ID = @p3", Bank, AR, AP, division);
+			office.Execute("UPDATE CompanyDivisions SET DefaultAccountID = @p0, ARAccountID = @p1, APAccountID = @p2, TrustAccountID = @p3 WHERE ID = @p4", Bank, AR, AP, Trust, division);
 			office.Execute("INSERT INTO CompanyDivisionTaxes (ID, CompanyDivisionID, Name, Amount, AccountID, ModifiedByID) VALUES (@p0, @p1, 'GST', 0.05, @p2, @p3)", GST, division, GSTPayable, User.UserID);
 			office.Execute("INSERT INTO CompanyDivisionTaxes (ID, CompanyDivisionID, Name, Amount, AccountID, ModifiedByID) VALUES (@p0, @p1, 'PST', 0.08, @p2, @p3)", PST, division, PSTPayable, User.UserID);
 			foreach (object[] t in new object[][] { new object[] { Cheque, "Cheque", 1 }, new object[] { CreditNote, "Credit Note", 2 }, new object[] { SupplierCheque, "Cheque", 100 } })

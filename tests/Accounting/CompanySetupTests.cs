@@ -1,8 +1,13 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
 using C1.Win.C1FlexGrid;
 using Caltanex;
 using Evolution.Tests.Library;
+using Evolution.Windows;
 using Xunit;
 
 namespace Evolution.Tests.Accounting
@@ -37,6 +42,48 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(2, saved.Rows.Count);
 			Assert.Equal(new object[] { "Liabilities", (byte)1, DBNull.Value }, saved.Rows[0].ItemArray);
 			Assert.Equal(new object[] { "Sales Taxes Payable", (byte)1, "Liabilities" }, saved.Rows[1].ItemArray);
+		}
+
+		[Fact]
+		public void DivisionMadeFromATemplateIsSavedWithTheTemplatesChartOfAccounts()
+		{
+			// The program reads its division templates from Defaults.xml beside it: here beside the test host.
+			string defaults = Common.Path(Application.ExecutablePath) + "Defaults.xml";
+			bool had = File.Exists(defaults);
+			File.Copy(Path.Combine(Database.Root, "005_Evolution/src/Defaults.xml"), defaults, true);
+			try
+			{
+				// The File menu's "Company Setup": the office's company, its Divisions page, "New Division" and the last template listed.
+				frmCompanySetup setup = Open((frmCompanySetup)frmBaseForm.CreateInstance(typeof(frmCompanySetup)));
+				Get<XPTabControl>(setup, "tabs").SelectedTab = Get<Caltanex.Panel>(setup, "pnlDivisions");
+				ContextMenu templates = Get<ContextMenu>(setup, "cmNewDivision");
+				MenuItem template = templates.MenuItems[templates.MenuItems.Count - 1];
+				template.PerformClick();
+				frmAddCompanyDivision frm = Open(Application.OpenForms.OfType<frmAddCompanyDivision>().Single());
+				Guid division = (Guid)Get<DataBinding>(frm, "dataBinding").ID;
+				Get<TextBoxEx>(frm, "txtName").Text = "Second Branch";
+				Assert.True(Save(frm));
+
+				Assert.Equal(User.CompanyID, SQLUtils.Value("CompanyDivisions", "CompanyID", division));
+				XmlDocument xml = new XmlDocument();
+				xml.Load(defaults);
+				XmlNodeList accounts = xml.SelectNodes("/Defaults/CompanyProfiles/Profile[@value='" + template.Text + "']/Accounts//Account");
+				DataTable saved = SQLUtils.DataTable("SELECT Child.AccountNo, Child.Name, Child.Type, Parent.AccountNo AS Parent FROM CompanyDivisionAccounts Child LEFT OUTER JOIN CompanyDivisionAccounts Parent ON Child.ParentAccountID = Parent.ID WHERE Child.CompanyDivisionID = '" + division + "'");
+				Assert.True(accounts.Count > 0, "The template has no accounts");
+				Assert.Equal(accounts.Count, saved.Rows.Count);
+				foreach (XmlElement a in accounts)
+				{
+					XmlElement parent = (XmlElement)a.ParentNode;
+					DataRow row = saved.Select("AccountNo = '" + a.GetAttribute("AccountNo") + "'").Single();
+					Assert.Equal(new object[] { a.GetAttribute("Name"), (byte)(Account.AccountTypes)Enum.Parse(typeof(Account.AccountTypes), a.GetAttribute("Type")), parent.Name == "Account" ? parent.GetAttribute("AccountNo") : (object)DBNull.Value },
+						new[] { row["Name"], row["Type"], row["Parent"] });
+				}
+			}
+			finally
+			{
+				if (!had)
+					File.Delete(defaults);
+			}
 		}
 	}
 }

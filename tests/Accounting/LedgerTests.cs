@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Caltanex;
 using Evolution.Tests.Library;
@@ -35,6 +37,77 @@ namespace Evolution.Tests.Accounting
 			Assert.True(Save(frm));
 			Assert.Equal(100m, SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + entry + "' AND CompanyDivisionAccountID = '" + books.Bank + "'"));
 			Assert.Equal(100m, SQLUtils.DecimalValue("SELECT Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + entry + "' AND CompanyDivisionAccountID = '" + books.Equity + "'"));
+		}
+
+		/// <summary>
+		/// The General Ledger with an account's entries listed, as its Search button lists them.
+		/// </summary>
+		frmAP Ledger(Guid account)
+		{
+			frmAP frm = Open(new frmAP());
+			C1FlexGrid accounts = Get<C1FlexGrid>(frm, "fgAccounts");
+			accounts.Select(accounts.FindRow(account, 1, accounts.Cols["ID"].Index, false), 1);
+			Click(frm, "btnSearch");
+			return frm;
+		}
+
+		[Fact]
+		public void PaymentIsReconciledFromTheMenuOfItsEntryInTheLedger()
+		{
+			Guid supplier = Books.Member("Reconciled Supplier", 1), payment = Guid.NewGuid();
+			// A cheque to a supplier drawn on the bank, not yet reconciled.
+			office.Execute("INSERT INTO Payments (ID, PaymentTypeID, MemberID, UserID, DateOfPayment, EntryDate, Amount, Status, CompanyDivisionID, ModifiedByID) " +
+				"VALUES (@p0, @p1, @p2, @p3, @p4, @p4, 75, 0, @p5, @p3)", payment, Books.SupplierCheque, supplier, User.UserID, DateTime.Today, User.CompanyDivisionID);
+			office.Execute("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, ItemID, ItemType, Debit, ModifiedByID) VALUES (@p0, @p1, 1, 75, @p2)", Books.Bank, payment, User.UserID);
+
+			// The bank's entries; the payment's row right-clicked and "Set Status: Reconciled" chosen in the menu it opens.
+			frmAP frm = Ledger(Books.Bank);
+			C1FlexGrid items = Get<C1FlexGrid>(frm, "fgAP");
+			int row = items.FindRow(payment, 1, items.Cols["ID"].Index, false), y = 0;
+			Assert.True(row > 0, "The payment is not listed");
+			while (y < items.Height && items.HitTest(5, y).Row != row)
+				y++;
+			ContextMenu menu = Get<ContextMenu>(frm, "mnuPopup");
+			MenuItem reconcile = Get<MenuItem>(frm, "mnuReconcile");
+			bool offered = false;
+			// The menu runs modally; once it is up, the item is chosen as a click on it does (Mono's menu tracker).
+			menu.Popup += delegate
+			{
+				frm.BeginInvoke((MethodInvoker)delegate
+				{
+					offered = reconcile.Visible;
+					object tracker = typeof(Menu).GetProperty("Tracker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
+					tracker.GetType().GetMethod("ExecFocusedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tracker, new object[] { menu, reconcile });
+				});
+			};
+			Call(items, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, y, 0));
+			Events();
+
+			Assert.True(offered, "Reconcile is not offered");
+			Assert.Equal(1, SQLUtils.IntValue("Payments", "Status", payment));
+		}
+
+		[Fact]
+		public void LedgerEntryOfAPostedInvoiceOpensTheInvoice()
+		{
+			Guid customer = Books.Member("Ledger Customer", 4);
+			Guid invoice = Books.Invoice(customer, 120m);
+
+			// The receivables account's entries; the invoice's entry chosen, "Edit".
+			frmAP frm = Ledger(Books.AR);
+			C1FlexGrid items = Get<C1FlexGrid>(frm, "fgAP");
+			int row = items.FindRow(invoice, 1, items.Cols["ID"].Index, false);
+			Assert.True(row > 0, "The invoice is not listed");
+			items.Select(row, 1);
+			Answer<frmAddInvoice>(() => Click(frm, "btnAPEdit"), dialog =>
+			{
+				Assert.Equal(invoice, Get<DataBinding>(dialog, "dataBinding").ID);
+				Assert.Equal(customer, Get<SearchCombo>(dialog, "cboTo").Value);
+				Assert.Equal(Convert.ToString(SQLUtils.Value("SELECT [Invoice#] FROM Invoices WHERE ID = '" + invoice + "'")), Get<Label>(dialog, "lblInvoiceNo").Text);
+				// A posted invoice opens locked.
+				Assert.Equal(CheckState.Checked, Get<CheckBoxXP>(dialog, "chkComplete").CheckState);
+				dialog.Close();
+			});
 		}
 	}
 }

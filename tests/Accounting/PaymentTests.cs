@@ -71,5 +71,33 @@ namespace Evolution.Tests.Accounting
 			}
 			Assert.Equal(undeposited - 200m, clsEvolution.ReturnUndepositedFunds(User.CompanyDivisionID));
 		}
+
+		[Fact]
+		public void PartOfAPaymentIsHeldInTrust()
+		{
+			Guid customer = Books.Member("Trust Customer", 4);
+			Guid invoice = Books.Invoice(customer, 100m);
+
+			// The ledger: the invoice chosen, "New Payment" of 150.00; the payment's trust button, 50.00 deposited in trust.
+			frmAddPayment frm = Open(new frmAddPayment(customer, frmAddPayment.StateTypes.NewPayment, new[] { invoice }));
+			Guid payment = (Guid)Get<DataBinding>(frm, "dataBinding").ID;
+			Get<ComboBoxEx>(frm, "cboPaymentType").Value = Books.Cheque;
+			Get<NumberEditor>(frm, "txtAmount").Value = 150m;
+			Call(frm, "Change");
+			Answer<frmAddTrustEntry>(() => Click(frm, "btnTrustEdit"), dialog =>
+			{
+				Get<TextBoxEx>(dialog, "txtDepositNote").Text = "Held for the next order";
+				Get<NumberEditor>(dialog, "txtDepositAmount").Value = 50m;
+				Click(dialog, "btnAdd");
+				Get<HiButton>(dialog, "btnSave").RaiseClick();
+			});
+			Assert.Equal(50m, Convert.ToDecimal(Get<NumberEditor>(frm, "txtTrust").Value));
+			Assert.Equal(0m, Convert.ToDecimal(Get<NumberEditor>(frm, "txtTotalRemaining").Value));
+			Assert.True(Save(frm));
+
+			DataRow trust = SQLUtils.DataTable("SELECT Credit, Debit, Note FROM CompanyDivisionAccountJournal WHERE ItemID = '" + payment + "' AND CompanyDivisionAccountID = '" + Books.Trust + "'").Rows[0];
+			Assert.Equal(new object[] { 50m, 0m, "Held for the next order" }, trust.ItemArray);
+			Assert.Equal(0m, SQLUtils.DecimalValue("SELECT dbo.InvoiceBalanceWithPD('" + invoice + "')"));
+		}
 	}
 }

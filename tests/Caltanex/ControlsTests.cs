@@ -158,6 +158,26 @@ namespace Evolution.Tests.Controls
 			}
 		}
 
+		[Fact]
+		public void ColorCombo_ColourPickedInTheDropDownIsItsValue()
+		{
+			ColorCombo cbo = new ColorCombo();
+			cbo.ValueType = ValueColorTypes.HTML;
+			using (Show(cbo))
+			{
+				cbo.ShowDropDown();
+				Form drop = Application.OpenForms.OfType<global::Caltanex.Forms.frmColorDropDown>().Single();
+				ListBox colours = drop.Controls[0].Controls.OfType<ListBox>().Single();
+				colours.SelectedItem = Color.Red;
+				Assert.False(drop.Visible);
+				Assert.Equal("Red", cbo.Value);
+				Assert.Equal("Red", cbo.Text);
+				// A colour kept as its HTML text is read back as that colour.
+				cbo.Value = "#008000";
+				Assert.Equal(Color.FromArgb(0, 128, 0).ToArgb(), cbo.Color.ToArgb());
+			}
+		}
+
 		private class SearchForm : Form, IDropDownSearch
 		{
 			public object Picked;

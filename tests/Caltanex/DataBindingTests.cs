@@ -8,8 +8,8 @@ using Xunit;
 namespace Evolution.Tests.Controls
 {
 	/// <summary>
-	/// DataBinding's parts that need no database. Loading, saving and conflict detection go
-	/// through SQL Server and wait for its stand-in.
+	/// DataBinding's parts that need no database. Loading and saving against the schema are
+	/// tested in tests/Schema/SchemaTests.cs (DataBindingSavesAnEditAndANewRowAgainstTheSchema).
 	/// </summary>
 	public class DataBindingTests
 	{

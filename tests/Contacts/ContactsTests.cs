@@ -1,4 +1,8 @@
 using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
@@ -419,6 +423,150 @@ namespace Evolution.Tests.Contacts
 			Assert.Equal("Invoice", Grid(frm, "fgLedger")[1, 2]);
 			Assert.Equal(100m, Get<Caltanex.NumberEditor>(frm, "txtBalance").Value);
 			Tab(frm, "pnlAP");
+		}
+
+		Guid DocumentCategory()
+		{
+			return Add("Categories", "Name", "Contracts", "CategoryType", 14);
+		}
+
+		/// <summary>
+		/// The main menu's Global Documents window: a link to a document that a contact holds, made through
+		/// frmAddDocument's Existing Document; it is listed and opens on the contact's file.
+		/// </summary>
+		[Fact]
+		public void GlobalDocumentLinksAContactsDocument()
+		{
+			Guid category = DocumentCategory();
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(file, "Price list 2024");
+			Guid original = DocumentManagement.ImportDocument(file.Replace('/', '\\'), Member("Supplier Co", 1), DocumentLocations.Database, "", category);
+			File.Delete(file);
+
+			frmGlobalDocuments frm = Open((frmGlobalDocuments)frmBaseForm.CreateInstance(typeof(frmGlobalDocuments)));
+			Answer<frmAddDocument>(() => Click(frm, "btnNew"), add =>
+			{
+				Get<RadioButton>(add, "optDocLink").Checked = true;
+				Get<Caltanex.SearchCombo>(add, "cboDocuments").Value = original;
+				Get<Caltanex.ComboBoxEx>(add, "cboCategory").Value = category;
+				Call(add, "Change");
+				Click(add, "btnSave");
+			});
+
+			C1FlexGrid fg = Grid(frm, "fg");
+			Assert.Equal(2, fg.Rows.Count);
+			Assert.Equal(Path.GetFileName(file), fg[1, "FileName"]);
+			Guid link = (Guid)fg[1, "ID"];
+			Assert.Equal(original, Value("SELECT DocumentID FROM Documents WHERE ID = @p0", link));
+			DocumentManagement.SaveDocumentToFS(link, file, DocumentLocations.Database);
+			Assert.Equal("Price list 2024", File.ReadAllText(file));
+			File.Delete(file);
+		}
+
+		/// <summary>
+		/// The main menu's Document Templates window: a file imported as a template is listed under its own name, and
+		/// a new document is offered to be based on it; the global documents don't list it.
+		/// </summary>
+		[Fact]
+		public void TemplateImportedIsOfferedForNewDocuments()
+		{
+			Guid category = DocumentCategory();
+			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			File.WriteAllText(Path.Combine(dir, "letter.txt"), "Dear customer");
+
+			frmDocumentTemplates frm = Open((frmDocumentTemplates)frmBaseForm.CreateInstance(typeof(frmDocumentTemplates)));
+			Answer<frmAddDocument>(() => Click(frm, "btnNew"), add =>
+			{
+				Get<RadioButton>(add, "optDocExisting").Checked = true;
+				Get<Control>(add, "txtExistingDocument").Text = dir.Replace('/', '\\') + "\\letter.txt";
+				Get<Caltanex.ComboBoxEx>(add, "cboCategory").Value = category;
+				Call(add, "Change");
+				Click(add, "btnSave");
+			});
+			Directory.Delete(dir, true);
+			C1FlexGrid fg = Grid(frm, "fg");
+			Assert.Equal(2, fg.Rows.Count);
+			Assert.Equal("letter.txt", fg[1, "Description"]);
+			Assert.Equal((byte)DocumentLocations.Templates, Value("SELECT DocumentType FROM Documents WHERE ID = @p0", fg[1, "ID"]));
+
+			frmGlobalDocuments global = Open((frmGlobalDocuments)frmBaseForm.CreateInstance(typeof(frmGlobalDocuments)));
+			Assert.Equal(1, Grid(global, "fg").Rows.Count);
+			Answer<frmAddDocument>(() => Click(global, "btnNew"), add =>
+			{
+				Caltanex.ComboBoxEx templates = Get<Caltanex.ComboBoxEx>(add, "cboTemplates");
+				Assert.Equal("letter.txt", Assert.Single(templates.Items.Cast<Caltanex.ComboItem>()).Value);
+				Click(add, "btnCancel");
+			});
+		}
+
+		/// <summary>
+		/// A contact's document's Web Access button: the kinds of web user chosen in frmDocumentSecurity are kept, shown
+		/// again, and replaced by a later choice.
+		/// </summary>
+		[Fact]
+		public void DocumentWebAccessIsKeptAndChanged()
+		{
+			Guid customers = Add("WebAccessTypes", "Name", "Customers"), dealers = Add("WebAccessTypes", "Name", "Dealers");
+			Guid member = Member("Web Co", 4);
+			Guid document = Add("Documents", "ItemID", member, "FileName", "brochure.txt", "DocumentType", 2, "CategoryID", DocumentCategory());
+			frmMembers frm = Open(new frmMembers(member));
+			Tab(frm, "pnlDocuments");
+			Documents docs = Get<Documents>(frm, "Documents");
+			C1FlexGrid fg = Grid(docs, "fg");
+			fg.Select(fg.Rows.Count - 1, 1);
+			Assert.Equal(document, fg[fg.Row, "ID"]);
+
+			Answer<frmDocumentSecurity>(() => Click(docs, "btnWebAccess"), security =>
+			{
+				Check(security, "clbWebAccessTypes", customers);
+				Click(security, "btnSave");
+			});
+			Assert.Equal(customers, Value("SELECT WebAccessTypeID FROM DocumentWebAccess WHERE DocumentID = @p0", document));
+			Answer<frmDocumentSecurity>(() => Click(docs, "btnWebAccess"), security =>
+			{
+				CheckedListBox list = Get<CheckedListBox>(security, "clbWebAccessTypes");
+				Assert.Equal(new object[] { customers }, list.CheckedItems.Cast<Caltanex.ComboItem>().Select(i => i.Key));
+				list.SetItemChecked(list.CheckedIndices[0], false);
+				Check(security, "clbWebAccessTypes", dealers);
+				Click(security, "btnSave");
+			});
+			Assert.Equal(dealers, Assert.Single(Sql("SELECT WebAccessTypeID FROM DocumentWebAccess WHERE DocumentID = @p0", document).Rows.Cast<DataRow>())[0]);
+		}
+
+		/// <summary>
+		/// A contact's New Scanned Document button: a page scanned (the WIA stand-in's blank page) is kept as a picture
+		/// with the document, which is listed and opens again with its page.
+		/// </summary>
+		[Fact]
+		public void ScannedDocumentIsKeptWithItsPage()
+		{
+			Guid category = DocumentCategory();
+			frmMembers frm = NewCustomer("Scan Co");
+			Tab(frm, "pnlDocuments");
+			Documents docs = Get<Documents>(frm, "Documents");
+			Answer<frmAddScannedDocument>(() => Click(docs, "btnScannedDocumentNew"), scan =>
+			{
+				Click(scan, "btnNew");
+				Type(scan, "txtDescription", "Signed order");
+				Get<Caltanex.ComboBoxEx>(scan, "cboCategory").Value = category;
+				Click(scan, "btnSave");
+			});
+
+			C1FlexGrid fg = Grid(docs, "fg");
+			Assert.Equal("Scanned Document", fg[fg.Rows.Count - 1, "FileName"]);
+			Guid document = (Guid)fg[fg.Rows.Count - 1, "ID"];
+			Assert.Equal("Signed order", Value("SELECT Description FROM Documents WHERE ID = @p0", document));
+			byte[] page = (byte[])Value("SELECT Page FROM DocumentPages WHERE DocumentID = @p0 AND PageNo = 1", document);
+			using (Image image = Image.FromStream(new MemoryStream(page)))
+				Assert.Equal(ImageFormat.Jpeg, image.RawFormat);
+			fg.Select(fg.Rows.Count - 1, 1);
+			Answer<frmAddScannedDocument>(() => Click(docs, "btnEdit"), scan =>
+			{
+				Assert.Equal(1, Get<Caltanex.Viewer>(scan, "pb").TotalPages);
+				Assert.Equal("Signed order", Get<Control>(scan, "txtDescription").Text);
+				Click(scan, "btnClose");
+			});
 		}
 	}
 }

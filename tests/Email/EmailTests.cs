@@ -155,6 +155,51 @@ namespace Evolution.Tests.Email
 		}
 
 		[Fact]
+		public void MailMergeWritesLetterPerStaffAndKeepsRecord()
+		{
+			Guid contoso = Add("Members", "Name", "Contoso", "MemberType", 4, "Individual", false);
+			Guid fabrikam = Add("Members", "Name", "Fabrikam", "MemberType", 4, "Individual", false);
+			Add("MemberPersons", "MemberID", contoso, "Name", "Anna Smith", "Active", true);
+			Add("MemberPersons", "MemberID", contoso, "Name", "Ben Jones", "Active", true);
+			Add("MemberPersons", "MemberID", fabrikam, "Name", "Carl Berg", "Active", true);
+			// A Word template with its form fields, imported as the Document Templates window imports it.
+			string template = Path.GetTempFileName(), output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".doc");
+			File.WriteAllText(template, "<<Name>>\nDear <<StaffName>>, our catalogue is out.\n");
+			Guid templateID = DocumentManagement.ImportDocument(template, Guid.Empty, DocumentLocations.Templates, "Catalogue letter", Guid.Empty);
+			File.Delete(template);
+
+			DataTable results = new DataTable();
+			results.Columns.Add("ID", typeof(Guid));
+			results.Columns.Add("Name", typeof(string));
+			results.Rows.Add(contoso, "Contoso");
+			results.Rows.Add(fabrikam, "Fabrikam");
+			// The contacts window's Tools menu, Mail Merge Wizard: the template and the file that the Save button's dialog
+			// gives, one contact left out with a record kept of the mailing, all their staff, then Finish saves the document.
+			frmWizardMailMerge frm = Open(new frmWizardMailMerge(results, false));
+			Caltanex.Wizard wizard = Get<Caltanex.Wizard>(frm, "wizard");
+			Click(wizard, "pNextButton");
+			Get<ListBox>(frm, "lbTemplates").SelectedValue = templateID;
+			Get<Control>(frm, "txtFileName").Text = output;
+			Click(wizard, "pNextButton");
+			Get<CheckedListBox>(frm, "clbContacts").SetItemChecked(1, false);
+			Get<CheckBox>(frm, "chkAddTag").Checked = true;
+			Click(wizard, "pNextButton");
+			Pick(frm, "cboStaff", (byte)1);
+			Click(wizard, "pNextButton");
+			Get<CheckBox>(frm, "chkSave").Checked = true;
+			Click(wizard, "pFinishButton");
+
+			string merged = File.ReadAllText(output);
+			File.Delete(output);
+			Assert.Contains("Contoso\nDear Anna Smith, our catalogue is out.", merged);
+			Assert.Contains("Contoso\nDear Ben Jones,", merged);
+			Assert.DoesNotContain("Fabrikam", merged);
+			Assert.Equal(contoso, Sql("SELECT MemberID FROM MemberContacts WHERE ContactName = 'Contoso' AND Description = @p0", "Mail Merge - " + output).Rows[0][0]);
+			Assert.Equal(0, Sql("SELECT ID FROM MemberContacts WHERE MemberID = @p0", fabrikam).Rows.Count);
+			Assert.Equal((byte)2, Sql("SELECT DocumentType FROM Documents WHERE Description = @p0", output).Rows[0][0]);
+		}
+
+		[Fact]
 		public void MessageIsMovedToProject()
 		{
 			Guid project = Add("Projects", "Name", "Warehouse move");

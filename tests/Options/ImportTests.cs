@@ -16,14 +16,23 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
+		/// Puts the import/export plug-in among the loaded plug-ins, as PluginManager.LoadPlugins loads bin/Plugins/ beside
+		/// the program; it looks beside the running program, here the test host, whose folder is not ours to fill.
+		/// </summary>
+		static void LoadPlugin()
+		{
+			typeof(PluginManager.PluginManager).GetField("Plugins", BindingFlags.Static | BindingFlags.NonPublic)
+				.SetValue(null, new[] { Assembly.LoadFrom(Path.Combine(Database.Root, "bin/Plugins/ImportExportProvider.dll")) });
+		}
+
+		/// <summary>
 		/// With the import/export plug-in among the loaded plug-ins (as PluginManager loads bin/Plugins/), the import
 		/// wizard lists the plug-in's imports on its first page, and Next on one of them goes to that import's pages.
 		/// </summary>
 		[Fact]
 		public void ImportWizardListsThePluginsImports()
 		{
-			typeof(PluginManager.PluginManager).GetField("Plugins", BindingFlags.Static | BindingFlags.NonPublic)
-				.SetValue(null, new[] { Assembly.LoadFrom(Path.Combine(Database.Root, "bin/Plugins/ImportExportProvider.dll")) });
+			LoadPlugin();
 			frmWizardImport frm = Open(new frmWizardImport());
 			Caltanex.Wizard wizard = Get<Caltanex.Wizard>(frm, "wizard");
 			List<string> options = new List<string>();
@@ -48,6 +57,29 @@ namespace Evolution.Tests.Options
 			// The providers keep their connections open until they are disposed.
 			foreach (object o in Get<System.Collections.ArrayList>(frm, "ImportProviders"))
 				((IDisposable)o).Dispose();
+		}
+
+		/// <summary>
+		/// The export wizard (File, Export Data) lists the plug-in's export on its first page, and Next on it goes to the
+		/// page where the export file is chosen.
+		/// </summary>
+		[Fact]
+		public void ExportWizardListsThePluginsExport()
+		{
+			LoadPlugin();
+			frmWizardExport frm = Open(new frmWizardExport());
+			Caltanex.Wizard wizard = Get<Caltanex.Wizard>(frm, "wizard");
+			RadioButton email = null;
+			foreach (Control c in Get<Caltanex.Panel>(frm, "pnlWelcome").Controls)
+				if (c is RadioButton && c.Text == "Export E-Mail to XML")
+					email = (RadioButton)c;
+			Assert.NotNull(email);
+			Assert.False(wizard.NextEnabled);
+
+			email.PerformClick();
+			Assert.True(wizard.NextEnabled);
+			Call(wizard, "OnNextClick");
+			Assert.Equal("pnlSelectLocation", wizard.SelectedPage.Name);
 		}
 	}
 }

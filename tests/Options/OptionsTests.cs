@@ -36,30 +36,33 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
-		/// A customer category added where the customer window's "New..." button opens the options, named in the grid and
-		/// saved when the window closes, is one of the categories that customers are given.
+		/// A customer category added where the customer window's "New..." button beside the category opens the options,
+		/// named in the grid and saved when the options close, is listed in the customer's categories, and a customer
+		/// given it is saved with it.
 		/// </summary>
 		[Fact]
-		public void CategoryAddedUnderOptionsIsListedForCustomers()
+		public void CategoryAddedUnderOptionsIsGivenToACustomer()
 		{
-			frmOptions frm = Open(new frmOptions("Contacts\\Customers\\Categories"));
-			TreeList tl = Get<TreeList>(frm, "tlItems");
-			Assert.Equal("Categories", tl.FocusedNode["Name"]);
-			Click(frm, "btnNew");
-			VGridControl vg = Get<VGridControl>(frm, "vgItem");
-			// As the user types the name into its cell.
-			Call(vg, "SetValue", vg.Rows[0].ChildRows["Name"], 0, "Wholesale");
-			frm.Close();
-			Assert.True(frm.IsDisposed);
+			frmMembers contact = Open((frmMembers)Evolution.Windows.frmBaseForm.CreateInstance(typeof(frmMembers), "Customer"));
+			Click(contact, "btnNew");
+			Type(contact, "txtName", "Corner Shop");
+			Answer<frmOptions>(() => Click(contact, "btnCategoryNew"), frm =>
+			{
+				TreeList tl = Get<TreeList>(frm, "tlItems");
+				Assert.Equal("Categories", tl.FocusedNode["Name"]);
+				Click(frm, "btnNew");
+				VGridControl vg = Get<VGridControl>(frm, "vgItem");
+				// As the user types the name into its cell.
+				Call(vg, "SetValue", vg.Rows[0].ChildRows["Name"], 0, "Wholesale");
+				frm.Close();
+			});
 
-			DataTable dt = Sql("SELECT ID FROM Categories WHERE Name = 'Wholesale' AND CategoryType = 4");
-			Assert.Equal(1, dt.Rows.Count);
-			Caltanex.ComboBoxEx cbo = new Caltanex.ComboBoxEx();
-			Common.FillDropDownList(ref cbo, "Categories", "ID", "Name", "CategoryType = 4");
-			bool listed = false;
-			foreach (Caltanex.ComboItem i in cbo.Items)
-				listed |= i.Key.Equals(dt.Rows[0]["ID"]);
-			Assert.True(listed);
+			object category = Value("SELECT ID FROM Categories WHERE Name = 'Wholesale' AND CategoryType = 4");
+			Assert.NotNull(category);
+			Pick(contact, "cboCategory", category);
+			Assert.Equal("Wholesale", Get<Caltanex.ComboBoxEx>(contact, "cboCategory").Text);
+			contact.Close();
+			Assert.Equal(category, Value("SELECT CategoryID FROM Members WHERE Name = 'Corner Shop'"));
 		}
 
 		/// <summary>

@@ -142,6 +142,71 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void SupplyAddedWithASupplierAndListedApartFromTheProducts()
+		{
+			Guid supplier = Member("Stationer", 1);
+			Product("PAPER-1", 5m);
+
+			// A new supply on the supplies window, bought from the stationer.
+			frmSupplies supplies = Open((frmSupplies)frmBaseForm.CreateInstance(typeof(frmSupplies)));
+			Click(supplies, "btnNew");
+			Get<Caltanex.TextBoxEx>(supplies, "txtName").Text = "Copy paper";
+			Get<Caltanex.TextBoxEx>(supplies, "txtModelNo").Text = "PAPER-2";
+			Typed(supplies);
+			Tab(supplies, "pnlSuppliers");
+			Click(supplies, "btnSupplierNew");
+			Edit(supplies, "fgSuppliers", 1, "MemberID", supplier);
+			Edit(supplies, "fgSuppliers", 1, "Cost", 4m);
+			Tab(supplies, "pnlNotes");
+			Guid supply = (Guid)Value("SELECT ID FROM Products WHERE Model = 'PAPER-2' AND Product = 0 AND CompanyID = @p0", Company);
+			Assert.Equal(4m, Convert.ToDecimal(Value("SELECT Cost FROM ProductSuppliers WHERE ProductID = @p0 AND MemberID = @p1", supply, supplier)));
+
+			// Found again by its model; the product of a like model is not a supply.
+			Get<Caltanex.TextBoxEx>(supplies, "txtFind").Text = "PAPER";
+			Click(supplies, "btnSearch");
+			C1FlexGrid list = Get<C1FlexGrid>(supplies, "fgList");
+			Assert.Equal(2, list.Rows.Count);
+			Assert.Equal("Copy paper", list[1, "Name"]);
+		}
+
+		[Fact]
+		public void ImageAddedToAProductsGalleryAndItsCaptionChanged()
+		{
+			Guid product = Product("G-7", 15m);
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".png");
+			using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(400, 200))
+				picture.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+
+			// A picture added from the product's gallery tab, as its browse button leaves the file's name.
+			frmProducts products = Open((frmProducts)frmBaseForm.CreateInstance(typeof(frmProducts)));
+			Get<Caltanex.TextBoxEx>(products, "txtFind").Text = "G-7";
+			Click(products, "btnSearch");
+			Tab(products, "pnlImageGallery");
+			Click(products, "btnImageGalleryNew");
+			frmAddImageToGallery add = Opened<frmAddImageToGallery>();
+			Get<Caltanex.TextBoxEx>(add, "txtFileName").Text = file;
+			Get<Caltanex.TextBoxEx>(add, "txtCaption").Text = "Front";
+			Click(add, "btnSave");
+			System.IO.File.Delete(file);
+			DataRow photo = Sql("SELECT FileName, Thumbnail FROM ProductPhotos WHERE ProductID = @p0 AND Caption = 'Front'", product).Rows[0];
+			Assert.Equal(System.IO.Path.GetFileName(file), photo["FileName"]);
+			using (System.Drawing.Image thumbnail = System.Drawing.Image.FromStream(new System.IO.MemoryStream((byte[])photo["Thumbnail"])))
+				Assert.Equal(128, thumbnail.Width);
+
+			// Back on the product's window, the picture chosen in the gallery and its caption changed.
+			Call(products, "OnActivated", EventArgs.Empty);
+			Caltanex.ImageGallery gallery = Get<Caltanex.ImageGallery>(products, "igPhotos");
+			Call(gallery.Controls.OfType<PictureBox>().Single(), "OnClick", EventArgs.Empty);
+			Answer<frmAddImageGalleryCaption>(() => Click(products, "btnImageGalleryEditCaption"), dialog =>
+			{
+				Assert.Equal("Front", dialog.Caption);
+				Get<Caltanex.TextBoxEx>(dialog, "txtCaption").Text = "Front view";
+				Click(dialog, "btnSave");
+			});
+			Assert.Equal("Front view", Value("SELECT Caption FROM ProductPhotos WHERE ProductID = @p0", product));
+		}
+
+		[Fact]
 		public void QuoteTurnedIntoAnOrderAndTheOrderFulfilled()
 		{
 			Guid customer = Member("Customer", 0);
@@ -271,6 +336,53 @@ namespace Evolution.Tests.Products
 			Assert.Equal(60m, Convert.ToDecimal(Value("SELECT Total FROM Shipments WHERE MemberPurchaseOrderID = @p0 AND ReferenceNo = 'REF-9'", order)));
 			Assert.Equal(64m, Journal(Asset, "Credit"));
 			Assert.Equal(64m, Journal(Liability, "Debit"));
+
+			// The shipment viewed under its order on the supplier's purchase orders tab.
+			frmMembers supplierWindow = Open((frmMembers)frmBaseForm.CreateInstance(typeof(frmMembers), "Supplier"));
+			Get<Caltanex.TextBoxEx>(supplierWindow, "txtFind").Text = "Widget Maker";
+			Click(supplierWindow, "btnSearch");
+			Tab(supplierWindow, "pnlPO");
+			C1FlexGrid orders = Get<C1FlexGrid>(supplierWindow, "fgPO");
+			orders.Rows[2].Selected = true;
+			Call(supplierWindow, "fgPO_AfterSelChange", orders, null);
+			Click(supplierWindow, "btnPOEdit");
+			frmAddShipment shipment = Opened<frmAddShipment>();
+			C1FlexGrid manifest = Get<C1FlexGrid>(shipment, "fgDetails");
+			Assert.Equal("Widget P-1", manifest[1, "Product"]);
+			Assert.Equal(4, Convert.ToInt32(manifest[1, "Units"]));
+			Assert.Equal(60m, Convert.ToDecimal(Get<Caltanex.NumberEditor>(shipment, "txtGrandTotal").Value));
+		}
+
+		[Fact]
+		public void SuppliersPurchaseOrderWrittenWithItsItems()
+		{
+			Guid supplier = Member("Paper Mill", 1);
+
+			// A new purchase order from the supplier's window: two lines, their total, saved with the order.
+			frmMembers suppliers = Open((frmMembers)frmBaseForm.CreateInstance(typeof(frmMembers), "Supplier"));
+			Get<Caltanex.TextBoxEx>(suppliers, "txtFind").Text = "Paper Mill";
+			Click(suppliers, "btnSearch");
+			Tab(suppliers, "pnlPO");
+			Click(suppliers, "btnPONew");
+			frmAddPO po = Opened<frmAddPO>();
+			Get<Caltanex.TextBoxEx>(po, "txtPONo").Text = "PO-77";
+			Click(po, "btnNew");
+			Edit(po, "fgDetails", 1, "Item", "Reams");
+			Edit(po, "fgDetails", 1, "Units", 4);
+			Edit(po, "fgDetails", 1, "Amount", 12.5m);
+			Click(po, "btnNew");
+			Edit(po, "fgDetails", 2, "Item", "Toner");
+			Edit(po, "fgDetails", 2, "Units", 1);
+			Edit(po, "fgDetails", 2, "Amount", 30m);
+			Typed(po);
+			Click(po, "btnSave");
+
+			DataRow order = Sql("SELECT * FROM PurchaseOrders WHERE MemberID = @p0", supplier).Rows[0];
+			Assert.Equal("PO-77", order["PONo"]);
+			Assert.Equal(80m, Convert.ToDecimal(order["Total"]));
+			Assert.Equal((int)frmAddPO.Directions.Outgoing, Convert.ToInt32(order["Direction"]));
+			Assert.Equal(Division, order["CompanyDivisionID"]);
+			Assert.Equal(2, Convert.ToInt32(Value("SELECT COUNT(*) FROM PurchaseOrderDetails WHERE PurchaseOrderID = @p0 AND Units * Amount IN (50, 30)", order["ID"])));
 		}
 
 		[Fact]
@@ -305,6 +417,20 @@ namespace Evolution.Tests.Products
 			Assert.Equal(3, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", to, product)));
 			Assert.Equal(3, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems INNER JOIN Inventory ON InventoryItems.InventoryID = Inventory.ID WHERE WarehouseID = @p0", to)));
 			Assert.Equal(24m, Convert.ToDecimal(Value("SELECT TotalValue FROM InventoryTransfers WHERE SourceWarehouseID = @p0 AND DestinationWarehouseID = @p1", from, to)));
+
+			// The transfer viewed from the warehouse's transfers tab.
+			Tab(warehouses, "pnlTransfers");
+			C1FlexGrid transfers = Get<C1FlexGrid>(warehouses, "fgTransfers");
+			transfers.Rows[1].Selected = true;
+			Call(warehouses, "fgTransfers_AfterSelChange", transfers, null);
+			Click(warehouses, "btnTransferView");
+			frmViewInventoryTransfer view = Opened<frmViewInventoryTransfer>();
+			Assert.Equal("Transfer From", Get<Caltanex.TextBoxEx>(view, "txtSource").Text);
+			Assert.Equal("Transfer To", Get<Caltanex.TextBoxEx>(view, "txtDestination").Text);
+			C1FlexGrid details = Get<C1FlexGrid>(view, "fgTransfers");
+			Assert.Equal(2, details.Rows.Count);
+			Assert.Equal("Widget T-1", details[1, "ProductName"]);
+			Assert.Equal(3, Convert.ToInt32(details[1, "Units"]));
 		}
 
 		[Fact]
@@ -354,6 +480,37 @@ namespace Evolution.Tests.Products
 			Typed(loans);
 			Click(loans, "btnSearch");
 			Assert.Equal(DateTime.Today, Convert.ToDateTime(Value("SELECT ReturnedOn FROM UserProductsOnLoan WHERE ID = @p0", loan)).Date);
+		}
+
+		[Fact]
+		public void ProductOnLoanLentToAContactAndNotTwiceForTheSameDays()
+		{
+			Guid product = Product("C-1", 900m);
+			Guid loan = Guid.NewGuid(), person = Guid.NewGuid();
+			office.Execute("INSERT INTO UserProductsOnLoan (ID, ProductID, SerialNumber, UserID, LoanedOn) VALUES (@p0, @p1, 'DEMO-3', @p2, @p3)", loan, product, User.UserID, DateTime.Today);
+			office.Execute("INSERT INTO MemberPersons (ID, MemberID, Name) VALUES (@p0, @p1, 'Roe, Jane')", person, Member("Trial Customer", 0));
+
+			// The demonstration unit, found on the loans window, lent to a customer's person for a week from its details tab.
+			frmProductsOnLoan loans = Open((frmProductsOnLoan)frmBaseForm.CreateInstance(typeof(frmProductsOnLoan)));
+			Get<Caltanex.TextBoxEx>(loans, "txtFind").Text = "DEMO-3";
+			Get<Caltanex.CheckBoxXP>(loans, "chkFindReturned").CheckState = CheckState.Unchecked;
+			Click(loans, "btnSearch");
+			Tab(loans, "pnlDetails");
+			for (int i = 0; i < 2; i++)
+			{
+				Click(loans, "btnContactLoanNew");
+				Evolution.Dialogs.frmAddProductOnLoan lend = Opened<Evolution.Dialogs.frmAddProductOnLoan>();
+				Assert.Equal("DEMO-3", Get<Caltanex.TextBoxEx>(lend, "txtSerialNo").Text);
+				Get<Caltanex.SearchCombo>(lend, "cboMemberPerson").Value = person;
+				Get<Caltanex.DateCombo>(lend, "dtDueBack").Value = DateTime.Today.AddDays(7);
+				Typed(lend);
+				Click(lend, "btnSave");
+			}
+
+			// The second lend of the same days is refused.
+			Assert.Equal(DateTime.Today.AddDays(7), Convert.ToDateTime(Value("SELECT DueDate FROM MemberPersonProductsOnLoan WHERE UserProductOnLoanID = @p0 AND MemberPersonID = @p1 AND LoanedOn = @p2", loan, person, DateTime.Today)));
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM MemberPersonProductsOnLoan")));
+			Assert.Contains("The Loan period conflicts with an existing Loan for this product. Please adjust the Loan and Due dates accordingly.", messages);
 		}
 
 		[Fact]

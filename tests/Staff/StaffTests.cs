@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using C1.Win.C1FlexGrid;
@@ -150,6 +152,108 @@ namespace Evolution.Tests.Staff
 			DocumentManagement.SaveDocumentToFS(document, copy, DocumentLocations.Database);
 			Assert.Equal("Terms of the supply contract", File.ReadAllText(copy));
 			Directory.Delete(dir, true);
+			Assert.Empty(messages);
+		}
+
+		/// <summary>
+		/// An employee's Personnel File tab: a note written in the personnel file dialog is listed, and opens again from
+		/// the list with its author.
+		/// </summary>
+		[Fact]
+		public void PersonnelFileNoteIsListedAndOpensAgain()
+		{
+			frmEmployees frm = Open((frmEmployees)frmBaseForm.CreateInstance(typeof(frmEmployees)));
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Green, Pat");
+			Tab(frm, "pnlPersonnelFile");
+			Click(frm, "btnPersonnelFileNew");
+			frmAddPersonnelFile note = Opened<frmAddPersonnelFile>();
+			// Typed into the editor as a user types.
+			Get<TextBox>(Get<Caltanex.HTMLEditor>(note, "htmlEditor"), "txtView").Text = "Late three times in March";
+			Click(note, "btnSave");
+			Assert.False(note.Visible);
+
+			// The tab shown again lists it.
+			Tab(frm, "pnlNotes");
+			Tab(frm, "pnlPersonnelFile");
+			C1FlexGrid files = Get<C1FlexGrid>(frm, "fgPersonnelFile");
+			Assert.Equal(2, files.Rows.Count);
+			Assert.Equal("Late three times in March", files[1, "Note"]);
+			files.Select(1, 1);
+			Click(frm, "btnPersonnelFileEdit");
+			frmAddPersonnelFile again = Opened<frmAddPersonnelFile>();
+			Assert.Equal("Late three times in March", Get<Caltanex.HTMLEditor>(again, "htmlEditor").Text);
+			Assert.Equal(User.UserID, Get<Caltanex.ComboBoxEx>(again, "cboOwner").Value);
+			Assert.Equal(DateTime.Today, Value("SELECT [Date] FROM UserPersonnelFiles INNER JOIN Users ON Users.ID = UserPersonnelFiles.UserID WHERE Users.FullName = 'Green, Pat'"));
+			Assert.Empty(messages);
+		}
+
+		/// <summary>
+		/// A stream's Availability button: a new schedule from today with Monday's hours and lunch, saved as the times
+		/// picked.
+		/// </summary>
+		[Fact]
+		public void StreamAvailabilityIsSaved()
+		{
+			frmEmployees frm = Open((frmEmployees)frmBaseForm.CreateInstance(typeof(frmEmployees)));
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Grey, Max");
+			Tab(frm, "pnlAvailabilityStreams");
+			Click(frm, "btnStreamNew");
+			C1FlexGrid fgStreams = Get<C1FlexGrid>(frm, "fgStreams");
+			fgStreams[fgStreams.Row, "Name"] = "Visits";
+			Click(frm, "btnStreamAvailability");
+			frmEmployeeAvailability availability = Opened<frmEmployeeAvailability>();
+			Click(availability, "btnNew");
+			// The times as the lists show them; kept as their keys.
+			Func<string, object> time = text => Get<Caltanex.ComboBoxEx>(availability, "ttMondayFrom").Items.Cast<Caltanex.ComboItem>().First(i => i.Value == text).Key;
+			Pick(availability, "ttMondayFrom", time("9:00 AM"));
+			Pick(availability, "ttMondayTo", time("5:00 PM"));
+			Pick(availability, "ttMondayLunchFrom", time("12:00 PM"));
+			Pick(availability, "ttMondayLunchTo", time("1:00 PM"));
+			Click(availability, "btnSave");
+			Assert.False(availability.Visible);
+
+			DataTable saved = Sql("SELECT UserAvailability.* FROM UserAvailability INNER JOIN UserStreams ON UserStreams.ID = UserAvailability.UserStreamID WHERE UserStreams.Name = 'Visits'");
+			Assert.Equal(1, saved.Rows.Count);
+			Assert.Equal(DateTime.Today, saved.Rows[0]["FromDate"]);
+			Assert.Equal(time("9:00 AM"), saved.Rows[0]["MondayFrom"]);
+			Assert.Equal(time("5:00 PM"), saved.Rows[0]["MondayTo"]);
+			Assert.Equal(time("12:00 PM"), saved.Rows[0]["MondayLunchFrom"]);
+			Assert.Equal(time("1:00 PM"), saved.Rows[0]["MondayLunchTo"]);
+			Assert.Empty(messages);
+		}
+
+		/// <summary>
+		/// The main menu's Profiles window: a profile that makes its users BDC reps; a contact that such a user adds
+		/// gets him as its BDC rep, not as its owner.
+		/// </summary>
+		[Fact]
+		public void ProfileMakesItsUsersBDCReps()
+		{
+			frmProfiles frm = Open((frmProfiles)frmBaseForm.CreateInstance(typeof(frmProfiles)));
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Reception");
+			Tab(frm, "pnlDefaults");
+			Get<RadioButton>(frm, "rBDCRep").PerformClick();
+			frm.Close();
+			Guid profile = (Guid)Value("SELECT ID FROM Profiles WHERE Name = 'Reception'");
+			Assert.Equal(1, Value("SELECT ContactOwnerType FROM Profiles WHERE ID = @p0", profile));
+
+			User.ProfileID = profile;
+			try
+			{
+				frmMembers contacts = Open((frmMembers)frmBaseForm.CreateInstance(typeof(frmMembers), "Customer"));
+				Click(contacts, "btnNew");
+				Type(contacts, "txtName", "Front Desk Co");
+				Tab(contacts, "pnlNotes");
+			}
+			finally
+			{
+				User.ProfileID = Guid.Empty;
+			}
+			Assert.Equal(User.UserID, Value("SELECT BDCRepID FROM Members WHERE Name = 'Front Desk Co'"));
+			Assert.Equal(DBNull.Value, Value("SELECT OwnerID FROM Members WHERE Name = 'Front Desk Co'"));
 			Assert.Empty(messages);
 		}
 
