@@ -299,10 +299,17 @@ namespace Evolution
 
 		/// <summary>
 		/// Progress is reported from the worker thread. PercentComplete above 100 means finished, 0
-		/// to 100 means in progress, and a negative value means an error. The timer and the error
-		/// window are marshalled to the UI thread with Invoke.
+		/// to 100 means in progress, and a negative value means an error. The handler runs on the UI
+		/// thread: a report from the worker thread is passed there with Invoke.
 		/// </summary>
 		private void Progress(object sender, ProgressEventArgs e) {
+            try {
+                if (InvokeRequired) {
+                    Invoke(new UpdateProgress(Progress), new object[] { sender, e });
+                    return;
+                }
+            }
+            catch { return; }
             switch (e.ProgressType) {
                 case "Updating":
 					ErrorType = ErrorTypes.Updates;
