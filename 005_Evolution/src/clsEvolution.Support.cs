@@ -12,7 +12,7 @@ namespace Evolution
 		/// </summary>
 		internal static object Value(SqlConnection con, string Sql, params object[] Values)
 		{
-			using (SqlCommand cmd = Command(con, Sql, Values))
+			using (SqlCommand cmd = Common.Command(Sql, con, Values))
 				return cmd.ExecuteScalar();
 		}
 
@@ -21,7 +21,7 @@ namespace Evolution
 		/// </summary>
 		internal static int Execute(SqlConnection con, string Sql, params object[] Values)
 		{
-			using (SqlCommand cmd = Command(con, Sql, Values))
+			using (SqlCommand cmd = Common.Command(Sql, con, Values))
 				return cmd.ExecuteNonQuery();
 		}
 
@@ -30,7 +30,7 @@ namespace Evolution
 		/// </summary>
 		internal static DataTable Table(SqlConnection con, string Sql, params object[] Values)
 		{
-			using (SqlDataAdapter da = new SqlDataAdapter(Command(con, Sql, Values)))
+			using (SqlDataAdapter da = new SqlDataAdapter(Common.Command(Sql, con, Values)))
 			{
 				DataTable dt = new DataTable();
 				da.Fill(dt);
@@ -64,14 +64,6 @@ namespace Evolution
 			da.DeleteCommand = new SqlCommand("DELETE FROM " + Table + " WHERE ID = @ID", con);
 			da.DeleteCommand.Parameters.Add(new SqlParameter("@ID", null) { SourceColumn = "ID", SourceVersion = DataRowVersion.Original });
 			return da;
-		}
-
-		private static SqlCommand Command(SqlConnection con, string Sql, object[] Values)
-		{
-			SqlCommand cmd = new SqlCommand(Sql, con);
-			for (int i = 0; i < Values.Length; i++)
-				cmd.Parameters.AddWithValue("@p" + i, Values[i] ?? DBNull.Value);
-			return cmd;
 		}
 	}
 }

@@ -46,7 +46,7 @@ namespace Evolution
 				Folders[Type] = Folder(Type);
 
 			// Mail goes out through the user's default account; the others are tried after it.
-			DataTable dtDefault = Query("SELECT ID FROM UserEmailSettings WHERE UserID = @p0 AND isDefault = 1", User.UserID);
+			DataTable dtDefault = Common.Table("SELECT ID FROM UserEmailSettings WHERE UserID = @p0 AND isDefault = 1", User.UserID);
 			if (dtDefault.Rows.Count > 0)
 				User.CurrentSTMPServer = (Guid)dtDefault.Rows[0]["ID"];
 
@@ -189,31 +189,22 @@ namespace Evolution
 		#endregion
 
 		/// <summary>
-		/// Runs a statement with its values as the parameters @p0, @p1...; a query's rows come back in a table.
-		/// </summary>
-		internal static DataTable Query(string Sql, params object[] Values)
-		{
-			using (SqlConnection cn = SQLUtils.Connection)
-				return clsEvolution.Table(cn, Sql, Values);
-		}
-
-		/// <summary>
 		/// The current user's standard folder of that type, made when the user has none yet.
 		/// </summary>
 		internal static Guid Folder(byte Type)
 		{
-			DataTable dt = Query("SELECT ID FROM EmailFolders WHERE UserID = @p0 AND Type = @p1", User.UserID, Type);
+			DataTable dt = Common.Table("SELECT ID FROM EmailFolders WHERE UserID = @p0 AND Type = @p1", User.UserID, Type);
 			if (dt.Rows.Count > 0)
 				return (Guid)dt.Rows[0]["ID"];
 			Guid ID = Guid.NewGuid();
-			Query("INSERT INTO EmailFolders (ID, UserID, Name, isStartUpFolder, Type, ModifiedByID) VALUES (@p0, @p1, @p2, @p3, @p4, @p1)", ID, User.UserID, FolderNames[Type - 1], Type == 1, Type);
+			Common.Execute("INSERT INTO EmailFolders (ID, UserID, Name, isStartUpFolder, Type, ModifiedByID) VALUES (@p0, @p1, @p2, @p3, @p4, @p1)", ID, User.UserID, FolderNames[Type - 1], Type == 1, Type);
 			return ID;
 		}
 
 		private void RefreshFolders()
 		{
 			tFolders.Nodes.Clear();
-			RefreshFolderHelper(Query("SELECT ID, ParentID, Name, isStartUpFolder FROM EmailFolders WHERE UserID = @p0 ORDER BY Name", User.UserID), null);
+			RefreshFolderHelper(Common.Table("SELECT ID, ParentID, Name, isStartUpFolder FROM EmailFolders WHERE UserID = @p0 ORDER BY Name", User.UserID), null);
 			if (tFolders.SelectedNode == null && tFolders.Nodes.Count > 0)
 				tFolders.SelectedNode = tFolders.Nodes[0];
 		}
@@ -237,7 +228,7 @@ namespace Evolution
 		{
 			bool Outgoing = CurrentFolder == Folders[2] || CurrentFolder == Folders[4] || CurrentFolder == Folders[5];
 			fgEmail.Cols["Name"].Caption = Outgoing ? "To" : "From";
-			fgEmail.DataSource = Query("SELECT ID, " + (Outgoing ? "ToAddress" : "ISNULL(FromName, FromAddress)") + " AS Name, Subject, [Date] FROM Email WHERE FolderID = @p0 ORDER BY [Date] DESC", CurrentFolder);
+			fgEmail.DataSource = Common.Table("SELECT ID, " + (Outgoing ? "ToAddress" : "ISNULL(FromName, FromAddress)") + " AS Name, Subject, [Date] FROM Email WHERE FolderID = @p0 ORDER BY [Date] DESC", CurrentFolder);
 		}
 
 		/// <summary>
@@ -335,9 +326,9 @@ namespace Evolution
 					// Deleted mail goes to Deleted Items; what is deleted there is gone.
 					foreach (Guid ID in IDs)
 						if (CurrentFolder == Folders[3])
-							Query("DELETE FROM EmailAttachments WHERE EmailID = @p0; DELETE FROM Email WHERE ID = @p0", ID);
+							Common.Execute("DELETE FROM EmailAttachments WHERE EmailID = @p0; DELETE FROM Email WHERE ID = @p0", ID);
 						else
-							Query("UPDATE Email SET FolderID = @p0, ModifiedByID = @p1 WHERE ID = @p2", Folders[3], User.UserID, ID);
+							Common.Execute("UPDATE Email SET FolderID = @p0, ModifiedByID = @p1 WHERE ID = @p2", Folders[3], User.UserID, ID);
 					DisplayEmail();
 					break;
 				case "mnuMoveTo":
@@ -382,7 +373,7 @@ namespace Evolution
 				frm = new frmEmailNew(ID, frmEmailNew.StateTypes.Edit, this);
 			else
 			{
-				Query("UPDATE Email SET New = 0 WHERE ID = @p0", ID);
+				Common.Execute("UPDATE Email SET New = 0 WHERE ID = @p0", ID);
 				frm = new frmEmailView(ID, this);
 			}
 			frm.MdiParent = this.MdiParent;

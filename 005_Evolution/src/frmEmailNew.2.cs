@@ -16,7 +16,7 @@ namespace Evolution
 			OutBox = frmEmail.Folder((byte)2);
 			Drafts = frmEmail.Folder((byte)5);
 
-			using (DataTable dt = frmEmail.Query("SELECT ID, Name, isDefault FROM UserEmailSettings WHERE UserID = @p0 AND EmailAddress <> '' ORDER BY Name", User.UserID))
+			using (DataTable dt = Common.Table("SELECT ID, Name, isDefault FROM UserEmailSettings WHERE UserID = @p0 AND EmailAddress <> '' ORDER BY Name", User.UserID))
 			{
 				Common.FillDropDownList(ref cboSMTPServer, dt, "ID", "Name");
 				DataRow[] rows = dt.Select("isDefault = 1");

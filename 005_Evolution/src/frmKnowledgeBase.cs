@@ -155,7 +155,7 @@ namespace Evolution
 		/// </summary>
 		private void btnSearch_Click(object sender, System.EventArgs e)
 		{
-			fgList.DataSource = frmEmail.Query("SELECT KnowledgeBase.ID, KnowledgeBase.Subject, KnowledgeBase.ArticleDate, Users.FullName AS WrittenBy FROM KnowledgeBase LEFT OUTER JOIN Users ON KnowledgeBase.CreatedBy = Users.ID " +
+			fgList.DataSource = Common.Table("SELECT KnowledgeBase.ID, KnowledgeBase.Subject, KnowledgeBase.ArticleDate, Users.FullName AS WrittenBy FROM KnowledgeBase LEFT OUTER JOIN Users ON KnowledgeBase.CreatedBy = Users.ID " +
 				"WHERE (KnowledgeBase.Private = 0 OR KnowledgeBase.Private IS NULL OR KnowledgeBase.CreatedBy = @p0) AND KnowledgeBase.Subject LIKE @p1 " +
 				"AND (@p2 IS NULL OR EXISTS (SELECT ID FROM KnowledgeBaseCategories WHERE KnowledgeBaseID = KnowledgeBase.ID AND CategoryID = @p2)) ORDER BY KnowledgeBase.Subject",
 				User.UserID, "%" + txtFind.Text.Trim() + "%", cboCategory.IsNull ? DBNull.Value : cboCategory.Value);
@@ -204,8 +204,8 @@ namespace Evolution
 				return;
 			Guid ID = (Guid)fgList[fgList.Row, "ID"];
 			foreach (string Table in new string[] { "KnowledgeBaseCategories", "KnowledgeBaseProducts", "KnowledgeBaseWebAccess", "KnowledgeBaseUserTypes", "KnowledgeBaseImages", "KnowledgeBaseLocalized", "KnowledgeBaseRelatedArticles" })
-				frmEmail.Query("DELETE FROM " + Table + " WHERE KnowledgeBaseID = @p0", ID);
-			frmEmail.Query("DELETE FROM KnowledgeBaseRelatedArticles WHERE RelatedKnowledgeBaseID = @p0; DELETE FROM KnowledgeBase WHERE ID = @p0", ID);
+				Common.Execute("DELETE FROM " + Table + " WHERE KnowledgeBaseID = @p0", ID);
+			Common.Execute("DELETE FROM KnowledgeBaseRelatedArticles WHERE RelatedKnowledgeBaseID = @p0; DELETE FROM KnowledgeBase WHERE ID = @p0", ID);
 			btnSearch_Click(sender, EventArgs.Empty);
 		}
 
@@ -220,7 +220,7 @@ namespace Evolution
 			DevComponents.DotNetBar.ButtonItem mnu = new DevComponents.DotNetBar.ButtonItem("mnuTemplateNew", "New Template...");
 			mnu.Click += Click;
 			mnuTemplates.SubItems.Add(mnu);
-			foreach (DataRow dr in frmEmail.Query("SELECT ID, Name FROM " + Table + " ORDER BY Name").Rows)
+			foreach (DataRow dr in Common.Table("SELECT ID, Name FROM " + Table + " ORDER BY Name").Rows)
 			{
 				mnu = new DevComponents.DotNetBar.ButtonItem("mnuTemplate", dr["Name"].ToString());
 				mnu.Tag = dr["ID"];

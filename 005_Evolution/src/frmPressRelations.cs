@@ -148,7 +148,7 @@ namespace Evolution
 		/// </summary>
 		private void btnSearch_Click(object sender, System.EventArgs e)
 		{
-			fgList.DataSource = frmEmail.Query("SELECT PressReleases.ID, PressReleases.Subject, PressReleases.[Date], Users.FullName AS WrittenBy FROM PressReleases LEFT OUTER JOIN Users ON PressReleases.WrittenByID = Users.ID " +
+			fgList.DataSource = Common.Table("SELECT PressReleases.ID, PressReleases.Subject, PressReleases.[Date], Users.FullName AS WrittenBy FROM PressReleases LEFT OUTER JOIN Users ON PressReleases.WrittenByID = Users.ID " +
 				"WHERE PressReleases.Subject LIKE @p0 AND (@p1 IS NULL OR PressReleases.PrimaryCategoryID = @p1) ORDER BY PressReleases.[Date] DESC",
 				"%" + txtFind.Text.Trim() + "%", cboCategory.IsNull ? DBNull.Value : cboCategory.Value);
 		}
@@ -190,8 +190,8 @@ namespace Evolution
 				return;
 			Guid ID = (Guid)fgList[fgList.Row, "ID"];
 			foreach (string Table in new string[] { "PressReleaseRelatedProducts", "PressReleaseWebAccess", "PressReleaseUserTypes", "PressReleaseLocalized", "PressReleaseRelated" })
-				frmEmail.Query("DELETE FROM " + Table + " WHERE PressReleaseID = @p0", ID);
-			frmEmail.Query("DELETE FROM PressReleaseRelated WHERE RelatedReleaseID = @p0; DELETE FROM PressReleases WHERE ID = @p0", ID);
+				Common.Execute("DELETE FROM " + Table + " WHERE PressReleaseID = @p0", ID);
+			Common.Execute("DELETE FROM PressReleaseRelated WHERE RelatedReleaseID = @p0; DELETE FROM PressReleases WHERE ID = @p0", ID);
 			btnSearch_Click(sender, EventArgs.Empty);
 		}
 

@@ -63,7 +63,7 @@ namespace Evolution
 					Saved = dbText.Update();
 					if (Saved && LanguageID != Guid.Empty)
 					{
-						frmEmail.Query(frmEmail.Query("SELECT ID FROM WebSiteTextLocalized WHERE WebSiteTextID = @p0 AND CompanyDivisionLanguageID = @p1", dbText.ID, LanguageID).Rows.Count == 0
+						Common.Execute(Common.Table("SELECT ID FROM WebSiteTextLocalized WHERE WebSiteTextID = @p0 AND CompanyDivisionLanguageID = @p1", dbText.ID, LanguageID).Rows.Count == 0
 							? "INSERT INTO WebSiteTextLocalized (WebSiteTextID, CompanyDivisionLanguageID, LocalizedText, ModifiedByID) VALUES (@p0, @p1, @p2, @p3)"
 							: "UPDATE WebSiteTextLocalized SET LocalizedText = @p2, ModifiedByID = @p3, Modified = GETUTCDATE() WHERE WebSiteTextID = @p0 AND CompanyDivisionLanguageID = @p1",
 							dbText.ID, LanguageID, htmlLocalizedVersion.Body, User.UserID);

@@ -143,7 +143,7 @@ namespace Evolution
 		/// <summary>
 		/// A command on con whose values travel as parameters @p0, @p1... in the order given.
 		/// </summary>
-		internal static SqlCommand Command(string Sql, SqlConnection con, object[] Values)
+		public static SqlCommand Command(string Sql, SqlConnection con, object[] Values)
 		{
 			SqlCommand cmd = new SqlCommand(Sql, con);
 			for (int i = 0; i < Values.Length; i++)
@@ -151,7 +151,7 @@ namespace Evolution
 			return cmd;
 		}
 
-		internal static DataTable Table(string Sql, params object[] Values)
+		public static DataTable Table(string Sql, params object[] Values)
 		{
 			using (SqlConnection con = SQLUtils.Connection)
 			using (SqlDataAdapter da = new SqlDataAdapter(Command(Sql, con, Values)))
@@ -168,7 +168,7 @@ namespace Evolution
 				return Command(Sql, con, Values).ExecuteScalar();
 		}
 
-		internal static int Execute(string Sql, params object[] Values)
+		public static int Execute(string Sql, params object[] Values)
 		{
 			using (SqlConnection con = SQLUtils.Connection)
 				return Command(Sql, con, Values).ExecuteNonQuery();
