@@ -21,6 +21,7 @@ for _ in $(seq 1 150); do
 	sleep 0.2
 done
 
+export MONO_IOMAP=all
 stubs/hosting/hosting.sh start || exit 1
 
 if [ ! -f bin/Evolution.UserConfig ]; then
@@ -29,7 +30,6 @@ if [ ! -f bin/Evolution.UserConfig ]; then
 	echo "<configuration><ServerName>$SERVER</ServerName><DatabaseName>Evolution</DatabaseName></configuration>" >bin/Evolution.UserConfig
 fi
 
-export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then
 	mono bin/Evolution.exe
 else
