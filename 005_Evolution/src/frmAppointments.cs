@@ -976,6 +976,7 @@ public class frmAppointments : System.Windows.Forms.Form
       this.Load += new System.EventHandler(this.frmAppointments_Load);
       this.Closed += new System.EventHandler(this.frmAppointments_Closed);
       this.Enter += new System.EventHandler(this.frmAppointments_Enter);
+      this.Activated += new System.EventHandler(this.frmAppointments_Enter);
       ((System.ComponentModel.ISupportInitialize)(this.udCollabrativeDays)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.udUserDays)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.dsAppointments)).EndInit();
@@ -990,7 +991,7 @@ public class frmAppointments : System.Windows.Forms.Form
 
 	/// <summary>
 	/// Does nothing while hidden, while loading, while a display is already in progress, or when no
-	/// date is chosen. Loading stays true until the form first receives the Enter event.
+	/// date is chosen. Loading stays true until the form is first entered or activated.
 	/// </summary>
 	void RefreshDisplay()
 	{

@@ -456,8 +456,8 @@ namespace Evolution {
 		}
 		/// <summary>
 		/// The mnuTasks item toggles the dock bar: if it is visible it is hidden and nothing is
-		/// reloaded. Any other item places its panel in ccTasks and copies its caption and image
-		/// onto the bar and mnuTasks. The image copy casts Item to ButtonItem, so only ButtonItems
+		/// reloaded. Any other item selects the tab that shows its panel and copies its caption and
+		/// image onto the bar and mnuTasks. The image copy casts Item to ButtonItem, so only ButtonItems
 		/// may be passed.
 		/// </summary>
 		private void DisplayTaskBar(DevComponents.DotNetBar.BaseItem Item, Caltanex.Panel pnl) {
@@ -472,8 +472,12 @@ namespace Evolution {
 					Toolbar.Bars["dwTasks"].RecalcLayout();
 				}
 			} else {
-				((DevComponents.DotNetBar.DockContainerItem)Toolbar.GetItem("ccTasks")).Control = pnl;
-				((DevComponents.DotNetBar.DockContainerItem)Toolbar.GetItem("ccTasks")).Tag = Item.Name;
+				foreach (DevComponents.DotNetBar.DockContainerItem dci in Toolbar.Bars["dwTasks"].Items) {
+					if (dci.Control == pnl) {
+						Toolbar.Bars["dwTasks"].SelectedDockTab = Toolbar.Bars["dwTasks"].Items.IndexOf(dci.Name);
+					}
+				}
+				pnlCurrent = pnl;
 				Toolbar.Bars["dwTasks"].Text = Item.Text;
 				Toolbar.GetItem("mnuTasks").Text = Item.Text;
 				((DevComponents.DotNetBar.ButtonItem)Toolbar.GetItem("mnuTasks")).Image = ((DevComponents.DotNetBar.ButtonItem)Item).Image;

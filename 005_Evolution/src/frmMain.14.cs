@@ -108,6 +108,30 @@ namespace Evolution {
 				case "mnuRefresh":
 					RefreshTaskBar(pnlCurrent);
 					break;
+				case "mnuTaskTasksDue":
+					DisplayTaskBar(cmnu, pnlTasks);
+					return;
+				case "mnuTaskProjects":
+					DisplayTaskBar(cmnu, pnlProjects);
+					return;
+				case "mnuTaskAppointments":
+					DisplayTaskBar(cmnu, pnlAppointments);
+					return;
+				case "mnuTaskSupportIncidents":
+					DisplayTaskBar(cmnu, pnlContactHistory);
+					return;
+				case "mnuTaskFlaggedEmail":
+					DisplayTaskBar(cmnu, pnlEmail);
+					return;
+				case "mnuTaskExpenseReports":
+					DisplayTaskBar(cmnu, pnlExpenses);
+					return;
+				case "mnuTaskOutstandingOrders":
+					DisplayTaskBar(cmnu, pnlOutstandingOrders);
+					return;
+				case "mnuTaskWorkOrders":
+					DisplayTaskBar(cmnu, pnlOpenWorkOrders);
+					return;
 				case "mnuReportError":	
 					form = findForm("frmReportErrorManually", "");
 					break;

@@ -116,6 +116,32 @@ namespace Evolution.Tests.Support
 		}
 
 		[Fact]
+		public void WorkCentreMenuShowsTheAppointmentsListWithTheirTimes()
+		{
+			OpenBook();
+			Guid id = Book("2:00 PM", "Check-up");
+			frmMain main = Open(new frmMain());
+			main.Toolbar.GetItem("mnuTaskAppointments").RaiseClick();
+			Events();
+			DevComponents.DotNetBar.Bar pane = main.Toolbar.Bars["dwTasks"];
+			Assert.Same(Get<Caltanex.Panel>(main, "pnlAppointments"), ((DevComponents.DotNetBar.DockContainerItem)pane.Items[pane.SelectedDockTab]).Control);
+			Assert.Equal("Appointments", main.Toolbar.GetItem("mnuTasks").Text);
+			C1.Win.C1FlexGrid.C1FlexGrid fg = Get<C1.Win.C1FlexGrid.C1FlexGrid>(main, "fgAppointments");
+			int row = fg.FindRow(id, 1, fg.Cols["ID"].Index, false);
+			Assert.Equal("2:00 PM", fg.GetCellRange(row, fg.Cols["From"].Index).DataDisplay);
+		}
+
+		[Fact]
+		public void BookOpenedInTheMainWindowShowsItsStreamWithTheAppointment()
+		{
+			frmMain main = Open(new frmMain());
+			main.Toolbar.GetItem("mnuAppointmentBook").RaiseClick();
+			book = Opened<frmAppointments>();
+			Guid id = Book("10:00 AM", "Check-up");
+			Assert.Equal(id, Stream().Appointments[0].ID);
+		}
+
+		[Fact]
 		public void TwoAppointmentsAtOneTimeInAStreamAreBothBookedAndTheFirstTakesTheClick()
 		{
 			OpenBook();

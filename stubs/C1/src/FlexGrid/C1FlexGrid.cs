@@ -220,7 +220,8 @@ namespace C1.Win.C1FlexGrid
 				cl.Caption = Convert.ToString(value);
 				return;
 			}
-			value = Coerce(value, cl.DataType);
+			// A mapped column keeps the key, which its DataMap shows as its text.
+			if (cl.DataMap == null) value = Coerce(value, cl.DataType);
 			if (rw.record != null && cl.field != null) rw.record[cl.field] = value ?? DBNull.Value;
 			else rw.data[cl] = value;
 			Changed(false);
