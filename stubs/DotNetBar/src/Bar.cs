@@ -112,6 +112,9 @@ namespace DevComponents.DotNetBar
 			visible = value;
 			expanded = value && autoHide;
 			base.SetVisibleCore(Shown);
+			// A floating bar that is shown comes to the front of the form's work area.
+			if (value && Parent is Form)
+				BringToFront();
 		}
 
 		public AutoHidePanel GetAutoHidePanel()
