@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using Evolution.Windows;
+using Evolution.Windows.Forms;
 using SQL = Caltanex.SQL;
 
 namespace Evolution
@@ -493,7 +494,7 @@ namespace Evolution
         #region PO Event Routines
         private void btnPONew_Click(object sender, System.EventArgs e)
         {
-            frmAddPO frm = new frmAddPO(this.ID, frmAddPO.Directions.Outgoing);
+            frmAddMemberPurchaseOrder frm = new frmAddMemberPurchaseOrder(this.ID, true);
             frm.MdiParent = this.MdiParent;
             frm.Show();
         }
@@ -501,7 +502,7 @@ namespace Evolution
         {
             System.Windows.Forms.Form frm = null;
             if (fgPO.Rows.Selected[0].IsNode && fgPO.Rows.Selected[0].Node.Level == 0)
-                frm = new frmAddPO(Common.FGID(ref fgPO));
+                frm = new frmAddMemberPurchaseOrder(Common.FGID(ref fgPO));
             else
                 frm = new frmAddShipment(Common.FGID(ref fgPO));
 

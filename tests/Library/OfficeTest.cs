@@ -30,7 +30,7 @@ namespace Evolution.Tests.Library
 		readonly List<Form> forms = new List<Form>();
 		readonly HashSet<Form> answered = new HashSet<Form>();
 		readonly Timer watch = new Timer { Interval = 50 };
-		Type answering;
+		readonly List<Type> answering = new List<Type>();
 		bool yes;
 		static Exception thrown;
 
@@ -76,7 +76,7 @@ namespace Evolution.Tests.Library
 					else
 						f.Close();
 				}
-				else if (f.Modal && f.DialogResult == DialogResult.None && !(answering != null && answering.IsInstanceOfType(f)))
+				else if (f.Modal && f.DialogResult == DialogResult.None && !answering.Any(t => t.IsInstanceOfType(f)))
 				{
 					thrown = thrown ?? new InvalidOperationException("Dialog: " + f.Text);
 					f.Close();
@@ -123,7 +123,7 @@ namespace Evolution.Tests.Library
 
 		/// <summary>
 		/// Runs a click that shows a modal dialog of the type given, and answers the dialog (fills it and clicks one of its
-		/// buttons) from the dialog's own message loop.
+		/// buttons) from the dialog's own message loop; a dialog that the answer's click shows is answered inside it.
 		/// </summary>
 		protected void Answer<T>(Action click, Action<T> answer) where T : Form
 		{
@@ -149,10 +149,10 @@ namespace Evolution.Tests.Library
 						return;
 					}
 			};
-			answering = typeof(T);
+			answering.Add(typeof(T));
 			timer.Start();
 			try { click(); }
-			finally { answering = null; timer.Stop(); timer.Dispose(); }
+			finally { answering.Remove(typeof(T)); timer.Stop(); timer.Dispose(); }
 			if (error != null) throw new TargetInvocationException(error);
 			if (!shown) throw new InvalidOperationException(typeof(T).Name + " was not shown");
 		}

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Evolution.Tests.Library;
 using Evolution.Windows;
+using Evolution.Windows.Forms;
 using Xunit;
 
 namespace Evolution.Tests.Products
@@ -354,35 +355,61 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
-		public void SuppliersPurchaseOrderWrittenWithItsItems()
+		public void SuppliersPurchaseOrderPlacedAndReceivedThroughTheWarehouse()
 		{
 			Guid supplier = Member("Paper Mill", 1);
+			Guid reams = Product("R-1", 12.5m), toner = Product("T-1", 30m);
+			Guid warehouse = Warehouse("Stock Room");
 
-			// A new purchase order from the supplier's window: two lines, their total, saved with the order.
+			// A new purchase order from the supplier's window, with two lines into the warehouse, listed as pending.
 			frmMembers suppliers = Open((frmMembers)frmBaseForm.CreateInstance(typeof(frmMembers), "Supplier"));
 			Get<Caltanex.TextBoxEx>(suppliers, "txtFind").Text = "Paper Mill";
 			Click(suppliers, "btnSearch");
 			Tab(suppliers, "pnlPO");
 			Click(suppliers, "btnPONew");
-			frmAddPO po = Opened<frmAddPO>();
-			Get<Caltanex.TextBoxEx>(po, "txtPONo").Text = "PO-77";
-			Click(po, "btnNew");
-			Edit(po, "fgDetails", 1, "Item", "Reams");
-			Edit(po, "fgDetails", 1, "Units", 4);
-			Edit(po, "fgDetails", 1, "Amount", 12.5m);
-			Click(po, "btnNew");
-			Edit(po, "fgDetails", 2, "Item", "Toner");
-			Edit(po, "fgDetails", 2, "Units", 1);
-			Edit(po, "fgDetails", 2, "Amount", 30m);
-			Typed(po);
+			frmAddMemberPurchaseOrder po = Opened<frmAddMemberPurchaseOrder>();
+			foreach (object[] line in new[] { new object[] { 1, reams, 4, 12.5m }, new object[] { 2, toner, 1, 30m } })
+			{
+				Click(po, "btnNew");
+				Edit(po, "fgDetails", (int)line[0], "ProductID", line[1]);
+				Edit(po, "fgDetails", (int)line[0], "WarehouseID", warehouse);
+				Edit(po, "fgDetails", (int)line[0], "Units", line[2]);
+				Edit(po, "fgDetails", (int)line[0], "Price", line[3]);
+			}
 			Click(po, "btnSave");
+			Call(suppliers, "OnActivated", EventArgs.Empty);
+			C1FlexGrid orders = Get<C1FlexGrid>(suppliers, "fgPO");
+			Assert.Equal("Pending", orders[1, "Status"]);
+			Assert.Equal(80m, Convert.ToDecimal(orders[1, "GrandTotal"]));
 
-			DataRow order = Sql("SELECT * FROM PurchaseOrders WHERE MemberID = @p0", supplier).Rows[0];
-			Assert.Equal("PO-77", order["PONo"]);
-			Assert.Equal(80m, Convert.ToDecimal(order["Total"]));
-			Assert.Equal((int)frmAddPO.Directions.Outgoing, Convert.ToInt32(order["Direction"]));
-			Assert.Equal(Division, order["CompanyDivisionID"]);
-			Assert.Equal(2, Convert.ToInt32(Value("SELECT COUNT(*) FROM PurchaseOrderDetails WHERE PurchaseOrderID = @p0 AND Units * Amount IN (50, 30)", order["ID"])));
+			// Authorized and placed, as the order's Place Order button does it (the placed order's print-out is closed).
+			orders.Rows[1].Selected = true;
+			Call(suppliers, "fgPO_AfterSelChange", orders, null);
+			Click(suppliers, "btnPOEdit");
+			po = Opened<frmAddMemberPurchaseOrder>();
+			Click(po, "btnAuthorize");
+			Answer<frmWizardPlaceOrder>(() => Click(po, "btnPlaceOrder"), place =>
+				Answer<frmPrintPreview>(() => Click(place, "btnSave"), preview => preview.Close()));
+			Call(suppliers, "OnActivated", EventArgs.Empty);
+			Assert.Equal("Ordered", orders[1, "Status"]);
+
+			// Received through the warehouse's Receive: the order's units are in the warehouse's inventory.
+			frmWarehouses warehouses = Open((frmWarehouses)frmBaseForm.CreateInstance(typeof(frmWarehouses)));
+			Get<Caltanex.TextBoxEx>(warehouses, "txtFind").Text = "Stock Room";
+			Click(warehouses, "btnSearch");
+			Tab(warehouses, "pnlInventory");
+			Click(warehouses, "btnInventoryReceive");
+			frmWizardInventory receive = Opened<frmWizardInventory>();
+			Next(receive);
+			Pick(receive, "cboShipmentList", Value("SELECT ID FROM MemberPurchaseOrders WHERE MemberID = @p0", supplier));
+			Next(receive);
+			C1FlexGrid items = Get<C1FlexGrid>(receive, "fgJustTotals");
+			for (int i = 1; i < items.Rows.Count; i++)
+				items[i, "NoReceived"] = items[i, "Units"];
+			Next(receive);
+			Call(receive, "wizard_FinishClick", receive, EventArgs.Empty);
+			Assert.Equal(4, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", warehouse, reams)));
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", warehouse, toner)));
 		}
 
 		[Fact]
