@@ -419,6 +419,8 @@ namespace Evolution
 			this.Text = "Print Preview";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.Activated += new EventHandler(frmPrintPreview_Activated);
+			// Mono raises Activated for no top-level window when the window manager doesn't publish the active window: Shown does the first time.
+			this.Shown += new EventHandler(frmPrintPreview_Activated);
 			this.printControl.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.printPreviewStatusPanel1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.printPreviewStatusPanel2)).EndInit();

@@ -343,6 +343,8 @@ namespace Evolution
 			this.Load += new System.EventHandler(this.frmWizardConflicts_Load);
 			this.Closed += new System.EventHandler(this.frmWizardConflicts_Closed);
 			this.Activated += new System.EventHandler(this.frmWizardConflicts_Activated);
+			// Mono raises Activated for no top-level window when the window manager doesn't publish the active window: Shown does the first time.
+			this.Shown += new System.EventHandler(this.frmWizardConflicts_Activated);
 			((System.ComponentModel.ISupportInitialize)(this.dsConflictPush)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.Conflicts)).EndInit();
 			this.wizard.ResumeLayout(false);

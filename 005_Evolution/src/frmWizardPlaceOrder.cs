@@ -141,6 +141,8 @@ namespace Evolution {
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Place Order";
 			this.Activated += new System.EventHandler(this.frmWizardPlaceOrder_Activated);
+			// Mono raises Activated for no top-level window when the window manager doesn't publish the active window: Shown does the first time.
+			this.Shown += new System.EventHandler(this.frmWizardPlaceOrder_Activated);
 			this.Controls.SetChildIndex(this.optB2b, 0);
 			this.Controls.SetChildIndex(this.optPrint, 0);
 			this.Controls.SetChildIndex(this.label1, 0);

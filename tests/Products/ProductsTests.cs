@@ -389,7 +389,12 @@ namespace Evolution.Tests.Products
 			po = Opened<frmAddMemberPurchaseOrder>();
 			Click(po, "btnAuthorize");
 			Answer<frmWizardPlaceOrder>(() => Click(po, "btnPlaceOrder"), place =>
-				Answer<frmPrintPreview>(() => Click(place, "btnSave"), preview => preview.Close()));
+			{
+				// Shown, the dialog offers its Save.
+				Events();
+				Assert.True(Get<Button>(place, "btnSave").Visible);
+				Answer<frmPrintPreview>(() => Click(place, "btnSave"), preview => preview.Close());
+			});
 			Call(suppliers, "OnActivated", EventArgs.Empty);
 			Assert.Equal("Ordered", orders[1, "Status"]);
 

@@ -206,16 +206,15 @@ namespace Evolution.Tests.Reports
 			office.Execute("INSERT INTO Invoices (ID, [Invoice#], InvoiceDate, CompanyDivisionID, BillToMemberID, SubTotal, GrandTotal) VALUES (@p0, 4712, @p1, @p2, @p3, 20, 20)", invoice, DateTime.Today, User.CompanyDivisionID, customer);
 			// The accounts list's Edit opens the invoice as a dialog; its Print shows the document over it.
 			frmAddInvoice frm = Open(new frmAddInvoice(invoice));
-			string caption = null, text = null;
-			Answer<frmPrintPreview>(() => Get<Button>(frm, "btnPrint").PerformClick(), pp =>
+			// The preview builds its document once it is shown, before the dialog's loop ends.
+			frmPrintPreview pp = null;
+			Answer<frmPrintPreview>(() => Get<Button>(frm, "btnPrint").PerformClick(), shown =>
 			{
-				// Activated, as a window manager activates the new window (Xvfb has none).
-				if (pp.LoadException == null && Get<XtraReport>(pp, "rpt").PrintingSystem.Pages.Count == 0)
-					Call(pp, "frmPrintPreview_Activated", pp, EventArgs.Empty);
-				caption = pp.Text;
-				text = pp.LoadException != null ? pp.LoadException.ToString() : Text(pp);
+				Events();
+				pp = shown;
 				pp.Close();
 			});
+			string caption = pp.Text, text = pp.LoadException != null ? pp.LoadException.ToString() : Text(pp);
 			Assert.Equal("Print Preview: Invoice", caption);
 			Assert.Contains("|Invoice #: 4712|", text);
 			Assert.Contains("|Rowan Stores\r\n3 Mill Road|", text);
