@@ -289,6 +289,14 @@ namespace Caltanex
 		}
 
 		/// <summary>
+		/// Alt+Down is the combo's own key, which opens the drop-down, not a move to the next control.
+		/// </summary>
+		protected override bool IsInputKey(Keys keyData)
+		{
+			return keyData == (Keys.Alt | Keys.Down) || base.IsInputKey(keyData);
+		}
+
+		/// <summary>
 		/// Called when the location of the control has changed.
 		/// </summary>
 		/// <param name="e"></param>
@@ -545,7 +553,8 @@ namespace Caltanex
 				SetupDropDown();
 				SetValue();
 				ShowingDropDown = true;
-				pDropDown.Visible = true; pDropDown.Select();
+				// The drop-down's window is made with the combo, before its form's, so it is raised over the form.
+				pDropDown.Visible = true; pDropDown.BringToFront(); pDropDown.Select();
 				OnDropDown();
 				ConstructingDropDown = false;
 			}

@@ -110,6 +110,31 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void ComboBoxEx_AltDownOpensTheList()
+		{
+			ComboBoxEx cbo = new ComboBoxEx();
+			cbo.Items.Add(1, "Apples");
+			TextBox next = new TextBox();
+			using (Show(cbo, next))
+			{
+				cbo.Focus();
+				// Alt is held, as the keyboard reports it to the key's message.
+				object keyboard = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+				byte[] held = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
+				held[(int)Keys.Menu] = 0x80;
+				try
+				{
+					// As the message loop hands the key on: first to the form's keys, then to the combo.
+					Message m = Message.Create(cbo.Handle, 0x104 /* WM_SYSKEYDOWN */, (IntPtr)Keys.Down, IntPtr.Zero);
+					if (cbo.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+						Call(cbo, "WndProc", m);
+				}
+				finally { held[(int)Keys.Menu] = 0; }
+				Assert.True(cbo.DropDownVisible);
+			}
+		}
+
+		[Fact]
 		public void DateCombo_TypedDateIsKeptWithinItsRange()
 		{
 			DateCombo dt = new DateCombo();

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -67,7 +68,8 @@ namespace Evolution.Tests.Options
 
 		/// <summary>
 		/// An industry deleted in the options, with "replace" chosen in the delete window, leaves its contact with the
-		/// industry put in its place.
+		/// industry put in its place: the replace-with list opens over the window on a click of its button, and the
+		/// industry is picked in it.
 		/// </summary>
 		[Fact]
 		public void OptionDeletedMovesItsContactsToTheReplacement()
@@ -81,7 +83,23 @@ namespace Evolution.Tests.Options
 			tl.FocusedNode = Node(tl, "Contacts", "Industries", "Retail");
 			Answer<Evolution.Dialogs.frmOptionDelete>(() => Click(frm, "btnDelete"), f =>
 			{
-				Get<Caltanex.ComboBoxEx>(f, "cboReplaceWith").Value = trade;
+				Caltanex.ComboBoxEx cbo = Get<Caltanex.ComboBoxEx>(f, "cboReplaceWith");
+				Call(cbo, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cbo.Width - 8, cbo.Height / 2, 0));
+				Events();
+				Form drop = Get<Form>(cbo, "pDropDown");
+				ListBox lst = Get<ListBox>(drop, "lst");
+				lst.SelectedIndex = 0;
+				Events();
+				// The screen shows the item marked in the list, not the window under it.
+				Rectangle r = lst.RectangleToScreen(lst.GetItemRectangle(0));
+				using (Bitmap shot = new Bitmap(1, 1))
+				{
+					using (Graphics g = Graphics.FromImage(shot))
+						g.CopyFromScreen(r.Right - 10, r.Top + r.Height / 2, 0, 0, shot.Size);
+					Assert.Equal(SystemColors.Highlight.ToArgb(), shot.GetPixel(0, 0).ToArgb());
+				}
+				Call(drop, "lst_Click", lst, EventArgs.Empty);
+				Assert.Equal(trade, cbo.Value);
 				Call(f, "btnSave_Click", f, EventArgs.Empty);
 			});
 
