@@ -338,7 +338,7 @@ namespace Evolution
 			this.dataBinding.SetControlProperty(this.cboStatus, "Value");
 			this.dataBinding.SetDataField(this.cboStatus, "Status");
 			this.cboStatus.Font = new Font("Tahoma", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.cboStatus.Items.AddRange(new Caltanex.ComboItem[] { ((Caltanex.ComboItem) manager.GetObject("resource")), ((Caltanex.ComboItem) manager.GetObject("resource1")), ((Caltanex.ComboItem) manager.GetObject("resource2")) });
+			this.cboStatus.Items.AddRange(new Caltanex.ComboItem[] { new Caltanex.ComboItem((byte)1, "Submitted"), ((Caltanex.ComboItem) manager.GetObject("resource")), ((Caltanex.ComboItem) manager.GetObject("resource1")), ((Caltanex.ComboItem) manager.GetObject("resource2")) });
 			this.cboStatus.Location = new System.Drawing.Point(0x117, 0x16);
 			this.cboStatus.Name = "cboStatus";
 			this.cboStatus.NullValue = manager.GetObject("cboStatus.NullValue");

@@ -606,7 +606,7 @@ CREATE TABLE dbo.Expenses (
 	FinalAuthorizationID uniqueidentifier,
 	Hours int,
 	ItemID uniqueidentifier,
-	NonreimbursableAmount money,
+	NonreimbursableAmount money DEFAULT 0,
 	NonreimbursableReason nvarchar(255),
 	PaymentTypeID uniqueidentifier,
 	PercentTax float,
@@ -2550,13 +2550,13 @@ CREATE TABLE dbo.UserExpenseReports (
 	ModifiedByID uniqueidentifier,
 	ApprovedByID uniqueidentifier,
 	AuthorizationDate datetime,
-	Date datetime,
+	Date datetime DEFAULT GETDATE(),
 	Description nvarchar(255),
 	EndOdometer int,
 	MileageTotal money,
 	RejectionReason nvarchar(255),
 	StartOdometer int,
-	Status int,
+	Status int DEFAULT 1,
 	UserID uniqueidentifier
 )
 GO

@@ -13,26 +13,39 @@ namespace Evolution.Tests.Accounting
 		{
 		}
 
+		/// <summary>
+		/// The "Expense Report" menu: the wizard gathers the user's expenses into a report with the description given, and
+		/// stops on its deductions page.
+		/// </summary>
+		frmWizardExpenses Wizard(string Description)
+		{
+			frmWizardExpenses wizard = Open(new frmWizardExpenses());
+			Next(wizard, "wizard_NextClick");
+			Get<TextBoxEx>(wizard, "txtDescription").Text = Description;
+			Next(wizard, "wizard_NextClick");
+			Next(wizard, "wizard_NextClick");
+			return wizard;
+		}
+
+		static void Next(frmWizardExpenses wizard, string button)
+		{
+			Call(wizard, button, Get<Wizard>(wizard, "wizard"), EventArgs.Empty);
+		}
+
 		[Fact]
 		public void ExpenseReportMadeInTheWizardIsApproved()
 		{
 			foreach (object[] e in new[] { new object[] { "Taxi", 30m }, new object[] { "Hotel", 150m } })
 				office.Execute("INSERT INTO Expenses (ID, Description, Cost, EnteredByID, ModifiedByID) VALUES (@p0, @p1, @p2, @p3, @p3)", Guid.NewGuid(), e[0], e[1], User.UserID);
 
-			// The "Expense Report" menu: the wizard gathers the user's expenses into a report.
-			frmWizardExpenses wizard = Open(new frmWizardExpenses());
-			Wizard pages = Get<Wizard>(wizard, "wizard");
-			Call(wizard, "wizard_NextClick", pages, EventArgs.Empty);
-			Get<TextBoxEx>(wizard, "txtDescription").Text = "Client visit";
-			Call(wizard, "wizard_NextClick", pages, EventArgs.Empty);
-			Call(wizard, "wizard_NextClick", pages, EventArgs.Empty);
+			frmWizardExpenses wizard = Wizard("Client visit");
 			Click(wizard, "btnDeductionNew");
 			C1FlexGrid deductions = Get<C1FlexGrid>(wizard, "fgDeductions");
 			Type(deductions, deductions.Row, "Description", "Advance");
 			Type(deductions, deductions.Row, "Cost", 20);
-			Call(wizard, "wizard_NextClick", pages, EventArgs.Empty);
+			Next(wizard, "wizard_NextClick");
 			Assert.Equal(160m.ToString("c"), Get<System.Windows.Forms.Label>(wizard, "lblGrandTotal").Text);
-			Call(wizard, "wizard_FinishClick", pages, EventArgs.Empty);
+			Next(wizard, "wizard_FinishClick");
 
 			Guid report = (Guid)SQLUtils.Value("SELECT ID FROM UserExpenseReports WHERE Description = 'Client visit'");
 			Assert.Equal(2, SQLUtils.IntValue("SELECT COUNT(*) FROM UserExpenseReportDetails WHERE UserExpenseReportID = '" + report + "'"));
@@ -53,6 +66,32 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(User.UserID, row["ApprovedByID"]);
 			Assert.Equal(DateTime.Today, row["AuthorizationDate"]);
 			Assert.Equal(0, SQLUtils.IntValue("SELECT COUNT(*) FROM UserExpenseReportDetails WHERE UserExpenseReportID = '" + report + "' AND Authorized = 0"));
+		}
+
+		/// <summary>
+		/// A report made by the wizard waits for approval as submitted on its day; its owner sees each expense's amount in
+		/// View Expense Report, and the owner's save keeps it submitted.
+		/// </summary>
+		[Fact]
+		public void ExpenseReportMadeInTheWizardWaitsSubmitted()
+		{
+			office.Execute("INSERT INTO Expenses (ID, Description, Cost, EnteredByID, ModifiedByID) VALUES (@p0, 'Taxi', 30, @p1, @p1)", Guid.NewGuid(), User.UserID);
+			frmWizardExpenses wizard = Wizard("Trip");
+			Next(wizard, "wizard_NextClick");
+			Next(wizard, "wizard_FinishClick");
+			Guid report = (Guid)SQLUtils.Value("SELECT ID FROM UserExpenseReports WHERE Description = 'Trip' AND Status < 2 AND Date >= '" + DateTime.Today.ToString("yyyy-MM-dd") + "'");
+
+			frmViewExpenseReport view = Open(new frmViewExpenseReport(report));
+			Assert.Equal(30m.ToString("c"), Get<C1FlexGrid>(view, "fgItems")[1, 1]);
+			Click(view, "btnDeductionNew");
+			C1FlexGrid deductions = Get<C1FlexGrid>(view, "fgDeductions");
+			Type(deductions, deductions.Row, "Description", "Advance");
+			Type(deductions, deductions.Row, "Amount", 20);
+			// The keys typed into the grid reach the window first, which marks the report changed.
+			view.ActiveControl = deductions;
+			Call(view, "OnKeyDown", new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter));
+			Assert.True(Save(view));
+			Assert.Equal(1, SQLUtils.IntValue("SELECT Status FROM UserExpenseReports WHERE ID = '" + report + "'"));
 		}
 	}
 }
