@@ -484,7 +484,7 @@ CREATE TABLE dbo.Email (
 	FromName nvarchar(255),
 	Header ntext,
 	Importance tinyint,
-	LocationType int,
+	LocationType int DEFAULT 0,
 	Message ntext,
 	MessageType int,
 	New bit DEFAULT 0,

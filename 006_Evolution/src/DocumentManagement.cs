@@ -400,17 +400,19 @@ namespace Evolution
 		public static Guid ImportDocument (string FileName, Guid ItemID, DocumentLocations Location, string Description, Guid CategoryID)
 		{
 			Guid ID = Guid.NewGuid() ;
+			// The file's own name, after the last separator of either kind.
+			string Name = FileName.Substring (FileName.LastIndexOfAny (new char[] {'\\', '/'}) + 1);
 
 			if (Location == DocumentLocations.Documents)
 			{
 				// Only the bare file name is compared, and only against rows of type 2. If several
 				// match, ExecuteScalar in the link branch takes the first row returned.
-				if (Convert.ToInt32 (FileNameValue ("SELECT Count(*) FROM Documents WHERE FileName = @FileName AND DocumentType = 2", FileName.Substring (FileName.LastIndexOf("\\") + 1))) > 0)
+				if (Convert.ToInt32 (FileNameValue ("SELECT Count(*) FROM Documents WHERE FileName = @FileName AND DocumentType = 2", Name)) > 0)
 				{
 					if (MessageBox.Show ("A document with this filename already exists in the database. Would you like to create a link to this document?\r\nIf you choose No the document will be imported.", "Document Already Exists", MessageBoxButtons.YesNo) == DialogResult.Yes)
 					{
 						
-						return CreateLinkedDocument ((Guid)FileNameValue ("SELECT ID FROM Documents WHERE FileName = @FileName AND DocumentType = 2", FileName.Substring (FileName.LastIndexOf("\\") + 1)) , ItemID, Description, CategoryID);
+						return CreateLinkedDocument ((Guid)FileNameValue ("SELECT ID FROM Documents WHERE FileName = @FileName AND DocumentType = 2", Name) , ItemID, Description, CategoryID);
 					}
 				}				
 			}
@@ -439,11 +441,11 @@ namespace Evolution
 					
 					DataRow dr = dtDocuments.NewRow ();
 					dr ["ID"] = ID ;
-					dr["FileName"] = Caltanex.SQL.Utils.SQLSafeString(FileName.Substring (FileName.LastIndexOf("\\") + 1));
+					dr["FileName"] = Caltanex.SQL.Utils.SQLSafeString(Name);
 					// A template imported without a description shows its file name.
 					if ((Location == DocumentLocations.Templates) && (Description == ""))
 					{
-						dr ["Description"] = FileName.Substring (FileName.LastIndexOf("\\") + 1);
+						dr ["Description"] = Name;
 					}
 					else
 					{

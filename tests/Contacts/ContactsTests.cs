@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -461,6 +462,26 @@ namespace Evolution.Tests.Contacts
 			DocumentManagement.SaveDocumentToFS(link, file, DocumentLocations.Database);
 			Assert.Equal("Price list 2024", File.ReadAllText(file));
 			File.Delete(file);
+		}
+
+		/// <summary>
+		/// A file picked by its full Linux path on a contact's Documents tab is kept under its bare name, and a file of the
+		/// same name picked from another folder asks whether to link the document that is there.
+		/// </summary>
+		[Fact]
+		public void DocumentPickedByItsLinuxPathKeepsItsBareName()
+		{
+			string name = Guid.NewGuid().ToString("N") + ".txt", dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+			File.WriteAllText(Path.Combine(Path.GetTempPath(), name), "Notes");
+			File.WriteAllText(Path.Combine(dir, name), "Notes again");
+			Guid member = Member("Acme", 4);
+			Guid first = DocumentManagement.ImportDocument(Path.Combine(Path.GetTempPath(), name), member, DocumentLocations.Database, "", Guid.Empty);
+			List<string> asked = Messages(() => DocumentManagement.ImportDocument(Path.Combine(dir, name), member, DocumentLocations.Database, "", Guid.Empty));
+			File.Delete(Path.Combine(Path.GetTempPath(), name));
+			Directory.Delete(dir, true);
+			Assert.Equal(name, Value("SELECT FileName FROM Documents WHERE ID = @p0", first));
+			Assert.Contains("already exists", Assert.Single(asked));
+			messages.Clear();
 		}
 
 		/// <summary>

@@ -80,6 +80,32 @@ namespace Evolution.Tests.Email
 			Assert.Equal(Folder(2), Sql("SELECT FolderID FROM Email WHERE ID = @p0", mail["ID"]).Rows[0][0]);
 		}
 
+		/// <summary>
+		/// A message written in the program and waiting in the Outbox is saved by the plug-in's Export E-Mail to XML.
+		/// </summary>
+		[Fact]
+		public void MessageWrittenInTheProgramIsExported()
+		{
+			frmEmailNew frm = Open(new frmEmailNew("Order", "Two boxes, please.", "buyer@example.com", ""));
+			Get<DevComponents.DotNetBar.DotNetBarManager>(frm, "Toolbar").GetItem("mnuSend").RaiseClick();
+			string file = Path.GetTempFileName(), xml = Path.GetTempFileName();
+			using (ImportExport.Host export = new ImportExport.Host(ImportExport.ImportExportTests.Plugin, typeof(Evolution.Windows.IExportProvider)))
+			{
+				export.Choose("rExportEmail");
+				export.Find<Control>("txtExportFile").Text = file;
+				export.Next();
+			}
+			C1.C1Zip.C1ZipFile zip = new C1.C1Zip.C1ZipFile();
+			zip.Open(file);
+			zip.Entries.Extract(0, xml);
+			zip.Close();
+			DataSet backup = new DataSet();
+			backup.ReadXml(xml, XmlReadMode.ReadSchema);
+			File.Delete(file);
+			File.Delete(xml);
+			Assert.Single(backup.Tables["Email"].Select("Subject = 'Order'"));
+		}
+
 		[Fact]
 		public void ReceivedMessageIsFiledByRuleUnderItsContact()
 		{

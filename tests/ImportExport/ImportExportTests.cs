@@ -87,7 +87,7 @@ namespace Evolution.Tests.ImportExport
 	/// </summary>
 	public class ImportExportTests : IClassFixture<Office>, IDisposable
 	{
-		static readonly Assembly Plugin = Assembly.LoadFrom(Path.Combine(Database.Root, "bin/Plugins/ImportExportProvider.dll"));
+		internal static readonly Assembly Plugin = Assembly.LoadFrom(Path.Combine(Database.Root, "bin/Plugins/ImportExportProvider.dll"));
 		readonly Office office;
 		readonly string folder = Path.Combine(Path.GetTempPath(), "ImportExport" + Guid.NewGuid().ToString("N"));
 

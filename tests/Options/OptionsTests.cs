@@ -66,6 +66,23 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
+		/// Deletes the item that a path of names leads to in the options, with "replace" by the item given chosen in the
+		/// delete window; gives the options' tree.
+		/// </summary>
+		TreeList Delete(Guid replacement, params string[] path)
+		{
+			frmOptions frm = Open(new frmOptions(string.Join("\\", path)));
+			TreeList tl = Get<TreeList>(frm, "tlItems");
+			tl.FocusedNode = Node(tl, path);
+			Answer<Evolution.Dialogs.frmOptionDelete>(() => Click(frm, "btnDelete"), f =>
+			{
+				Get<Caltanex.ComboBoxEx>(f, "cboReplaceWith").Value = replacement;
+				Call(f, "btnSave_Click", f, EventArgs.Empty);
+			});
+			return tl;
+		}
+
+		/// <summary>
 		/// An industry deleted in the options, with "replace" chosen in the delete window, leaves its contact with the
 		/// industry put in its place.
 		/// </summary>
@@ -76,19 +93,45 @@ namespace Evolution.Tests.Options
 			Sql("INSERT INTO Industries (ID, Name, ModifiedByID) VALUES (@p0, 'Retail', @p2); INSERT INTO Industries (ID, Name, ModifiedByID) VALUES (@p1, 'Trade', @p2)", retail, trade, User.UserID);
 			Sql("INSERT INTO Members (ID, Name, MemberType, IndustryID, ModifiedByID) VALUES (@p0, 'Corner Shop', 4, @p1, @p2)", member, retail, User.UserID);
 
-			frmOptions frm = Open(new frmOptions("Contacts\\Industries"));
-			TreeList tl = Get<TreeList>(frm, "tlItems");
-			tl.FocusedNode = Node(tl, "Contacts", "Industries", "Retail");
-			Answer<Evolution.Dialogs.frmOptionDelete>(() => Click(frm, "btnDelete"), f =>
-			{
-				Get<Caltanex.ComboBoxEx>(f, "cboReplaceWith").Value = trade;
-				Call(f, "btnSave_Click", f, EventArgs.Empty);
-			});
+			TreeList tl = Delete(trade, "Contacts", "Industries", "Retail");
 
 			Assert.Equal(trade, Sql("SELECT IndustryID FROM Members WHERE ID = @p0", member).Rows[0][0]);
 			Assert.Equal(0, Sql("SELECT ID FROM Industries WHERE ID = @p0", retail).Rows.Count);
 			foreach (TreeListNode n in Node(tl, "Contacts", "Industries").Nodes)
 				Assert.NotEqual("Retail", n["Name"]);
+		}
+
+		/// <summary>
+		/// A knowledge-base category that has a translation, deleted in the options with "replace" chosen, leaves no
+		/// translation of its own behind.
+		/// </summary>
+		[Fact]
+		public void TranslatedCategoryDeletedLeavesNoTranslation()
+		{
+			Guid support = Add("Categories", "Name", "Support", "CategoryType", 16), sales = Add("Categories", "Name", "Sales", "CategoryType", 16);
+			Add("CategoriesLocalized", "CategoryID", support, "Name", "Soutien", "RegionID", 2);
+			Delete(sales, "Knowledge Base", "Categories", "Support");
+			Assert.Equal(0, Sql("SELECT ID FROM CategoriesLocalized WHERE CategoryID = @p0", support).Rows.Count);
+		}
+
+		/// <summary>
+		/// A template added under the options' document templates, with its file name, is listed in the Document
+		/// Templates window.
+		/// </summary>
+		[Fact]
+		public void TemplateAddedUnderOptionsIsListedInDocumentTemplates()
+		{
+			frmOptions frm = Open(new frmOptions("Documents\\Templates"));
+			TreeList tl = Get<TreeList>(frm, "tlItems");
+			tl.FocusedNode = Node(tl, "Documents", "Templates", "Click to add a new Template");
+			VGridControl vg = Get<VGridControl>(frm, "vgItem");
+			Call(vg, "SetValue", vg.Rows[0].ChildRows["Description"], 0, "Quote");
+			Call(vg, "SetValue", vg.Rows[0].ChildRows["FileName"], 0, "quote.txt");
+			frm.Close();
+
+			frmDocumentTemplates templates = Open((frmDocumentTemplates)Evolution.Windows.frmBaseForm.CreateInstance(typeof(frmDocumentTemplates)));
+			C1.Win.C1FlexGrid.C1FlexGrid fg = Get<C1.Win.C1FlexGrid.C1FlexGrid>(templates, "fg");
+			Assert.Equal("quote.txt", fg[1, "FileName"]);
 		}
 
 		/// <summary>
