@@ -1,13 +1,18 @@
 #!/usr/bin/env bash
-# Starts Evolution.exe with the stand-ins it needs: builds the solution when bin/Evolution.exe is missing, starts the SQL
-# Server stand-in (port 1433, or EVOLUTION_SQL_PORT) with the database Evolution, made from the schema when it doesn't
-# exist yet (run/sqlserver), and the web-service stand-ins (stubs/hosting), then runs the program under Mono, under Xvfb
-# when there is no display. On the program's first start its settings file (bin/Evolution.UserConfig) is written with
-# the server and database, as the program saves them once it has found them. The stand-ins stop when the program ends.
+# Starts Evolution.exe with the stand-ins it needs: builds the solution when bin/Evolution.exe is missing, sets up the
+# forms' fonts (stubs/fonts), starts the SQL Server stand-in (port 1433, or EVOLUTION_SQL_PORT) with the database
+# Evolution, made from the schema when it doesn't exist yet (run/sqlserver), and the web-service stand-ins
+# (stubs/hosting), then runs the program under Mono, under Xvfb when there is no display. On the program's first start
+# its settings file (bin/Evolution.UserConfig) is written with the server and database, as the program saves them once
+# it has found them. The stand-ins stop when the program ends.
 set -uo pipefail
 cd "$(dirname "$0")"
 
 [ -f bin/Evolution.exe ] || dotnet build Evolution.sln -nologo -v q || exit 1
+
+# The forms' fonts, Tahoma and Microsoft Sans Serif, taken as a face of their measure (stubs/fonts).
+dpkg -s fonts-urw-base35 >/dev/null 2>&1 || DEBIAN_FRONTEND=noninteractive apt-get install -y -qq fonts-urw-base35 >/dev/null
+cmp -s stubs/fonts/evolution-fonts.conf /etc/fonts/conf.d/29-evolution-fonts.conf || cp stubs/fonts/evolution-fonts.conf /etc/fonts/conf.d/29-evolution-fonts.conf
 
 PORT=${EVOLUTION_SQL_PORT:-1433}
 mkdir -p run/sqlserver

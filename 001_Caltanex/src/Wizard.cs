@@ -102,6 +102,15 @@ namespace Caltanex
 			}
 		}
 
+		/// <summary>
+		/// Auto-scaling scales the buttons and pages after the control's own size, so they are laid out again.
+		/// </summary>
+		protected override void ScaleCore(float dx, float dy)
+		{
+			base.ScaleCore(dx, dy);
+			this.OnSizeChanged(EventArgs.Empty);
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )

@@ -28,7 +28,9 @@ namespace Caltanex {
         /// <summary>
         /// Lays the tabs out along the side given by Alignment (in rows when Multiline, else on one
         /// line that the arrows scroll by pTabOffset), places every page in the area that is left
-        /// and shows only the selected one.
+        /// and shows only the selected one. A row is as deep as the font and its gap and a tab as long
+        /// as its text and its side gaps, as the forms' pages were laid out: two rows in Tahoma 8.25
+        /// put the pages at 34.
         /// </summary>
         internal void CalculateTabs() {
             if(pTabPages == null || pCalculating)
@@ -38,14 +40,12 @@ namespace Caltanex {
                 int count = pTabPages.Count;
                 bool horizontal = pAlignment == TabAlignment.Top || pAlignment == TabAlignment.Bottom;
                 int stripLength = horizontal ? ClientSize.Width : ClientSize.Height;
-                int tabDepth = pSizeMode == TabSizeMode.Fixed ? pFixedTabSize.Height : Font.Height + VerticalGap * 2 + SelectedTabHigher;
+                int tabDepth = pSizeMode == TabSizeMode.Fixed ? pFixedTabSize.Height : Font.Height + VerticalGap;
                 int[] lengths = new int[count];
                 int total = 0;
-                using(Font bold = new Font(Font, FontStyle.Bold)) {
-                    for(int i = 0; i < count; i++) {
-                        lengths[i] = pSizeMode == TabSizeMode.Fixed ? pFixedTabSize.Width : TextRenderer.MeasureText(pTabPages[i].Text, bold).Width + HorizontalGap * 2;
-                        total += lengths[i];
-                    }
+                for(int i = 0; i < count; i++) {
+                    lengths[i] = pSizeMode == TabSizeMode.Fixed ? pFixedTabSize.Width : TextRenderer.MeasureText(pTabPages[i].Text, Font, Size.Empty, TextFormatFlags.NoPadding).Width + HorizontalGap * 2;
+                    total += lengths[i];
                 }
                 pShowArrows = !pMultiLine && total > stripLength;
                 if(!pShowArrows)

@@ -299,6 +299,15 @@ namespace Evolution
 			this.sqlSelectCommand5.Connection = this.con;
 			this.sqlSelectCommand5.Parameters.Add(new System.Data.SqlClient.SqlParameter("@DivisionID", System.Data.SqlDbType.UniqueIdentifier, 16, "CompanyDivisionID"));
 			// 
+			// btnHistory
+			// 
+			this.btnHistory.Location = new System.Drawing.Point(3, 402);
+			// 
+			// lblSeparator
+			// 
+			this.lblSeparator.Location = new System.Drawing.Point(-2, 397);
+			this.lblSeparator.Size = new System.Drawing.Size(720, 1);
+			// 
 			// tabs
 			// 
 			this.tabs.Controls.Add(this.pnlGeneral);

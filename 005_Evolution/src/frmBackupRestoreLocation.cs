@@ -258,7 +258,6 @@ namespace Evolution
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
             this.ClientSize = new System.Drawing.Size(580, 268);
-            this.ControlBox = false;
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.btnClose);
@@ -270,6 +269,8 @@ namespace Evolution
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Backup/Restore";
+            // After the title: Mono sizes a window with no control box and no title yet without its title bar.
+            this.ControlBox = false;
             this.Load += new System.EventHandler(this.frmBackupRestoreLocation_Load);
             this.Closed += new System.EventHandler(this.frmBackupRestoreLocation_Closed);
             this.groupBox1.ResumeLayout(false);

@@ -44,6 +44,19 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(new object[] { "Sales Taxes Payable", (byte)1, "Liabilities" }, saved.Rows[1].ItemArray);
 		}
 
+		/// <summary>
+		/// Edit Company Division's History button sits in the dialog's bottom-left corner, clear of the Accounts tab's New
+		/// Root button.
+		/// </summary>
+		[Fact]
+		public void DivisionsHistoryButtonLeavesNewRootUncovered()
+		{
+			frmAddCompanyDivision frm = Open(new frmAddCompanyDivision(User.CompanyID, true));
+			Get<XPTabControl>(frm, "tabs").SelectedTab = Get<Caltanex.Panel>(frm, "pnlAccounts");
+			Control history = Get<Control>(frm, "btnHistory"), newRoot = Get<Control>(frm, "btnAccountsNewRoot");
+			Assert.False(history.RectangleToScreen(history.ClientRectangle).IntersectsWith(newRoot.RectangleToScreen(newRoot.ClientRectangle)));
+		}
+
 		[Fact]
 		public void DivisionMadeFromATemplateIsSavedWithTheTemplatesChartOfAccounts()
 		{

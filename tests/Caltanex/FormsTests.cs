@@ -11,13 +11,30 @@ using Xunit;
 namespace Evolution.Tests.Controls
 {
 	/// <summary>
-	/// The property browser and the text box lists, in the program's forms that use them, on the set-up office.
+	/// The property browser, the text box lists and the wizard, in the program's forms that use them, on the set-up office.
 	/// </summary>
 	[Collection("Library")]
 	public class FormsTests : OfficeTest
 	{
 		public FormsTests(Office office) : base(office)
 		{
+		}
+
+		/// <summary>
+		/// The PDA sync wizard, in a font larger than its design's, is scaled to it as it loads, and its buttons are laid
+		/// out again inside it: Finish and Cancel lie within its window.
+		/// </summary>
+		[Fact]
+		public void ScaledWizardKeepsFinishAndCancelWithinItsWindow()
+		{
+			frmWizardPDASync frm = new frmWizardPDASync();
+			frm.Font = new Font(frm.Font.FontFamily, 10F);
+			Open(frm);
+			Control wizard = Get<Control>(frm, "wizard");
+			Assert.NotEqual(554, frm.ClientSize.Width);
+			Assert.Equal(frm.ClientRectangle, wizard.Bounds);
+			Assert.True(wizard.ClientRectangle.Contains(Get<Control>(wizard, "pFinishButton").Bounds));
+			Assert.True(wizard.ClientRectangle.Contains(Get<Control>(wizard, "pCancelButton").Bounds));
 		}
 
 		/// <summary>

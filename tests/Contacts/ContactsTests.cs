@@ -101,6 +101,19 @@ namespace Evolution.Tests.Contacts
 			return "%ONTORONTO^DOE,$JOHN,M^123 MAIN ST,$?\r" + "%" + number + "?\r";
 		}
 
+		/// <summary>
+		/// The customer window opens at its designed size: the tab strip takes the two rows that its pages were laid out
+		/// under, so the New button of the Support tab lies within its page (its middle, where a person clicks).
+		/// </summary>
+		[Fact]
+		public void SupportTabsNewButtonLiesWithinItsPage()
+		{
+			frmMembers frm = Contacts("Customer");
+			Tab(frm, "pnlSupport");
+			Rectangle button = Get<Control>(frm, "btnSupportNew").Bounds;
+			Assert.True(Get<Control>(frm, "pnlSupport").ClientRectangle.Contains(button.Left + button.Width / 2, button.Top + button.Height / 2));
+		}
+
 		[Fact]
 		public void CustomerAddedWithPersonAndNoteIsFoundAgain()
 		{

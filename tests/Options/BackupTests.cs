@@ -16,6 +16,23 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
+		/// The backup's location picker, which has no control box, keeps its designed client area when it shows: its Save
+		/// and Cancel buttons lie within it.
+		/// </summary>
+		[Fact]
+		public void BackupLocationPickersButtonsLieWithinIt()
+		{
+			Program.ServerName = new SqlConnectionStringBuilder(Program.ConnectionString).DataSource;
+			using (frmBackupRestoreLocation frm = new frmBackupRestoreLocation())
+				Answer<Evolution.Windows.frmSearchDatabaseServer>(() => Call(frm, "btnBackupFile_Click", frm, EventArgs.Empty), f =>
+				{
+					Assert.True(f.ClientRectangle.Contains(Get<Control>(f, "btnSave").Bounds));
+					Assert.True(f.ClientRectangle.Contains(Get<Control>(f, "btnCancel").Bounds));
+					f.Close();
+				});
+		}
+
+		/// <summary>
 		/// The office's database backed up to a file chosen in the server's folders, and the file restored as another
 		/// database, which then holds the same rows.
 		/// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Evolution.Tests.Library;
@@ -12,6 +13,20 @@ namespace Evolution.Tests.Support
 	{
 		public TaskTests(Office office) : base(office)
 		{
+		}
+
+		/// <summary>
+		/// A task saved without a subject is refused, and the error mark beside the Subject shows.
+		/// </summary>
+		[Fact]
+		public void TaskWithoutSubjectIsRefusedWithAVisibleMark()
+		{
+			frmAddTask task = Open(new frmAddTask());
+			Assert.False((bool)Call(task, "ValidateRecord"));
+			ErrorProvider errors = Get<ErrorProvider>(task, "errorProvider");
+			Assert.Equal("You must enter a valid Subject.", errors.GetError(Get<Control>(task, "txtSubject")));
+			using (System.Drawing.Bitmap mark = errors.Icon.ToBitmap())
+				Assert.Contains(Enumerable.Range(0, mark.Width * mark.Height), i => mark.GetPixel(i % mark.Width, i / mark.Width).A > 0);
 		}
 
 		[Fact]

@@ -250,7 +250,6 @@ namespace Evolution.Windows
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = new System.Drawing.Size(423, 384);
-			this.ControlBox = false;
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.txtBackupName);
@@ -267,6 +266,8 @@ namespace Evolution.Windows
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Find File Location on Database Server";
+			// After the title: Mono sizes a window with no control box and no title yet without its title bar.
+			this.ControlBox = false;
 			this.Load += new System.EventHandler(this.frmSearchDatabaseServer_Load);
 			this.Closed += new System.EventHandler(this.frmSearchDatabaseServer_Closed);
 			this.groupBox1.ResumeLayout(false);
