@@ -145,7 +145,15 @@ namespace Caltanex
 		/// </summary>
 		public void Dispose()
 		{
-			this.DestroyHandle();
+			// Mono destroys only the windows of controls and throws for this one, which is then let go.
+			try
+			{
+				this.DestroyHandle();
+			}
+			catch
+			{
+				this.ReleaseHandle();
+			}
 		}
 		#endregion
 	}

@@ -568,6 +568,8 @@ namespace Caltanex
 			{
 				pDropDown.Hide();
 				ShowingDropDown = false;
+				// Raised after the pick that hides the list has set the value.
+				BeginInvoke(new MethodInvoker(OnCloseUp));
 			}
 		}
 

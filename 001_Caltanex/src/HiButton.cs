@@ -64,9 +64,9 @@ namespace Caltanex
 			SetStyle(ControlStyles.UserPaint, true);
 			SetStyle(ControlStyles.DoubleBuffer, true);
 			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-			// A temporary Graphics is used only to read the DPI, and the using block disposes it
-			// straight away.
-			using (Graphics g = CreateGraphics()) 
+			// A temporary Graphics of the screen is used only to read the DPI, and the using block
+			// disposes it straight away. The button's own would create its window before it has a parent.
+			using (Graphics g = Graphics.FromHwnd(IntPtr.Zero)) 
 			{
 				pDPIWidthMult = g.DpiX / 96;
 				pDPIHeightMult = g.DpiY / 96;

@@ -87,7 +87,7 @@ namespace Evolution {
 		}
 
 		private void txtPhone_Validated(object sender, System.EventArgs e) {
-			if (dataBinding.RowState == DataRowState.Added) {
+			if (fgList.Row < 1 || dataBinding.ID == null || dataBinding.RowState == DataRowState.Added) {
 				return;
 			}
 
@@ -167,6 +167,7 @@ namespace Evolution {
 		}
 
 		private void cboStatus_Validated(object sender, System.EventArgs e) {
+			if (fgList.Row < 1 || dataBinding.ID == null) return;
 			string oldValue = string.Empty;
 			string newValue = string.Empty;
 			try {

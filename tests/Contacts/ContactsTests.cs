@@ -255,6 +255,18 @@ namespace Evolution.Tests.Contacts
 			Assert.StartsWith("Leads", leads.Text);
 		}
 
+		/// <summary>
+		/// A contacts window with no contact in it closes, as Window -> Close All closes it; closing checks its boxes.
+		/// </summary>
+		[Fact]
+		public void EmptyContactsWindowCloses()
+		{
+			frmMembers frm = Contacts("Customer");
+			frm.Close();
+			Events();
+			Assert.True(frm.IsDisposed);
+		}
+
 		[Fact]
 		public void NameAndAddressDialogsFillTheDetails()
 		{

@@ -141,6 +141,22 @@ namespace Evolution.Tests.Products
 			Assert.Equal("<p>The gadget, for the web.</p>", Value("SELECT Description FROM ProductDivisionInfo WHERE ProductID = @p0 AND CompanyDivisionID = @p1 AND RegionID = 1033", product, Division));
 		}
 
+		/// <summary>
+		/// Pointing at the Products window's New button again and again shows its balloon each time, and ends nothing.
+		/// </summary>
+		[Fact]
+		public void NewButtonsBalloonShowsOnEveryPointing()
+		{
+			frmProducts products = Open((frmProducts)frmBaseForm.CreateInstance(typeof(frmProducts)));
+			Caltanex.HiButton button = Get<Caltanex.HiButton>(products, "btnNew");
+			for (int i = 0; i < 5; i++)
+			{
+				Call(button, "OnMouseEnter", EventArgs.Empty);
+				Call(button, "OnMouseLeave", EventArgs.Empty);
+				Events();
+			}
+		}
+
 		[Fact]
 		public void SupplyAddedWithASupplierAndListedApartFromTheProducts()
 		{

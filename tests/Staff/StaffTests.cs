@@ -64,6 +64,45 @@ namespace Evolution.Tests.Staff
 		}
 
 		/// <summary>
+		/// An employee's policy picked from its list with the mouse, the only change, is saved when the tab is left.
+		/// </summary>
+		[Fact]
+		public void PolicyPickedFromTheListIsSaved()
+		{
+			Guid policy = Add("UserTypes", "Name", "Sales"), employee = Add("Users", "FullName", "Brown, Sam", "ActivationDate", DateTime.Today);
+			frmEmployees frm = Open((frmEmployees)frmBaseForm.CreateInstance(typeof(frmEmployees)));
+			Click(frm, "btnSearch");
+			C1FlexGrid list = Get<C1FlexGrid>(frm, "fgList");
+			for (int row = 1; row < list.Rows.Count; row++)
+				if (employee.Equals(list[row, "ID"]))
+					list.Select(row, 1);
+			Tab(frm, "pnlSecurity");
+
+			Get<Caltanex.ComboBoxEx>(frm, "cboUserType").ShowDropDown();
+			Form drop = Application.OpenForms.OfType<Caltanex.Forms.frmDropDownList>().Single(f => f.Visible);
+			ListBox lst = Get<ListBox>(drop, "lst");
+			lst.SelectedItem = lst.Items.Cast<Caltanex.ComboItem>().Single(i => policy.Equals(i.Key));
+			Call(drop, "lst_Click", lst, EventArgs.Empty);
+			Events();
+			Tab(frm, "pnlContact");
+			Assert.Equal(policy, Value("SELECT UserTypeID FROM Users WHERE ID = @p0", employee));
+		}
+
+		/// <summary>
+		/// A dialog's first edit (a new personnel file note's) shows its Save button within the dialog, where it can be
+		/// clicked.
+		/// </summary>
+		[Fact]
+		public void DialogShowsSaveWithinItselfOnItsFirstEdit()
+		{
+			frmAddPersonnelFile note = Open(new frmAddPersonnelFile(User.UserID, true));
+			Call(note, "Change");
+			Events();
+			Caltanex.HiButton save = Get<Caltanex.HiButton>(note, "btnSave");
+			Assert.Equal(note.PointToScreen(save.Location), save.PointToScreen(System.Drawing.Point.Empty));
+		}
+
+		/// <summary>
 		/// The main menu's Security Policies window: a policy made from the first template of Defaults.xml, one
 		/// permission granted and one taken away on its Employees page; an employee under it gets what was saved.
 		/// </summary>
