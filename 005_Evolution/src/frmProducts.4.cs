@@ -343,8 +343,9 @@ namespace Evolution
         }
         private void txtModelNo_Validated(object sender, System.EventArgs e)
         {
-            // The list's Model cell is kept in step with the model text box.
-            this.fgList[fgList.Row, "Model"] = this.txtModelNo.Text;
+            // The list's Model cell is kept in step with the model text box, when the list has a product.
+            if (this.fgList.Rows.Count > 1)
+                this.fgList[fgList.Row, "Model"] = this.txtModelNo.Text;
         }
         private void chkActive_Click(object sender, System.EventArgs e)
         {

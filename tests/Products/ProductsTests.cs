@@ -158,6 +158,18 @@ namespace Evolution.Tests.Products
 			}
 		}
 
+		/// <summary>
+		/// A Products window with no product in it closes, as Window -> Close All closes it; closing checks its boxes.
+		/// </summary>
+		[Fact]
+		public void EmptyProductsWindowCloses()
+		{
+			frmProducts products = Open((frmProducts)frmBaseForm.CreateInstance(typeof(frmProducts)));
+			products.Close();
+			Events();
+			Assert.True(products.IsDisposed);
+		}
+
 		[Fact]
 		public void SupplyAddedWithASupplierAndListedApartFromTheProducts()
 		{
