@@ -67,17 +67,17 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
-		/// Deletes the item that a path of names leads to in the options, with "replace" by the item given chosen in the
-		/// delete window; gives the options' tree.
+		/// Deletes the item that a path of names leads to in the options, with "replace" chosen in the delete window by
+		/// the pick given on its replace-with list; gives the options' tree.
 		/// </summary>
-		TreeList Delete(Guid replacement, params string[] path)
+		TreeList Delete(Action<Caltanex.ComboBoxEx> replace, params string[] path)
 		{
 			frmOptions frm = Open(new frmOptions(string.Join("\\", path)));
 			TreeList tl = Get<TreeList>(frm, "tlItems");
 			tl.FocusedNode = Node(tl, path);
 			Answer<Evolution.Dialogs.frmOptionDelete>(() => Click(frm, "btnDelete"), f =>
 			{
-				Get<Caltanex.ComboBoxEx>(f, "cboReplaceWith").Value = replacement;
+				replace(Get<Caltanex.ComboBoxEx>(f, "cboReplaceWith"));
 				Call(f, "btnSave_Click", f, EventArgs.Empty);
 			});
 			return tl;
@@ -95,12 +95,8 @@ namespace Evolution.Tests.Options
 			Sql("INSERT INTO Industries (ID, Name, ModifiedByID) VALUES (@p0, 'Retail', @p2); INSERT INTO Industries (ID, Name, ModifiedByID) VALUES (@p1, 'Trade', @p2)", retail, trade, User.UserID);
 			Sql("INSERT INTO Members (ID, Name, MemberType, IndustryID, ModifiedByID) VALUES (@p0, 'Corner Shop', 4, @p1, @p2)", member, retail, User.UserID);
 
-			frmOptions frm = Open(new frmOptions("Contacts\\Industries"));
-			TreeList tl = Get<TreeList>(frm, "tlItems");
-			tl.FocusedNode = Node(tl, "Contacts", "Industries", "Retail");
-			Answer<Evolution.Dialogs.frmOptionDelete>(() => Click(frm, "btnDelete"), f =>
+			TreeList tl = Delete(cbo =>
 			{
-				Caltanex.ComboBoxEx cbo = Get<Caltanex.ComboBoxEx>(f, "cboReplaceWith");
 				Call(cbo, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cbo.Width - 8, cbo.Height / 2, 0));
 				Events();
 				Form drop = Get<Form>(cbo, "pDropDown");
@@ -117,8 +113,7 @@ namespace Evolution.Tests.Options
 				}
 				Call(drop, "lst_Click", lst, EventArgs.Empty);
 				Assert.Equal(trade, cbo.Value);
-				Call(f, "btnSave_Click", f, EventArgs.Empty);
-			});
+			}, "Contacts", "Industries", "Retail");
 
 			Assert.Equal(trade, Sql("SELECT IndustryID FROM Members WHERE ID = @p0", member).Rows[0][0]);
 			Assert.Equal(0, Sql("SELECT ID FROM Industries WHERE ID = @p0", retail).Rows.Count);
@@ -135,7 +130,7 @@ namespace Evolution.Tests.Options
 		{
 			Guid support = Add("Categories", "Name", "Support", "CategoryType", 16), sales = Add("Categories", "Name", "Sales", "CategoryType", 16);
 			Add("CategoriesLocalized", "CategoryID", support, "Name", "Soutien", "RegionID", 2);
-			Delete(sales, "Knowledge Base", "Categories", "Support");
+			Delete(cbo => cbo.Value = sales, "Knowledge Base", "Categories", "Support");
 			Assert.Equal(0, Sql("SELECT ID FROM CategoriesLocalized WHERE CategoryID = @p0", support).Rows.Count);
 		}
 
