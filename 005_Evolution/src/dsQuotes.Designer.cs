@@ -29,7 +29,7 @@ namespace Evolution
 				this.Columns.Add("ProductID", typeof(Guid));
 				this.Columns.Add("Date", typeof(DateTime));
 				this.Columns.Add("Units", typeof(double)).DefaultValue = 1.0;
-				this.Columns.Add("Cost", typeof(decimal));
+				this.Columns.Add("Cost", typeof(decimal)).DefaultValue = 0m;
 				this.Columns.Add("Discount", typeof(decimal));
 				this.Columns.Add("Note", typeof(string));
 				this.Columns.Add("ModifiedByID", typeof(Guid));

@@ -56,7 +56,7 @@ namespace Evolution.Windows.Forms
 		private void FillLists()
 		{
 			Common.FillDropDownList(ref cboShippingMethod, "ShippingMethods", "ID", "Name");
-			fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary(Common.Table("SELECT ID, Name FROM Products WHERE CompanyID = @p0 ORDER BY Name", User.CompanyID), "ID", "Name");
+			fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary(Common.Table("SELECT ID, Name FROM Products WHERE CompanyID = @p0 AND Deleted = 0 ORDER BY Name", User.CompanyID), "ID", "Name");
 			fgDetails.Cols["WarehouseID"].DataMap = new Caltanex.SQL.DataTableDictionary("SELECT ID, Name FROM Warehouses ORDER BY Name", "ID", "Name", con);
 		}
 

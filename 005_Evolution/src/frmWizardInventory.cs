@@ -967,6 +967,14 @@ namespace Evolution
                 //	Update the shipping number with the updated total
                 Caltanex.SQL.Utils.ExecuteCmd("UPDATE Shipments SET Total = " + total + ", ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE() WHERE ID = '" + ShipmentID + "'", this.con);
 
+                //	What placing the order sent in transit to this warehouse is received once its lines here are all in,
+                //	and the order is complete, at the total of its shipments, once none of its lines is outstanding
+                string Outstanding = "SELECT ID FROM MemberPurchaseOrderDetails WHERE MemberPurchaseOrderID = @p0 AND Units > ISNULL((SELECT SUM(Units) FROM ShipmentManifest WHERE ItemID = MemberPurchaseOrderDetails.ID), 0)";
+                Common.Execute("UPDATE ShipmentManifest SET ReceivedOn = GETDATE() WHERE ReceivedOn IS NULL AND WarehouseID = @p1 AND ShipmentID IN (SELECT ID FROM Shipments WHERE MemberPurchaseOrderID = @p0) " +
+                    "AND NOT EXISTS (" + Outstanding + " AND WarehouseID = @p1 AND ProductID = ShipmentManifest.ProductID)", this.OrderID, this.WarehouseID);
+                Common.Execute("UPDATE MemberPurchaseOrders SET CompletedOn = @p1, GrandTotalFinalCost = (SELECT SUM(Total) FROM Shipments WHERE MemberPurchaseOrderID = @p0), ModifiedByID = @p2, Modified = GETUTCDATE() " +
+                    "WHERE ID = @p0 AND NOT EXISTS (" + Outstanding + ")", this.OrderID, DateTime.Today, User.UserID);
+
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }

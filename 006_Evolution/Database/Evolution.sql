@@ -731,7 +731,7 @@ CREATE TABLE dbo.InventoryAdjustments (
 	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
 	ModifiedByID uniqueidentifier,
-	Date datetime,
+	Date datetime DEFAULT GETDATE(),
 	ItemID uniqueidentifier,
 	Reason nvarchar(255),
 	UserID uniqueidentifier
@@ -776,7 +776,7 @@ CREATE TABLE dbo.InventoryTransfers (
 	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
 	ModifiedByID uniqueidentifier,
-	Date datetime,
+	Date datetime DEFAULT GETDATE(),
 	DestinationWarehouseID uniqueidentifier,
 	SourceWarehouseID uniqueidentifier,
 	TotalValue money

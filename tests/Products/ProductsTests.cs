@@ -297,6 +297,16 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void QuoteLineWhoseProductIsNotPickedCountsNothing()
+		{
+			// A new line, its product not picked (the quote has no division to price it from yet), given units.
+			frmAddQuote quote = Open(new frmAddQuote(Member("Unpriced Customer", 0), true));
+			Click(quote, "btnNew");
+			Edit(quote, "fgDetails", 1, "Units", 3.0);
+			Assert.Equal(0m, Convert.ToDecimal(Get<Caltanex.NumberEditor>(quote, "txtSubTotal").Value));
+		}
+
+		[Fact]
 		public void AnOrdersTaxFallsOnTheLinesWhoseProductCarriesItWhileItsBoxIsTicked()
 		{
 			Guid customer = Member("Taxed Customer", 0);
@@ -386,21 +396,24 @@ namespace Evolution.Tests.Products
 		public void SuppliersPurchaseOrderPlacedAndReceivedThroughTheWarehouse()
 		{
 			Guid supplier = Member("Paper Mill", 1);
-			Guid reams = Product("R-1", 12.5m), toner = Product("T-1", 30m);
-			Guid warehouse = Warehouse("Stock Room");
+			Guid reams = Product("R-1", 12.5m), toner = Product("T-1", 30m), deleted = Product("X-1", 5m);
+			Set("Products", deleted, "Deleted", true);
+			Guid warehouse = Warehouse("Stock Room"), backRoom = Warehouse("Back Room");
 
-			// A new purchase order from the supplier's window, with two lines into the warehouse, listed as pending.
+			// A new purchase order from the supplier's window (which offers no deleted product), with a line into each
+			// warehouse, listed as pending.
 			frmMembers suppliers = Open((frmMembers)frmBaseForm.CreateInstance(typeof(frmMembers), "Supplier"));
 			Get<Caltanex.TextBoxEx>(suppliers, "txtFind").Text = "Paper Mill";
 			Click(suppliers, "btnSearch");
 			Tab(suppliers, "pnlPO");
 			Click(suppliers, "btnPONew");
 			frmAddMemberPurchaseOrder po = Opened<frmAddMemberPurchaseOrder>();
-			foreach (object[] line in new[] { new object[] { 1, reams, 4, 12.5m }, new object[] { 2, toner, 1, 30m } })
+			Assert.False(((System.Collections.IDictionary)Get<C1FlexGrid>(po, "fgDetails").Cols["ProductID"].DataMap).Contains(deleted));
+			foreach (object[] line in new[] { new object[] { 1, reams, 4, 12.5m, warehouse }, new object[] { 2, toner, 1, 30m, backRoom } })
 			{
 				Click(po, "btnNew");
 				Edit(po, "fgDetails", (int)line[0], "ProductID", line[1]);
-				Edit(po, "fgDetails", (int)line[0], "WarehouseID", warehouse);
+				Edit(po, "fgDetails", (int)line[0], "WarehouseID", line[4]);
 				Edit(po, "fgDetails", (int)line[0], "Units", line[2]);
 				Edit(po, "fgDetails", (int)line[0], "Price", line[3]);
 			}
@@ -410,7 +423,7 @@ namespace Evolution.Tests.Products
 			Assert.Equal("Pending", orders[1, "Status"]);
 			Assert.Equal(80m, Convert.ToDecimal(orders[1, "GrandTotal"]));
 
-			// Authorized and placed, as the order's Place Order button does it (the placed order's print-out is closed).
+			// Authorized and placed, as the order's Place Order button does it: the placed order's print-out, dated today.
 			orders.Rows[1].Selected = true;
 			Call(suppliers, "fgPO_AfterSelChange", orders, null);
 			Click(suppliers, "btnPOEdit");
@@ -421,28 +434,41 @@ namespace Evolution.Tests.Products
 				// Shown, the dialog offers its Save.
 				Events();
 				Assert.True(Get<Button>(place, "btnSave").Visible);
-				Answer<frmPrintPreview>(() => Click(place, "btnSave"), preview => preview.Close());
+				Answer<frmPrintPreview>(() => Click(place, "btnSave"), preview =>
+				{
+					DevExpress.XtraReports.UI.XtraReport printed = Get<DevExpress.XtraReports.UI.XtraReport>(preview, "rpt");
+					Assert.Equal(string.Format("Date: {0:MMM d, yyyy}", DateTime.Today), Get<DevExpress.XtraReports.UI.XRLabel>(printed, "lblDate").Text);
+					preview.Close();
+				});
 			});
-			Call(suppliers, "OnActivated", EventArgs.Empty);
-			Assert.Equal("Ordered", orders[1, "Status"]);
 
-			// Received through the warehouse's Receive: the order's units are in the warehouse's inventory.
+			// Received through each warehouse's Receive: the order's units are in the warehouses' inventory, the order
+			// stays ordered until its last line is in, then is complete at what was received and no longer offered.
 			frmWarehouses warehouses = Open((frmWarehouses)frmBaseForm.CreateInstance(typeof(frmWarehouses)));
-			Get<Caltanex.TextBoxEx>(warehouses, "txtFind").Text = "Stock Room";
-			Click(warehouses, "btnSearch");
-			Tab(warehouses, "pnlInventory");
-			Click(warehouses, "btnInventoryReceive");
-			frmWizardInventory receive = Opened<frmWizardInventory>();
-			Next(receive);
-			Pick(receive, "cboShipmentList", Value("SELECT ID FROM MemberPurchaseOrders WHERE MemberID = @p0", supplier));
-			Next(receive);
-			C1FlexGrid items = Get<C1FlexGrid>(receive, "fgJustTotals");
-			for (int i = 1; i < items.Rows.Count; i++)
-				items[i, "NoReceived"] = items[i, "Units"];
-			Next(receive);
-			Call(receive, "wizard_FinishClick", receive, EventArgs.Empty);
+			foreach (string room in new[] { "Stock Room", "Back Room" })
+			{
+				Call(suppliers, "OnActivated", EventArgs.Empty);
+				Assert.Equal("Ordered", orders[1, "Status"]);
+				Get<Caltanex.TextBoxEx>(warehouses, "txtFind").Text = room;
+				Click(warehouses, "btnSearch");
+				Tab(warehouses, "pnlInventory");
+				Click(warehouses, "btnInventoryReceive");
+				frmWizardInventory receive = Opened<frmWizardInventory>();
+				Next(receive);
+				Pick(receive, "cboShipmentList", Value("SELECT ID FROM MemberPurchaseOrders WHERE MemberID = @p0", supplier));
+				Next(receive);
+				C1FlexGrid items = Get<C1FlexGrid>(receive, "fgJustTotals");
+				for (int i = 1; i < items.Rows.Count; i++)
+					items[i, "NoReceived"] = items[i, "Units"];
+				Next(receive);
+				Call(receive, "wizard_FinishClick", receive, EventArgs.Empty);
+			}
 			Assert.Equal(4, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", warehouse, reams)));
-			Assert.Equal(1, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", warehouse, toner)));
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", backRoom, toner)));
+			Call(suppliers, "OnActivated", EventArgs.Empty);
+			Assert.Equal("Complete", orders[1, "Status"]);
+			Assert.Equal(80m, Convert.ToDecimal(orders[1, "GrandTotal"]));
+			Assert.Contains("There are no placed orders that are ready to be received at this time.", Messages(() => Click(warehouses, "btnInventoryReceive")));
 		}
 
 		[Fact]
@@ -478,9 +504,10 @@ namespace Evolution.Tests.Products
 			Assert.Equal(3, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems INNER JOIN Inventory ON InventoryItems.InventoryID = Inventory.ID WHERE WarehouseID = @p0", to)));
 			Assert.Equal(24m, Convert.ToDecimal(Value("SELECT TotalValue FROM InventoryTransfers WHERE SourceWarehouseID = @p0 AND DestinationWarehouseID = @p1", from, to)));
 
-			// The transfer viewed from the warehouse's transfers tab.
+			// The transfer, of today, viewed from the warehouse's transfers tab.
 			Tab(warehouses, "pnlTransfers");
 			C1FlexGrid transfers = Get<C1FlexGrid>(warehouses, "fgTransfers");
+			Assert.Equal(DateTime.Today, Convert.ToDateTime(transfers[1, "Date"]).Date);
 			transfers.Rows[1].Selected = true;
 			Call(warehouses, "fgTransfers_AfterSelChange", transfers, null);
 			Click(warehouses, "btnTransferView");
@@ -516,6 +543,7 @@ namespace Evolution.Tests.Products
 			Assert.Equal(2, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE ID = @p0", inventory)));
 			Assert.Equal(0, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems WHERE InventoryID = @p0 AND SerialNo = 'SN1'", inventory)));
 			Assert.Equal(9m, Convert.ToDecimal(Value("SELECT ValueChange FROM InventoryAdjustmentDetails INNER JOIN InventoryAdjustments ON InventoryAdjustmentDetails.InventoryAdjustmentID = InventoryAdjustments.ID WHERE InventoryID = @p0 AND Reason = 'Dropped'", inventory)));
+			Assert.Equal(DateTime.Today, Convert.ToDateTime(Value("SELECT Date FROM InventoryAdjustments WHERE Reason = 'Dropped'")).Date);
 			Assert.Equal(9m, Journal(Damaged, "Credit"));
 			Assert.Equal(9m, Journal(Asset, "Debit"));
 		}
