@@ -1865,13 +1865,13 @@ namespace Evolution
             {
                 strTemp = this.lblRestorePath.Text.Substring(0, this.lblRestorePath.Text.IndexOf(@"\\") - 1);
 
-                this.Command = "RESTORE DATABASE " + Program.DatabaseName + " FROM TAPE = '" + strTemp.Replace("'", "''") + "' WITH PASSWORD = 'YOUR_BACKUP_PASSWORD', REPLACE";
+                this.Command = "RESTORE DATABASE " + Program.DatabaseName + " FROM TAPE = '" + strTemp.Replace("'", "''") + "' WITH PASSWORD = 'PLACEHOLDER_PASSWORD', REPLACE";
             }
             else
             {
                 strTemp = this.lblRestorePath.Text;
 
-                this.Command = "RESTORE DATABASE " + Program.DatabaseName + " FROM DISK = '" + strTemp.Replace("'", "''") + "' WITH PASSWORD = 'YOUR_BACKUP_PASSWORD', REPLACE";
+                this.Command = "RESTORE DATABASE " + Program.DatabaseName + " FROM DISK = '" + strTemp.Replace("'", "''") + "' WITH PASSWORD = 'PLACEHOLDER_PASSWORD', REPLACE";
             }
 
             // This task needs to be run in a separate thread

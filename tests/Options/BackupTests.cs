@@ -93,5 +93,54 @@ namespace Evolution.Tests.Options
 			using (SqlConnection master = new SqlConnection(copy.ConnectionString))
 				Utils.ExecuteCmd("DROP DATABASE [" + restored + "]", master);
 		}
+
+		/// <summary>
+		/// The office's backup that File → Backup made, restored by the New Office wizard on a new database (the schema
+		/// alone), which then holds the office; the wizard then starts the program again through start.exe, which isn't here.
+		/// </summary>
+		[Fact]
+		public void NewOfficeWizardRestoresTheBackupThatFileBackupMade()
+		{
+			SqlConnectionStringBuilder office = new SqlConnectionStringBuilder(Program.ConnectionString);
+			Program.ServerName = office.DataSource;
+			Program.DatabaseName = office.InitialCatalog;
+			string file = Path.Combine(Path.GetTempPath(), "Backup" + Guid.NewGuid().ToString("N") + ".bak");
+			// The wizard reads its division types from Defaults.xml beside the program: here beside the test host.
+			string defaults = Common.Path(Application.ExecutablePath) + "Defaults.xml";
+			bool had = File.Exists(defaults);
+			File.Copy(Path.Combine(Database.Root, "005_Evolution/src/Defaults.xml"), defaults, true);
+			using (Database empty = new Database("Empty"))
+			{
+				try
+				{
+					using (frmBackupRestoreLocation frm = new frmBackupRestoreLocation())
+					{
+						Get<Label>(frm, "lblBackupPath").Text = file;
+						Assert.Contains("The backup was successfull!", Messages(() => Call(frm, "btnBackup_Click", frm, EventArgs.Empty)));
+					}
+					using (SqlConnection con = empty.Open())
+						Database.Run("006_Evolution/Database/Evolution.sql", con);
+					Program.DatabaseName = empty.Name;
+					frmWizardNewOffice wizard = Keep(new frmWizardNewOffice());
+					Get<Label>(wizard, "lblRestorePath").Text = file;
+					Assert.Throws<System.ComponentModel.Win32Exception>(() => Messages(() => Call(wizard, "btnRestore_Click", wizard, EventArgs.Empty)));
+					Assert.StartsWith("The restore was successfull!", messages[messages.Count - 1]);
+				}
+				finally
+				{
+					Program.DatabaseName = office.InitialCatalog;
+					File.Delete(file);
+					if (!had)
+						File.Delete(defaults);
+				}
+				// The wizard ended the database's sessions, the pooled ones too.
+				SqlConnection.ClearAllPools();
+				using (SqlConnection con = empty.Open())
+				using (SqlConnection original = SQLUtils.Connection)
+					foreach (string table in new[] { "Users", "Companies", "CompanyDivisions" })
+						Assert.Equal(Utils.IntValue("SELECT COUNT(*) FROM " + table, original), Utils.IntValue("SELECT COUNT(*) FROM " + table, con));
+				SqlConnection.ClearAllPools();
+			}
+		}
 	}
 }
