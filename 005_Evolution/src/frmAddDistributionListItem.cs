@@ -129,7 +129,6 @@ namespace Evolution
 			// btnOK
 			// 
 			this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
 			this.btnOK.Location = new System.Drawing.Point(168, 231);
 			this.btnOK.Name = "btnOK";
@@ -300,9 +299,8 @@ namespace Evolution
 
 			if(IsError)
 			{
-				// The Save button carries DialogResult.OK, so resetting it to None here is what
-				// keeps the dialog open while errors are shown.
-				DialogResult = DialogResult.None;
+				// The Save button carries no DialogResult (it is set once the item is stored), so
+				// returning here keeps the dialog open while errors are shown.
 				return;
 			}
 
@@ -351,6 +349,7 @@ namespace Evolution
 				if( !wasOpen )
 					con.Close();
 			}
+			DialogResult = DialogResult.OK;
 		}
 
 		private void frmAddDistributionListItem_Load(object sender, System.EventArgs e)

@@ -55,7 +55,6 @@ namespace Evolution
 			// 
 			// btnSave
 			// 
-			this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnSave.Location = new System.Drawing.Point(268, 89);
 			this.btnSave.Name = "btnSave";
 			this.btnSave.Size = new System.Drawing.Size(75, 38);
@@ -106,8 +105,9 @@ namespace Evolution
 			if (txtNote.Text.Trim() == string.Empty)
 			{
 				MessageBox.Show(this, "You must enter a note before continuing.");
-				this.DialogResult = DialogResult.None;
 			}
+			else
+				this.DialogResult = DialogResult.OK;
 		}
 	}
 }

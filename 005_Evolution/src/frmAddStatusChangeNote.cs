@@ -70,7 +70,6 @@ namespace Evolution
             // btnSave
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnSave.Location = new System.Drawing.Point(347, 89);
             this.btnSave.Name = "btnSave";
@@ -133,11 +132,11 @@ namespace Evolution
 			if(cboReason.Text == "")
 			{
 				MessageBox.Show("You must enter a reason before continuing.");
-				this.DialogResult = DialogResult.None;
 				return;
 			}
             else
                 SQLUtils.ExecuteCmd("INSERT INTO HISTORY (ItemID, UserID, Description, ModifiedByID) VALUES ('" + this.MemberID + "', '" + User.UserID + "', '" + Caltanex.SQL.Utils.SQLSafeString("Status Changed: " + cboReason.Text + "\r\nFrom: " + this.OldStatus + " To: " + this.NewStatus) + "', '" + User.UserID + "')");
+			this.DialogResult = DialogResult.OK;
 		}
     }
 }

@@ -319,7 +319,6 @@ namespace Evolution
             // btnSave
             // 
             this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSave.Enabled = false;
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.btnSave.Location = new System.Drawing.Point(220, 458);
@@ -749,9 +748,8 @@ namespace Evolution
 			if (optMailFolder.Checked)
 			{
 				if (tFolders.SelectedNode == null) {errorProvider.SetError(tFolders, "You must select a folder before continuing."); error = true;} else {errorProvider.SetError(tFolders,"");}
-				// Save has DialogResult.OK, so setting None here keeps the dialog open while the
-				// error shows.
-				if (error) {DialogResult = DialogResult.None; return;}
+				// Save carries no DialogResult, so returning keeps the dialog open while the error shows.
+				if (error) return;
 
 				// Each email is updated by its own commands with no transaction. If one fails
 				// partway, the emails before it stay moved.
@@ -791,7 +789,7 @@ namespace Evolution
 			{
 				// A Row below 1 means only the header is selected or the list is empty.
 				if (fgList.Row < 1) {errorProvider.SetError(fgList, "You must select a Person/Company before continuing."); error = true;} else {errorProvider.SetError(fgList,"");}
-				if (error) {DialogResult = DialogResult.None; return;}
+				if (error) return;
 
 				for (int i=0; i<Emails.Length; i++)
 				{
@@ -810,7 +808,7 @@ namespace Evolution
 			else if (optProject.Checked)
 			{
 				if (fgProjects.Row < 1) {errorProvider.SetError(fgProjects, "You must select a Project before continuing."); error = true;} else {errorProvider.SetError(fgProjects,"");}
-				if (error) {DialogResult = DialogResult.None; return;}
+				if (error) return;
 
 				for (int i=0; i<Emails.Length; i++)
 				{

@@ -130,7 +130,6 @@ namespace Evolution
             // btnSave
             // 
             this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSave.Location = new System.Drawing.Point(156, 256);
             this.btnSave.Name = "btnSave";
@@ -369,12 +368,10 @@ namespace Evolution
             Object OStatID = Guid.Empty;
             DataTable dtEventCheck = null;
 
-            // Status is required. Setting DialogResult to None keeps the dialog open, because
-            // btnSave's DialogResult is OK and would otherwise close it.
+            // Status is required. btnSave carries no DialogResult, so returning keeps the dialog open.
             if (cboStatus.IsNull)
             {
                 MessageBox.Show(this, "You must enter a valid Status before continuing.");
-                DialogResult = DialogResult.None;
                 return;
             }
 

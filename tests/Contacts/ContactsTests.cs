@@ -217,6 +217,30 @@ namespace Evolution.Tests.Contacts
 			Assert.Equal(new DateTime(1975, 3, 15), Value("SELECT Birthday FROM MemberPersons WHERE DriverLicence = 'D12345677500315'"));
 		}
 
+		/// <summary>
+		/// A team member saved with nothing picked is refused and its dialog stays open (under Mono a button's
+		/// DialogResult closes its dialog before the click is handled); the name and address typed then are saved.
+		/// </summary>
+		[Fact]
+		public void TeamMemberRefusedUntilOneIsGiven()
+		{
+			frmDistributionLists frm = Open((frmDistributionLists)frmBaseForm.CreateInstance(typeof(frmDistributionLists)));
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Shipping Team");
+			Answer<frmAddDistributionListItem>(() => Click(frm, "btnContactNew"), item =>
+			{
+				bool closing = false;
+				item.FormClosing += delegate { closing = true; };
+				Click(item, "btnOK");
+				Assert.False(closing);
+				Get<RadioButton>(item, "optFreeForm").Checked = true;
+				Type(item, "txtName", "Ames, Kit");
+				Type(item, "txtEmail", "kit@harbour.example");
+				Click(item, "btnOK");
+			});
+			Assert.Equal("kit@harbour.example", Value("SELECT EmailAddress FROM DistributionListDetails WHERE Name = 'Ames, Kit'"));
+		}
+
 		[Fact]
 		public void EnquiryTurnedIntoALead()
 		{
