@@ -14,6 +14,27 @@ namespace Evolution.Tests.Accounting
 		{
 		}
 
+		/// <summary>
+		/// A bill opened while the General Ledger is maximized opens maximized too; edited, it shows Save and Cancel where
+		/// Close stood, in its bottom right corner: Mono leaves the hidden pair where it was before the bill was maximized.
+		/// </summary>
+		[Fact]
+		public void BillOpenedMaximizedShowsSaveAndCancelInItsCorner()
+		{
+			// The main window, an MDI parent, with the General Ledger maximized in it.
+			Form main = Open(new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 900) });
+			frmAP ledger = Open(new frmAP { MdiParent = main });
+			ledger.WindowState = FormWindowState.Maximized;
+			// The supplier's New Bill, as its A/P tab opens it.
+			frmAddMemberBill bill = Open(new frmAddMemberBill(Books.Member("Paper Supplier", 1), true) { MdiParent = main });
+			System.Drawing.Point close = Get<Control>(bill, "btnClose").Location;
+			Get<TextBoxEx>(bill, "txtNote").Text = "Paper";
+			Call(bill, "Change");
+			Control save = Get<Control>(bill, "btnSave"), cancel = Get<Control>(bill, "btnCancel");
+			Assert.Equal(close, cancel.Location);
+			Assert.Equal(new System.Drawing.Point(cancel.Left - 2 - save.Width, cancel.Top), save.Location);
+		}
+
 		[Fact]
 		public void SupplierBillIsPostedAndThenPaid()
 		{

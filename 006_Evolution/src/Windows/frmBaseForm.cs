@@ -724,9 +724,13 @@ namespace Evolution.Windows
 		{
 			this.SuspendLayout();
 			// Save and Cancel sit on the same spots as Print and Close (see OnLoad), so exactly
-			// one pair is visible. NoSaveAbility always forces the read-only pair.
+			// one pair is visible. NoSaveAbility always forces the read-only pair. Mono leaves
+			// hidden anchored controls where they were when the form is resized, so the pair
+			// shown first moves by as much as the shown pair it replaces has moved since.
 			if (AllowSave && !this.NoSaveAbility)
 			{
+				if (this.btnClose.Visible)
+					MoveBy((System.Drawing.Size)this.btnClose.Location - (System.Drawing.Size)this.btnCancel.Location, this.btnCancel, this.btnSave, this.chkPrint);
 				this.btnPrint.Visible = false;
 				this.btnClose.Visible = false;
 				this.btnSave.Visible = true;
@@ -735,6 +739,8 @@ namespace Evolution.Windows
 			}
 			else
 			{
+				if (this.btnCancel.Visible)
+					MoveBy((System.Drawing.Size)this.btnCancel.Location - (System.Drawing.Size)this.btnClose.Location, this.btnClose, this.btnPrint);
 				this.chkPrint.Visible = false;
 				this.btnSave.Visible = false;
 				this.btnCancel.Visible = false;
@@ -742,6 +748,15 @@ namespace Evolution.Windows
 				this.btnPrint.Visible = this.ShowPrint;
 			}
 			this.ResumeLayout();
+		}
+
+		/// <summary>
+		/// Moves the controls given by the same distance.
+		/// </summary>
+		static void MoveBy(System.Drawing.Size moved, params Control[] controls)
+		{
+			foreach (Control c in controls)
+				c.Location += moved;
 		}
 
 		protected override void OnLoad(EventArgs e)
