@@ -2029,7 +2029,9 @@ namespace Evolution {
     }
 
     private void txtName_Validated(object sender, System.EventArgs e) {
-      fgList[fgList.Row,"Name"] = txtName.Text;
+      // The list's Name cell is kept in step with the name, when the list has an enquiry selected.
+      if (fgList.Row > 0)
+        fgList[fgList.Row,"Name"] = txtName.Text;
     }
 
     private void btnSecondaryAddress_Click(object sender, System.EventArgs e) {

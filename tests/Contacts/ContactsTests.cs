@@ -241,6 +241,18 @@ namespace Evolution.Tests.Contacts
 			Assert.Equal("kit@harbour.example", Value("SELECT EmailAddress FROM DistributionListDetails WHERE Name = 'Ames, Kit'"));
 		}
 
+		/// <summary>
+		/// An Enquiries window with no enquiry in it closes, as Window -> Close All closes it; closing checks its name.
+		/// </summary>
+		[Fact]
+		public void EmptyEnquiriesWindowCloses()
+		{
+			frmEnquiry frm = Open((frmEnquiry)frmBaseForm.CreateInstance(typeof(frmEnquiry)));
+			frm.Close();
+			Events();
+			Assert.True(frm.IsDisposed);
+		}
+
 		[Fact]
 		public void EnquiryTurnedIntoALead()
 		{
