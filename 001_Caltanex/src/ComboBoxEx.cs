@@ -429,9 +429,8 @@ namespace Caltanex
 						if (Validation.Compare(value,pNullValue)) 
 						{
 							int j = FindValue(value);
-							// Index 0 is not matched here because the test is j > 0; an item at
-							// index 0 whose key equals NullValue shows NullText instead.
-							if (j > 0) SetText(pItems[j].Value);
+							// An item whose key equals NullValue is picked like any other.
+							if (j > -1) SelectedIndex = j;
 							else SetText(NullText);
 							return;
 						}

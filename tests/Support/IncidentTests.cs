@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Evolution.Tests.Library;
 using Xunit;
 
@@ -9,6 +10,25 @@ namespace Evolution.Tests.Support
 	{
 		public IncidentTests(Office office) : base(office)
 		{
+		}
+
+		/// <summary>
+		/// The first priority, Low, whose key is the box's null value, picked with the mouse in the list of a new incident
+		/// once the blank box has been tabbed through, is shown.
+		/// </summary>
+		[Fact]
+		public void LowPriorityPickedFirstIsShown()
+		{
+			Guid member = Add("Members", "Name", "Support Repairs Co", "MemberType", 4, "Individual", false);
+			frmAddIncident incident = Open(new frmAddIncident(member, true));
+			Caltanex.ComboBoxEx priority = Get<Caltanex.ComboBoxEx>(incident, "cboPriority");
+			// Tabbing through the box validates it blank.
+			Call(priority, "OnValidating", new System.ComponentModel.CancelEventArgs());
+			priority.ShowDropDown();
+			ListBox list = Get<ListBox>(Get<Form>(priority, "pDropDown"), "lst");
+			list.SelectedIndex = 0;
+			Call(list, "OnClick", EventArgs.Empty);
+			Assert.Equal("Low", priority.Text);
 		}
 
 		[Fact]
