@@ -93,7 +93,7 @@ namespace Caltanex
 			int rowHeight = this.pShowButtons ? this.pNextButton.Height + 6 : 0;
 			this.pPageSize = new Size(this.ClientSize.Width, Math.Max(0, this.ClientSize.Height - rowHeight));
 			foreach (Panel p in this.pPages)
-				p.Size = this.pPageSize;
+				p.Bounds = new Rectangle(Point.Empty, this.pPageSize);
 			int x = this.ClientSize.Width;
 			foreach (HiButton b in new HiButton[] {this.pCancelButton, this.pFinishButton, this.pNextButton, this.pBackButton})
 			{

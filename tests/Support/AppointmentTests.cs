@@ -89,6 +89,18 @@ namespace Evolution.Tests.Support
 			Call(sheet, "pnlDays_MouseUp", days, new MouseEventArgs(MouseButtons.Right, 1, (int)p.X, (int)p.Y, 0));
 		}
 
+		/// <summary>
+		/// The book enlarged keeps its view in its top left corner: its pages, which have no anchor, fill it again.
+		/// </summary>
+		[Fact]
+		public void EnlargedBookKeepsItsViewInTheTopLeftCorner()
+		{
+			OpenBook();
+			book.Size = new Size(book.Width + 200, book.Height + 150);
+			Events();
+			Assert.Equal(Get<Control>(book, "wizard").ClientRectangle, Get<Control>(book, "pnlDaySheet").Bounds);
+		}
+
 		[Fact]
 		public void AppointmentBookedInAStreamIsAttendedAndGetsItsMinutes()
 		{
