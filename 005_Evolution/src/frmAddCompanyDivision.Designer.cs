@@ -408,6 +408,7 @@ namespace Evolution
 			// 
 			// pnlAccountingPreferences
 			// 
+			this.pnlAccountingPreferences.AutoScroll = true;
 			this.pnlAccountingPreferences.Controls.Add(this.tDefaultBankAccount);
 			this.pnlAccountingPreferences.Controls.Add(this.tTrustAccount);
 			this.pnlAccountingPreferences.Controls.Add(this.tARAccount);
@@ -998,9 +999,9 @@ namespace Evolution
 			this.tDefaultBankAccount.Caption = "Default Bank Account";
 			this.dataBinding.SetControlProperty(this.tDefaultBankAccount, "Value");
 			this.dataBinding.SetDataField(this.tDefaultBankAccount, "DefaultAccountID");
-			this.tDefaultBankAccount.Location = new System.Drawing.Point(4, 4);
+			this.tDefaultBankAccount.Location = new System.Drawing.Point(160, 4);
 			this.tDefaultBankAccount.Name = "tDefaultBankAccount";
-			this.tDefaultBankAccount.Size = new System.Drawing.Size(320, 24);
+			this.tDefaultBankAccount.Size = new System.Drawing.Size(170, 24);
 			this.tDefaultBankAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// tTrustAccount
@@ -1009,9 +1010,9 @@ namespace Evolution
 			this.tTrustAccount.Caption = "Trust Account";
 			this.dataBinding.SetControlProperty(this.tTrustAccount, "Value");
 			this.dataBinding.SetDataField(this.tTrustAccount, "TrustAccountID");
-			this.tTrustAccount.Location = new System.Drawing.Point(4, 30);
+			this.tTrustAccount.Location = new System.Drawing.Point(160, 30);
 			this.tTrustAccount.Name = "tTrustAccount";
-			this.tTrustAccount.Size = new System.Drawing.Size(320, 24);
+			this.tTrustAccount.Size = new System.Drawing.Size(170, 24);
 			this.tTrustAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// tARAccount
@@ -1020,9 +1021,9 @@ namespace Evolution
 			this.tARAccount.Caption = "A/R Account";
 			this.dataBinding.SetControlProperty(this.tARAccount, "Value");
 			this.dataBinding.SetDataField(this.tARAccount, "ARAccountID");
-			this.tARAccount.Location = new System.Drawing.Point(4, 56);
+			this.tARAccount.Location = new System.Drawing.Point(160, 56);
 			this.tARAccount.Name = "tARAccount";
-			this.tARAccount.Size = new System.Drawing.Size(320, 24);
+			this.tARAccount.Size = new System.Drawing.Size(170, 24);
 			this.tARAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// tAPAccount
@@ -1031,9 +1032,9 @@ namespace Evolution
 			this.tAPAccount.Caption = "A/P Account";
 			this.dataBinding.SetControlProperty(this.tAPAccount, "Value");
 			this.dataBinding.SetDataField(this.tAPAccount, "APAccountID");
-			this.tAPAccount.Location = new System.Drawing.Point(4, 82);
+			this.tAPAccount.Location = new System.Drawing.Point(160, 82);
 			this.tAPAccount.Name = "tAPAccount";
-			this.tAPAccount.Size = new System.Drawing.Size(320, 24);
+			this.tAPAccount.Size = new System.Drawing.Size(170, 24);
 			this.tAPAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// tInventoryLiabilityAccount
@@ -1042,9 +1043,9 @@ namespace Evolution
 			this.tInventoryLiabilityAccount.Caption = "Inventory Liability Account";
 			this.dataBinding.SetControlProperty(this.tInventoryLiabilityAccount, "Value");
 			this.dataBinding.SetDataField(this.tInventoryLiabilityAccount, "InventoryLiabilityAccountID");
-			this.tInventoryLiabilityAccount.Location = new System.Drawing.Point(4, 108);
+			this.tInventoryLiabilityAccount.Location = new System.Drawing.Point(160, 108);
 			this.tInventoryLiabilityAccount.Name = "tInventoryLiabilityAccount";
-			this.tInventoryLiabilityAccount.Size = new System.Drawing.Size(320, 24);
+			this.tInventoryLiabilityAccount.Size = new System.Drawing.Size(170, 24);
 			this.tInventoryLiabilityAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// tDamagedGoods
@@ -1053,27 +1054,27 @@ namespace Evolution
 			this.tDamagedGoods.Caption = "Damaged Goods Account";
 			this.dataBinding.SetControlProperty(this.tDamagedGoods, "Value");
 			this.dataBinding.SetDataField(this.tDamagedGoods, "DamagedGoodsAccountID");
-			this.tDamagedGoods.Location = new System.Drawing.Point(4, 134);
+			this.tDamagedGoods.Location = new System.Drawing.Point(160, 134);
 			this.tDamagedGoods.Name = "tDamagedGoods";
-			this.tDamagedGoods.Size = new System.Drawing.Size(320, 24);
+			this.tDamagedGoods.Size = new System.Drawing.Size(170, 24);
 			this.tDamagedGoods.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// tDiscountAccount
 			// 
 			this.tDiscountAccount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.tDiscountAccount.Caption = "Discount Account";
-			this.tDiscountAccount.Location = new System.Drawing.Point(4, 160);
+			this.tDiscountAccount.Location = new System.Drawing.Point(160, 160);
 			this.tDiscountAccount.Name = "tDiscountAccount";
-			this.tDiscountAccount.Size = new System.Drawing.Size(320, 24);
+			this.tDiscountAccount.Size = new System.Drawing.Size(170, 24);
 			this.tDiscountAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// tRebateAccount
 			// 
 			this.tRebateAccount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.tRebateAccount.Caption = "Rebate Account";
-			this.tRebateAccount.Location = new System.Drawing.Point(4, 186);
+			this.tRebateAccount.Location = new System.Drawing.Point(160, 186);
 			this.tRebateAccount.Name = "tRebateAccount";
-			this.tRebateAccount.Size = new System.Drawing.Size(320, 24);
+			this.tRebateAccount.Size = new System.Drawing.Size(170, 24);
 			this.tRebateAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// label21
@@ -1087,9 +1088,9 @@ namespace Evolution
 			// 
 			this.tIncomeAccount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.tIncomeAccount.Caption = "Income Account";
-			this.tIncomeAccount.Location = new System.Drawing.Point(340, 22);
+			this.tIncomeAccount.Location = new System.Drawing.Point(505, 22);
 			this.tIncomeAccount.Name = "tIncomeAccount";
-			this.tIncomeAccount.Size = new System.Drawing.Size(320, 24);
+			this.tIncomeAccount.Size = new System.Drawing.Size(155, 24);
 			this.tIncomeAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// tCOGSAccount
@@ -1098,9 +1099,9 @@ namespace Evolution
 			this.tCOGSAccount.Caption = "COGS Account";
 			this.dataBinding.SetControlProperty(this.tCOGSAccount, "Value");
 			this.dataBinding.SetDataField(this.tCOGSAccount, "COGSAccountID");
-			this.tCOGSAccount.Location = new System.Drawing.Point(340, 48);
+			this.tCOGSAccount.Location = new System.Drawing.Point(505, 48);
 			this.tCOGSAccount.Name = "tCOGSAccount";
-			this.tCOGSAccount.Size = new System.Drawing.Size(320, 24);
+			this.tCOGSAccount.Size = new System.Drawing.Size(155, 24);
 			this.tCOGSAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// tInventoryAccount
@@ -1109,9 +1110,9 @@ namespace Evolution
 			this.tInventoryAccount.Caption = "Inventory Account";
 			this.dataBinding.SetControlProperty(this.tInventoryAccount, "Value");
 			this.dataBinding.SetDataField(this.tInventoryAccount, "InventoryAccountID");
-			this.tInventoryAccount.Location = new System.Drawing.Point(340, 74);
+			this.tInventoryAccount.Location = new System.Drawing.Point(505, 74);
 			this.tInventoryAccount.Name = "tInventoryAccount";
-			this.tInventoryAccount.Size = new System.Drawing.Size(320, 24);
+			this.tInventoryAccount.Size = new System.Drawing.Size(155, 24);
 			this.tInventoryAccount.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// btnApplyProductAccountingDefaults
@@ -1129,9 +1130,9 @@ namespace Evolution
 			this.dataBinding.SetControlProperty(this.cboClearingMethod, "Value");
 			this.dataBinding.SetDataField(this.cboClearingMethod, "InventoryClearing");
 			this.cboClearingMethod.Items.AddRange(new Caltanex.ComboItem[] {new Caltanex.ComboItem(0, "First In, First Out"), new Caltanex.ComboItem(1, "Last In, First Out")});
-			this.cboClearingMethod.Location = new System.Drawing.Point(340, 130);
+			this.cboClearingMethod.Location = new System.Drawing.Point(505, 130);
 			this.cboClearingMethod.Name = "cboClearingMethod";
-			this.cboClearingMethod.Size = new System.Drawing.Size(320, 24);
+			this.cboClearingMethod.Size = new System.Drawing.Size(155, 24);
 			this.cboClearingMethod.ValueDataType = Caltanex.ValueDataTypes.Int;
 			this.cboClearingMethod.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
@@ -1142,9 +1143,9 @@ namespace Evolution
 			this.dataBinding.SetControlProperty(this.cboFiscalYearLabel, "Value");
 			this.dataBinding.SetDataField(this.cboFiscalYearLabel, "FiscalYearLabel");
 			this.cboFiscalYearLabel.Items.AddRange(new Caltanex.ComboItem[] {new Caltanex.ComboItem(0, "Year Fiscal Year Starts"), new Caltanex.ComboItem(1, "Year Fiscal Year Ends")});
-			this.cboFiscalYearLabel.Location = new System.Drawing.Point(340, 156);
+			this.cboFiscalYearLabel.Location = new System.Drawing.Point(505, 156);
 			this.cboFiscalYearLabel.Name = "cboFiscalYearLabel";
-			this.cboFiscalYearLabel.Size = new System.Drawing.Size(320, 24);
+			this.cboFiscalYearLabel.Size = new System.Drawing.Size(155, 24);
 			this.cboFiscalYearLabel.ValueDataType = Caltanex.ValueDataTypes.Int;
 			this.cboFiscalYearLabel.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
@@ -1154,9 +1155,9 @@ namespace Evolution
 			this.dtFiscalStart.Caption = "Fiscal Year Start";
 			this.dataBinding.SetControlProperty(this.dtFiscalStart, "Value");
 			this.dataBinding.SetDataField(this.dtFiscalStart, "FiscalYearStart");
-			this.dtFiscalStart.Location = new System.Drawing.Point(340, 182);
+			this.dtFiscalStart.Location = new System.Drawing.Point(505, 182);
 			this.dtFiscalStart.Name = "dtFiscalStart";
-			this.dtFiscalStart.Size = new System.Drawing.Size(320, 24);
+			this.dtFiscalStart.Size = new System.Drawing.Size(155, 24);
 			this.dtFiscalStart.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// chkAllowDirectInvoicing
@@ -1236,9 +1237,9 @@ namespace Evolution
 			this.dataBinding.SetControlProperty(this.cboAvailabilityType, "Value");
 			this.dataBinding.SetDataField(this.cboAvailabilityType, "OrderAssignment");
 			this.cboAvailabilityType.Items.AddRange(new Caltanex.ComboItem[] {new Caltanex.ComboItem(0, "One Warehouse Only"), new Caltanex.ComboItem(1, "Multiple Warehouses"), new Caltanex.ComboItem(2, "Multiple With Group Availability")});
-			this.cboAvailabilityType.Location = new System.Drawing.Point(340, 280);
+			this.cboAvailabilityType.Location = new System.Drawing.Point(505, 280);
 			this.cboAvailabilityType.Name = "cboAvailabilityType";
-			this.cboAvailabilityType.Size = new System.Drawing.Size(320, 24);
+			this.cboAvailabilityType.Size = new System.Drawing.Size(155, 24);
 			this.cboAvailabilityType.ValueDataType = Caltanex.ValueDataTypes.Int;
 			this.cboAvailabilityType.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
@@ -1248,9 +1249,9 @@ namespace Evolution
 			this.txtMinPerShipment.Caption = "Minimum Lines Per Shipment";
 			this.dataBinding.SetControlProperty(this.txtMinPerShipment, "Value");
 			this.dataBinding.SetDataField(this.txtMinPerShipment, "MinPerShipment");
-			this.txtMinPerShipment.Location = new System.Drawing.Point(340, 306);
+			this.txtMinPerShipment.Location = new System.Drawing.Point(505, 306);
 			this.txtMinPerShipment.Name = "txtMinPerShipment";
-			this.txtMinPerShipment.Size = new System.Drawing.Size(320, 24);
+			this.txtMinPerShipment.Size = new System.Drawing.Size(155, 24);
 			this.txtMinPerShipment.Validated += new System.EventHandler(this.ChangeEvent);
 			// 
 			// fgDepartments

@@ -461,6 +461,8 @@ namespace Evolution
 			// As frmDefaultForm.AddItem stamps a new record.
 			if (dt.Columns.Contains("Modified"))
 				dr["Modified"] = DateTime.UtcNow;
+			if (dt.Columns.Contains("ModifiedByID"))
+				dr["ModifiedByID"] = User.UserID;
 			ArrayList Values = new ArrayList();
 			for (int i = 0; i < Fields.Length - 1; i++)
 				if (Fields[i] is FieldValuePair[])

@@ -172,7 +172,11 @@ namespace Evolution.Tests.Accounting
 			if (editor is Caltanex.ComboBoxBaseEx)
 				((Caltanex.ComboBoxBaseEx)editor).Value = value;
 			else if (editor is ComboBox && ((ComboBox)editor).DropDownStyle == ComboBoxStyle.DropDownList)
-				((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact(value.ToString());
+			{
+				// The item is picked by its text: a key's is the one that the column's DataMap shows.
+				System.Collections.IDictionary map = fg.Cols[col].DataMap;
+				((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact(Convert.ToString(map != null && map.Contains(value) ? map[value] : value));
+			}
 			else
 				editor.Text = value.ToString();
 			fg.FinishEditing();

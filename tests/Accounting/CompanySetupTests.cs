@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -55,6 +56,53 @@ namespace Evolution.Tests.Accounting
 			Get<XPTabControl>(frm, "tabs").SelectedTab = Get<Caltanex.Panel>(frm, "pnlAccounts");
 			Control history = Get<Control>(frm, "btnHistory"), newRoot = Get<Control>(frm, "btnAccountsNewRoot");
 			Assert.False(history.RectangleToScreen(history.ClientRectangle).IntersectsWith(newRoot.RectangleToScreen(newRoot.ClientRectangle)));
+		}
+
+		[Fact]
+		public void DivisionsAccountsShowTheirTypes()
+		{
+			Guid payable = Books.AP;
+
+			// Company Setup's division, its Accounts page, New Root: the accounts are listed again with the new one.
+			frmAddCompanyDivision frm = Open(new frmAddCompanyDivision(User.CompanyDivisionID));
+			Get<XPTabControl>(frm, "tabs").SelectedTab = Get<Caltanex.Panel>(frm, "pnlAccounts");
+			C1FlexGrid accounts = Get<C1FlexGrid>(frm, "fgAccounts");
+			Click(frm, "btnAccountsNewRoot");
+			Assert.Equal("Asset", accounts.GetCellRange(accounts.Row, accounts.Cols["Type"].Index).DataDisplay);
+			Assert.Equal("Liability", accounts.GetCellRange(accounts.FindRow(payable, 1, accounts.Cols["ID"].Index, false), accounts.Cols["Type"].Index).DataDisplay);
+		}
+
+		/// <summary>
+		/// Edit Company Division's Accounting Preferences: each box's caption lies on the page clear of the boxes, and the
+		/// page scrolls to each box, so that "Invoice orders when they are complete" is ticked and saved.
+		/// </summary>
+		[Fact]
+		public void DivisionsAccountingPreferencesCanBeReadAndReached()
+		{
+			frmAddCompanyDivision frm = Open(new frmAddCompanyDivision(User.CompanyID, true));
+			Guid division = (Guid)Get<DataBinding>(frm, "dataBinding").ID;
+			Get<TextBoxEx>(frm, "txtName").Text = "Fulfilment Branch";
+			Caltanex.Panel page = Get<Caltanex.Panel>(frm, "pnlAccountingPreferences");
+			Get<XPTabControl>(frm, "tabs").SelectedTab = page;
+			Events();
+
+			using (Graphics g = page.CreateGraphics())
+				foreach (TextBoxBaseEx box in page.Controls.OfType<TextBoxBaseEx>())
+				{
+					Size text = Size.Ceiling(g.MeasureString(box.Caption, box.CaptionFont ?? box.Font));
+					Rectangle caption = new Rectangle(box.Left - box.CaptionOffset - text.Width, box.Top + (box.Height - text.Height) / 2, text.Width, text.Height);
+					Assert.True(caption.Left >= 0, box.Caption + " runs off the page");
+					Assert.DoesNotContain(page.Controls.Cast<Control>(), c => c.Visible && c.Bounds.IntersectsWith(caption));
+				}
+			foreach (Control c in page.Controls.Cast<Control>().Where(c => c.Visible))
+			{
+				page.ScrollControlIntoView(c);
+				Assert.True(page.ClientRectangle.Contains(c.Bounds), c.Name + " can't be reached");
+			}
+			Get<CheckBoxXP>(frm, "chkInvoiceOnOrderComplete").Checked = true;
+			Assert.True(Save(frm));
+
+			Assert.True(SQLUtils.BoolValue("CompanyDivisions", "InvoiceOnOrderComplete", division));
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Caltanex;
 using Evolution.Tests.Library;
@@ -34,6 +35,50 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(60m, details.Select("ItemID = '" + second + "'")[0]["Amount"]);
 			Assert.Equal(0m, SQLUtils.DecimalValue("SELECT dbo.InvoiceBalanceWithPD('" + first + "')"));
 			Assert.Equal(0m, SQLUtils.DecimalValue("SELECT dbo.InvoiceBalanceWithPD('" + second + "')"));
+		}
+
+		[Fact]
+		public void PaymentAllocatedOnTheDialogsNewLinePaysTheInvoice()
+		{
+			Guid customer = Books.Member("New Line Customer", 4);
+			Guid invoice = Books.Invoice(customer, 80m);
+
+			// The ledger's "New Payment" with no invoice chosen; the allocation's New, the invoice picked and its amount.
+			frmAddPayment frm = Open(new frmAddPayment(customer, frmAddPayment.StateTypes.NewPayment, new Guid[0]));
+			Get<ComboBoxEx>(frm, "cboPaymentType").Value = Books.Cheque;
+			Get<NumberEditor>(frm, "txtAmount").Value = 80m;
+			Call(frm, "Change");
+			C1FlexGrid allocations = Get<C1FlexGrid>(frm, "fgAllocations");
+			Click(frm, "btnNew");
+			Type(allocations, allocations.Row, "ItemID", invoice);
+			Type(allocations, allocations.Row, "Amount", 80);
+			Assert.True(Save(frm));
+
+			Assert.Equal(0m, SQLUtils.DecimalValue("SELECT dbo.InvoiceBalanceWithPD('" + invoice + "')"));
+		}
+
+		/// <summary>
+		/// A letter typed on a payment's allocation cell goes to the grid, which opens the cell's edit with it, as in C1's
+		/// grid; the main window does not take it as its menu's mnemonic ("T" opened Tools).
+		/// </summary>
+		[Fact]
+		public void LetterTypedOnAnAllocationCellEditsIt()
+		{
+			Guid customer = Books.Member("Typing Customer", 4);
+			Guid invoice = Books.Invoice(customer, 40m);
+			frmMain main = Open(new frmMain());
+			// The ledger's "New Payment" opens in the main window.
+			frmAddPayment frm = new frmAddPayment(customer, frmAddPayment.StateTypes.NewPayment, new[] { invoice }) { MdiParent = main };
+			Open(frm);
+			C1FlexGrid allocations = Get<C1FlexGrid>(frm, "fgAllocations");
+			allocations.Select(1, allocations.Cols["Amount"].Index);
+			allocations.Focus();
+
+			// The key as the message loop hands it on: first to the window's keys, then to the grid.
+			Message key = Message.Create(allocations.Handle, 0x102, (IntPtr)'T', IntPtr.Zero);
+			Assert.False(allocations.PreProcessMessage(ref key), "The window took the key");
+			Call(allocations, "WndProc", key);
+			Assert.Equal("T", allocations.Editor.Text);
 		}
 
 		[Fact]

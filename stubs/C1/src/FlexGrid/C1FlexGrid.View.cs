@@ -427,6 +427,10 @@ namespace C1.Win.C1FlexGrid
 			return base.IsInputKey(key);
 		}
 
+		/// <summary>The grid takes the characters typed into it, as C1's does, so that typing edits the cell rather than being
+		/// taken by the window as a menu's mnemonic.</summary>
+		protected override bool IsInputChar(char charCode) { return true; }
+
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);

@@ -220,8 +220,9 @@ namespace C1.Win.C1FlexGrid
 				cl.Caption = Convert.ToString(value);
 				return;
 			}
-			// A mapped column keeps the key, which its DataMap shows as its text.
-			if (cl.DataMap == null) value = Coerce(value, cl.DataType);
+			// The value is converted to the column's DataType, as C1 does, so that typed text finds its key in a DataMap; a
+			// value that is a key of the map already is kept as it is.
+			if (cl.DataMap == null || value == null || !cl.DataMap.Contains(value)) value = Coerce(value, cl.DataType);
 			if (rw.record != null && cl.field != null) rw.record[cl.field] = value ?? DBNull.Value;
 			else rw.data[cl] = value;
 			Changed(false);
