@@ -54,8 +54,9 @@ namespace Evolution
 			this.fg.AllowEditing = false;
 			this.fg.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.fg.AutoGenerateColumns = false;
-			this.fg.ColumnInfo = "5,1,0,0,0,90,Columns:0{Width:17;}\t1{Name:\"ID\";Visible:False;DataType:System.Guid;}\t2{Name:\"FileName\";Caption:\"File Name\";DataType:System.String;}\t" +
-				"3{Name:\"Description\";Caption:\"Description\";DataType:System.String;}\t4{Name:\"Category\";Caption:\"Category\";DataType:System.String;}\t";
+			this.fg.ColumnInfo = "6,1,0,0,0,90,Columns:0{Width:17;}\t1{Name:\"ID\";Visible:False;DataType:System.Guid;}\t2{Name:\"FileName\";Caption:\"File Name\";DataType:System.String;}\t" +
+				"3{Name:\"Description\";Caption:\"Description\";DataType:System.String;}\t4{Name:\"Category\";Caption:\"Category\";DataType:System.String;}\t" +
+				"5{Name:\"DocumentType\";Visible:False;DataType:System.Byte;}\t";
 			this.fg.ExtendLastCol = true;
 			this.fg.Location = new System.Drawing.Point(2, 2);
 			this.fg.Name = "fg";

@@ -1104,8 +1104,8 @@ namespace Evolution
 
 						using (DataTableEx dtAddNew = new DataTableEx(sQuery, con))
 						{
-							// An empty table still gets an add-new placeholder so the user has
-							// something to click.
+							// An empty table that allows adding still gets an add-new placeholder so
+							// the user has something to click.
 							if (dtAddNew.Rows.Count > 0)
 							{
 								foreach (System.Data.DataRow dr in dtAddNew.Rows)
@@ -1126,7 +1126,7 @@ namespace Evolution
 									}
 								}
 							}
-							else if (Common.ReturnSecurityPermission(XMLEx.AttributeValue(xnNode, "ViewTag")))
+							else if (ConvertEx.ToBool(XMLEx.AttributeValue(xBase, "AllowAdd")) && Common.ReturnSecurityPermission(XMLEx.AttributeValue(xnNode, "ViewTag")))
 							{
                                 TreeListNode tlnChild = tlItems.AppendNode(null, e.Node);
 								tlnChild.ImageIndex = 28;
@@ -1270,6 +1270,9 @@ namespace Evolution
 					// The row is removed by ID from the table of the current node, which the focus
 					// handler stored in the grid tag.
 					Utils.ExecuteCmd("DELETE FROM " + vgItem.Tag + " WHERE ID = '" + ID + "'", con);
+					// A category's translations are its own names, so they go with it.
+					if (StringEx.Equals(ConvertEx.ToString(vgItem.Tag), "Categories"))
+						Common.Execute("DELETE FROM CategoriesLocalized WHERE CategoryID = @p0", ID);
 					TreeListNode tln = tlItems.Selection[0];
 					// Focus moves to the previous visible node before the delete, so the tree
 					// never keeps focus on a removed node.

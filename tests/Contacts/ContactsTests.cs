@@ -547,6 +547,23 @@ namespace Evolution.Tests.Contacts
 		}
 
 		/// <summary>
+		/// Edit in the Document Templates window (the Global Documents window's list) hands the selected template to its
+		/// program, as the Documents tab does: here there is no desktop to open it, which the program says.
+		/// </summary>
+		[Fact]
+		public void TemplateOpensOnEdit()
+		{
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(file, "Dear customer");
+			DocumentManagement.ImportDocument(file, Guid.Empty, DocumentLocations.Templates, "", Guid.Empty);
+			File.Delete(file);
+			frmDocumentTemplates frm = Open((frmDocumentTemplates)frmBaseForm.CreateInstance(typeof(frmDocumentTemplates)));
+			Grid(frm, "fg").Select(1, 2);
+			Assert.Contains("does not know how to open the file", Assert.Single(Messages(() => Click(frm, "btnEdit"))));
+			messages.Clear();
+		}
+
+		/// <summary>
 		/// A contact's document's Web Access button: the kinds of web user chosen in frmDocumentSecurity are kept, shown
 		/// again, and replaced by a later choice.
 		/// </summary>

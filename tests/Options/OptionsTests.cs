@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -122,36 +123,41 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
-		/// A knowledge-base category that has a translation, deleted in the options with "replace" chosen, leaves no
-		/// translation of its own behind.
+		/// A translated document category deleted in the options with another chosen to replace it: its document goes to
+		/// the replacement, its translation goes with it, and the replacement keeps its own translation alone.
 		/// </summary>
 		[Fact]
-		public void TranslatedCategoryDeletedLeavesNoTranslation()
+		public void TranslatedCategoryDeletedLeavesTheReplacementsTranslations()
 		{
-			Guid support = Add("Categories", "Name", "Support", "CategoryType", 16), sales = Add("Categories", "Name", "Sales", "CategoryType", 16);
-			Add("CategoriesLocalized", "CategoryID", support, "Name", "Soutien", "RegionID", 2);
-			Delete(cbo => cbo.Value = sales, "Knowledge Base", "Categories", "Support");
-			Assert.Equal(0, Sql("SELECT ID FROM CategoriesLocalized WHERE CategoryID = @p0", support).Rows.Count);
+			Guid contracts = Add("Categories", "Name", "Contracts", "CategoryType", 14), letters = Add("Categories", "Name", "Letters", "CategoryType", 14);
+			Guid document = Add("Documents", "FileName", "lease.txt", "DocumentType", 2, "CategoryID", contracts);
+			Add("CategoriesLocalized", "CategoryID", contracts, "Name", "Agreements (US)", "RegionID", 1);
+			Add("CategoriesLocalized", "CategoryID", letters, "Name", "Letters (US)", "RegionID", 1);
+			Delete(cbo => cbo.Value = letters, "Documents", "Categories", "Contracts");
+			Assert.Equal(letters, Value("SELECT CategoryID FROM Documents WHERE ID = @p0", document));
+			Assert.Equal(0, Sql("SELECT ID FROM CategoriesLocalized WHERE CategoryID = @p0", contracts).Rows.Count);
+			Assert.Equal(new[] { "Letters (US)" }, Sql("SELECT Name FROM CategoriesLocalized WHERE CategoryID = @p0", letters).Rows.Cast<DataRow>().Select(r => (string)r[0]));
 		}
 
 		/// <summary>
-		/// A template added under the options' document templates, with its file name, is listed in the Document
-		/// Templates window.
+		/// The mail merge wizard's new-template button opens the options at the document templates, which list the templates
+		/// that the Document Templates window imports from files and add none without a file: with none imported the list
+		/// is empty.
 		/// </summary>
 		[Fact]
-		public void TemplateAddedUnderOptionsIsListedInDocumentTemplates()
+		public void OptionsTemplatesAddNoTemplateWithoutAFile()
 		{
-			frmOptions frm = Open(new frmOptions("Documents\\Templates"));
-			TreeList tl = Get<TreeList>(frm, "tlItems");
-			tl.FocusedNode = Node(tl, "Documents", "Templates", "Click to add a new Template");
-			VGridControl vg = Get<VGridControl>(frm, "vgItem");
-			Call(vg, "SetValue", vg.Rows[0].ChildRows["Description"], 0, "Quote");
-			Call(vg, "SetValue", vg.Rows[0].ChildRows["FileName"], 0, "quote.txt");
-			frm.Close();
-
-			frmDocumentTemplates templates = Open((frmDocumentTemplates)Evolution.Windows.frmBaseForm.CreateInstance(typeof(frmDocumentTemplates)));
-			C1.Win.C1FlexGrid.C1FlexGrid fg = Get<C1.Win.C1FlexGrid.C1FlexGrid>(templates, "fg");
-			Assert.Equal("quote.txt", fg[1, "FileName"]);
+			DataTable results = new DataTable();
+			results.Columns.Add("ID", typeof(Guid));
+			results.Columns.Add("Name", typeof(string));
+			frmWizardMailMerge wizard = Open(new frmWizardMailMerge(results, false));
+			Answer<frmOptions>(() => Click(wizard, "btnTemplateNew"), frm =>
+			{
+				TreeList tl = Get<TreeList>(frm, "tlItems");
+				Assert.Equal("Templates", tl.FocusedNode["Name"]);
+				Assert.Equal(0, tl.FocusedNode.Nodes.Count);
+				frm.Close();
+			});
 		}
 
 		/// <summary>
