@@ -250,6 +250,25 @@ namespace Evolution.Tests.Email
 			Assert.NotEqual(ID, list.Rows.Count > 1 ? list[1, "ID"] : null);
 		}
 
+		/// <summary>
+		/// A message opened from the Inbox is forwarded from View Email's toolbar, which lies in the one line above the
+		/// From line that the window gives it: nothing covers its buttons.
+		/// </summary>
+		[Fact]
+		public void MessageOpenedFromTheInboxIsForwardedFromItsToolbar()
+		{
+			Add("Email", "FolderID", Folder(1), "Subject", "Shelving quote", "FromAddress", "shelves@example.com", "Date", DateTime.Now.AddYears(1));
+			frmEmail box = Open(new frmEmail());
+			Get<C1FlexGrid>(box, "fgEmail").Row = 1;
+			Call(box, "fgEmail_DoubleClick", box, EventArgs.Empty);
+			frmEmailView view = Opened<frmEmailView>();
+			ToolStripItem forward = Get<ToolStripItem>(Get<DevComponents.DotNetBar.DotNetBarManager>(view, "Toolbar").GetItem("mnuForward"), "View");
+			System.Drawing.Rectangle button = view.RectangleToClient(forward.Owner.RectangleToScreen(forward.Bounds));
+			Assert.Same(Get<Control>(view, "barTopDockSite"), view.GetChildAtPoint(new System.Drawing.Point(button.X + button.Width / 2, button.Y + button.Height / 2)));
+			forward.PerformClick();
+			Assert.Equal("Fw: Shelving quote", Get<Control>(Opened<frmEmailNew>(), "txtSubject").Text);
+		}
+
 		[Fact]
 		public void ArticleIsWrittenTranslatedAndFoundByCategory()
 		{
