@@ -170,6 +170,26 @@ namespace Evolution.Tests.Products
 			Assert.True(products.IsDisposed);
 		}
 
+		/// <summary>
+		/// Products is reached from the main window's toolbar when the window is too narrow for its button: the toolbar's
+		/// chevron lists it, and a click there opens Products.
+		/// </summary>
+		[Fact]
+		public void ProductsOpenedFromTheToolbarsOverflow()
+		{
+			frmMain main = Open(new frmMain());
+			main.Width = 600;
+			Events();
+			ToolStripItem products = Get<ToolStripItem>(main.Toolbar.Bars["Toolbar"].Items["mnuProducts"], "View");
+			ToolStripOverflowButton chevron = products.Owner.OverflowButton;
+			chevron.ShowDropDown();
+			Events();
+			Assert.True(chevron.DropDown.Visible);
+			Assert.Same(chevron.DropDown, products.GetCurrentParent());
+			products.PerformClick();
+			Opened<frmProducts>();
+		}
+
 		[Fact]
 		public void SupplyAddedWithASupplierAndListedApartFromTheProducts()
 		{

@@ -31,6 +31,26 @@ namespace DevComponents.DotNetBar
 			Items = new SubItemsCollection(this);
 			strip.GripStyle = caption.GripStyle = tabs.GripStyle = ToolStripGripStyle.Hidden;
 			strip.Dock = DockStyle.Fill;
+			// The buttons that the bar has no room for drop down from its chevron, one below the other. Mono lays
+			// them out there at their width on the bar, but draws their text after a menu's image margin (35).
+			ToolStripDropDown more = strip.OverflowButton.DropDown;
+			((FlowLayoutSettings)more.LayoutSettings).FlowDirection = FlowDirection.TopDown;
+			more.LayoutCompleted += delegate
+			{
+				int width = 0;
+				foreach (ToolStripItem i in strip.Items)
+					if (i.Placement == ToolStripItemPlacement.Overflow)
+						width = Math.Max(width, i.GetPreferredSize(System.Drawing.Size.Empty).Width + 35);
+				foreach (ToolStripItem i in strip.Items)
+					if (i.Placement == ToolStripItemPlacement.Overflow)
+						i.Width = width;
+				width += more.Padding.Horizontal;
+				more.SetBounds(more.Right - width, more.Top, width, more.Height);
+			};
+			// A button that goes back to the bar has Mono lay the list out as it held it, which moves the button off
+			// its place on the bar: the list waits with its layout until the bar's is done.
+			strip.Layout += delegate { more.SuspendLayout(); };
+			strip.LayoutCompleted += delegate { more.ResumeLayout(); };
 			Controls.Add(strip);
 			caption.Items.Add(title);
 			ToolStripButton close = new ToolStripButton("x", null, delegate { Visible = false; });
@@ -174,6 +194,8 @@ namespace DevComponents.DotNetBar
 					strip.Items.Clear();
 					BaseItem.Fill(strip.Items, Items);
 					strip.ResumeLayout();
+					// Mono measures a new button in its own font until the strip has laid it out as its child.
+					strip.PerformLayout();
 					RecalcSize();
 					return;
 				}
@@ -225,7 +247,7 @@ namespace DevComponents.DotNetBar
 		protected override void OnFontChanged(EventArgs e)
 		{
 			base.OnFontChanged(e);
-			strip.Font = Font;
+			strip.Font = strip.OverflowButton.DropDown.Font = Font;
 		}
 
 		/// <summary>Bars built in a designer get their last look here, and a bar with no manager

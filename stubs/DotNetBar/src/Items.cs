@@ -359,7 +359,8 @@ namespace DevComponents.DotNetBar
 
 		internal override ToolStripItem CreateView()
 		{
-			ToolStripMenuItem v = new ToolStripMenuItem();
+			// A button that the bar has no room for goes to the bar's overflow list (a menu item never would).
+			ToolStripMenuItem v = new ToolStripMenuItem { Overflow = ToolStripItemOverflow.AsNeeded };
 			Fill(v.DropDownItems, SubItems);
 			return v;
 		}
