@@ -59,5 +59,19 @@ namespace Evolution.Tests.Support
 			Assert.Equal("Call the supplier", fg[row, "Subject"]);
 			Assert.Equal("100%", fg[row, "PercentComplete"]);
 		}
+
+		/// <summary>
+		/// A quick task typed on the main window's list starts today, kept as a date like every other (the main window
+		/// writes today's date as text).
+		/// </summary>
+		[Fact]
+		public void QuickTaskStartsToday()
+		{
+			Set("Users", User.UserID, "DefaultTaskCategoryID", Add("Categories", "CategoryType", 15, "Name", "Calls"));
+			frmMain main = Open(new frmMain());
+			Call(main, "DisplayTasks");
+			Edit(Get<C1FlexGrid>(main, "fgTasks"), 1, "Subject", "Call the bank");
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM Tasks WHERE Subject = 'Call the bank' AND StartDate = @p0", DateTime.Today)));
+		}
 	}
 }

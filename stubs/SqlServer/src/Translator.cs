@@ -73,7 +73,48 @@ namespace SqlServerStandIn
 		public Translated Statement(List<Tok> st)
 		{
 			List<Tok> o = Level(st, false);
+			DateColumns(o);
 			return new Translated { Sql = Lexer.Text(o), Items = SelectItems(o, new List<string[]>()) };
+		}
+
+		/// <summary>Text that INSERT ... VALUES or UPDATE ... SET computes for a datetime column is stored as a date, as SQL Server converts it.</summary>
+		void DateColumns(List<Tok> o)
+		{
+			int v = o.FindIndex(t => t.IsWord("VALUES")), set = o.FindIndex(t => t.IsWord("SET"));
+			if (o[0].IsWord("INSERT") && v >= 2 && v + 1 < o.Count && o[v - 1].K == T.Group && o[v + 1].K == T.Group)
+			{
+				List<List<Tok>> cols = Lexer.Commas(o[v - 1].Kids), vals = Lexer.Commas(o[v + 1].Kids);
+				List<Tok> r = new List<Tok>();
+				for (int k = 0; k < vals.Count; k++)
+				{
+					if (k > 0) r.Add(new Tok(T.Op, ","));
+					r.AddRange(k < cols.Count && cols[k].Count == 1 ? AsDate(o[v - 2].S, cols[k][0].S, vals[k]) : vals[k]);
+				}
+				o[v + 1] = Tok.Group(r);
+			}
+			else if (o[0].IsWord("UPDATE") && set >= 2)
+			{
+				int end = o.FindIndex(set, t => t.IsWord("FROM") || t.IsWord("WHERE"));
+				if (end < 0) end = o.Count;
+				List<Tok> r = new List<Tok>();
+				foreach (List<Tok> a in Lexer.Commas(o.GetRange(set + 1, end - set - 1)))
+				{
+					if (r.Count > 0) r.Add(new Tok(T.Op, ","));
+					r.AddRange(a.Count > 2 && a[1].IsOp("=") ? a.Take(2).Concat(AsDate(o[set - 1].S, a[0].S, a.Skip(2).ToList())) : a);
+				}
+				o.RemoveRange(set + 1, end - set - 1);
+				o.InsertRange(set + 1, r);
+			}
+		}
+
+		/// <summary>A text expression written to a datetime column, as tsql_convert(datetime); a literal is converted already.</summary>
+		List<Tok> AsDate(string table, string column, List<Tok> e)
+		{
+			if (!Stringy(e) || (e.Count == 1 && e[0].K == T.Str) || SqlType.Parse(s.ColumnType(table + "." + column))?.Kind != Kind.DateTime) return e;
+			List<Tok> call = new List<Tok> { new Tok(T.Str, "datetime"), new Tok(T.Op, ",") };
+			call.AddRange(e);
+			call.AddRange(new[] { new Tok(T.Op, ","), Tok.Raw("NULL"), new Tok(T.Op, ","), Tok.Raw("NULL") });
+			return new List<Tok> { new Tok(T.Word, "tsql_convert") { Hint = "datetime" }, Tok.Group(call) };
 		}
 
 		public List<Tok> Expression(List<Tok> ts) { return Level(ts, false); }
