@@ -92,12 +92,14 @@ namespace Evolution
 			this.chkRequiresSMTPLogin = this.NewCheckBox("RequiresSMTPLogin", "Requires Login", 80, 76);
 			this.txtSMTPLogin = this.NewTextBox("smtpLogin", "Login", 80, 104, 100);
 			this.txtSMTPPassword = this.NewTextBox("smtpPassword", "Password", 80, 132, 100);
+			this.txtSMTPPassword.PasswordChar = '*';
 			this.gbPOP3 = new Caltanex.GroupBoxXP();
 			this.txtPOP3Server = this.NewTextBox("pop3Server", "Server", 80, 20, 255);
 			this.txtPOP3Port = this.NewNumber("POP3Port", "Port", 80, 48);
 			this.chkSecurePOP = this.NewCheckBox("SecurePOP", "Secure (SSL)", 160, 48);
 			this.txtPOP3Login = this.NewTextBox("pop3Login", "Login", 80, 76, 100);
 			this.txtPOP3Password = this.NewTextBox("pop3Password", "Password", 80, 104, 100);
+			this.txtPOP3Password.PasswordChar = '*';
 			this.chkLeaveOnServer = this.NewCheckBox("LeaveOnServer", "Leave On Server", 80, 132);
 			this.chkRemoveAfter = this.NewCheckBox("RemoveAfter", "Remove After Days", 80, 160);
 			this.txtRemoveAfterDays = this.NewNumber("RemoveAfterDays", "", 210, 160);
