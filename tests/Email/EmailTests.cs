@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Evolution.Tests.Library;
@@ -267,6 +268,43 @@ namespace Evolution.Tests.Email
 			Assert.Same(Get<Control>(view, "barTopDockSite"), view.GetChildAtPoint(new System.Drawing.Point(button.X + button.Width / 2, button.Y + button.Height / 2)));
 			forward.PerformClick();
 			Assert.Equal("Fw: Shelving quote", Get<Control>(Opened<frmEmailNew>(), "txtSubject").Text);
+		}
+
+		/// <summary>
+		/// View Email's File menu that is opened and closed with Escape leaves its bar holding the keys and clicks; once the
+		/// window is closed, the next click on the main window's toolbar reaches its button, as the message loop takes it.
+		/// </summary>
+		[Fact]
+		public void MainToolbarIsClickedAfterViewEmailIsClosedFromItsMenu()
+		{
+			Add("Email", "FolderID", Folder(1), "Subject", "Shelving quote", "FromAddress", "shelves@example.com", "Date", DateTime.Now.AddYears(1));
+			frmMain main = Open(new frmMain());
+			frmEmail box = Open(new frmEmail { MdiParent = main });
+			Get<C1FlexGrid>(box, "fgEmail").Row = 1;
+			Call(box, "fgEmail_DoubleClick", box, EventArgs.Empty);
+			frmEmailView view = Opened<frmEmailView>();
+			ToolStripMenuItem file = Get<ToolStripMenuItem>(Get<DevComponents.DotNetBar.DotNetBarManager>(view, "Toolbar").GetItem("mnuFileMenu"), "View");
+			// The File menu is clicked open, and Escape closes it as the message loop hands the key to the open menu.
+			MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, file.Bounds.X + 5, file.Bounds.Y + 5, 0);
+			Call(file.Owner, "OnMouseMove", click);
+			Call(file.Owner, "OnMouseDown", click);
+			Message escape = Message.Create(file.DropDown.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Escape, IntPtr.Zero);
+			file.DropDown.PreProcessMessage(ref escape);
+			// Closed with its X.
+			view.Close();
+			Events();
+
+			ToolStripItem projects = Get<ToolStripItem>(Get<DevComponents.DotNetBar.DotNetBarManager>(main, "Toolbar").Bars["Toolbar"].Items["mnuProjects"], "View");
+			// A click on the main window's Projects button as the screen sends it, taken from the queue by the program's message loop.
+			Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+			MethodInfo post = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
+				BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+			foreach (int m in new[] { 0x200, 0x201, 0x202 } /* WM_MOUSEMOVE, WM_LBUTTONDOWN, WM_LBUTTONUP */)
+				post.Invoke(null, new object[] { projects.Owner.Handle, Enum.ToObject(msg, m), (IntPtr)(m == 0x201 ? 1 : 0), (IntPtr)((projects.Bounds.Y + 5) << 16 | projects.Bounds.X + 5) });
+			ApplicationContext loop = new ApplicationContext();
+			main.BeginInvoke((MethodInvoker)loop.ExitThread);
+			Application.Run(loop);
+			Assert.Equal(main, Opened<frmProjects>().MdiParent);
 		}
 
 		[Fact]

@@ -11,7 +11,7 @@ namespace DevComponents.DotNetBar
 {
 	public class Bar : Control, IItemOwner
 	{
-		private readonly ToolStrip strip = new ToolStrip();
+		private readonly ToolStrip strip = new ItemStrip();
 		private readonly ToolStrip caption = new ToolStrip();
 		private readonly ToolStrip tabs = new ToolStrip();
 		private readonly ToolStripLabel title = new ToolStripLabel();
@@ -270,6 +270,19 @@ namespace DevComponents.DotNetBar
 			base.OnParentChanged(e);
 			if (autoHidePanel != null && Parent != null)
 				Parent.Controls.Add(autoHidePanel);
+		}
+
+		/// <summary>The strip of an item bar. A menu of it that is closed with Escape leaves it holding the keys and
+		/// clicks (menu mode); Mono's message loop hands the next one to it even after its window has closed, and stops
+		/// on it as disposed: the strip lets go of them as it goes.</summary>
+		private class ItemStrip : ToolStrip
+		{
+			protected override void Dispose(bool disposing)
+			{
+				if (disposing)
+					ProcessDialogKey(Keys.Escape);
+				base.Dispose(disposing);
+			}
 		}
 	}
 
