@@ -111,10 +111,16 @@ namespace SqlServerStandIn
 		List<Tok> AsDate(string table, string column, List<Tok> e)
 		{
 			if (!Stringy(e) || (e.Count == 1 && e[0].K == T.Str) || SqlType.Parse(s.ColumnType(table + "." + column))?.Kind != Kind.DateTime) return e;
-			List<Tok> call = new List<Tok> { new Tok(T.Str, "datetime"), new Tok(T.Op, ",") };
+			return Convert("datetime", e, "NULL", Tok.Raw("NULL"), false);
+		}
+
+		/// <summary>The call of tsql_convert(type, expression, style, source type) that stands for a CONVERT or CAST.</summary>
+		static List<Tok> Convert(string type, List<Tok> e, string style, Tok source, bool stringy)
+		{
+			List<Tok> call = new List<Tok> { new Tok(T.Str, type), new Tok(T.Op, ",") };
 			call.AddRange(e);
-			call.AddRange(new[] { new Tok(T.Op, ","), Tok.Raw("NULL"), new Tok(T.Op, ","), Tok.Raw("NULL") });
-			return new List<Tok> { new Tok(T.Word, "tsql_convert") { Hint = "datetime" }, Tok.Group(call) };
+			call.AddRange(new[] { new Tok(T.Op, ","), Tok.Raw(style), new Tok(T.Op, ","), source });
+			return new List<Tok> { new Tok(T.Word, "tsql_convert") { Hint = type, Stringy = stringy }, Tok.Group(call) };
 		}
 
 		public List<Tok> Expression(List<Tok> ts) { return Level(ts, false); }
@@ -276,14 +282,7 @@ namespace SqlServerStandIn
 					if (comparison && st.Kind == Kind.NVarChar && style != "NULL") typeText = "date";
 					List<Tok> e = Level(expr, false);
 					string source = e.Count > 0 && e[e.Count - 1].IsName ? s.ColumnType(e[e.Count - 1].S) : null;
-					o.Add(new Tok(T.Word, "tsql_convert") { Hint = typeText, Stringy = typeText != "date" && st.Kind == Kind.NVarChar });
-					List<Tok> call = new List<Tok> { new Tok(T.Str, typeText), new Tok(T.Op, ",") };
-					call.AddRange(e);
-					call.Add(new Tok(T.Op, ","));
-					call.Add(Tok.Raw(style));
-					call.Add(new Tok(T.Op, ","));
-					call.Add(source == null ? Tok.Raw("NULL") : new Tok(T.Str, source));
-					o.Add(Tok.Group(call));
+					o.AddRange(Convert(typeText, e, style, source == null ? Tok.Raw("NULL") : new Tok(T.Str, source), typeText != "date" && st.Kind == Kind.NVarChar));
 					return true;
 				case "DATEADD":
 					if (args.Count != 3) return false;
