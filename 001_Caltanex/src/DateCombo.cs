@@ -449,6 +449,8 @@ namespace Caltanex
 		protected override void SetValue()
 		{
 			((Forms.frmDateCombo)this.pDropDown).SetValue(this.Value);
+			DropDownWidth = this.pDropDown.Width ;
+			SetupDropDown();
 		}
 		
 		protected override void UpdateEditText()

@@ -167,6 +167,20 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void DateCombo_DropDownShowsTheWholeCalendar()
+		{
+			DateCombo dt = new DateCombo();
+			using (Form f = Show(dt))
+			{
+				// The combo takes its form's larger font after its drop-down was made; the calendar grows with it.
+				f.Font = new Font(f.Font.FontFamily, 10f);
+				dt.ShowDropDown();
+				Form drop = Application.OpenForms.OfType<global::Caltanex.Forms.frmDateCombo>().Single();
+				Assert.Equal(drop.Controls[0].Size, drop.ClientSize);
+			}
+		}
+
+		[Fact]
 		public void TreeCombo_ValueSelectsTheNodeWithThatTag()
 		{
 			TreeCombo tc = new TreeCombo();

@@ -15,7 +15,6 @@ namespace Caltanex.Forms
 		{
 			InitializeComponent();
 			pCombo = cbo;
-			this.ClientSize = cal.Size;
 		}
 
 		private void InitializeComponent()
@@ -45,6 +44,7 @@ namespace Caltanex.Forms
 			cal.MaxDate = pCombo.Maximum;
 			cal.MinDate = pCombo.Minimum;
 			cal.Font = pCombo.CalendarFont;
+			this.ClientSize = cal.Size;
 			cal.ForeColor = pCombo.CalendarForeColor;
 			cal.BackColor = pCombo.CalendarMonthBackground;
 			cal.TitleBackColor = pCombo.CalendarTitleBackColor;
