@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 
 namespace Caltanex
@@ -100,6 +101,12 @@ namespace Caltanex
 
 		#region Managed document
 		private static readonly string[] VoidTags = {"br", "img", "hr", "input", "meta", "link", "area", "base", "col", "param", "basefont", "frame"};
+		private static readonly string[] HtmlTags = {"a", "abbr", "acronym", "address", "applet", "area", "b", "base", "basefont", "bdo", "big", "blockquote", "body",
+			"br", "button", "caption", "center", "cite", "code", "col", "colgroup", "dd", "del", "dfn", "dir", "div", "dl", "dt", "em", "embed", "fieldset", "font",
+			"form", "frame", "frameset", "h1", "h2", "h3", "h4", "h5", "h6", "head", "hr", "html", "i", "iframe", "img", "input", "ins", "isindex", "kbd", "label",
+			"legend", "li", "link", "map", "marquee", "menu", "meta", "nobr", "noframes", "noscript", "object", "ol", "optgroup", "option", "p", "param", "pre", "q",
+			"s", "samp", "script", "select", "small", "span", "strike", "strong", "style", "sub", "sup", "table", "tbody", "td", "textarea", "tfoot", "th", "thead",
+			"title", "tr", "tt", "u", "ul", "var", "wbr"};
 
 		/// <summary>
 		/// A node of the tree: an element, or (Tag == null) a piece of text, comment or declaration
@@ -186,18 +193,25 @@ namespace Caltanex
 					n.Write(sb);
 			}
 
-			internal void WriteText(StringBuilder sb)
+			/// <summary>
+			/// Writes the text; with links (the text as the viewer shows it, its line ends as \r\n), each link's
+			/// start, end and element are added to it. A row starts a line, and a tab stands between its cells.
+			/// </summary>
+			internal void WriteText(StringBuilder sb, ArrayList links)
 			{
 				if (Tag == null)
 				{
-					if (!Raw.StartsWith("<")) sb.Append(HttpUtility.HtmlDecode(Raw));
+					if (!Raw.StartsWith("<")) sb.Append(links == null ? HttpUtility.HtmlDecode(Raw) : HttpUtility.HtmlDecode(Raw).Replace("\r\n", "\n").Replace("\n", "\r\n"));
 					return;
 				}
 				string t = Tag.ToLower();
 				if (t == "script" || t == "style" || t == "head") return;
-				if (t == "br") sb.Append("\r\n");
+				if (t == "br" || (t == "tr" && sb.Length > 0 && sb[sb.Length - 1] != '\n')) sb.Append("\r\n");
+				if ((t == "td" || t == "th") && sb.Length > 0 && sb[sb.Length - 1] != '\n') sb.Append('\t');
+				int start = sb.Length;
 				foreach (Node n in Children)
-					n.WriteText(sb);
+					n.WriteText(sb, links);
+				if (links != null && t == "a" && Attr("href") != null) links.Add(new object[] {start, sb.Length, this});
 				if ((t == "p" || t == "div" || t == "tr" || t == "li" || t.Length == 2 && t[0] == 'h' && char.IsDigit(t[1])) && sb.Length > 0 && !sb.ToString().EndsWith("\r\n"))
 					sb.Append("\r\n");
 			}
@@ -238,7 +252,7 @@ namespace Caltanex
 				Parent = null;
 				Doc.Changed();
 			}
-			public string GetInnerText() { StringBuilder sb = new StringBuilder(); foreach (Node n in Children) n.WriteText(sb); return sb.ToString(); }
+			public string GetInnerText() { StringBuilder sb = new StringBuilder(); foreach (Node n in Children) n.WriteText(sb, null); return sb.ToString(); }
 			public void SetInnerText(string v)
 			{
 				ArrayList nodes = new ArrayList();
@@ -343,8 +357,8 @@ namespace Caltanex
 			}
 
 			/// <summary>
-			/// Reads HTML into a tree under a nameless root. Unknown tags are elements like any other;
-			/// an end tag closes the nearest open element of that name.
+			/// Reads HTML into a tree under a nameless root. A tag that isn't HTML holds what follows only
+			/// when its end tag follows; an end tag closes the nearest open element of that name.
 			/// </summary>
 			internal Node Parse(string html)
 			{
@@ -398,7 +412,7 @@ namespace Caltanex
 							gt = html.IndexOf('>', end);
 							i = gt < 0 ? html.Length : gt + 1;
 						}
-						else if (!el.IsVoid && !tag.TrimEnd().EndsWith("/"))
+						else if (!el.IsVoid && !tag.TrimEnd().EndsWith("/") && (Array.IndexOf(HtmlTags, lower) > -1 || Regex.IsMatch(html.Substring(i), "</" + Regex.Escape(lower) + @"\s*>", RegexOptions.IgnoreCase)))
 						{
 							cur = el;
 						}

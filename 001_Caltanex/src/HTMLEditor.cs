@@ -1,8 +1,10 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Text;
 using System.Web;
 using System.Windows.Forms;
 
@@ -19,6 +21,7 @@ namespace Caltanex
 		private TextBox txtView;
 		private HTMLAPI.Document pDoc;
 		private string pHTML = string.Empty;
+		private ArrayList pLinks = new ArrayList();
 		private int pVersion = -1;
 		private bool pEditMode = false;
 		private bool pShowImages = true;
@@ -54,6 +57,7 @@ namespace Caltanex
 			this.txtView.ReadOnly = true;
 			this.txtView.ScrollBars = ScrollBars.Vertical;
 			this.txtView.TextChanged += new EventHandler(txtView_TextChanged);
+			this.txtView.MouseClick += new MouseEventHandler(txtView_MouseClick);
 			this.Controls.Add(this.txtView);
 			this.Size = new Size(300, 200);
 			this.ResumeLayout(false);
@@ -75,7 +79,10 @@ namespace Caltanex
 		private void ShowBody()
 		{
 			pLoading = true;
-			txtView.Text = pDoc.BodyNode.GetInnerText().Replace("\r\n", "\n").Replace("\n", "\r\n");
+			StringBuilder sb = new StringBuilder();
+			pLinks.Clear();
+			pDoc.BodyNode.WriteText(sb, pLinks);
+			txtView.Text = sb.ToString();
 			pLoading = false;
 		}
 
@@ -94,6 +101,20 @@ namespace Caltanex
 			pDoc.BodyNode.SetInnerText(txtView.Text);
 			pLoading = false;
 			OnUserChanged();
+		}
+
+		/// <summary>
+		/// A click on the shown text of a link follows it, as a click on the page does outside EditMode.
+		/// </summary>
+		private void txtView_MouseClick(object sender, MouseEventArgs e)
+		{
+			int at = txtView.GetCharIndexFromPosition(e.Location);
+			foreach (object[] link in pLinks)
+				if (!pEditMode && at >= (int)link[0] && at < (int)link[1])
+				{
+					((HTMLAPI.Node)link[2]).Click();
+					return;
+				}
 		}
 
 		/// <summary>

@@ -73,5 +73,42 @@ namespace Evolution.Tests.Support
 			Edit(Get<C1FlexGrid>(main, "fgTasks"), 1, "Subject", "Call the bank");
 			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM Tasks WHERE Subject = 'Call the bank' AND StartDate = @p0", DateTime.Today)));
 		}
+
+		/// <summary>
+		/// The Today page of the user's profile, whose template holds the date and the tasks, with a task of the user's due
+		/// today.
+		/// </summary>
+		frmToday Today()
+		{
+			Guid task = Add("Tasks", "Subject", "Ring Acme about renewal", "CategoryID", Add("Categories", "CategoryType", 15, "Name", "Calls"), "DueDate", DateTime.Today);
+			Add("TaskUsers", "TaskID", task, "UserID", User.UserID, "Type", 1);
+			User.ProfileID = Add("Profiles", "Name", "Desk", "TodayTemplate", "<BODY>&lt;DATE&gt; &lt;TASKS&gt;</BODY>");
+			try { return Open(new frmToday(User.UserID)); }
+			finally { User.ProfileID = Guid.Empty; }
+		}
+
+		/// <summary>
+		/// Each tag of the Today template shows its part: the tasks follow the date.
+		/// </summary>
+		[Fact]
+		public void TodayPageShowsEveryPartOfItsTemplate()
+		{
+			string text = Get<Caltanex.HTMLEditor>(Today(), "html").Text;
+			Assert.StartsWith(DateTime.Today.ToString("dddd MMMM d, yyyy"), text);
+			Assert.Contains("Ring Acme about renewal", text);
+		}
+
+		/// <summary>
+		/// A click on a task's subject on the Today page opens the task; the cells of its row stand apart.
+		/// </summary>
+		[Fact]
+		public void TaskClickedOnTheTodayPageOpens()
+		{
+			TextBox view = Get<TextBox>(Get<Caltanex.HTMLEditor>(Today(), "html"), "txtView");
+			Assert.Contains("Ring Acme about renewal\t" + DateTime.Today.ToString("MMM/d/yy"), view.Text);
+			System.Drawing.Point at = view.GetPositionFromCharIndex(view.Text.IndexOf("Acme"));
+			Call(view, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, at.X + 2, at.Y + 2, 0));
+			Assert.Equal("Ring Acme about renewal", Get<Control>(Opened<frmAddTask>(), "txtSubject").Text);
+		}
 	}
 }
