@@ -13,6 +13,11 @@ namespace Evolution {
             }
             errorProvider.SetError(dtStart, "");
 
+            // A new revision opens with the all-products option already checked, so its handler has not yet set the Type
+            // or dropped the rows copied from the previous revision.
+            if (optAllProducts.Checked)
+                optAllProducts_CheckedChanged(optAllProducts, EventArgs.Empty);
+
             return UpdateRecord() && SQLUtils.UpdateTable(daPrices, frmAddPriceListRevisionDs.PriceListRevisionDetails, "Product Price", "ProductID");
         }
     }

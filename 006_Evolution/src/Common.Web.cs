@@ -45,17 +45,23 @@ namespace Evolution
 			object List = Scalar("SELECT " + (Discount ? "DiscountPriceListID" : "PriceListID") + " FROM Members WHERE ID = @p0", MemberID);
 			if (Validation.Null(List) && !Discount)
 				List = DefaultList;
+			decimal MarkDown = 1;
 			while (!Validation.Null(List))
 			{
-				object Price = Scalar("SELECT TOP 1 PriceListRevisionDetails.Price FROM PriceListRevisionDetails INNER JOIN PriceListRevisions ON " +
+				// A revision of all products (Type 1) in effect marks down what the list would otherwise give: its parent, else the list price.
+				object Percent = Scalar("SELECT TOP 1 CASE WHEN Type = 1 THEN ISNULL(MarkDownPercent, 0) END FROM PriceListRevisions WHERE PriceListID = @p0 " +
+					"AND StartDate <= @p1 AND (EndDate IS NULL OR EndDate >= @p1) ORDER BY StartDate DESC", List, DateTime.Today);
+				if (!Validation.Null(Percent))
+					MarkDown *= 1 - Convert.ToDecimal(Percent);
+				object Price = Validation.Null(Percent) ? Scalar("SELECT TOP 1 PriceListRevisionDetails.Price FROM PriceListRevisionDetails INNER JOIN PriceListRevisions ON " +
 					"PriceListRevisionDetails.PriceListRevisionID = PriceListRevisions.ID WHERE PriceListRevisions.PriceListID = @p0 AND PriceListRevisionDetails.ProductID = @p1 " +
 					"AND PriceListRevisions.StartDate <= @p2 AND (PriceListRevisions.EndDate IS NULL OR PriceListRevisions.EndDate >= @p2) ORDER BY PriceListRevisions.StartDate DESC",
-					List, ProductID, DateTime.Today);
+					List, ProductID, DateTime.Today) : null;
 				if (!Validation.Null(Price))
-					return Convert.ToDecimal(Price);
+					return Convert.ToDecimal(Price) * MarkDown;
 				List = Scalar("SELECT ParentPriceList FROM PriceLists WHERE ID = @p0", List);
 			}
-			return ConvertEx.ToDecimal(ListPrice);
+			return ConvertEx.ToDecimal(ListPrice) * MarkDown;
 		}
 	}
 }

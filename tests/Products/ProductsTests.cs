@@ -653,6 +653,32 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void PriceListRevisionMarkingDownAllProductsPricesAQuote()
+		{
+			Guid product = Product("M-2", 40m), customer = Member("Wholesale Customer", 0);
+			office.Execute("INSERT INTO ProductDivisionInfo (ProductID, CompanyDivisionID, ListPrice) VALUES (@p0, @p1, 40)", product, Division);
+
+			// A new price list's new revision marking down all products by five per cent, the customer on that list.
+			frmPriceLists lists = Open((frmPriceLists)frmBaseForm.CreateInstance(typeof(frmPriceLists)));
+			Call(lists, "mnuNewPriceList_Click", lists, EventArgs.Empty);
+			Get<Caltanex.TextBoxEx>(lists, "txtName").Text = "Wholesale";
+			Typed(lists);
+			Tab(lists, "pnlRevisions");
+			office.Execute("UPDATE Members SET PriceListID = (SELECT ID FROM PriceLists WHERE Name = 'Wholesale') WHERE ID = @p0", customer);
+			Click(lists, "btnRevisionNew");
+			frmAddPriceListRevision revision = Opened<frmAddPriceListRevision>();
+			Get<Caltanex.NumberEditor>(revision, "nePercent").Value = 0.05m;
+			Typed(revision);
+			Click(revision, "btnSave");
+
+			frmAddQuote quote = Open(new frmAddQuote(customer, true));
+			Get<Caltanex.ComboBoxEx>(quote, "cboFrom").Value = Division;
+			Click(quote, "btnNew");
+			Edit(quote, "fgDetails", 1, "ProductID", product);
+			Assert.Equal(38m, Convert.ToDecimal(Get<C1FlexGrid>(quote, "fgDetails")[1, "Cost"]));
+		}
+
+		[Fact]
 		public void OrderForMoreThanTheStockHoldsIsNotSaved()
 		{
 			Guid customer = Member("Big Customer", 0);
