@@ -388,6 +388,7 @@ namespace Evolution
 			if (NoNewTask)
 			{
 				fgTasks[e.Row, "Subject"] = "<Type Here to Enter Quick Task>";
+				NoNewTask = false;
 			}
 			else
 			{

@@ -73,5 +73,24 @@ namespace Evolution.Tests.Support
 			Edit(Get<C1FlexGrid>(main, "fgTasks"), 1, "Subject", "Call the bank");
 			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM Tasks WHERE Subject = 'Call the bank' AND StartDate = @p0", DateTime.Today)));
 		}
+
+		/// <summary>
+		/// A quick task given up with Escape is dropped, and the next one typed on the list is saved.
+		/// </summary>
+		[Fact]
+		public void QuickTaskAfterAnEscapedOneIsSaved()
+		{
+			Set("Users", User.UserID, "DefaultTaskCategoryID", Add("Categories", "CategoryType", 15, "Name", "Calls"));
+			frmMain main = Open(new frmMain());
+			Call(main, "DisplayTasks");
+			C1FlexGrid fg = Get<C1FlexGrid>(main, "fgTasks");
+			fg.Select(1, fg.Cols["Subject"].Index);
+			Call(fg, "OnKeyDown", new KeyEventArgs(Keys.F2));
+			fg.Editor.Text = "Never mind";
+			Call(fg.Editor, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+			Assert.Equal("<Type Here to Enter Quick Task>", fg[1, "Subject"]);
+			Edit(fg, 1, "Subject", "Call the bank");
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM Tasks WHERE Subject = 'Call the bank'")));
+		}
 	}
 }
