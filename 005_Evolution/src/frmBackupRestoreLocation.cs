@@ -425,7 +425,7 @@ namespace Evolution
 			}
 
 			this.btnBackup.Enabled = true;
-			this.btnRestore.Enabled = true;
+			this.btnRestore.Enabled = this.lblRestorePath.Text != "";
 			this.btnBackupFile.Enabled = true;
 			this.btnRestoreFindFile.Enabled = true;
 			this.btnClose.Enabled = true;

@@ -33,6 +33,31 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
+		/// After a backup, Restore stays disabled while no file to restore from is chosen.
+		/// </summary>
+		[Fact]
+		public void RestoreStaysDisabledAfterABackup()
+		{
+			SqlConnectionStringBuilder office = new SqlConnectionStringBuilder(Program.ConnectionString);
+			Program.ServerName = office.DataSource;
+			Program.DatabaseName = office.InitialCatalog;
+			string file = Path.Combine(Path.GetTempPath(), "Backup" + Guid.NewGuid().ToString("N") + ".bak");
+			using (frmBackupRestoreLocation frm = new frmBackupRestoreLocation())
+			{
+				Get<Label>(frm, "lblBackupPath").Text = file;
+				try
+				{
+					Assert.Contains("The backup was successfull!", Messages(() => Call(frm, "btnBackup_Click", frm, EventArgs.Empty)));
+				}
+				finally
+				{
+					File.Delete(file);
+				}
+				Assert.False(Get<Control>(frm, "btnRestore").Enabled);
+			}
+		}
+
+		/// <summary>
 		/// The office's database backed up to a file chosen in the server's folders, and the file restored as another
 		/// database, which then holds the same rows.
 		/// </summary>
