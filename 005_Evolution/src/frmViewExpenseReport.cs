@@ -622,6 +622,7 @@ namespace Evolution
 					// New notes are appended on a new line instead of replacing the existing note.
 					this.fgItems[e.Row, e.Col] = StringEx.Append(this.fgItems[e.Row, e.Col].ToString(), dlg.Note, "\r\n");
 					fgItems.AutoSizeRows();
+					Change();
 				}
 			}
 		}

@@ -93,5 +93,31 @@ namespace Evolution.Tests.Accounting
 			Assert.True(Save(view));
 			Assert.Equal(1, SQLUtils.IntValue("SELECT Status FROM UserExpenseReports WHERE ID = '" + report + "'"));
 		}
+
+		/// <summary>
+		/// A note added alone to an item of View Expense Report, with the note cell's button, shows Save and is stored.
+		/// </summary>
+		[Fact]
+		public void ExpenseNoteAddedAloneIsSaved()
+		{
+			office.Execute("INSERT INTO Expenses (ID, Description, Cost, EnteredByID, ModifiedByID) VALUES (@p0, 'Taxi', 30, @p1, @p1)", Guid.NewGuid(), User.UserID);
+			frmWizardExpenses wizard = Wizard("Trip");
+			Next(wizard, "wizard_NextClick");
+			Next(wizard, "wizard_FinishClick");
+			Guid report = (Guid)SQLUtils.Value("SELECT ID FROM UserExpenseReports WHERE Description = 'Trip'");
+
+			frmViewExpenseReport view = Open(new frmViewExpenseReport(report));
+			C1FlexGrid items = Get<C1FlexGrid>(view, "fgItems");
+			// The note cell's button shows on the current cell.
+			items.Select(1, items.Cols["Note"].Index);
+			System.Drawing.Rectangle cell = (System.Drawing.Rectangle)Call(items, "CellBounds", 1, items.Cols["Note"].Index);
+			Answer<frmAddExpenseNote>(() => Call(items, "OnMouseDown", new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, cell.Right - 4, cell.Top + 4, 0)), f =>
+			{
+				Get<TextBoxEx>(f, "txtNote").Text = "Airport run";
+				Get<HiButton>(f, "btnSave").RaiseClick();
+			});
+			Assert.True(Save(view));
+			Assert.Equal("Airport run", SQLUtils.Value("SELECT Note FROM UserExpenseReportDetails WHERE UserExpenseReportID = '" + report + "'"));
+		}
 	}
 }
