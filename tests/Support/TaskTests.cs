@@ -62,15 +62,21 @@ namespace Evolution.Tests.Support
 
 		/// <summary>
 		/// A quick task typed on the main window's list starts today, kept as a date like every other (the main window
-		/// writes today's date as text).
+		/// writes today's date as text); one given up with Escape before it is dropped and doesn't stop it.
 		/// </summary>
 		[Fact]
-		public void QuickTaskStartsToday()
+		public void QuickTaskAfterAnEscapedOneIsSavedStartingToday()
 		{
 			Set("Users", User.UserID, "DefaultTaskCategoryID", Add("Categories", "CategoryType", 15, "Name", "Calls"));
 			frmMain main = Open(new frmMain());
 			Call(main, "DisplayTasks");
-			Edit(Get<C1FlexGrid>(main, "fgTasks"), 1, "Subject", "Call the bank");
+			C1FlexGrid fg = Get<C1FlexGrid>(main, "fgTasks");
+			fg.Select(1, fg.Cols["Subject"].Index);
+			Call(fg, "OnKeyDown", new KeyEventArgs(Keys.F2));
+			fg.Editor.Text = "Never mind";
+			Call(fg.Editor, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+			Assert.Equal("<Type Here to Enter Quick Task>", fg[1, "Subject"]);
+			Edit(fg, 1, "Subject", "Call the bank");
 			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM Tasks WHERE Subject = 'Call the bank' AND StartDate = @p0", DateTime.Today)));
 		}
 
