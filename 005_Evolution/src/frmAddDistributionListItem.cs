@@ -306,8 +306,8 @@ namespace Evolution
 
 			SqlCommand cmd;
 
-			// Contacts are stored as Type 1 and employees as Type 2 by ID; typed entries set no
-			// Type or ItemID and store the name and address instead.
+			// Contacts are stored as Type 1 and employees as Type 2 by ID; typed entries take the
+			// column's default Type 0 and store the name and address instead of an ItemID.
 			if( optContact.Checked )
 			{
 				cmd = new SqlCommand( 

@@ -181,8 +181,8 @@ namespace Evolution
 
 		private void btnUserViewsNew_Click(object sender, System.EventArgs e)
 		{
-			// OrderNo puts the new view at the end: with 3 views the new one gets 4.
-			Common.AddDataTableRow(ref fgUserViews, dsUsers.UserViews, "UserID", ID, "OrderNo", dsUsers.UserViews.Rows.Count+1, "UserStreamViewID");
+			// A new view is read-only (Edit false) and OrderNo puts it at the end: with 3 views the new one gets 4.
+			Common.AddDataTableRow(ref fgUserViews, dsUsers.UserViews, "UserID", ID, "Edit", false, "OrderNo", dsUsers.UserViews.Rows.Count+1, "UserStreamViewID");
 			Changed = true;
 		}
 

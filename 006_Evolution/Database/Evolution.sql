@@ -422,7 +422,7 @@ CREATE TABLE dbo.DistributionListDetails (
 	EmailAddress nvarchar(255),
 	ItemID uniqueidentifier,
 	Name nvarchar(255),
-	Type tinyint
+	Type tinyint DEFAULT 0
 )
 GO
 
@@ -752,7 +752,7 @@ CREATE TABLE dbo.InventoryItems (
 	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
 	ModifiedByID uniqueidentifier,
-	Date datetime,
+	Date datetime DEFAULT GETDATE(),
 	InventoryID uniqueidentifier,
 	SerialNo nvarchar(50),
 	ShipmentID uniqueidentifier,
@@ -2630,7 +2630,7 @@ CREATE TABLE dbo.Users (
 	ID uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	Modified datetime NOT NULL DEFAULT GETUTCDATE(),
 	ModifiedByID uniqueidentifier,
-	ActivationDate datetime,
+	ActivationDate datetime DEFAULT CONVERT(date, GETDATE()),
 	Address nvarchar(255),
 	Anniversary datetime,
 	Assistant nvarchar(100),

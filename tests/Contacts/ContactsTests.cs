@@ -219,7 +219,8 @@ namespace Evolution.Tests.Contacts
 
 		/// <summary>
 		/// A team member saved with nothing picked is refused and its dialog stays open (under Mono a button's
-		/// DialogResult closes its dialog before the click is handled); the name and address typed then are saved.
+		/// DialogResult closes its dialog before the click is handled); the name and address typed then are saved and listed
+		/// in the team.
 		/// </summary>
 		[Fact]
 		public void TeamMemberRefusedUntilOneIsGiven()
@@ -239,6 +240,9 @@ namespace Evolution.Tests.Contacts
 				Click(item, "btnOK");
 			});
 			Assert.Equal("kit@harbour.example", Value("SELECT EmailAddress FROM DistributionListDetails WHERE Name = 'Ames, Kit'"));
+			C1FlexGrid people = Grid(frm, "fgDetails");
+			Assert.Equal("Ames, Kit", people[1, "Name"]);
+			Assert.Equal("kit@harbour.example", people[1, "EmailAddress"]);
 		}
 
 		/// <summary>

@@ -568,6 +568,32 @@ namespace Evolution.Tests.Products
 			Assert.Equal(9m, Journal(Asset, "Debit"));
 		}
 
+		/// <summary>
+		/// Under First In, First Out (the set-up division's clearing method), a unit removed with no serial number is the
+		/// one in stock before another was added.
+		/// </summary>
+		[Fact]
+		public void InventoryRemovedFirstInFirstOut()
+		{
+			Guid product = Product("F-1", 20m);
+			Guid warehouse = Warehouse("First In");
+			Guid inventory = Stock(warehouse, product, 1, 9m);
+			foreach (string way in new[] { "rAdding", "rRemoving" })
+			{
+				frmWizardInventoryUpdate update = Open(new frmWizardInventoryUpdate(product, warehouse));
+				Next(update);
+				Get<RadioButton>(update, "rQuantityNoAccounting").Checked = true;
+				Next(update);
+				Get<RadioButton>(update, way).Checked = true;
+				Get<Caltanex.NumberEditor>(update, "txtAddProductValuation").Value = 12;
+				Next(update);
+				Get<Caltanex.NumberEditor>(update, "txtQuantity").Value = 1;
+				Next(update);
+				Call(update, "wizard_FinishClick", update, EventArgs.Empty);
+			}
+			Assert.Equal(12m, Convert.ToDecimal(Value("SELECT Valuation FROM InventoryItems WHERE InventoryID = @p0", inventory)));
+		}
+
 		[Fact]
 		public void ProductLentToAnEmployeeAndReturned()
 		{

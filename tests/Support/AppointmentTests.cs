@@ -16,11 +16,11 @@ namespace Evolution.Tests.Support
 		frmAppointments book;
 
 		/// <summary>
-		/// The Administrator's appointment book: one stream, open 9 to 5 on every day, that the day sheet shows him.
+		/// The set-up office's Administrator's appointment book, active as the office was set up: one stream, open 9 to 5 on
+		/// every day, that the day sheet shows him.
 		/// </summary>
 		public AppointmentTests(Office office) : base(office)
 		{
-			Set("Users", User.UserID, "ActivationDate", new DateTime(2000, 1, 1));
 			Set("Users", User.UserID, "CollabrativeDays", 7);
 			Set("Users", User.UserID, "PlanningDays", 60);
 			Set("Users", User.UserID, "DefaultAppointmentView", 2);
@@ -151,6 +151,28 @@ namespace Evolution.Tests.Support
 			book = Opened<frmAppointments>();
 			Guid id = Book("10:00 AM", "Check-up");
 			Assert.Equal(id, Stream().Appointments[0].ID);
+		}
+
+		/// <summary>
+		/// The set-up office's Administrator, his view of his stream made in the Employees window (Editable left as it is),
+		/// opens his book on the stream.
+		/// </summary>
+		[Fact]
+		public void BookOfAViewMadeInEmployeesShowsItsStream()
+		{
+			office.Execute("DELETE FROM UserViews");
+			frmEmployees employees = Open((frmEmployees)Evolution.Windows.frmBaseForm.CreateInstance(typeof(frmEmployees)));
+			Type(employees, "txtFind", "Administrator");
+			Click(employees, "btnSearch");
+			Tab(employees, "pnlAppointmentBookLayout");
+			Click(employees, "btnUserViewsNew");
+			C1.Win.C1FlexGrid.C1FlexGrid views = Get<C1.Win.C1FlexGrid.C1FlexGrid>(employees, "fgUserViews");
+			views[views.Row, "UserStreamViewID"] = stream;
+			Tab(employees, "pnlNotes");
+
+			OpenBook();
+			Assert.NotNull(Stream());
+			Assert.Empty(messages);
 		}
 
 		[Fact]
