@@ -69,17 +69,26 @@ namespace Evolution.Tests.Accounting
 		}
 
 		/// <summary>
-		/// A report made by the wizard waits for approval as submitted on its day; its owner sees each expense's amount in
-		/// View Expense Report, and the owner's save keeps it submitted.
+		/// The report "Trip" of a 30 taxi that the wizard made, found as waiting for approval, submitted today.
 		/// </summary>
-		[Fact]
-		public void ExpenseReportMadeInTheWizardWaitsSubmitted()
+		Guid Trip()
 		{
 			office.Execute("INSERT INTO Expenses (ID, Description, Cost, EnteredByID, ModifiedByID) VALUES (@p0, 'Taxi', 30, @p1, @p1)", Guid.NewGuid(), User.UserID);
 			frmWizardExpenses wizard = Wizard("Trip");
 			Next(wizard, "wizard_NextClick");
 			Next(wizard, "wizard_FinishClick");
 			Guid report = (Guid)SQLUtils.Value("SELECT ID FROM UserExpenseReports WHERE Description = 'Trip' AND Status < 2 AND Date >= '" + DateTime.Today.ToString("yyyy-MM-dd") + "'");
+			return report;
+		}
+
+		/// <summary>
+		/// A report made by the wizard waits for approval as submitted on its day; its owner sees each expense's amount in
+		/// View Expense Report, and the owner's save keeps it submitted.
+		/// </summary>
+		[Fact]
+		public void ExpenseReportMadeInTheWizardWaitsSubmitted()
+		{
+			Guid report = Trip();
 
 			frmViewExpenseReport view = Open(new frmViewExpenseReport(report));
 			Assert.Equal(30m.ToString("c"), Get<C1FlexGrid>(view, "fgItems")[1, 1]);
@@ -100,11 +109,7 @@ namespace Evolution.Tests.Accounting
 		[Fact]
 		public void ExpenseNoteAddedAloneIsSaved()
 		{
-			office.Execute("INSERT INTO Expenses (ID, Description, Cost, EnteredByID, ModifiedByID) VALUES (@p0, 'Taxi', 30, @p1, @p1)", Guid.NewGuid(), User.UserID);
-			frmWizardExpenses wizard = Wizard("Trip");
-			Next(wizard, "wizard_NextClick");
-			Next(wizard, "wizard_FinishClick");
-			Guid report = (Guid)SQLUtils.Value("SELECT ID FROM UserExpenseReports WHERE Description = 'Trip'");
+			Guid report = Trip();
 
 			frmViewExpenseReport view = Open(new frmViewExpenseReport(report));
 			C1FlexGrid items = Get<C1FlexGrid>(view, "fgItems");

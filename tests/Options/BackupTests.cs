@@ -33,31 +33,6 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
-		/// After a backup, Restore stays disabled while no file to restore from is chosen.
-		/// </summary>
-		[Fact]
-		public void RestoreStaysDisabledAfterABackup()
-		{
-			SqlConnectionStringBuilder office = new SqlConnectionStringBuilder(Program.ConnectionString);
-			Program.ServerName = office.DataSource;
-			Program.DatabaseName = office.InitialCatalog;
-			string file = Path.Combine(Path.GetTempPath(), "Backup" + Guid.NewGuid().ToString("N") + ".bak");
-			using (frmBackupRestoreLocation frm = new frmBackupRestoreLocation())
-			{
-				Get<Label>(frm, "lblBackupPath").Text = file;
-				try
-				{
-					Assert.Contains("The backup was successfull!", Messages(() => Call(frm, "btnBackup_Click", frm, EventArgs.Empty)));
-				}
-				finally
-				{
-					File.Delete(file);
-				}
-				Assert.False(Get<Control>(frm, "btnRestore").Enabled);
-			}
-		}
-
-		/// <summary>
 		/// The office's database backed up to a file chosen in the server's folders, and the file restored as another
 		/// database, which then holds the same rows.
 		/// </summary>
@@ -120,8 +95,8 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
-		/// The office's backup that File → Backup made, restored by the New Office wizard on a new database (the schema
-		/// alone), which then holds the office; the wizard then starts the program again through start.exe, which isn't here.
+		/// The office's backup that File → Backup made (which leaves Restore disabled while no file to restore from is
+		/// chosen), restored by the New Office wizard on a new database (the schema alone), which then holds the office; the wizard then starts the program again through start.exe, which isn't here.
 		/// </summary>
 		[Fact]
 		public void NewOfficeWizardRestoresTheBackupThatFileBackupMade()
@@ -142,6 +117,8 @@ namespace Evolution.Tests.Options
 					{
 						Get<Label>(frm, "lblBackupPath").Text = file;
 						Assert.Contains("The backup was successfull!", Messages(() => Call(frm, "btnBackup_Click", frm, EventArgs.Empty)));
+						// Restore waits for a file to restore from.
+						Assert.False(Get<Control>(frm, "btnRestore").Enabled);
 					}
 					using (SqlConnection con = empty.Open())
 						Database.Run("006_Evolution/Database/Evolution.sql", con);
