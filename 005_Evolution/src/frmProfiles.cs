@@ -390,9 +390,10 @@ namespace Evolution
 
 		private void txtName_Validated(object sender, System.EventArgs e)
 		{
-			// This copies the edited name into the list row so the grid shows it before the list
-			// is refilled.
-			this.fgList[this.fgList.Row, "Name"] = this.txtName.Text;
+			// This copies the edited name into the list row, when a profile is selected, so the grid
+			// shows it before the list is refilled.
+			if(this.fgList.Row > 0)
+				this.fgList[this.fgList.Row, "Name"] = this.txtName.Text;
 		}
 
 		private void frmProfiles_Load(object sender, System.EventArgs e)

@@ -297,6 +297,19 @@ namespace Evolution.Tests.Staff
 		}
 
 		/// <summary>
+		/// The Profiles window with no profile in it (the set-up office has none) closes, as Ctrl+F4 closes it; closing
+		/// checks its name.
+		/// </summary>
+		[Fact]
+		public void EmptyProfilesWindowCloses()
+		{
+			frmProfiles frm = Open((frmProfiles)frmBaseForm.CreateInstance(typeof(frmProfiles)));
+			frm.Close();
+			Events();
+			Assert.True(frm.IsDisposed);
+		}
+
+		/// <summary>
 		/// A record saved once (a new stream) and then saved again with another change: the stream is not written twice.
 		/// </summary>
 		[Fact]
