@@ -264,15 +264,15 @@ namespace Evolution {
 			// 
 			this.lstTo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.lstTo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lstTo.DataSource = this.dsTo;
-			this.lstTo.DisplayMember = "Addresses.EmailName";
+			this.lstTo.DataSource = this.Addresses;
+			this.lstTo.DisplayMember = "EmailName";
 			this.lstTo.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstTo.ItemHeight = 16;
 			this.lstTo.Location = new System.Drawing.Point(351, 30);
 			this.lstTo.Name = "lstTo";
 			this.lstTo.Size = new System.Drawing.Size(217, 82);
 			this.lstTo.TabIndex = 32;
-			this.lstTo.ValueMember = "Addresses.ID";
+			this.lstTo.ValueMember = "ID";
 			this.lstTo.KeyUp += new System.Windows.Forms.KeyEventHandler(this.lstTo_KeyUp);
 			// 
 			// dsTo
@@ -365,15 +365,15 @@ namespace Evolution {
 			// 
 			this.lstCC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.lstCC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lstCC.DataSource = this.dsCC;
-			this.lstCC.DisplayMember = "Addresses.EmailName";
+			this.lstCC.DataSource = this.dataTable1;
+			this.lstCC.DisplayMember = "EmailName";
 			this.lstCC.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstCC.ItemHeight = 16;
 			this.lstCC.Location = new System.Drawing.Point(351, 118);
 			this.lstCC.Name = "lstCC";
 			this.lstCC.Size = new System.Drawing.Size(217, 82);
 			this.lstCC.TabIndex = 37;
-			this.lstCC.ValueMember = "Addresses.EmailAddress";
+			this.lstCC.ValueMember = "EmailAddress";
 			this.lstCC.KeyUp += new System.Windows.Forms.KeyEventHandler(this.lstCC_KeyUp);
 			// 
 			// dsCC
@@ -418,15 +418,15 @@ namespace Evolution {
 			// 
 			this.lstBCC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.lstBCC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lstBCC.DataSource = this.dsBCC;
-			this.lstBCC.DisplayMember = "Addresses.EmailName";
+			this.lstBCC.DataSource = this.dataTable2;
+			this.lstBCC.DisplayMember = "EmailName";
 			this.lstBCC.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstBCC.ItemHeight = 16;
 			this.lstBCC.Location = new System.Drawing.Point(351, 206);
 			this.lstBCC.Name = "lstBCC";
 			this.lstBCC.Size = new System.Drawing.Size(217, 82);
 			this.lstBCC.TabIndex = 38;
-			this.lstBCC.ValueMember = "Addresses.EmailAddress";
+			this.lstBCC.ValueMember = "EmailAddress";
 			this.lstBCC.KeyUp += new System.Windows.Forms.KeyEventHandler(this.lstBCC_KeyUp);
 			// 
 			// dsBCC

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
@@ -105,6 +106,29 @@ namespace Evolution.Tests.Email
 			File.Delete(file);
 			File.Delete(xml);
 			Assert.Single(backup.Tables["Email"].Select("Subject = 'Order'"));
+		}
+
+		/// <summary>
+		/// A new message's To… button opens the address book: the address already in To and a contact found and added
+		/// with its To button show by name in the To list, and Save gives both to the message.
+		/// </summary>
+		[Fact]
+		public void AddressBookListsRecipientsByName()
+		{
+			Guid member = Add("Members", "Name", "Contoso", "MemberType", 4, "Individual", false);
+			Add("MemberPersons", "MemberID", member, "Name", "Smith, Anna", "Email", "anna@contoso.example", "Active", true);
+			frmEmailNew frm = Open(new frmEmailNew("Order", "", "ben@contoso.example", ""));
+			Answer<frmEmailAddressBook>(() => Click(frm, "btnTo"), book =>
+			{
+				Get<Control>(book, "txtFind").Text = "Anna";
+				Click(book, "btnSearch");
+				Get<C1FlexGrid>(book, "fgList").Rows[1].Selected = true;
+				Click(book, "btnTo");
+				ListBox to = Get<ListBox>(book, "lstTo");
+				Assert.Equal(new[] { "ben@contoso.example", "Anna Smith" }, to.Items.Cast<object>().Select(to.GetItemText));
+				Click(book, "btnSave");
+			});
+			Assert.Equal("ben@contoso.example;Anna Smith (anna@contoso.example)", Get<Control>(frm, "txtTo").Text);
 		}
 
 		[Fact]
