@@ -326,8 +326,13 @@ namespace Evolution.Tests.Email
 			foreach (int m in new[] { 0x200, 0x201, 0x202 } /* WM_MOUSEMOVE, WM_LBUTTONDOWN, WM_LBUTTONUP */)
 				post.Invoke(null, new object[] { projects.Owner.Handle, Enum.ToObject(msg, m), (IntPtr)(m == 0x201 ? 1 : 0), (IntPtr)((projects.Bounds.Y + 5) << 16 | projects.Bounds.X + 5) });
 			ApplicationContext loop = new ApplicationContext();
-			main.BeginInvoke((MethodInvoker)loop.ExitThread);
-			Application.Run(loop);
+			// A timer ends the loop once it has taken them, and again should a window's own loop have taken the end.
+			using (Timer end = new Timer { Interval = 100 })
+			{
+				end.Tick += delegate { loop.ExitThread(); };
+				end.Start();
+				Application.Run(loop);
+			}
 			Assert.Equal(main, Opened<frmProjects>().MdiParent);
 		}
 
