@@ -435,7 +435,7 @@ namespace Evolution
 		}
 
 		/// <summary>
-		/// Deletes the records of the selected rows from a database table. False when none was selected.
+		/// Deletes the records of the selected rows from a database table, and removes the rows from the grid. False when none was selected.
 		/// </summary>
 		public static bool DeleteRows(ref C1FlexGrid fg, string Table)
 		{
@@ -446,6 +446,7 @@ namespace Evolution
 				if (ID != Guid.Empty)
 					Deleted |= Execute("DELETE FROM " + Table + " WHERE ID = @p0", ID) > 0;
 			}
+			DeleteRows(ref fg);
 			return Deleted;
 		}
 

@@ -462,6 +462,26 @@ namespace Evolution.Tests.Contacts
 			Assert.Equal("Quarterly", Get<Caltanex.ComboBoxEx>(Opened<frmAddBillingCycle>(), "cboCycle").Text);
 		}
 
+		/// <summary>
+		/// A quote deleted from a customer's Quotes leaves the list at once, and the customer still saves.
+		/// </summary>
+		[Fact]
+		public void DeletedQuoteLeavesTheListAndTheCustomerStillSaves()
+		{
+			frmMembers frm = NewCustomer("Quote Keeper");
+			Save(frm);
+			Guid id = Get<Guid>(frm, "ID");
+			Add("MemberQuotes", "MemberID", id, "Date", DateTime.Today.AddDays(-1), "Note", "Old quote");
+			Tab(frm, "pnlQuotes");
+			C1FlexGrid fg = Grid(frm, "fgQuotes");
+			fg.Select(1, fg.Cols["Note"].Index);
+			Click(frm, "btnQuoteDelete");
+			Assert.Equal(1, fg.Rows.Count);
+			Type(frm, "txtAddress", "4 Mill Rd");
+			Save(frm);
+			Assert.Equal("4 Mill Rd", Value("SELECT Address FROM Members WHERE ID = @p0", id));
+		}
+
 		[Fact]
 		public void TaxExemptionIsKept()
 		{

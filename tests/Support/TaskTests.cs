@@ -61,6 +61,23 @@ namespace Evolution.Tests.Support
 		}
 
 		/// <summary>
+		/// The last due reminder dismissed leaves the Reminders bar, and the bar hides.
+		/// </summary>
+		[Fact]
+		public void LastReminderDismissedLeavesTheBarAndHidesIt()
+		{
+			Guid task = Add("Tasks", "Subject", "Renew the lease");
+			Add("Reminders", "ItemID", task, "TableName", "Tasks", "UserID", User.UserID, "Reminder", DateTime.UtcNow.AddHours(-1));
+			frmMain main = Open(new frmMain());
+			Call(main, "DisplayReminders");
+			C1FlexGrid fg = Get<C1FlexGrid>(main, "fgReminders");
+			Assert.True(main.Toolbar.Bars["dwReminders"].Visible);
+			Click(main, "btnReminderDismiss");
+			Assert.Equal(1, fg.Rows.Count);
+			Assert.False(main.Toolbar.Bars["dwReminders"].Visible);
+		}
+
+		/// <summary>
 		/// A quick task typed on the main window's list starts today, kept as a date like every other (the main window
 		/// writes today's date as text); one given up with Escape before it is dropped and doesn't stop it.
 		/// </summary>
