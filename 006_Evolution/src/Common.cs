@@ -605,13 +605,14 @@ namespace Evolution
 		/// <summary>
 		/// The price of a product to a contact: from the current revision of the contact's price list (its discount list
 		/// for Discount), else of the product's default list, looking up to the parent list when a list has no price for
-		/// it. With none of those, the division's list price, or nothing for a discount.
+		/// it. With none of those, the division's list price, else the product's, or nothing for a discount.
 		/// </summary>
 		public static decimal ProductPrice(Guid DivisionID, Guid ProductID, Guid MemberID, bool Discount)
 		{
 			return WebPrice(MemberID, ProductID, Discount, Discount ? null : Scalar("SELECT ISNULL(ProductDivisionInfo.DefaultPriceList, Products.DefaultPriceList) FROM Products LEFT OUTER JOIN ProductDivisionInfo ON " +
 				"ProductDivisionInfo.ProductID = Products.ID AND ProductDivisionInfo.CompanyDivisionID = @p1 WHERE Products.ID = @p0", ProductID, DivisionID),
-				Discount ? null : Scalar("SELECT ListPrice FROM ProductDivisionInfo WHERE ProductID = @p0 AND CompanyDivisionID = @p1", ProductID, DivisionID));
+				Discount ? null : Scalar("SELECT ISNULL(ProductDivisionInfo.ListPrice, Products.ListPrice) FROM Products LEFT OUTER JOIN ProductDivisionInfo ON " +
+				"ProductDivisionInfo.ProductID = Products.ID AND ProductDivisionInfo.CompanyDivisionID = @p1 WHERE Products.ID = @p0", ProductID, DivisionID));
 		}
 		#endregion
 

@@ -679,9 +679,22 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void QuoteLineOfAProductWithoutPriceListOrDivisionInfoTakesItsListPrice()
+		{
+			Guid product = Product("L-2", 25m), customer = Member("New Customer", 0);
+			office.Execute("UPDATE Products SET DefaultPriceList = NULL WHERE ID = @p0", product);
+
+			frmAddQuote quote = Open(new frmAddQuote(customer, true));
+			Get<Caltanex.ComboBoxEx>(quote, "cboFrom").Value = Division;
+			Click(quote, "btnNew");
+			Edit(quote, "fgDetails", 1, "ProductID", product);
+			Assert.Equal(25m, Convert.ToDecimal(Get<C1FlexGrid>(quote, "fgDetails")[1, "Cost"]));
+		}
+
+		[Fact]
 		public void PriceListRevisionMarkingDownAllProductsPricesAQuote()
 		{
-			Guid product = Product("M-2", 40m), customer = Member("Wholesale Customer", 0);
+			Guid product = Product("M-2", 30m), plain = Product("M-3", 20m), customer = Member("Wholesale Customer", 0);
 			office.Execute("INSERT INTO ProductDivisionInfo (ProductID, CompanyDivisionID, ListPrice) VALUES (@p0, @p1, 40)", product, Division);
 
 			// A new price list's new revision marking down all products by five per cent, the customer on that list.
@@ -701,7 +714,11 @@ namespace Evolution.Tests.Products
 			Get<Caltanex.ComboBoxEx>(quote, "cboFrom").Value = Division;
 			Click(quote, "btnNew");
 			Edit(quote, "fgDetails", 1, "ProductID", product);
+			Click(quote, "btnNew");
+			Edit(quote, "fgDetails", 2, "ProductID", plain);
+			// The division's list price of the one, the product's own of the other, marked down.
 			Assert.Equal(38m, Convert.ToDecimal(Get<C1FlexGrid>(quote, "fgDetails")[1, "Cost"]));
+			Assert.Equal(19m, Convert.ToDecimal(Get<C1FlexGrid>(quote, "fgDetails")[2, "Cost"]));
 		}
 
 		[Fact]
