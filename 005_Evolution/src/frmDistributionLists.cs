@@ -28,6 +28,11 @@ namespace Evolution
 
 			this.ItemType = "Team";
 
+			// The member query's Type, ItemID and ModifiedByID have no column in the grid's designed layout.
+			this.fgDetails.Cols["Type"].Visible = false;
+			this.fgDetails.Cols["ItemID"].Visible = false;
+			this.fgDetails.Cols["ModifiedByID"].Visible = false;
+
 			this.daDistributionListResults.SelectCommand.Parameters["@UserID"].Value = Evolution.User.UserID;
 			this.daDistributionListResults.Fill(this.frmDistributionListsds.DistributionListResults);
 		}

@@ -194,6 +194,8 @@ namespace Evolution.Tests.Contacts
 			Assert.Equal(3, people.Rows.Count);
 			Assert.Equal("Administrator", people[1, "Name"]);
 			Assert.Equal("kit@harbour.example", people[2, "EmailAddress"]);
+			// The grid shows its designed Name and Email Address columns alone, so both lie in the fixed-size window.
+			Assert.Equal(new[] { "Name", "EmailAddress" }, people.Cols.Cast<Column>().Skip(1).Where(c => c.Visible).Select(c => c.Name));
 			Assert.Equal("Shipping Team", Value("SELECT Name FROM DistributionLists WHERE ID = @p0", Get<Guid>(frm, "ID")));
 		}
 
