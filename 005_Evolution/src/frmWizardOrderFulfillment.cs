@@ -122,7 +122,7 @@ namespace Evolution
 
 			// TotalValuation starts at 0 and is filled in wizard_FinishClick with the valuation of
 			// the inventory items consumed for each product.
-			dtItems					= Caltanex.SQL.Utils.DataTable("SELECT MemberOrderDetails.ID, Products.ID AS ProductID, Products.Name, 0 AS TotalValuation, Products.Model, MemberOrderDetails.FulFilledByID, MemberOrderDetails.Units, MemberOrderDetails.Cost, MemberOrderDetails.Discount FROM MemberOrderDetails INNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID INNER JOIN MemberOrders ON MemberOrderDetails.MemberOrderID = MemberOrders.ID INNER JOIN Inventory ON MemberOrders.WarehouseID = Inventory.WarehouseID AND MemberOrderDetails.ProductID = Inventory.ProductID WHERE MemberOrderDetails.MemberOrderID = '" + OrderID + "' AND MemberOrderDetails.ShipmentID IS NULL AND  MemberOrderDetails.Units <= Inventory.Quantity  ORDER BY Products.Name",  con);
+			dtItems					= Caltanex.SQL.Utils.DataTable("SELECT MemberOrderDetails.ID, Products.ID AS ProductID, Products.Name, CONVERT(money, 0) AS TotalValuation, Products.Model, MemberOrderDetails.FulFilledByID, MemberOrderDetails.Units, MemberOrderDetails.Cost, MemberOrderDetails.Discount FROM MemberOrderDetails INNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID INNER JOIN MemberOrders ON MemberOrderDetails.MemberOrderID = MemberOrders.ID INNER JOIN Inventory ON MemberOrders.WarehouseID = Inventory.WarehouseID AND MemberOrderDetails.ProductID = Inventory.ProductID WHERE MemberOrderDetails.MemberOrderID = '" + OrderID + "' AND MemberOrderDetails.ShipmentID IS NULL AND  MemberOrderDetails.Units <= Inventory.Quantity  ORDER BY Products.Name",  con);
 
 			using(dtItems)
 			{

@@ -317,6 +317,38 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void OrderFulfilledPostsTheItemsValuationsInCents()
+		{
+			Guid customer = Member("Cents Customer", 0);
+			Guid product = Product("V-1", 20m);
+			Guid warehouse = Warehouse("Cents Stock");
+			Stock(warehouse, product, 3, 10.50m);
+			frmAddOrder order = Open(new frmAddOrder(customer, true));
+			Get<Caltanex.ComboBoxEx>(order, "cboWarehouse").Value = warehouse;
+			Click(order, "btnNew");
+			Edit(order, "fgDetails", 1, "ProductID", product);
+			Edit(order, "fgDetails", 1, "Units", 3.0);
+			Typed(order);
+			Click(order, "btnSave");
+
+			// All three items shipped: their valuations add up to 31.50, not to 30 as whole numbers.
+			frmWizardOrderFulfillment wizard = Open(new frmWizardOrderFulfillment((Guid)Value("SELECT ID FROM MemberOrders WHERE MemberID = @p0", customer)));
+			Next(wizard);
+			C1FlexGrid items = Get<C1FlexGrid>(wizard, "fgItems");
+			for (int i = 1; i < 4; i++)
+			{
+				items[i, "Included"] = true;
+				items[i, "SerialNo"] = "SN" + (i - 1);
+			}
+			Next(wizard);
+			Next(wizard);
+			Call(wizard, "wizard_FinishClick", wizard, EventArgs.Empty);
+
+			Assert.Equal(31.50m, Journal(Asset, "Debit"));
+			Assert.Equal(31.50m, Journal(COGS, "Credit"));
+		}
+
+		[Fact]
 		public void QuoteLineWhoseProductIsNotPickedCountsNothing()
 		{
 			// A new line, its product not picked (the quote has no division to price it from yet), given units.
