@@ -99,6 +99,14 @@ namespace Caltanex
 			return e.GetAttribute(name, 0);
 		}
 
+		/// <summary>
+		/// Typed text as HTML: only &amp;, &lt; and &gt; are encoded, and each line end becomes &lt;BR&gt;.
+		/// </summary>
+		internal static string TextHTML(string text)
+		{
+			return (text ?? string.Empty).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\r\n", "<BR>").Replace("\n", "<BR>");
+		}
+
 		#region Managed document
 		private static readonly string[] VoidTags = {"br", "img", "hr", "input", "meta", "link", "area", "base", "col", "param", "basefont", "frame"};
 		private static readonly string[] HtmlTags = {"a", "abbr", "acronym", "address", "applet", "area", "b", "base", "basefont", "bdo", "big", "blockquote", "body",
@@ -256,7 +264,7 @@ namespace Caltanex
 			public void SetInnerText(string v)
 			{
 				ArrayList nodes = new ArrayList();
-				nodes.Add(new Node(Doc, null, HttpUtility.HtmlEncode(v ?? string.Empty).Replace("\r\n", "<br>").Replace("\n", "<br>")));
+				nodes.Add(new Node(Doc, null, TextHTML(v)));
 				ReplaceChildren(nodes);
 			}
 			public int GetSourceIndex() { ArrayList all = new ArrayList(); Doc.Root.Elements(all, true); return all.IndexOf(this); }

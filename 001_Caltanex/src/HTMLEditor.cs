@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Text;
-using System.Web;
 using System.Windows.Forms;
 
 namespace Caltanex
@@ -178,7 +177,7 @@ namespace Caltanex
 		public override string Text
 		{
 			get { return pDoc == null ? string.Empty : pDoc.BodyNode.GetInnerText(); }
-			set { Body = HttpUtility.HtmlEncode(ConvertEx.ToString(value)).Replace("\r\n", "<BR>").Replace("\n", "<BR>"); }
+			set { Body = HTMLAPI.TextHTML(ConvertEx.ToString(value)); }
 		}
 
 		/// <summary>
@@ -187,13 +186,13 @@ namespace Caltanex
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string SelectedHTML
 		{
-			get { return HttpUtility.HtmlEncode(txtView.SelectedText).Replace("\r\n", "<BR>"); }
+			get { return HTMLAPI.TextHTML(txtView.SelectedText); }
 			set
 			{
 				string text = txtView.Text;
 				int start = Math.Min(txtView.SelectionStart, text.Length);
-				string before = HttpUtility.HtmlEncode(text.Substring(0, start)).Replace("\r\n", "<BR>");
-				string after = HttpUtility.HtmlEncode(text.Substring(Math.Min(start + txtView.SelectionLength, text.Length))).Replace("\r\n", "<BR>");
+				string before = HTMLAPI.TextHTML(text.Substring(0, start));
+				string after = HTMLAPI.TextHTML(text.Substring(Math.Min(start + txtView.SelectionLength, text.Length)));
 				pDoc.BodyNode.SetInnerHTML(before + value + after);
 				OnUserChanged();
 			}

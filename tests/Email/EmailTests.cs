@@ -109,6 +109,23 @@ namespace Evolution.Tests.Email
 		}
 
 		/// <summary>
+		/// A new message's Insert → Signature after two typed lines (a line end typed under Mono is "\n"): the message is
+		/// stored with a line break between them.
+		/// </summary>
+		[Fact]
+		public void SignatureInsertedAfterTypedLinesKeepsTheirLineBreak()
+		{
+			Set("UserEmailSettings", Account(""), "Signature", "Pat Green");
+			frmEmailNew frm = Open(new frmEmailNew("Delivery", "", "buyer@example.com", ""));
+			TextBox view = Get<TextBox>(Get<Caltanex.HTMLEditor>(frm, "html"), "txtView");
+			view.Text = "Two boxes, please.\nBy Friday.\n";
+			view.SelectionStart = view.Text.Length;
+			Get<DevComponents.DotNetBar.DotNetBarManager>(frm, "Toolbar").GetItem("mnuSignature").RaiseClick();
+			Get<DevComponents.DotNetBar.DotNetBarManager>(frm, "Toolbar").GetItem("mnuSend").RaiseClick();
+			Assert.Contains("Two boxes, please.<BR>By Friday.<BR>Pat Green", Value("SELECT Message FROM Email WHERE Subject = 'Delivery'").ToString());
+		}
+
+		/// <summary>
 		/// A new message's To… button opens the address book: the address already in To and a contact found and added
 		/// with its To button show by name in the To list, and Save gives both to the message.
 		/// </summary>

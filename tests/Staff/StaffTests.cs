@@ -297,6 +297,33 @@ namespace Evolution.Tests.Staff
 		}
 
 		/// <summary>
+		/// A Today template typed in the Profiles window's Design view: its tags work as they do written in the Source tab,
+		/// so the Today page lists the customers and a link with the text given.
+		/// </summary>
+		[Fact]
+		public void TodayTemplateTypedInDesignViewShowsCustomersAndNewLink()
+		{
+			Add("Members", "Name", "Harbour Foods", "MemberType", 4, "Individual", false, "ContactStatus", Add("ContactStatuses", "Type", 0, "MemberType", 4, "Name", "New"));
+			frmProfiles frm = Open((frmProfiles)frmBaseForm.CreateInstance(typeof(frmProfiles)));
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Sales");
+			Tab(frm, "pnlLayout");
+			Get<TextBox>(Get<Caltanex.HTMLEditor>(Get<Control>(frm, "htmlTemplate"), "html"), "txtView").Text = "<CONTACTS ContactType=\"Customer\">\n<NEWCUSTOMER Text=\"New Customer\">";
+			frm.Close();
+			User.ProfileID = (Guid)Value("SELECT ID FROM Profiles WHERE Name = 'Sales'");
+			try
+			{
+				string text = Get<Caltanex.HTMLEditor>(Open(new frmToday(User.UserID)), "html").Text;
+				Assert.Contains("Harbour Foods", text);
+				Assert.EndsWith("\r\nNew Customer", text);
+			}
+			finally
+			{
+				User.ProfileID = Guid.Empty;
+			}
+		}
+
+		/// <summary>
 		/// The Profiles window with no profile in it (the set-up office has none) closes, as Ctrl+F4 closes it; closing
 		/// checks its name.
 		/// </summary>
