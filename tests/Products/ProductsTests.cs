@@ -261,7 +261,7 @@ namespace Evolution.Tests.Products
 			Guid customer = Member("Customer", 0);
 			Guid product = Product("Q-1", 40m);
 			Guid warehouse = Warehouse("Main");
-			Guid inventory = Stock(warehouse, product, 5, 12m);
+			Guid inventory = Stock(warehouse, product, 5, 12.25m);
 
 			// The quote, as the contact's new quote button opens it.
 			frmAddQuote quote = Open(new frmAddQuote(customer, true));
@@ -311,41 +311,10 @@ namespace Evolution.Tests.Products
 			Assert.Equal(85m, Convert.ToDecimal(Value("SELECT GrandTotal FROM Invoices WHERE ID = @p0", invoice)));
 			Assert.Equal(85m, Journal(Receivable, "Credit"));
 			Assert.Equal(80m, Journal(Income, "Debit"));
-			Assert.Equal(24m, Journal(Asset, "Debit"));
-			Assert.Equal(24m, Journal(COGS, "Credit"));
+			// The two items' valuations, 12.25 each, add up in cents.
+			Assert.Equal(24.50m, Journal(Asset, "Debit"));
+			Assert.Equal(24.50m, Journal(COGS, "Credit"));
 			Assert.Contains(messages, text => text.StartsWith("Note: This order has had an invoice created for it automatically."));
-		}
-
-		[Fact]
-		public void OrderFulfilledPostsTheItemsValuationsInCents()
-		{
-			Guid customer = Member("Cents Customer", 0);
-			Guid product = Product("V-1", 20m);
-			Guid warehouse = Warehouse("Cents Stock");
-			Stock(warehouse, product, 3, 10.50m);
-			frmAddOrder order = Open(new frmAddOrder(customer, true));
-			Get<Caltanex.ComboBoxEx>(order, "cboWarehouse").Value = warehouse;
-			Click(order, "btnNew");
-			Edit(order, "fgDetails", 1, "ProductID", product);
-			Edit(order, "fgDetails", 1, "Units", 3.0);
-			Typed(order);
-			Click(order, "btnSave");
-
-			// All three items shipped: their valuations add up to 31.50, not to 30 as whole numbers.
-			frmWizardOrderFulfillment wizard = Open(new frmWizardOrderFulfillment((Guid)Value("SELECT ID FROM MemberOrders WHERE MemberID = @p0", customer)));
-			Next(wizard);
-			C1FlexGrid items = Get<C1FlexGrid>(wizard, "fgItems");
-			for (int i = 1; i < 4; i++)
-			{
-				items[i, "Included"] = true;
-				items[i, "SerialNo"] = "SN" + (i - 1);
-			}
-			Next(wizard);
-			Next(wizard);
-			Call(wizard, "wizard_FinishClick", wizard, EventArgs.Empty);
-
-			Assert.Equal(31.50m, Journal(Asset, "Debit"));
-			Assert.Equal(31.50m, Journal(COGS, "Credit"));
 		}
 
 		[Fact]
