@@ -610,10 +610,15 @@ namespace Evolution
 		/// </summary>
 		public static decimal ProductPrice(Guid DivisionID, Guid ProductID, Guid MemberID, bool Discount)
 		{
-			return WebPrice(MemberID, ProductID, Discount, Discount ? null : Scalar("SELECT ISNULL(ProductDivisionInfo.DefaultPriceList, Products.DefaultPriceList) FROM Products LEFT OUTER JOIN ProductDivisionInfo ON " +
-				"ProductDivisionInfo.ProductID = Products.ID AND ProductDivisionInfo.CompanyDivisionID = @p1 WHERE Products.ID = @p0", ProductID, DivisionID),
-				Discount ? null : Scalar("SELECT ISNULL(ProductDivisionInfo.ListPrice, Products.ListPrice) FROM Products LEFT OUTER JOIN ProductDivisionInfo ON " +
-				"ProductDivisionInfo.ProductID = Products.ID AND ProductDivisionInfo.CompanyDivisionID = @p1 WHERE Products.ID = @p0", ProductID, DivisionID));
+			if (Discount)
+				return WebPrice(MemberID, ProductID, true, null, null);
+			// The product's default list and list price in the division, else its own, read in one query.
+			using (DataTable dt = Table("SELECT ISNULL(ProductDivisionInfo.DefaultPriceList, Products.DefaultPriceList), ISNULL(ProductDivisionInfo.ListPrice, Products.ListPrice) " +
+				"FROM Products LEFT OUTER JOIN ProductDivisionInfo ON ProductDivisionInfo.ProductID = Products.ID AND ProductDivisionInfo.CompanyDivisionID = @p1 WHERE Products.ID = @p0", ProductID, DivisionID))
+			{
+				object[] Row = dt.Rows.Count == 0 ? new object[2] : dt.Rows[0].ItemArray;
+				return WebPrice(MemberID, ProductID, false, Row[0], Row[1]);
+			}
 		}
 		#endregion
 
