@@ -420,7 +420,7 @@ namespace Caltanex
 							gt = html.IndexOf('>', end);
 							i = gt < 0 ? html.Length : gt + 1;
 						}
-						else if (!el.IsVoid && !tag.TrimEnd().EndsWith("/") && (Array.IndexOf(HtmlTags, lower) > -1 || Regex.IsMatch(html.Substring(i), "</" + Regex.Escape(lower) + @"\s*>", RegexOptions.IgnoreCase)))
+						else if (!el.IsVoid && !tag.TrimEnd().EndsWith("/") && (Array.IndexOf(HtmlTags, lower) > -1 || new Regex("</" + Regex.Escape(lower) + @"\s*>", RegexOptions.IgnoreCase).IsMatch(html, i)))
 						{
 							cur = el;
 						}
