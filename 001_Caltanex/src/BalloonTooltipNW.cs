@@ -25,7 +25,7 @@ namespace Caltanex
 			/// Always 0 here; TTF_IDISHWND is not set, so the tool is identified by hWnd and this
 			/// id.
 			/// </summary>
-			private int uId;
+			private IntPtr uId;
 
 			//RECT
 			private RECT rect;
@@ -46,7 +46,7 @@ namespace Caltanex
 				this.cbSize = cbSize;
 				this.uFlags = uFlags;
 				this.hWnd = hWnd;
-				this.uId = uId;
+				this.uId = new IntPtr(uId);
 				this.rect = rect;
 				this.hinst = hinst;
 				this.lpszText = lpszText;
