@@ -18,10 +18,10 @@ using System.Windows.Forms;
 
 		private const string EMAIL = @"^[A-Za-z0-9](([_\.\-]?[a-zA-Z0-9]+)*)@([A-Za-z0-9]+)(([\.\-]?[a-zA-Z0-9]+)*)\.([A-Za-z]{2,})$";
 		/// <summary>
-		/// The IP pattern has no ^ or $ anchors, so IsMatch succeeds when a dotted quad appears
-		/// anywhere in the text. Each octet alternative limits that octet to the range 0 to 255.
+		/// The IP pattern is anchored with ^ and $, so IsMatch succeeds only when the whole text
+		/// is a dotted quad. Each octet alternative limits that octet to the range 0 to 255.
 		/// </summary>
-		private const string IP = @"(?<First>[01]?\d\d?|2[0-4]\d|25[0-5])\.(?<Second>[01]?\d\d?|2[0-4]\d|25[0-5])\.(?<Third>[01]?\d\d?|2[0-4]\d|25[0-5])\.(?<Fourth>[01]?\d\d?|2[0-4]\d|25[0-5])(?x)";
+		private const string IP = @"^(?<First>[01]?\d\d?|2[0-4]\d|25[0-5])\.(?<Second>[01]?\d\d?|2[0-4]\d|25[0-5])\.(?<Third>[01]?\d\d?|2[0-4]\d|25[0-5])\.(?<Fourth>[01]?\d\d?|2[0-4]\d|25[0-5])$(?x)";
 		private const string URL = @"^(https?://)?[-A-Z0-9+&@#/%?=~_|!:,.;]*[-A-Z0-9+&@#/%=~_|]$";
 		/// <summary>
 		/// The phone pattern requires a leading "+", up to three digits, a space, a parenthesised
@@ -211,6 +211,9 @@ using System.Windows.Forms;
 									break;
 								case @"\,":
 									if (AllChars[n].ToString() != System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator) return false;
+									break;
+								case "&":
+								case "C":
 									break;
 								// The default case covers escaped literal tokens such as "\(".
 								// Substring(1) drops the backslash and the rest must equal the
@@ -433,6 +436,8 @@ using System.Windows.Forms;
 						// Delete without a selection overwrites the single character at the caret
 						// with a prompt character or the mask literal, keeping the text length
 						// equal to the mask length. The caret then steps back by one.
+						if (this.SelectionStart >= Mask.Length)
+							return true;
 						this.SelectionLength = 1;
 						switch (Mask[this.SelectionStart])
 						{
@@ -747,6 +752,8 @@ using System.Windows.Forms;
 								// character taken from a fully prompted copy of the mask, and the
 								// caret ends on the first placeholder at or after the erased
 								// position.
+								if (this.SelectionStart == 0)
+									break;
 								this.SelectionStart -= 1;
 
 								for (int i = this.SelectionStart; i >= 0; i--)
@@ -1175,9 +1182,6 @@ using System.Windows.Forms;
 							value = value.Insert(Pos, ") ");
 						}
 					}
-					// The phone branch also writes the reshaped value straight into the control,
-					// in addition to returning it.
-					base.Text = value;
 				}
 			}
 			return value;
@@ -1200,7 +1204,7 @@ using System.Windows.Forms;
 		/// Lays a value out over the mask. An empty value produces the literals with prompts in
 		/// every placeholder. Otherwise characters are copied position by position, with optional
 		/// placeholders that do not fit filled by a prompt, and any remaining positions padded with
-		/// prompts.
+		/// prompts or their literals.
 		/// </summary>
 		private string ApplyMask(string value, string ApplyMask)
 		{
@@ -1335,11 +1339,43 @@ using System.Windows.Forms;
 							i += 1;
 							j += 1;
 						}
-						// The padding counts remaining mask tokens, so a "\n" token left unfilled
-						// gets one prompt character rather than "\r\n".
+						// The padding walks the remaining mask tokens, writing literals out and
+						// putting a prompt character in each placeholder.
 						for (int j = i; j < TmpMask.Length; j++)
 						{
-							value += this.pPromptChar;
+							switch (TmpMask[j])
+							{
+								case @"\/":
+									value += System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator;
+									break;
+								case @"\.":
+									value += System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+									break;
+								case "\n":
+									value += "\r\n";
+									break;
+								case @"\:":
+									value += System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.TimeSeparator;
+									break;
+								case @"\,":
+									value += System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator;
+									break;
+								case "#":
+								case "9":
+								case "&":
+								case "A":
+								case "a":
+								case "0":
+								case "C":
+								case "L":
+								case "?":
+									value += this.pPromptChar;
+									break;
+								default:
+									if (TmpMask[j].StartsWith(@"\") == true)
+										value += TmpMask[j].Substring(1);
+									break;
+							}
 						}
 					}
 					break;

@@ -70,6 +70,37 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void TextBoxEx_MaskedDeleteAtTheEndAndBackspaceAtTheStartKeepTheText()
+		{
+			TextBoxEx txt = new TextBoxEx();
+			txt.ValidationString = "000-0000";
+			txt.ValidationType = ValidationTypes.Mask;
+			using (Show(txt))
+			{
+				txt.Text = "555-1234";
+				txt.SelectionStart = txt.Text.Length;
+				Call(txt, "ProcessDialogKey", Keys.Delete);
+				txt.SelectionStart = 0;
+				Call(txt, "OnKeyPress", new KeyPressEventArgs('\b'));
+				Assert.Equal("555-1234", txt.Text);
+			}
+		}
+
+		[Fact]
+		public void TextBoxEx_CopyingPartOfAPhoneKeepsTheWholeNumber()
+		{
+			TextBoxEx txt = new TextBoxEx();
+			txt.ValidationType = ValidationTypes.Phone;
+			using (Show(txt))
+			{
+				txt.Text = "1-555-123-4567";
+				txt.Select(3, 14);
+				Call(txt, "ProcessDialogKey", Keys.Control | Keys.C);
+				Assert.Equal("+1 (555) 123-4567", txt.Text);
+			}
+		}
+
+		[Fact]
 		public void ComboBoxEx_ValueShowsItsItemAndTypingCompletes()
 		{
 			ComboBoxEx cbo = new ComboBoxEx();
