@@ -435,7 +435,7 @@ namespace Caltanex
 			{
 				try 
 				{
-					if (pColor == ColorTranslator.FromWin32(value))
+					if (pValue!=null && pValue!=DBNull.Value && (Color)pValue == ColorTranslator.FromWin32(value))
 						return;
 					pColor = ColorTranslator.FromWin32(value);
 					bool oldvalue = IsNull;
