@@ -364,6 +364,7 @@ namespace Caltanex {
 			// thrown by handlers are swallowed, so a failing subscriber does not break the list
 			// selection or the dialog click.
 			pColor = clr;
+			pValue = clr;
 			try {
 				if(ap != null)
 					ap(this, EventArgs.Empty);
