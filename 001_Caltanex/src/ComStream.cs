@@ -32,8 +32,10 @@ namespace Caltanex
 
         public void Read(Byte[] pv, int cb, IntPtr pcbRead)
         {
-            // The count actually read is never written to pcbRead.
-            stream.Read(pv, 0, cb);
+            // The count actually read is written to pcbRead when it is given.
+            int read = stream.Read(pv, 0, cb);
+            if (pcbRead != IntPtr.Zero)
+                Marshal.WriteInt32(pcbRead, read);
         }
 
         public void Revert()
@@ -43,7 +45,9 @@ namespace Caltanex
         {
             // Casting the COM origin works because STREAM_SEEK_SET, CUR and END are 0, 1 and 2,
             // matching SeekOrigin.
-            stream.Seek(dlibMove, (SeekOrigin)dwOrigin);
+            long newPosition = stream.Seek(dlibMove, (SeekOrigin)dwOrigin);
+            if (plibNewPosition != IntPtr.Zero)
+                Marshal.WriteInt64(plibNewPosition, newPosition);
         }
 
         public void SetSize(long libNewSize)
@@ -64,6 +68,8 @@ namespace Caltanex
         public void Write(Byte[] pv, int cb, IntPtr pcbWritten)
         {
             stream.Write(pv, 0, cb);
+            if (pcbWritten != IntPtr.Zero)
+                Marshal.WriteInt32(pcbWritten, cb);
         }
     }
 }
