@@ -768,7 +768,7 @@ namespace Caltanex
 			else
 				size = new Size(pDropDownWidth, pDropDown.Height);
 			int x = 0, y = 0;
-			if ((PointToScreen(Location).X + size.Width) > Screen.FromControl(this).WorkingArea.Right)
+			if ((Parent.PointToScreen(Location).X + size.Width) > Screen.FromControl(this).WorkingArea.Right)
 			{
 				x = Width - size.Width;
 				if (BorderStyle == BorderStyle.FixedSingle)
@@ -780,7 +780,7 @@ namespace Caltanex
 				if (BorderStyle == BorderStyle.FixedSingle)
 					x -= 2;
 			}
-			if ((PointToScreen(Location).Y + size.Height) > Screen.FromControl(this).WorkingArea.Bottom)
+			if ((Parent.PointToScreen(Location).Y + size.Height) > Screen.FromControl(this).WorkingArea.Bottom)
 			{
 				y = -(size.Height);
 				if (BorderStyle == BorderStyle.FixedSingle)
