@@ -607,21 +607,24 @@ namespace Caltanex
 			if (pDataSource != null)
 			{
 				DataView d = pDataSource as DataView;
-				// Any source that is not a DataView is cast to DataTable here, which throws for
-				// other IBindingList types.
-				if (d == null) d = ((DataTable)pDataSource).DefaultView;
+				// A DataTable source uses its DefaultView; other IBindingList sources are not read
+				// here.
+				if (d == null && pDataSource is DataTable) d = ((DataTable)pDataSource).DefaultView;
+				if (d == null) return;
 			
 				switch (e.ListChangedType)
 				{	
 					case ListChangedType.Reset :
-						// Reset appends every row without clearing pItems, so rows already present
-						// are added again.
+						// Reset clears the selection and pItems, then adds every row again.
+						object keep = pValue;
+						SelectedIndex = -1;
+						while (pItems.Count > 0) pItems.RemoveAt(pItems.Count - 1);
 						for (int i = 0; i < d.Count; i++)
 						{
 							pItems.Add(d[i][pValueMember], ConvertEx.ToString(d[i][pDisplayMember]));
 							// The current value is re-applied once its row arrives, so a value set
 							// before loading gets selected.
-							if (Validation.Compare(d[i][pValueMember],pValue)) Value = pValue;
+							if (Validation.Compare(d[i][pValueMember],keep)) Value = keep;
 						}
 						break;
 					case ListChangedType.ItemAdded :
@@ -647,9 +650,8 @@ namespace Caltanex
 		}
 		private void pItems_ListChanged(object sender, ListChangedEventArgs e)
 		{
-			// For ItemDeleted the index may now be at or past the end, so deleting the last item
-			// is skipped here.
-			if (e.NewIndex >= pItems.Count || e.NewIndex < 0) return;
+			// For ItemDeleted the index may now be at the end, so it is not bounded by the count.
+			if (e.NewIndex < 0 || (e.NewIndex >= pItems.Count && e.ListChangedType != ListChangedType.ItemDeleted)) return;
 			if (pSelectedItem == null && pValue != null && pValue != DBNull.Value && e.ListChangedType == ListChangedType.ItemAdded && Validation.Compare(pItems[e.NewIndex].Key,pValue)) 
 			{
 				this.Value = pValue;
