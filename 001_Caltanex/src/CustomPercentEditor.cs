@@ -15,7 +15,7 @@ namespace Caltanex
                 // culture. Example: "25%" gives 0.25, while "25" gives 25 with no scaling.
                 if (value.ToString().IndexOf(culture.NumberFormat.PercentSymbol) > -1)
                 {
-                    return (float.Parse(value.ToString().Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.PercentSymbol, ""), System.Globalization.NumberStyles.Any) / 100d);
+                    return (float.Parse(value.ToString().Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.PercentSymbol, ""), System.Globalization.NumberStyles.Any) / 100f);
                 }
 
                 return float.Parse(value.ToString(), System.Globalization.NumberStyles.Any);
