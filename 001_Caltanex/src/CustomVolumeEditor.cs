@@ -32,6 +32,7 @@ namespace Caltanex
                     & !EnteredMeasurement.ToUpper().EndsWith("MM3") == true
                     & !EnteredMeasurement.ToUpper().EndsWith("L") == true
                     & !EnteredMeasurement.ToUpper().EndsWith("LITRE") == true
+                    & !EnteredMeasurement.ToUpper().EndsWith("LITRES") == true
                     & !EnteredMeasurement.ToUpper().EndsWith("MILLILITRES") == true
                     & !EnteredMeasurement.ToUpper().EndsWith("ML") == true
                     & !EnteredMeasurement.ToUpper().EndsWith("DECILITRES") == true
