@@ -532,11 +532,17 @@ namespace Caltanex
 					Type ctype = c.GetType();
 					PropertyInfo cProp = ctype.GetProperty(ci.ControlProperty);
 					// Image properties are always written back as JPEG bytes, so the row changes
-					// on every save even when the picture was not touched, and the control's image
-					// is disposed afterwards.
+					// on every save even when the picture was not touched. A copy of the control's
+					// image is saved and then disposed, and an empty image clears the field.
 					if (cProp.PropertyType == typeof(Image))
 					{
 						Image myValue = (Image)cProp.GetValue(c, null);
+						if (myValue == null)
+						{
+							if (dr[ci.DataField] != DBNull.Value) dr[ci.DataField] = DBNull.Value;
+							continue;
+						}
+						myValue = new Bitmap(myValue);
 						
 						System.IO.MemoryStream ms = new System.IO.MemoryStream();
 						myValue.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -578,10 +584,10 @@ namespace Caltanex
 					// column is left for the server to set.
 					if (dc.ColumnName != pIDField && dc.ColumnName != pTimeStamp) // Don't worry about adding the ID field or the timestamp
 					{
-						// Only values that differ from the column default go into the INSERT. A
-						// field that was explicitly set to its default, such as 0 for a NOT NULL
-						// int, is skipped, so the server default or NULL applies instead.
-						if ((dc.DefaultValue != DBNull.Value && !Validation.Compare(dr[dc], dc.DefaultValue)) || (dc.DefaultValue == DBNull.Value && dr[dc] != DBNull.Value))
+						// Columns with a local default, such as 0 for a NOT NULL int, and any
+						// column holding a value go into the INSERT; other columns are left out,
+						// so the server default or NULL applies instead.
+						if (dc.DefaultValue != DBNull.Value || dr[dc] != DBNull.Value)
 						{
 							if (FieldList.Length == 0)
 							{
@@ -672,9 +678,8 @@ namespace Caltanex
 
 				if (pTimeStamp == null || pTimeStamp == string.Empty)
 				{
-					// The WHERE clause always uses a column literally named ID, whatever IDField
-					// is set to.
-					cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + FieldList.ToString() + " WHERE ID = '" + EscapeSql(pID) + "'";
+					// The WHERE clause uses the column named by IDField.
+					cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + FieldList.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
 				}
 				else
 				{
@@ -684,13 +689,13 @@ namespace Caltanex
 						// ModifiedByID column exists, a row last touched by the same ModifiedByID
 						// still matches even if its timestamp moved on.
 						if (dr.Table.Columns.Contains("ModifiedByID"))
-							cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + FieldList.ToString() + " WHERE ID = '" + EscapeSql(pID) + "' AND (" + QuoteName(pTimeStamp) + " = @" + pTimeStamp + " OR ModifiedByID = '" + EscapeSql(dr["ModifiedByID"]) + "')";
+							cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + FieldList.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "' AND (" + QuoteName(pTimeStamp) + " = @" + pTimeStamp + " OR ModifiedByID = '" + EscapeSql(dr["ModifiedByID"]) + "')";
 						else
-							cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + FieldList.ToString() + " WHERE ID = '" + EscapeSql(pID) + "' AND " + QuoteName(pTimeStamp) + " = @" + pTimeStamp;
+							cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + FieldList.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "' AND " + QuoteName(pTimeStamp) + " = @" + pTimeStamp;
 					}
 					else
 					{
-						cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + FieldList.ToString() + " WHERE ID = '" + EscapeSql(pID) + "' AND " + QuoteName(pTimeStamp) + " = @" + pTimeStamp;
+						cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + FieldList.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "' AND " + QuoteName(pTimeStamp) + " = @" + pTimeStamp;
 					}
 					
 					// The Original timestamp is the value loaded, so zero rows are affected when
@@ -711,14 +716,14 @@ namespace Caltanex
 					}
 					else
 					{
-						if (Convert.ToInt32(Common.ReturnValue("SELECT COUNT(*) FROM " + QuoteName(pTable) + " WHERE ID = '" + EscapeSql(pID) + "'", pCon)) > 0)
+						if (Convert.ToInt32(Common.ReturnValue("SELECT COUNT(*) FROM " + QuoteName(pTable) + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'", pCon)) > 0)
 						{
 							StringBuilder sb = new StringBuilder();
 							cmd.CommandText = string.Empty;
 							cmd.Parameters.Clear();
 							bool hasConflict = false;
 							frmConflictResolver cfl = new frmConflictResolver();
-							DataRow drCurrent = Common.ReturnDataTable("SELECT * FROM " + QuoteName(pTable) + " WHERE ID = '" + EscapeSql(pID) + "'", pCon).Rows[0];
+							DataRow drCurrent = Common.ReturnDataTable("SELECT * FROM " + QuoteName(pTable) + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'", pCon).Rows[0];
 
 							foreach (DataColumn dc in drCurrent.Table.Columns)
 							{
@@ -757,17 +762,17 @@ namespace Caltanex
 								
 								if (pTimeStamp == null || pTimeStamp == string.Empty)
 								{
-									cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE ID = '" + EscapeSql(pID) + "'";
+									cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
 								}
 								else
 								{
 									if (pDT.Columns[pTimeStamp].DataType == typeof(DateTime))
 									{
-										cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + sb.ToString() + " WHERE ID = '" + EscapeSql(pID) + "'";
+										cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
 									}
 									else
 									{
-										cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE ID = '" + EscapeSql(pID) + "'";
+										cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
 									}
 								}
 								// Non-conflicting fields are saved before the dialog opens, so
@@ -809,17 +814,17 @@ namespace Caltanex
 									{
 										if (pTimeStamp == null || pTimeStamp == string.Empty)
 										{
-											cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE ID = '" + EscapeSql(pID) + "'";
+											cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
 										}
 										else
 										{
 											if (pDT.Columns[pTimeStamp].DataType == typeof(DateTime))
 											{
-												cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + sb.ToString() + " WHERE ID = '" + EscapeSql(pID) + "'";
+												cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
 											}
 											else
 											{
-												cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE ID = '" + EscapeSql(pID) + "'";
+												cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
 											}
 										}
 										cmd.ExecuteNonQuery();
@@ -882,14 +887,14 @@ namespace Caltanex
 			try
 			{
 				// The key is embedded as an escaped literal and matched against the column named
-				// ID.
-				iRowsDeleted = Common.ExecuteCmd("DELETE FROM " + QuoteName(pTable) + " WHERE ID = '" + EscapeSql(pID) + "'", pCon);
+				// by IDField.
+				iRowsDeleted = Common.ExecuteCmd("DELETE FROM " + QuoteName(pTable) + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'", pCon);
 				return (iRowsDeleted > 0);
 			}
 			catch
 			{
-				// Any failure, including a constraint error, is reported as a successful delete.
-				return true;
+				// Any failure, including a constraint error, is reported as a failed delete.
+				return false;
 			}
 			
 		}
@@ -926,8 +931,7 @@ namespace Caltanex
 				}
 				
 				// Defaults are applied before the row is added, so the row starts in the Added
-				// state with these values and they go into the INSERT when they differ from the
-				// column defaults.
+				// state with these values and they go into the INSERT.
 				foreach (FieldValuePair fv in DefaultValues)
 				{
 					dr[fv.Field] = fv.Value;
@@ -1177,9 +1181,9 @@ namespace Caltanex
 			// reload.
 			pDT.Clear();
 			
-			// The adapter is built from the connection string, not pCon, so each load opens and
-			// closes its own connection and works even while pCon is closed.
-			pDA = new SqlDataAdapter("SELECT * FROM " + QuoteName(pTable) + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'", pCon.ConnectionString);
+			// The adapter uses pCon; Fill opens and closes it itself when it is closed, so the
+			// load works even while pCon is closed.
+			pDA = new SqlDataAdapter("SELECT * FROM " + QuoteName(pTable) + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'", pCon);
 			try
 			{
 				pDA.Fill(pDT);
@@ -1235,7 +1239,7 @@ namespace Caltanex
 								// it and the control keeps its old image.
 								Byte[] myImg = (Byte[])dr[ci.DataField];
 								ms = new System.IO.MemoryStream(myImg);
-								cProp.SetValue(c, Image.FromStream(ms), null);
+								using (Image img = Image.FromStream(ms)) cProp.SetValue(c, new Bitmap(img), null);
 							}
 							finally
 							{

@@ -71,6 +71,28 @@ namespace Evolution.Tests.Schema
 		}
 
 		[Fact]
+		public void DataBindingSavesABoundPictureAndTheControlKeepsShowingIt()
+		{
+			using (SqlConnection con = db.Open())
+			using (DataBinding binding = new DataBinding())
+			using (System.Windows.Forms.PictureBox pic = new System.Windows.Forms.PictureBox())
+			{
+				binding.Connection = con;
+				binding.Table = "Users";
+				binding.SetDataField(pic, "Photo");
+				binding.SetControlProperty(pic, "Image");
+				binding.AddNew(new FieldValuePair[] { new FieldValuePair("UserName", "photographer") });
+				Guid id = (Guid)binding.ID;
+				Assert.True(binding.Update());
+
+				pic.Image = new System.Drawing.Bitmap(8, 6);
+				Assert.True(binding.Update());
+				Assert.Equal(8, pic.Image.Width);
+				Assert.NotNull(Utils.Value("SELECT Photo FROM Users WHERE ID = '" + id + "'", con) as byte[]);
+			}
+		}
+
+		[Fact]
 		public void MemberRolesHoldsEachPersonsMainAndFurtherRoles()
 		{
 			Guid member = Guid.NewGuid(), main = Guid.NewGuid(), further = Guid.NewGuid(), person = Guid.NewGuid();
