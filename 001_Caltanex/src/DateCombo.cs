@@ -20,13 +20,13 @@ namespace Caltanex
 	{
 		#region Fields
 		// Read only date constants
-		internal readonly DateTime MaxDate = DateTime.Parse("Dec/31/9998") ;
+		internal readonly DateTime MaxDate = new DateTime(9998, 12, 31) ;
 		/// <summary>
 		/// The range MinDate..MaxDate bounds Minimum and Maximum; NullDate lies outside it and
 		/// stands for an empty value.
 		/// </summary>
-		internal readonly DateTime MinDate = DateTime.Parse("Jan/1/1753");
-		internal readonly DateTime NullDate = DateTime.Parse("Jan/1/0001") ;
+		internal readonly DateTime MinDate = new DateTime(1753, 1, 1);
+		internal readonly DateTime NullDate = new DateTime(1, 1, 1) ;
 
 		// Private fields
 		private Font		pCalendarFont					= null;
@@ -287,9 +287,9 @@ namespace Caltanex
 					// Values above MaxDate are clamped rather than rejected.
 					if (value > MaxDate) value = MaxDate ;
 
-					// The new maximum is stored only while the current date is below the old
-					// maximum; otherwise the assignment is dropped.
-					if (Date < pMaximum)
+					// The new maximum is stored only when it differs from the old maximum;
+					// otherwise the assignment is dropped.
+					if (value != pMaximum)
 					{	
 						pMaximum = value;
 						OnMaximumChanged(EventArgs.Empty);
@@ -311,9 +311,9 @@ namespace Caltanex
 					if (value < MinDate) 
 						value = MinDate ;
 
-					// The new minimum is stored only while the current date is above the old
+					// The new minimum is stored only when it differs from the old
 					// minimum.
-					if (Date > pMinimum)
+					if (value != pMinimum)
 					{
 						pMinimum = value;
 						OnMinimumChanged(EventArgs.Empty);
@@ -352,28 +352,28 @@ namespace Caltanex
 
 			protected virtual void OnMaximumChanged(EventArgs e)
 			{
-				// The range fix-up and revalidation run only when a handler is attached to
-				// MaximumChanged.
+				// The range fix-up and revalidation run before MaximumChanged is
+				// raised.
+				// Raising Maximum below Minimum drags Minimum down with it, which may in turn
+				// re-enter OnMinimumChanged.
+				if (Minimum > Maximum) Minimum = Maximum;
+				// The current value is clamped into the new range, e.g. a date of Dec/31/2020
+				// becomes Jun/30/2020 after Maximum is set to Jun/30/2020.
+				Value = ValidateValue(Value);
 				if (this.MaximumChanged != null)
 				{
-					// Raising Maximum below Minimum drags Minimum down with it, which may in turn
-					// re-enter OnMinimumChanged.
-					if (Minimum > Maximum) Minimum = Maximum;
-					// The current value is clamped into the new range, e.g. a date of Dec/31/2020
-					// becomes Jun/30/2020 after Maximum is set to Jun/30/2020.
-					Value = ValidateValue(Value);
 					MaximumChanged(this, e);
 				}
 			}
 
 			protected virtual void OnMinimumChanged(EventArgs e)
 			{
+				// Mirrors OnMaximumChanged: Maximum is pulled up to Minimum so the range never
+				// inverts.
+				if (Maximum < Minimum) Maximum = Minimum;
+				Value = ValidateValue(Value);
 				if (this.MinimumChanged != null)
 				{
-					// Mirrors OnMaximumChanged: Maximum is pulled up to Minimum so the range never
-					// inverts.
-					if (Maximum < Minimum) Maximum = Minimum;
-					Value = ValidateValue(Value);
 					MinimumChanged(this, e);
 				}
 			}

@@ -183,6 +183,19 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void DateCombo_IsMadeUnderASaudiArabianCulture()
+		{
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
+			try
+			{
+				DateCombo dt = new DateCombo();
+				Assert.Equal(new DateTime(9998, 12, 31), dt.Maximum);
+			}
+			finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+		}
+
+		[Fact]
 		public void DateCombo_DayPickedInTheCalendarBecomesTheValue()
 		{
 			DateCombo dt = new DateCombo();
