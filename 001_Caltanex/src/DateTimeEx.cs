@@ -80,9 +80,8 @@ namespace Caltanex {
             /// <returns>DateTime in local time</returns>
             public static DateTime ToLocalTime(DateTime UTC) {
                 // The time is moved onto 1/1/1900 before conversion, so the offset used is that
-                // date's, not the original date's. Formatting with "tt" and parsing back depends
-                // on the current culture.
-                return DateTime.Parse("1/1/1900 " + UTC.ToString("h:mm:ss tt")).ToLocalTime();
+                // date's, the same as IntTimes.Local.ToUTCTime uses when the times are stored.
+                return new DateTime(1900, 1, 1, UTC.Hour, UTC.Minute, UTC.Second).ToLocalTime();
             }
 
             /// <summary>
@@ -102,12 +101,14 @@ namespace Caltanex {
             public static int ToLocalInt(object theTime) {
                 // A value equal to 1/1/1900 at midnight is treated as empty and gives -1, so
                 // midnight on that date cannot be converted.
-                if (Validation.Empty(theTime) || Convert.ToDateTime(theTime) == DateTime.Parse("1/1/1900"))
+                if (Validation.Empty(theTime))
                     return -1;
 
                 DateTime td;
                 int theInt;
                 try {
+                    if (Convert.ToDateTime(theTime) == DateTime.Parse("1/1/1900"))
+                        return -1;
                     // Only hours and minutes are kept; seconds are discarded before the offset is
                     // added.
                     td = Convert.ToDateTime("1/1/1900 " + Convert.ToDateTime(theTime).ToString("HH:mm"));
@@ -222,9 +223,8 @@ namespace Caltanex {
 
                     string dt = "1/1/1900 ";
                     DateTime theTime = IntTimes.ToTime(UTCInt);
-                    // Round-tripping through "hh:mm tt" text keeps hours and minutes only and
-                    // relies on the culture's AM/PM designators.
-                    theTime = DateTime.Parse(dt + theTime.ToString("hh:mm tt"));
+                    // Round-tripping through "HH:mm" text keeps hours and minutes only.
+                    theTime = DateTime.Parse(dt + theTime.ToString("HH:mm"));
 
                     return theTime.ToLocalTime();
                 }
