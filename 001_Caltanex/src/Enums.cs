@@ -234,11 +234,11 @@ namespace Caltanex
 		/// <summary>
 		/// Control global horizontal line.
 		/// </summary>
-		GlobalLineHorizontal = 0,
+		GlobalLineHorizontal = 2,
 		/// <summary>
 		/// Control global vertical line.
 		/// </summary>
-		GlobalLineVetical = 0,
+		GlobalLineVetical = 3,
 		
 		/// <summary>
 		/// Control header border.
