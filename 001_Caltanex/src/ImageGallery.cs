@@ -217,7 +217,10 @@ namespace Caltanex
 					{
 						byte[] thumb=(byte[]) dr[pThumbnail];
 						MemoryStream ms=new MemoryStream(thumb);
-						pb.Image=Image.FromStream(ms);
+						using (Image img=Image.FromStream(ms))
+						{
+							pb.Image=new Bitmap(img);
+						}
 						// Attempt to save some memory
 						ms.Close();
 					}
@@ -355,7 +358,7 @@ namespace Caltanex
 
 		private void pb_DoubleClick(object sender, EventArgs e)
 		{
-			if (pPhoto==null || pPhoto=="")
+			if (pPhoto==null || pPhoto=="" || pFileName==null || pFileName=="")
 			{
 				pSelectedItem=((PictureBox) sender).Tag.ToString();
 				OnImageDoubleClick(new ImageSelection(pSelectedItem));
@@ -367,7 +370,7 @@ namespace Caltanex
 				if (this.DataSource.Columns[this.pID].DataType == typeof(System.Guid) )
 					dr=DataSource.Rows.Find((System.Guid)((PictureBox) sender).Tag);
 				else
-					dr=DataSource.Rows.Find(Convert.ToInt32(((PictureBox) sender).Tag));
+					dr=DataSource.Rows.Find(((PictureBox) sender).Tag);
 				
 
 				if (dr!=null)

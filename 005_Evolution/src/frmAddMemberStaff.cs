@@ -205,7 +205,7 @@ namespace Evolution
 				data = (byte[])v;
 
 				memStream = new System.IO.MemoryStream(data);
-				picBusinessCard.Image = Image.FromStream(memStream);
+				using (Image img = Image.FromStream(memStream)) picBusinessCard.Image = new Bitmap(img);
 				memStream.Close();
 			}
 			// The SIN field is hidden rather than locked unless the user holds the view

@@ -57,7 +57,7 @@ namespace Evolution
                         // null or DBNull field clears the picture instead.
                         byte[] Data = (byte[])tmpData;
                         MemoryStream ms = new MemoryStream(Data);
-                        picBusinessCard.Image = System.Drawing.Image.FromStream(ms);
+                        using (System.Drawing.Image img = System.Drawing.Image.FromStream(ms)) picBusinessCard.Image = new System.Drawing.Bitmap(img);
                         ms.Close();
                     }
                     else
