@@ -77,10 +77,12 @@ namespace Caltanex
 				{
 					try 
 					{
-						// Percent signs are removed here but the number is not divided by 100. The
-						// bounds test below uses the bare number.
+						// Percent signs are removed here and the number is divided by 100, as
+						// ValidateValue does, before the bounds test below.
 						comparer = Decimal.Parse(Value.ToString().Replace("%", ""), 
 							System.Globalization.NumberStyles.Any);
+						if (Value.ToString().IndexOf("%") > -1)
+							comparer = Convert.ToDecimal(comparer) / 100;
 					} 
 					catch
 					{
@@ -93,6 +95,8 @@ namespace Caltanex
 					{
 						comparer = int.Parse(Value.ToString().Replace("%", ""), 
 							System.Globalization.NumberStyles.Any);
+						if (Value.ToString().IndexOf("%") > -1)
+							comparer = Convert.ToInt32(Convert.ToDecimal(comparer) / 100);
 					}
 					catch
 					{
@@ -535,35 +539,35 @@ namespace Caltanex
 
 		/// <summary>
 		/// Minimum is pulled down to the new Maximum when it would exceed it. The stored value is
-		/// then re-clamped before the event is raised. All of this runs only when a handler is
+		/// then re-clamped before the event is raised. This runs whether or not a handler is
 		/// attached.
 		/// </summary>
 		protected virtual void OnMaximumChanged(System.EventArgs e)
 		{
+			if (Minimum > Maximum)
+			{
+				Minimum = Maximum;
+			}
+			Value = ValidateValue(pValue);
 			if (MaximumChanged != null)
 			{
-				if (Minimum > Maximum)
-				{
-					Minimum = Maximum;
-				}
-				Value = ValidateValue(pValue);
 				MaximumChanged(this, e);
 			}
 		}
 
 		/// <summary>
 		/// Mirrors OnMaximumChanged: Maximum is raised to meet Minimum, and the value is
-		/// re-clamped, again only when a handler is attached.
+		/// re-clamped, whether or not a handler is attached.
 		/// </summary>
 		protected virtual void OnMinimumChanged(System.EventArgs e)
 		{
+			if (Maximum < Minimum)
+			{
+				Maximum = Minimum;
+			}
+			Value = ValidateValue(pValue);
 			if (MinimumChanged != null)
 			{
-				if (Maximum < Minimum)
-				{
-					Maximum = Minimum;
-				}
-				Value = ValidateValue(pValue);
 				MinimumChanged(this, e);
 			}
 		}
