@@ -96,7 +96,7 @@ namespace Caltanex
                         // Tab on the last focusable child moves the owning tab control to its next
                         // page instead of letting focus wrap inside the panel. On the last page
                         // nothing happens here and the key falls through to the base handling.
-                        if (this.Parent != null && this.Parent is XPTabControl && IsLastControl(this.Parent, ctl))
+                        if (this.Parent != null && this.Parent is XPTabControl && IsLastControl(this, ctl))
                         {
                             XPTabControl tc = (XPTabControl)this.Parent;
                             if (tc.SelectedIndex < tc.TabPages.Count-1)
