@@ -543,9 +543,9 @@ namespace Caltanex
             // as events.
             if (Dirty) return;
             
-            // Looks the property up by label only. When two categories share a display name, this
-            // may return a different property from the one that was edited.
-            int Pos = this.pBag.Properties.IndexOf( e.ChangedItem.Label );
+            // Looks the property up by label and category, so a display name shared by two
+            // categories still finds the property that was edited.
+            int Pos = this.pBag.Properties.IndexOf( e.ChangedItem.Label, e.ChangedItem.PropertyDescriptor.Category );
 
 			PropertySpec p = pBag.Properties[Pos];
 
@@ -570,7 +570,7 @@ namespace Caltanex
                     {
                         // Dates are written as text in a fixed month-name pattern, and not as
                         // DateTime values.
-                        Row[pValueField] = Convert.ToDateTime( e.ChangedItem.Value ).ToString("MMM/d/yyyy h:mm:ss");
+                        Row[pValueField] = Convert.ToDateTime( e.ChangedItem.Value ).ToString("MMM/d/yyyy H:mm:ss");
                     }
                     else
                     {
@@ -606,7 +606,7 @@ namespace Caltanex
 							{// Normal update
                                 if( p.TypeName.StartsWith("System.DateTime") )
                                 {
-                                    Row[ this.pValueField ] = Convert.ToDateTime( e.ChangedItem.Value ).ToString("MMM/d/yyyy h:mm:ss");
+                                    Row[ this.pValueField ] = Convert.ToDateTime( e.ChangedItem.Value ).ToString("MMM/d/yyyy H:mm:ss");
                                 }
                                 else
                                 {

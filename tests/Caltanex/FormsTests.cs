@@ -95,6 +95,23 @@ namespace Evolution.Tests.Controls
 			Assert.Empty(messages);
 		}
 
+		[Fact]
+		public void WorkOrderCustomDateTimeIsSavedWithItsAfternoonTime()
+		{
+			Guid category = Add("Categories", "Name", "Service");
+			Guid serviced = Add("CustomData", "Name", "Serviced", "DataType", (byte)SupportedDataTypesEnum.DateTime, "CustomDataType", (byte)0, "CategoryID", category);
+			Guid member = Add("Members", "Name", "Service Time Co", "MemberType", 4, "Individual", false);
+
+			frmAddWorkOrder wo = Open(new frmAddWorkOrder(member, true));
+			Type(wo, "txtDescription", "Oil change");
+			Tab(wo, "pnlCustom");
+			Enter(Get<PropertyBrowser>(wo, "pbCustom"), "Service", "Serviced", "Mar/5/2024 3:07 PM");
+			Click(wo, "btnSave");
+			Guid id = Get<Guid>(wo, "ID");
+			Assert.Equal(new DateTime(2024, 3, 5, 15, 7, 0), ConvertEx.ToDate(Value("SELECT Value FROM MemberWorkOrderCustomData WHERE MemberWorkOrderID = @p0 AND CustomDataID = @p1", id, serviced)));
+			Assert.Empty(messages);
+		}
+
 		/// <summary>
 		/// A right click on a list, at a point in its client area.
 		/// </summary>
