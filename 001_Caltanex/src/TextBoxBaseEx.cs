@@ -25,6 +25,8 @@ namespace Caltanex
     protected object pOldValue;
     private bool pSelectAll;
     private bool pThemeAware;
+    // The parent whose Paint event currently draws this caption
+    private Control pPaintParent;
     private bool pShowCaption = true;
     private int pCaptionOffset = 4;
     private Color pWatermarkColor = Color.Empty;
@@ -89,6 +91,7 @@ namespace Caltanex
       {
         if( components != null )
           components.Dispose();
+        DetachParentPaint();
       }
 
       // The parent is repainted after disposal so the caption drawn on it is erased. This is
@@ -303,18 +306,20 @@ namespace Caltanex
     {
       base.OnParentChanged(e);
 
+      DetachParentPaint();
+
       // Set the parents' paint event and make sure
       // the caption font is what the parent font is
       // if the caption font is not set.
       if (this.Parent != null)
       {
         // The handler is attached through the GroupBoxXP type, which reaches its own Paint event
-        // if that type redeclares it. Each parent change adds a handler, and the code shown never
-        // removes one.
+        // if that type redeclares it. The handler on the previous parent is removed first.
         if (this.Parent is GroupBoxXP)
           ((GroupBoxXP)this.Parent).Paint += new PaintEventHandler(Parent_Paint);
         else
           this.Parent.Paint += new PaintEventHandler(Parent_Paint);
+        pPaintParent = this.Parent;
 
 
         if (this.pCaptionFont == null)
@@ -527,6 +532,17 @@ namespace Caltanex
     #endregion
 	
     #region Event Handling
+    private void DetachParentPaint()
+    {
+      if (pPaintParent == null)
+        return;
+      if (pPaintParent is GroupBoxXP)
+        ((GroupBoxXP)pPaintParent).Paint -= new PaintEventHandler(Parent_Paint);
+      else
+        pPaintParent.Paint -= new PaintEventHandler(Parent_Paint);
+      pPaintParent = null;
+    }
+
     // This method is called should one of our parent components need to be drawn.
     // Let's draw the caption for this entry control.
     private void Parent_Paint(object sender, PaintEventArgs e)
