@@ -151,14 +151,14 @@ namespace Caltanex.Web
 		{
 			set
 			{
-				// Stored comma-separated; the getter splits on both comma and space, so a pair ",
-				// " yields empty entries between names.
+				// Stored comma-separated; the getter splits on both comma and space and drops the
+				// empty entries that a pair ", " would leave between names.
 				pdeD.Properties["DefaultDoc"].Value = string.Join(", ", value);
 				pdeD.CommitChanges();
 			}
 			get
 			{
-				return pdeD.Properties["DefaultDoc"].Value.ToString().Split(", ".ToCharArray());
+				return pdeD.Properties["DefaultDoc"].Value.ToString().Split(", ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 			}
 		}
 
