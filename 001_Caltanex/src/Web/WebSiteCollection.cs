@@ -64,7 +64,7 @@ namespace Caltanex.Web
 			int index = base.List.IndexOf(value);
 			if (index > -1)
 			{
-				base.List.Remove(value);
+				base.InnerList.RemoveAt(index);
 				OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemDeleted, index));
 			}
 		}
@@ -155,8 +155,8 @@ namespace Caltanex.Web
 		}
 
 		/// <summary>
-		/// The IBindingList members below report fixed capabilities; the sort members throw even
-		/// when only queried.
+		/// The IBindingList members below report fixed capabilities; the sort members other than
+		/// SupportsSorting and IsSorted throw even when only queried.
 		/// </summary>
 		bool System.ComponentModel.IBindingList.AllowNew
 		{
@@ -185,13 +185,13 @@ namespace Caltanex.Web
 		bool System.ComponentModel.IBindingList.SupportsSorting
 		{
 			// This collection cannot be sorted
-			get { throw new System.NotSupportedException(); }
+			get { return false; }
 		}
 
 		bool System.ComponentModel.IBindingList.IsSorted
 		{
 			// This collection cannot be sorted
-			get { throw new System.NotSupportedException(); }
+			get { return false; }
 		}
 
 		bool System.ComponentModel.IBindingList.AllowRemove
@@ -231,6 +231,18 @@ namespace Caltanex.Web
 		{
 			if (onListChanged != null)
 				onListChanged(this, e);
+		}
+
+		protected override void OnClearComplete()
+		{
+			base.OnClearComplete();
+			OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.Reset, 0));
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			base.OnRemoveComplete(index, value);
+			OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemDeleted, index));
 		}
 
 		bool System.ComponentModel.IBindingList.SupportsChangeNotification
