@@ -308,9 +308,9 @@ namespace Caltanex
 			}
 			set
 			{
-				// Negative values pass this check and would make the loop hide every page while
-				// still storing the index. Setting the current index again raises no event.
-				if((value < this.Pages.Count) && (value != this.pSelectedIndex))
+				// Negative values and values past the last page are ignored. Setting the current
+				// index again raises no event.
+				if((value >= 0) && (value < this.Pages.Count) && (value != this.pSelectedIndex))
 				{
 					this.pSelectedIndex = value;
 					for(int i = 0; i < this.Pages.Count; i++)
@@ -642,15 +642,18 @@ namespace Caltanex
 		private void pPages_Removed(int index, object value)
 		{
 			this.SuspendLayout();
-			// The selection is only moved when the removed page was the selected one and was the
-			// last; removing an earlier page leaves pSelectedIndex pointing one page further on.
-			if((index == this.pSelectedIndex) && (this.pSelectedIndex >= this.pPages.Count))
+			this.Controls.Remove((Panel)value);
+			// Removing an earlier page shifts the selected index down by one; removing the
+			// selected page moves the selection to the page now at its index, or the last page.
+			if(index < this.pSelectedIndex)
+				this.pSelectedIndex--;
+			else if(index == this.pSelectedIndex)
 			{
 				if(this.pPages.Count > 0)
 				{
 					// With 3 pages left after removing index 3, the selection becomes index 2.
-					this.pSelectedIndex = this.pPages.Count - 1;
-					this.pSelectedPage = this.pPages[this.pPages.Count - 1];
+					this.pSelectedIndex = Math.Min(this.pSelectedIndex, this.pPages.Count - 1);
+					this.pSelectedPage = this.pPages[this.pSelectedIndex];
 				}
 				else
 				{
