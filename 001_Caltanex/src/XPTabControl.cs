@@ -441,9 +441,11 @@ namespace Caltanex {
                 // The target page takes selection and focus before listeners are asked, so any
                 // validation that fires on losing focus runs on the current page before the cancel
                 // check.
-                pTabPages[value].Select();
+                if(value >= 0) {
+                    pTabPages[value].Select();
 
-                pTabPages[value].Focus();
+                    pTabPages[value].Focus();
+                }
 
                 CancelEventArgs e = new CancelEventArgs(false);
                 OnBeforeSelectedIndexChanged(e);
