@@ -252,10 +252,10 @@ namespace Evolution
 		{
 			base.OnEnabledChanged (e);
 			this.SuspendLayout ();
-			// Every child follows the panel's Enabled state, which overrides the rights-based
-			// states until the next selection or reload.
+			// Every child follows the panel's Enabled state, while delete and web access also
+			// keep their rights-based limits.
 			foreach(Control c in this.Controls)
-				c.Enabled = this.Enabled;
+				c.Enabled = this.Enabled && (c != this.btnDelete || this.pAllowDelete) && (c != this.btnWebAccess || this.pAllowChangeWeb);
 			this.ResumeLayout ();
 		}		
 
@@ -280,7 +280,7 @@ namespace Evolution
 
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
-			if(this.fg.Rows.Selected.Count == 0) return;
+			if(this.fg.Rows.Selected.Count == 0 || !this.pAllowDelete) return;
 			// Deletion goes ahead either when the user confirms or when confirmations are turned
 			// off.
 			if(User.ConfirmDeletions && MessageBox.Show((IWin32Window)this.Parent, "Are you sure you wish to delete this document(s)?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes || !User.ConfirmDeletions)
@@ -411,7 +411,7 @@ namespace Evolution
 
 		private void btnCreateRevision_Click(object sender, System.EventArgs e)
 		{
-			if(this.fg.Rows.Selected.Count == 0) return;
+			if(this.fg.Rows.Selected.Count == 0 || !this.pAllowAdd) return;
 			using(SqlConnection cnn = SQLUtils.Connection)
 			{
 				string strFilename = Caltanex.ConvertEx.ToString(this.fg.Rows.Selected[0]["FileName"]);
@@ -428,7 +428,7 @@ namespace Evolution
 						strFilename = Caltanex.ConvertEx.ToString(this.fg[i + 1, "FileName"]); //Get parent filename.
 						// The local time is inserted before the extension. For example,
 						// "Plan.docx" becomes "Plan " + time in MMM-d-yy-h-m-tt + the extension.
-						strFilename = strFilename.Substring(0, strFilename.LastIndexOf(".")) + " " + SQLUtils.LocalDate.ToString("MMM-d-yy-h-m-tt") + Common.FileExt(strFilename);
+						strFilename = (strFilename.LastIndexOf(".") >= 0 ? strFilename.Substring(0, strFilename.LastIndexOf(".")) : strFilename) + " " + SQLUtils.LocalDate.ToString("MMM-d-yy-h-m-tt") + Common.FileExt(strFilename);
 						break;
 					}
 				}
@@ -443,8 +443,8 @@ namespace Evolution
 				// The grid is refreshed before the editor opens, so the new revision is already
 				// listed.
 				this.ItemID = this.pItemID;
-				// The revision always opens editable, whatever AllowChangeAllItems says.
-				DocumentManagement.OpenDocument(nNewID, DocumentLocations.Database, true);
+				// The revision opens editable only when AllowChangeAllItems allows it.
+				DocumentManagement.OpenDocument(nNewID, DocumentLocations.Database, this.pAllowChange);
 			}
 		}
 
@@ -582,8 +582,17 @@ namespace Evolution
 			set
 			{
 				this.pItemID = value;
-				// An empty ID leaves the grid showing the previous item's rows.
-				if(this.pItemID == Guid.Empty) return;
+				// An empty ID clears the grid and disables the row buttons.
+				if(this.pItemID == Guid.Empty)
+				{
+					this.fg.Rows.Count = 1;
+					this.btnDelete.Enabled = false;
+					this.btnEdit.Enabled = false;
+					this.btnWebAccess.Enabled = false;
+					this.btnCreateRevision.Enabled = false;
+					this.btnEmailNew.Enabled = false;
+					return;
+				}
 				// Redraw is suspended while the grid is rebuilt and is set back at the end.
 				this.fg.Redraw = false;
 				// A count of one keeps only the header row.

@@ -626,6 +626,25 @@ namespace Evolution.Tests.Contacts
 		}
 
 		/// <summary>
+		/// A contact's document's Create Revision button on a document whose name has no extension: the revision is kept
+		/// under it, named by its name and the time.
+		/// </summary>
+		[Fact]
+		public void RevisionOfADocumentWithoutExtensionIsKept()
+		{
+			Guid member = Member("Draft Co", 4);
+			Guid document = Add("Documents", "ItemID", member, "FileName", "notes", "DocumentType", 2, "CategoryID", DocumentCategory());
+			frmMembers frm = Open(new frmMembers(member));
+			Tab(frm, "pnlDocuments");
+			Documents docs = Get<Documents>(frm, "Documents");
+			C1FlexGrid fg = Grid(docs, "fg");
+			fg.Select(fg.Rows.Count - 1, 1);
+			Messages(() => Click(docs, "btnCreateRevision"));
+			messages.Clear();
+			Assert.StartsWith("notes ", (string)Value("SELECT FileName FROM Documents WHERE ParentDocumentID = @p0", document));
+		}
+
+		/// <summary>
 		/// A contact's document's Web Access button: the kinds of web user chosen in frmDocumentSecurity are kept, shown
 		/// again, and replaced by a later choice.
 		/// </summary>
