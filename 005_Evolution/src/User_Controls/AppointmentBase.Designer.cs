@@ -345,6 +345,7 @@ namespace Evolution.User_Controls
 				if(value)
 				{
 					NumMinutes = Caltanex.DateTimeEx.LocalTimes.ToLocalInt(pMaxTime) - Caltanex.DateTimeEx.LocalTimes.ToLocalInt(pMinTime);
+					this.ResumeLayout();
 					OnResize(new EventArgs());
 				}
 				else this.SuspendLayout();
@@ -657,7 +658,7 @@ namespace Evolution.User_Controls
 			base.OnMouseWheel (e);
 			try 
 			{
-				this.pnlDays.AutoScrollPosition = new Point(pnlDays.AutoScrollPosition.X, pnlDays.AutoScrollPosition.Y*-1 - e.Delta);
+				this.pnlDays.AutoScrollPosition = new Point(pnlDays.AutoScrollPosition.X*-1, pnlDays.AutoScrollPosition.Y*-1 - e.Delta);
 				if(bTip != null) 
 				{bTip.Dispose();bTip=null;pnlDays.Invalidate();}
 			}
