@@ -207,8 +207,8 @@ namespace Evolution.User_Controls
 				// MinuteWidth 2 and TimeWidth 14, the step is 15 minutes (30 px, which is 28 px or
 				// more).
 				int iSmallMinute = 1;
-				// This loop only ends if MinuteWidth is positive.
-				while(((float)iSmallMinute*MinuteWidth) < (2*TimeWidth))
+				// The step stays at 1 minute when MinuteWidth is not positive.
+				while(MinuteWidth > 0 && ((float)iSmallMinute*MinuteWidth) < (2*TimeWidth))
 				{
 					if(iSmallMinute == 1)
 					{
