@@ -30,7 +30,7 @@ namespace Evolution.User_Controls
 		/// This initializer runs before either constructor body, which then always overwrites the
 		/// date.
 		/// </summary>
-		private System.DateTime pDate = Convert.ToDateTime("Jan/1/2004");
+		private System.DateTime pDate = new System.DateTime(2004, 1, 1);
 		private StreamCollection pStreamCollection = new StreamCollection();
 		private RectangleF pLocation = System.Drawing.RectangleF.Empty;
 
