@@ -103,7 +103,7 @@ namespace Evolution.User_Controls
 				// midnight.
 				if(p.Y - this.pnlDays.AutoScrollPosition.Y > 0)
 				{
-					minutes = Convert.ToInt32(p.Y - ((float)this.pnlDays.AutoScrollPosition.Y / this.pMinMinuteSize) + minTimeInt);
+					minutes = Convert.ToInt32(((float)(p.Y - this.pnlDays.AutoScrollPosition.Y) / this.pMinMinuteSize) + minTimeInt);
 					theTime = minutes.ToTime();
 				}
 				else if(p.Y == 0)
@@ -605,6 +605,7 @@ namespace Evolution.User_Controls
 						
 							streamX += (streamWidth + 3);
 						}
+						x += (width + 3);
 					}
 				}
 
