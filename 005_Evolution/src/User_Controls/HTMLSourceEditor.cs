@@ -199,9 +199,9 @@ namespace Evolution.User_Controls
 					}
 					else
 					{
-						// Here the whole source text is loaded as HTML, while the HTML getter
-						// loads it as Body.
-						html.HTML = txtSource.Text;
+						// Here the source text is loaded as Body, as the HTML getter
+						// loads it.
+						html.Body = txtSource.Text;
 						while ( html.ReadyState != ReadyStates.Complete )
 						{
 							Application.DoEvents();
