@@ -78,7 +78,7 @@ namespace Evolution.User_Controls
 					return;
 				// Only the time of day is compared, so date parts are ignored. Equal times pass:
 				// start 9:00 with end 9:00 is allowed.
-				if(value.TimeOfDay>this.pEndTime.TimeOfDay && this.pEndTime != Convert.ToDateTime("12:00 AM"))
+				if(value.TimeOfDay>this.pEndTime.TimeOfDay && this.pEndTime.TimeOfDay != TimeSpan.Zero)
 					throw new System.ArgumentException("The Start Time must be earlier than the End Time.");
 				this.pStartTime = value;
 			}
@@ -93,7 +93,7 @@ namespace Evolution.User_Controls
 			{
 				if(this.pEndTime == value)
 					return;
-				if(value.TimeOfDay<this.pStartTime.TimeOfDay && this.pStartTime != Convert.ToDateTime("12:00 AM"))
+				if(value.TimeOfDay<this.pStartTime.TimeOfDay && this.pStartTime.TimeOfDay != TimeSpan.Zero)
 					throw new System.ArgumentException("The End Time must be later than the End Time.");
 				this.pEndTime = value;
 			}
@@ -110,11 +110,11 @@ namespace Evolution.User_Controls
 					return;
 				// Lunch start must fall within working hours and not after lunch end; each bound
 				// is skipped while it is midnight.
-				if(value.TimeOfDay>this.pEndLunch.TimeOfDay && this.pEndLunch != Convert.ToDateTime("12:00 AM"))
+				if(value.TimeOfDay>this.pEndLunch.TimeOfDay && this.pEndLunch.TimeOfDay != TimeSpan.Zero)
 					throw new System.ArgumentException("The Lunch Start Time must be earlier than the Lunch End Time.");
-				if(value.TimeOfDay<this.pStartTime.TimeOfDay && this.pStartTime != Convert.ToDateTime("12:00 AM"))
+				if(value.TimeOfDay<this.pStartTime.TimeOfDay && this.pStartTime.TimeOfDay != TimeSpan.Zero)
 					throw new System.ArgumentException("The Lunch Start Time must be later than the Start Time.");
-				if(value.TimeOfDay>this.pEndTime.TimeOfDay && this.pEndTime != Convert.ToDateTime("12:00 AM"))
+				if(value.TimeOfDay>this.pEndTime.TimeOfDay && this.pEndTime.TimeOfDay != TimeSpan.Zero)
 					throw new System.ArgumentException("The Lunch Start time must be ealier than the End Time.");
 				this.pStartLunch = value;
 			}
@@ -131,11 +131,11 @@ namespace Evolution.User_Controls
 					return;
 				// Same rules as StartLunch, mirrored: not before lunch start or start time, not
 				// after end time.
-				if(value.TimeOfDay<this.pStartLunch.TimeOfDay && this.pStartLunch != Convert.ToDateTime("12:00 AM"))
+				if(value.TimeOfDay<this.pStartLunch.TimeOfDay && this.pStartLunch.TimeOfDay != TimeSpan.Zero)
 					throw new System.ArgumentException("The Lunch End Time must be later than the Lunch Start Time.");
-				if(value.TimeOfDay<this.pStartTime.TimeOfDay && this.pStartTime != Convert.ToDateTime("12:00 AM"))
+				if(value.TimeOfDay<this.pStartTime.TimeOfDay && this.pStartTime.TimeOfDay != TimeSpan.Zero)
 					throw new System.ArgumentException("The Lunch End Time must be later than the Start Time.");
-				if(value.TimeOfDay>this.pEndTime.TimeOfDay && this.pEndTime != Convert.ToDateTime("12:00 AM"))
+				if(value.TimeOfDay>this.pEndTime.TimeOfDay && this.pEndTime.TimeOfDay != TimeSpan.Zero)
 					throw new System.ArgumentException("The Lunch End Time must be earlier than the End Time.");
 				this.pEndLunch = value;
 			}
