@@ -57,10 +57,13 @@ namespace Evolution.User_Controls
 		{
 			// Fixed rows keep the grid's normal drawing, as do other columns.
 			if ( e.Col != fg.Cols[ColName].Index || e.Row < fg.Rows.Fixed) return;
-			// Loading each cell's HTML into this same control means that painting also replaces
-			// its HTML.
+			// Each cell's HTML is loaded into this same control; while it is editing, its own HTML
+			// is kept and put back after painting.
+			bool editing = fg.Editor == this;
+			string savedHTML = editing ? this.HTML : null;
 			this.HTML = ConvertEx.ToString(fg[e.Row, e.Col]);
 			this.RenderToGraphics(e.Bounds);
+			if (editing) this.HTML = savedHTML;
 			e.Handled = true;
 		}
 	}
