@@ -35,6 +35,7 @@ namespace Evolution
 		public Budgeting()
 		{
 			InitializeComponent();
+			btnNew.Enabled = pAllowAdd;
 
 			// EnteredOn is shaded to look read-only, like Authorized when authorizing is not
 			// allowed.
@@ -429,7 +430,7 @@ namespace Evolution
 		{
 			// Check the current row to see if it's one of the budget items, and if so, enable editing and (if allowed) deleting.
 			btnDelete.Enabled = fg.Row > 0 && fg[fg.Row,"ID"] != null && pAllowDelete;
-			btnEdit.Enabled = fg.Row > 0 && fg[fg.Row,"ID"] != null;
+			btnEdit.Enabled = fg.Row > 0 && fg[fg.Row,"ID"] != null && (pAllowChange || ConvertEx.ToString(fg[fg.Row,"EnteredByID"]) == User.UserID.ToString());
 		}
 
 		private void Budgeting_SizeChanged(object sender, System.EventArgs e)
