@@ -22,7 +22,6 @@ namespace Evolution
 				using (SqlConnection cn = SQLUtils.Connection)
 					foreach (DataRow drTax in ReturnCustomerTaxes(CompanyDivisionID, (Guid)MemberID, true))
 					{
-						// Exempted taxes leave empty places in the list.
 						if (drTax == null || i == 2)
 							continue;
 

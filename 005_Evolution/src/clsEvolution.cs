@@ -271,9 +271,13 @@ namespace Evolution
 						drs[i] = (DataRow)de.Value;
 					}
 
-					i++;
+					if (drs[i] != null) 
+					{
+						i++;
+					}
 				}
 
+				Array.Resize(ref drs, i);
 				return drs;
 			}
 		}
@@ -335,7 +339,7 @@ namespace Evolution
 
 		internal static Guid DamagedGoodsAccount(Guid CompanyDivisionID) 
 		{
-			object val = SQLUtils.Value("SELECT DamagedGoodsAccountID FROM CompanyDivisions WHERE ID = '" + User.CompanyDivisionID + "'");
+			object val = SQLUtils.Value("SELECT DamagedGoodsAccountID FROM CompanyDivisions WHERE ID = '" + CompanyDivisionID + "'");
 
 			if (Validation.Null(val)) 
 			{
@@ -1769,7 +1773,7 @@ namespace Evolution
 			} 
 			finally 
 			{
-				if (cmd.Connection.State == ConnectionState.Open) 
+				if (cmd != null && cmd.Connection.State == ConnectionState.Open) 
 				{
 					cmd.Connection.Close();
 				}
@@ -2301,7 +2305,7 @@ namespace Evolution
 											Guid InventoryID = (Guid)drInv["ID"];
 											double ProductTotalValuation = 0;
 
-											using (DataTable dtItem = SQLUtils.DataTable("SELECT TOP " + dr["Units"] + " ID, Valuation, SerialNo FROM InventoryItems WHERE InventoryID = '" + InventoryID + "' ORDER BY InventoryItems.[Date] " + sInventoryDirection))
+											using (DataTable dtItem = SQLUtils.DataTable("SELECT TOP " + (ConvertEx.ToInt(dr["Units"]) - ConvertEx.ToInt(dr["InventoryRemoved"])) + " ID, Valuation, SerialNo FROM InventoryItems WHERE InventoryID = '" + InventoryID + "' ORDER BY InventoryItems.[Date] " + sInventoryDirection))
 											{
                                                 // Remove inventory items and record their serial numbers
 												foreach (DataRow drItem in dtItem.Rows) 
@@ -2326,7 +2330,7 @@ namespace Evolution
 											}
 
 											// Update remaining inventory counter
-											sTrans.AddCommand("UPDATE Inventory SET Quantity = Quantity - " + ConvertEx.ToInt(dr["Units"]) + " WHERE ID = '" + InventoryID + "'");
+											sTrans.AddCommand("UPDATE Inventory SET Quantity = Quantity - " + (ConvertEx.ToInt(dr["Units"]) - ConvertEx.ToInt(dr["InventoryRemoved"])) + " WHERE ID = '" + InventoryID + "'");
 
 											// Remove from allocation table
 											sTrans.AddCommand("DELETE FROM InventoryAllocated WHERE ItemID = '" + ItemID + "' AND InventoryID = '" + InventoryID + "'");

@@ -595,6 +595,27 @@ namespace Evolution.Tests.Products
 			Assert.Equal(12m, Convert.ToDecimal(Value("SELECT Valuation FROM InventoryItems WHERE InventoryID = @p0", inventory)));
 		}
 
+		/// <summary>
+		/// An invoice line of 3 units, 1 of them taken from stock before, takes only the other 2 when its inventory is
+		/// updated again.
+		/// </summary>
+		[Fact]
+		public void InventoryUpdatedAgainRemovesOnlyTheUnitsNotYetRemoved()
+		{
+			Guid product = Product("R-1", 20m);
+			Guid warehouse = Warehouse("Again");
+			Guid inventory = Stock(warehouse, product, 5, 9m);
+			DataTable lines = new DataTable();
+			lines.Columns.Add("ID", typeof(Guid));
+			lines.Columns.Add("ProductID", typeof(Guid));
+			lines.Columns.Add("Units", typeof(int));
+			lines.Columns.Add("InventoryRemoved", typeof(int));
+			lines.Rows.Add(Guid.NewGuid(), product, 3, 1);
+			clsEvolution.UpdateInventory(Guid.NewGuid(), warehouse, Division, lines, RemoveInventoryType.Invoice, null);
+			Assert.Equal(3, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE ID = @p0", inventory)));
+			Assert.Equal(3, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems WHERE InventoryID = @p0", inventory)));
+		}
+
 		[Fact]
 		public void ProductLentToAnEmployeeAndReturned()
 		{
