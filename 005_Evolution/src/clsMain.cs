@@ -130,6 +130,9 @@ namespace Evolution {
 						try {
 							cmdUpdate = new System.Data.SqlClient.SqlCommand("sp_droplogin 'EvolutionUser'", conDB);
 							cmdUpdate.ExecuteNonQuery();
+						} catch {
+						}
+						try {
 							Caltanex.SQL.Utils.ExecuteCmd("sp_addlogin 'EvolutionUser', 'DB_PASSWORD', 'Evolution'", conDB);
 						} catch {
 						}
