@@ -90,12 +90,18 @@ namespace Evolution
 				return;
 			if(Syncing)
 				return;
-			Syncing = true;
-			Synchronize s = new Synchronize();
-			s.Progress += new UpdateProgress(Sync_Progress);	
-			s.SyncronizedSuccessfully +=new SyncedSuccessFully(Sync_SyncronizedSuccessfully);
-			s.SyncronizeConflicts(SyncServiceLocation, ds);
-			Syncing = false;
+			try
+			{
+				Syncing = true;
+				Synchronize s = new Synchronize();
+				s.Progress += new UpdateProgress(Sync_Progress);	
+				s.SyncronizedSuccessfully +=new SyncedSuccessFully(Sync_SyncronizedSuccessfully);
+				s.SyncronizeConflicts(SyncServiceLocation, ds);
+			}
+			finally
+			{
+				Syncing = false;
+			}
 		}
 		/// <summary>
 		/// This subroutine will get a file from the webservice.
@@ -236,6 +242,7 @@ namespace Evolution
 					if (UpdateData.Tables["Updates"].Rows.Count == 0)
 					{
 						OnUpdateProgress(new ProgressEventArgs(101, "Updating", "No Updates Found."));
+						Updating = false;
 						return false;	// no updates
 					}
 					DataRow[] rows = UpdateData.Tables["UpdateFiles"].Select("FileName = 'Start.exe'");
