@@ -72,6 +72,14 @@ namespace Evolution
             this.State = State;
 
             dataBinding.ID = ID;
+            switch (SQLUtils.IntValue("PaymentTypes", "ItemType", dataBinding["PaymentTypeID"])) {
+            case 101:
+                this.State = StateTypes.EditPaymentAdjustment;
+                break;
+            case 102:
+                this.State = StateTypes.EditAdjustmentAdjustment;
+                break;
+            }
             FillLists();
 
             cboMembers.Value = dataBinding["MemberID"];
@@ -670,8 +678,8 @@ namespace Evolution
                 }
             }
 
-            if (User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these allocation(s)?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes
-                    || !User.ConfirmDeletions && Evolution.Common.DeleteRows(ref fgBills)) {
+            if ((User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these allocation(s)?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes
+                    || !User.ConfirmDeletions) && Evolution.Common.DeleteRows(ref fgBills)) {
                 Change();
                 UpdateAllocation();
             }
