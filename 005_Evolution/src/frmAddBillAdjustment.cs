@@ -152,7 +152,7 @@ namespace Evolution
 					case States.NewBillAdjustmentAdjustment:
 						// The original adjustment amount is negated, so an adjustment of an
 						// adjustment runs in the opposite direction. For example, an original of
-						// 200.00 with 50.00 already applied gives -200.00 - 50.00 = -250.00.
+						// 200.00 with -50.00 already applied gives -200.00 - -50.00 = -150.00.
 						Row.Amount	= SQLUtils.DecimalValue("Payments", "Amount", ItemID) * -1.00m;
 						Row.Amount	-= Contact.AllPaymentTotal(ItemID, Guid.Empty);
 						break;
@@ -430,8 +430,8 @@ namespace Evolution
 				if (!Validation.Null(APAccountID))
 				{
 					// The payables side follows the sign of the amount. For example, 150.00 is
-					// posted as a Credit of 150.00, and -150.00 is posted as a Debit of -150.00.
-					// The value keeps its sign.
+					// posted as a Credit of 150.00, and -150.00 is posted as a Debit of 150.00.
+					// The value is written as its magnitude.
 					string Type	= "Credit";
 
 					if (ConvertEx.ToDecimal(dataBinding["Amount"]) < 0)
@@ -440,7 +440,7 @@ namespace Evolution
 					}
 					
 					// ItemType 3 ties this journal line to the Payments row through ItemID.
-					Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], " + Type + ", ItemID, ItemType) VALUES ('" + User.UserID + "', '" + APAccountID + "', '" + Utils.ToSQLDate(dataBinding["DateOfPayment"]) + "', " + dataBinding["Amount"] + ", '" + ID + "', 3)", con);
+					Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], " + Type + ", ItemID, ItemType) VALUES ('" + User.UserID + "', '" + APAccountID + "', '" + Utils.ToSQLDate(dataBinding["DateOfPayment"]) + "', " + Math.Abs(ConvertEx.ToDecimal(dataBinding["Amount"])) + ", '" + ID + "', 3)", con);
 				}
 		
 				return true;
@@ -1310,8 +1310,8 @@ namespace Evolution
 							return;
 						}
 					
-						// This cap is Credit summed twice, which means twice the sum of Credit.
-						Credit = Utils.DecimalValue("SELECT SUM(CompanyDivisionAccountJournal.Credit) + SUM(CompanyDivisionAccountJournal.Credit) AS Total FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN Invoices ON CompanyDivisionAccountJournal.ItemID = Invoices.ID WHERE (" + Where.Replace("ID", "Invoices.ID") + ") AND CompanyDivisionAccounts.ID = '" + fgGLAllocation[e.Row, "CompanyDivisionAccountID"]  + "'", con);
+						// This cap is the sum of Credit posted to the account by the allocated bills.
+						Credit = Utils.DecimalValue("SELECT SUM(CompanyDivisionAccountJournal.Credit) AS Total FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN MemberBills ON CompanyDivisionAccountJournal.ItemID = MemberBills.ID WHERE (" + Where.Replace("ID", "MemberBills.ID") + ") AND CompanyDivisionAccounts.ID = '" + fgGLAllocation[e.Row, "CompanyDivisionAccountID"]  + "'", con);
 					
 						if (ConvertEx.ToDecimal(fgGLAllocation[e.Row, "Debit"]) > Credit)
 						{
