@@ -406,12 +406,12 @@ namespace Evolution
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // The whole file is read into the buffer that is stored as the Logo field; the
-                // same open stream is then decoded for the preview picture.
+                // same bytes are then decoded for the preview picture.
                 FileStream stream = new FileStream(dialog.FileName, FileMode.Open);
                 byte[] buffer = new byte[Convert.ToInt32(stream.Length)];
                 stream.Read(buffer, 0, Convert.ToInt32(stream.Length));
                 stream.Flush();
-                this.picPhoto.Image = Image.FromStream(stream);
+                this.picPhoto.Image = Image.FromStream(new MemoryStream(buffer));
                 stream.Close();
                 this.dataBinding.SetField("Logo", buffer);
                 this.Change();
@@ -428,7 +428,7 @@ namespace Evolution
                 byte[] buffer = new byte[Convert.ToInt32(stream.Length)];
                 stream.Read(buffer, 0, Convert.ToInt32(stream.Length));
                 stream.Flush();
-                this.picPhoto.Image = Image.FromStream(stream);
+                this.picPhoto.Image = Image.FromStream(new MemoryStream(buffer));
                 stream.Close();
                 this.dataBinding.SetField("Logo", buffer);
                 // The temporary capture file is removed once its bytes are in the buffer.
