@@ -179,9 +179,9 @@ namespace Evolution
 			{
 				byte[] b = (byte[])o;
 				MemoryStream ms = new MemoryStream(b);
-				// Closing the stream right after Image.FromStream relies on the image not reading
-				// from it again later.
-				picPhoto.Image = Image.FromStream(ms);
+				// The decoded image is copied into a bitmap that does not depend on the stream, so
+				// the stream can be closed right after.
+				using(Image img = Image.FromStream(ms)) picPhoto.Image = new Bitmap(img);
 				ms.Close();
 			}
 			this.Text = "Edit Company Division";
