@@ -167,13 +167,16 @@ namespace Evolution
 
                 using (DataTable dt = Caltanex.SQL.Utils.DataTable("SELECT ID, Name, EndDate FROM Projects WHERE ID = '" + dataBinding["MoveToProjectID"] + "'", con))
                 {
-                    dr = dt.Rows[0];
+                    if (dt.Rows.Count > 0)
+                    {
+                        dr = dt.Rows[0];
                         Row r = this.fgProjects.Rows.Add();
                         r["theName"] = dr["Name"];
                         r["DueDate"] = ConvertEx.ToDate(dr["EndDate"]).ToString("MMM/d/yy");
                         r["ID"] = dr["ID"];
                         r["Type"] = (byte)3;
                         r.Selected = true;
+                    }
                 }
             }
         }
@@ -206,11 +209,14 @@ namespace Evolution
 
         /// <summary>
         /// Copies the chosen destination into its field before saving, and returns false to keep
-        /// the dialog open when nothing is picked. When "Do Not Move" is checked, no destination
-        /// field is written here.
+        /// the dialog open when nothing is picked. When "Do Not Move" is checked, every destination
+        /// field is left empty.
         /// </summary>
         protected override bool ValidateRecord()
         {
+            dataBinding["MoveToFolderID"] = DBNull.Value;
+            dataBinding["MoveToMemberID"] = DBNull.Value;
+            dataBinding["MoveToProjectID"] = DBNull.Value;
             if (optMailFolder.Checked)
             {
                 if (tFolders.SelectedNode == null)
@@ -927,7 +933,7 @@ namespace Evolution
             {
                 //Clear the current results
                 this.fgList.Redraw = false;
-                this.fgList.Clear();
+                this.fgList.Rows.Count = 1;
 
                 // Find Members
                 SqlDataReader dr = null;

@@ -173,6 +173,18 @@ namespace Evolution.Tests.Email
 			Assert.Equal("Order 1001", mail["Subject"]);
 		}
 
+		/// <summary>
+		/// A rule that files mail under a project deleted since opens again, with no project chosen.
+		/// </summary>
+		[Fact]
+		public void RuleOfADeletedProjectOpens()
+		{
+			Guid rule = Add("UserEmailSettingRules", "UserEmailID", Account(""), "MoveToProjectID", Guid.NewGuid());
+			frmAddEmailRule frm = Open(new frmAddEmailRule(rule));
+			Assert.True(Get<RadioButton>(frm, "optProject").Checked);
+			Assert.Equal(0, Get<C1FlexGrid>(frm, "fgProjects").Rows.Selected.Count);
+		}
+
 		[Fact]
 		public void RuleTermsThatDoNotMatchLeaveMailInInbox()
 		{
