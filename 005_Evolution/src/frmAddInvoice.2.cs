@@ -85,7 +85,7 @@ namespace Evolution
 			int Time = (End - Caltanex.ConvertEx.ToInt(Caltanex.SQL.Utils.Value("SELECT TimeFrom FROM AppointmentMemberStaffAttendees WHERE MemberStaffID = '" + MemberStaffID + "' AND AppointmentID = '" + AppointmentID + "'", con)));
 			decimal BillRate = 0;
 			float Units = 1;
-			using (System.Data.DataTable dt = Caltanex.SQL.Utils.DataTable("SELECT DISTINCT UserAvailability.BillRate, UserAvailability.BillableIncrement FROM AppointmentAttendees INNER JOIN UserAvailability ON AppointmentAttendees.UserStreamID = UserAvailability.UserStreamID INNER JOIN Appointments ON AppointmentAttendees.AppointmentID = Appointments.ID WHERE (UserAvailability.ToDate IS NULL OR UserAvailability.ToDate >= Appointments.[Date]) AND UserAvailability.FromDate <= Appointments.[Date] AND AppointmentAttendees.UserStreamID = '" + UserStreamID + "'", con))
+			using (System.Data.DataTable dt = Caltanex.SQL.Utils.DataTable("SELECT DISTINCT UserAvailability.BillRate, UserAvailability.BillableIncrement FROM AppointmentAttendees INNER JOIN UserAvailability ON AppointmentAttendees.UserStreamID = UserAvailability.UserStreamID INNER JOIN Appointments ON AppointmentAttendees.AppointmentID = Appointments.ID WHERE (UserAvailability.ToDate IS NULL OR UserAvailability.ToDate >= Appointments.[Date]) AND UserAvailability.FromDate <= Appointments.[Date] AND AppointmentAttendees.UserStreamID = '" + UserStreamID + "' AND AppointmentAttendees.AppointmentID = '" + AppointmentID + "'", con))
 			{
 				if (dt.Rows.Count > 0)
 				{
@@ -100,7 +100,7 @@ namespace Evolution
 						{
 							int Minutes = (Convert.ToInt32((((float) Time / 60) - (Time / 60)) * 60));
 
-							Units = (float)(Units + (((Convert.ToSingle(((Minutes / BillableIncrement) + 1) * BillableIncrement) / 60))));
+							Units = (float)(Units + (((Convert.ToSingle(((Minutes + BillableIncrement - 1) / BillableIncrement) * BillableIncrement) / 60))));
 						}
 					}
 				}
@@ -234,16 +234,21 @@ namespace Evolution
 		{
 			try
 			{
+				System.Collections.Generic.Dictionary<string, System.Guid> NewInventory = new System.Collections.Generic.Dictionary<string, System.Guid>();
 				foreach (Evolution.frmAddInvoiceds.InvoiceTradeInsRow dr in frmAddInvoiceds.InvoiceTradeIns)
 					if (dr.RowState != DataRowState.Deleted)
 					{
 						System.Guid InventoryID = System.Guid.Empty;
 						#region Inventory
-						if (Caltanex.ConvertEx.ToInt(Caltanex.SQL.Utils.Value("SELECT COUNT(*) FROM Inventory WHERE WarehouseID = '" + dr.WarehouseID + "' AND ProductID = '" + dr.ProductID + "'", con)) > 0)
+						string InventoryKey = dr.WarehouseID + "|" + dr.ProductID;
+						if (NewInventory.ContainsKey(InventoryKey))
+							InventoryID = NewInventory[InventoryKey];
+						else if (Caltanex.ConvertEx.ToInt(Caltanex.SQL.Utils.Value("SELECT COUNT(*) FROM Inventory WHERE WarehouseID = '" + dr.WarehouseID + "' AND ProductID = '" + dr.ProductID + "'", con)) > 0)
 							InventoryID = (System.Guid)Caltanex.SQL.Utils.Value("SELECT ID FROM Inventory WHERE WarehouseID = '" + dr.WarehouseID + "' AND ProductID = '" + dr.ProductID + "'", con);
 						else
 						{
 							InventoryID = System.Guid.NewGuid();
+							NewInventory.Add(InventoryKey, InventoryID);
 							sTrans.AddCommand("INSERT INTO Inventory (ID, WarehouseID, ProductID, ModifiedByID) VALUES('" + InventoryID + "', '" + dr.WarehouseID + "', '" + dr.ProductID + "', '" + User.UserID + "')");
 						}
 						#endregion
