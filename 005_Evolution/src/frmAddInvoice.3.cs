@@ -133,13 +133,13 @@ namespace Evolution {
 				bool Give = false;
 				// Deductions whose account belongs to another division no longer fit the invoice
 				// and are deleted. Totals are then recomputed only if any row was removed.
-				foreach (frmAddInvoiceds.InvoicePreDeductionsRow Row in this.frmAddInvoiceds.InvoicePreDeductions.Rows) {
+				foreach (frmAddInvoiceds.InvoicePreDeductionsRow Row in this.frmAddInvoiceds.InvoicePreDeductions.Select()) {
 					if (((Guid) SQLUtils.Value("CompanyDivisionAccounts", "CompanyDivisionID", Row.GLAccountID) != (Guid) cboFrom.Value)) {
 						Row.Delete();
 						Give = true;
 					}
 				}
-				foreach (frmAddInvoiceds.InvoicePostDeductionsRow Row in this.frmAddInvoiceds.InvoicePostDeductions.Rows) {
+				foreach (frmAddInvoiceds.InvoicePostDeductionsRow Row in this.frmAddInvoiceds.InvoicePostDeductions.Select()) {
 					if (((Guid) SQLUtils.Value("CompanyDivisionAccounts", "CompanyDivisionID", Row.GLAccountID) != (Guid) cboFrom.Value)) {
 						Row.Delete();
 						Give = true;
