@@ -393,7 +393,7 @@ namespace Evolution
                 new FieldValuePair("EntryDate", DateTime.Today),
                 new FieldValuePair("UserID", User.UserID),
                 new FieldValuePair("Note", SQLUtils.Value("MemberWorkOrders", "Description", WorkOrderID)),
-                new FieldValuePair("WarehouseID", SQLUtils.StringValue("MemberOrders", "WarehouseID", WorkOrderID)),
+                new FieldValuePair("WarehouseID", SQLUtils.StringValue("MemberWorkOrders", "WarehouseID", WorkOrderID)),
                 new FieldValuePair("PO", SQLUtils.Value("MemberWorkOrders", "WorkOrderNo", WorkOrderID)));
 
             ID = (Guid)dataBinding.ID;
