@@ -67,8 +67,8 @@ namespace Evolution
 		#endregion
 
 		/// <summary>
-		/// This constructor opens an existing adjustment. State keeps its default of
-		/// NewBillAdjustment, so FillLists and the edit rules use the bill lists here.
+		/// This constructor opens an existing adjustment. State is taken from the payment type's
+		/// ItemType, so FillLists and the edit rules use the matching lists here.
 		/// </summary>
 		public frmAddBillAdjustment(Guid ID) : base(InitialStates.Normal, true, true)
 		{
@@ -76,6 +76,7 @@ namespace Evolution
 			
 			this.ID = ID;
 			dataBinding.ID = ID;
+			State = SQLUtils.IntValue("PaymentTypes", "ItemType", dataBinding["PaymentTypeID"]) == 104 ? States.EditBillAdjustmentAdjustment : States.EditBillAdjustment;
 			
 			FillLists();
 			
@@ -86,6 +87,11 @@ namespace Evolution
 			
 			this.daGLAllocation.SelectCommand.Parameters["@PaymentID"].Value = ID;
 			this.daGLAllocation.Fill(this.frmAddBillAdjustmentDS.CompanyDivisionAccountJournal);
+			object APAccountID = SQLUtils.Value("CompanyDivisions", "APAccountID", dataBinding["CompanyDivisionID"]);
+			for (int i = this.frmAddBillAdjustmentDS.CompanyDivisionAccountJournal.Rows.Count - 1; i >= 0; i--)
+				if (object.Equals(this.frmAddBillAdjustmentDS.CompanyDivisionAccountJournal.Rows[i]["CompanyDivisionAccountID"], APAccountID))
+					this.frmAddBillAdjustmentDS.CompanyDivisionAccountJournal.Rows.RemoveAt(i);
+			GetGLAccounts();
 			
 			GetTotals();
 			
@@ -1291,7 +1297,7 @@ namespace Evolution
 			
 				foreach (frmAddBillAdjustmentDS.PaymentDetailsRow Row in this.frmAddBillAdjustmentDS.PaymentDetails)
 				{
-					if (Row.RowState != DataRowState.Deleted)
+					if (Row.RowState != DataRowState.Deleted && !Row.IsNull("ItemID"))
 					{
 						StringEx.Append(ref Where, "ID = '" + Row.ItemID +"'", " OR ", false);
 					}

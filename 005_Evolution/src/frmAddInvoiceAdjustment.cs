@@ -78,6 +78,15 @@ namespace Evolution
 			//DataBinding Intialization 
 			this.dataBinding.ID = ID;
 
+			if (Caltanex.ConvertEx.ToDecimal(SQLUtils.Value("PaymentTypes", "ItemType", dataBinding["PaymentTypeID"])) == 6)
+			{
+				this.State = States.EditInvoiceAdjustmentAdjustment;
+			}
+			else
+			{
+				this.State = States.EditInvoiceAdjustment;
+			}
+
 			//Fill Lists
 			this.FillLists();
 
@@ -90,13 +99,22 @@ namespace Evolution
 			//Retrieve COmpanyDivisionAccountJournal
 			daGLAllocation.SelectCommand.Parameters["@PaymentID"].Value = ID;
 			daGLAllocation.Fill(frmAddInvoiceAdjustmentDS.CompanyDivisionAccountJournal);
+			object ARAccountID = SQLUtils.Value("CompanyDivisions", "ARAccountID", dataBinding["CompanyDivisionID"]);
+			for (int i = frmAddInvoiceAdjustmentDS.CompanyDivisionAccountJournal.Rows.Count - 1; i >= 0; i--)
+			{
+				if (object.Equals(frmAddInvoiceAdjustmentDS.CompanyDivisionAccountJournal.Rows[i]["CompanyDivisionAccountID"], ARAccountID))
+				{
+					frmAddInvoiceAdjustmentDS.CompanyDivisionAccountJournal.Rows.RemoveAt(i);
+				}
+			}
+			this.GetGLAccounts();
 
 			//Calculate Totals
 			this.GetTotals();
 
 			//Form Cosmetics
 			this.Text = "View Invoice Adjustment";
-			// State keeps its default in this constructor, so FillLists builds the invoice-type
+			// State is taken from the payment type's ItemType, so FillLists builds the matching
 			// lists.
 			this.lblEnteredBy.Text = SQLUtils.StringValue("Users", "Username", dataBinding["UserID"]);
 		}
@@ -433,8 +451,8 @@ namespace Evolution
 						object ARAccountID = SQLUtils.Value("CompanyDivisions", "ARAccountID", dataBinding["CompanyDivisionID"]);
 						// Posts the whole adjustment to the division's receivables account, but
 						// only when that account is set. A positive Amount goes into the Debit
-						// column and a negative one into Credit. The signed value is written as it
-						// stands, so -75 is stored as Credit = -75.
+						// column and a negative one into Credit. The magnitude is written, so -75
+						// is stored as Credit = 75.
 						if (!Validation.Null(ARAccountID))
 						{
 							string DebitCredit = "Debit";
@@ -445,7 +463,7 @@ namespace Evolution
 							// ItemType 1 and ItemID = this payment tie the posting to this
 							// adjustment. It is inserted directly, after the adapter save, so it
 							// is not a row in the grid's table.
-							Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], " + DebitCredit + ", ItemID, ItemType) VALUES ('" + User.UserID + "', '" + ARAccountID + "', '" + Caltanex.SQL.Utils.ToSQLDate(dataBinding["DateOfPayment"]) + "', " + dataBinding["Amount"] + ", '" + ID + "', 1)", this.con);
+							Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, [Date], " + DebitCredit + ", ItemID, ItemType) VALUES ('" + User.UserID + "', '" + ARAccountID + "', '" + Caltanex.SQL.Utils.ToSQLDate(dataBinding["DateOfPayment"]) + "', " + System.Math.Abs(Caltanex.ConvertEx.ToDecimal(dataBinding["Amount"])) + ", '" + ID + "', 1)", this.con);
 						}
 					
 						return true;
@@ -1306,7 +1324,7 @@ namespace Evolution
 				string Where = string.Empty;
 				foreach (frmAddInvoiceAdjustmentDS.PaymentDetailsRow currentrow in this.frmAddInvoiceAdjustmentDS.PaymentDetails.Rows)
 				{
-					if (currentrow.RowState != DataRowState.Deleted)
+					if (currentrow.RowState != DataRowState.Deleted && !currentrow.IsItemIDNull())
 					{
 						StringEx.Append(ref Where, "ID = '" + currentrow.ItemID  + "'", " OR ");
 					}

@@ -98,6 +98,11 @@ namespace Evolution
 				set { this["ItemID"] = value; }
 			}
 
+			public bool IsItemIDNull()
+			{
+				return IsNull("ItemID");
+			}
+
 			public DateTime Date
 			{
 				get { return (DateTime)this["Date"]; }

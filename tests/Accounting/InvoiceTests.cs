@@ -75,6 +75,40 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(52.50m, Contact.Balance(customer));
 		}
 
+		/// <summary>
+		/// An invoice adjustment taken back by an adjustment of it: the receivables get back what the first one took, as a
+		/// credit of that amount.
+		/// </summary>
+		[Fact]
+		public void InvoiceAdjustmentTakenBackIsCreditedToTheReceivables()
+		{
+			Guid customer = Books.Member("Adjusted Customer", 4);
+			Guid invoice = Books.Invoice(customer, 200m);
+			Guid reversal = Guid.NewGuid();
+			office.Execute("INSERT INTO PaymentTypes (ID, Name, ItemType, ModifiedByID) VALUES (@p0, 'Reversal', 6, @p1)", reversal, User.UserID);
+			frmAddInvoiceAdjustment adjustment = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustment, new[] { invoice }));
+			Guid adjustmentID = (Guid)Get<DataBinding>(adjustment, "dataBinding").ID;
+			Get<ComboBoxEx>(adjustment, "cboPaymentType").Value = Books.CreditNote;
+			Get<NumberEditor>(adjustment, "txtAmount").Value = 50m;
+			Type(Get<C1FlexGrid>(adjustment, "fgAllocation"), 1, "Amount", 50);
+			C1FlexGrid gl = Get<C1FlexGrid>(adjustment, "fgGLAllocation");
+			Click(adjustment, "btnNewGLAllocation");
+			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
+			Type(gl, gl.Row, "Credit", 50);
+			Assert.True(Save(adjustment));
+
+			// The ledger: the adjustment chosen, "New Adjustment of an Adjustment".
+			frmAddInvoiceAdjustment back = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustmentAdjustment, new[] { adjustmentID }));
+			Guid backID = (Guid)Get<DataBinding>(back, "dataBinding").ID;
+			Get<ComboBoxEx>(back, "cboPaymentType").Value = reversal;
+			gl = Get<C1FlexGrid>(back, "fgGLAllocation");
+			Click(back, "btnNewGLAllocation");
+			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
+			Type(gl, gl.Row, "Credit", 50);
+			Assert.True(Save(back));
+			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + backID + "' AND CompanyDivisionAccountID = '" + Books.AR + "'"));
+		}
+
 		[Fact]
 		public void InvoiceAdjustmentThenARefundOfWhatItCredited()
 		{
