@@ -76,6 +76,8 @@ namespace Evolution
 
 			FillLists();
 
+			UpdateTotals();
+
 			this.Text = "View Transfer";
 
 			LockDialog();
@@ -100,6 +102,21 @@ namespace Evolution
 					" WHERE CompanyDivisionID = '" + User.CompanyDivisionID + "' ORDER BY Name", "ID", "Name", "ParentAccountID" );
 
 			fgDetails.Cols[ "AccountID" ].Editor = cbo;
+		}
+
+		private void UpdateTotals()
+		{
+			decimal debit = 0;
+			decimal credit = 0;
+
+			for ( int i = 1; i < fgDetails.Rows.Count; i++ )
+			{
+				debit += ConvertEx.ToDecimal( fgDetails[ i, "Debit" ] );
+				credit += ConvertEx.ToDecimal( fgDetails[ i, "Credit" ] );
+			}
+
+			txtCreditTotal.Value = credit;
+			txtDebitTotal.Value = debit;
 		}
 
 		protected override void Dispose( bool disposing )
@@ -466,6 +483,7 @@ namespace Evolution
 			if ( ( !User.ConfirmDeletions || MessageBox.Show( this, "Are you sure you wish to delete these journal entrie(s)?",
 				"Delete Confirmation", MessageBoxButtons.YesNo ) == DialogResult.Yes ) && Common.DeleteRows( ref fgDetails ) )
 			{
+				UpdateTotals();
 				Change();
 			}
 		}
@@ -546,12 +564,12 @@ namespace Evolution
 		{
 			if ( e.Col == fgDetails.Cols[ "Debit" ].Index || e.Col == fgDetails.Cols[ "Credit" ].Index )
 			{
-				// A negative amount cancels the edit and leaves the totals as they were.
+				// A negative amount is reset to zero and the totals are recomputed.
 				if ( ConvertEx.ToDecimal( fgDetails[ e.Row, e.Col ] ) < 0 )
 				{
 					MessageBox.Show( this, "You may not enter a negative value in either the debit or credit fields." );
-					e.Cancel = true;
-					return;
+					fgDetails[ e.Row, e.Col ] = 0m;
+					UpdateTotals();
 				}
 				else
 				{
