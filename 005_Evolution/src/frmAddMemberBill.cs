@@ -131,6 +131,8 @@ namespace Evolution
 								new FieldValuePair("Note",				"Bill for Purchase Order # " + SQLUtils.Value("Shipments", "PO#", ShipmentID).ToString()));
 			// The ID must be set before the loop below, which stamps it on every detail row.
 			ID = (System.Guid) dataBinding.ID;
+
+			GetAccounts();
 			
 			lblEnteredBy.Text = User.UserName;
 			chkComplete.CheckState = CheckState.Indeterminate;
