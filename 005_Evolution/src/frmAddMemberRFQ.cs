@@ -613,7 +613,7 @@ namespace Evolution
 			this.cboDeliveryReqs.SelectedItem = null;
 			this.cboDeliveryReqs.Size = new System.Drawing.Size(195, 24);
 			this.cboDeliveryReqs.TabIndex = 19;
-			this.cboDeliveryReqs.ValueDataType = Caltanex.ValueDataTypes.Guid;
+			this.cboDeliveryReqs.ValueDataType = Caltanex.ValueDataTypes.Integer;
 			this.cboDeliveryReqs.CloseUp += new System.EventHandler(this.ChangeEvent);
 			// 
 			// daRFQDetails
