@@ -47,9 +47,9 @@ namespace Evolution
 				byte[] b = new byte[Convert.ToInt32(fs.Length)];
 				fs.Read(b, 0, Convert.ToInt32(fs.Length));
 				fs.Flush();
-				// The image is decoded from the stream after it has been read to its end, before
+				// The image is decoded from the bytes read from the file, before
 				// the stream is closed.
-				picBusinessCard.Image = System.Drawing.Image.FromStream(fs);
+				picBusinessCard.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(b));
 
 				fs.Close();
 				// The raw file bytes, not the decoded image, are what get saved to the record.
@@ -72,7 +72,7 @@ namespace Evolution
 			
 			fs.Read(b, 0, Convert.ToInt32(fs.Length));
 			fs.Flush();
-			picBusinessCard.Image = System.Drawing.Image.FromStream(fs);
+			picBusinessCard.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(b));
 
 			fs.Close();
 			dataBinding.SetField("BusinessCard", b);				
