@@ -183,7 +183,7 @@ namespace Evolution
 		#region Save
 		private bool SaveAccounts(SQLTransactionEx sTrans)
 		{
-			using (System.Data.DataTable dt = SQLUtils.DataTable("SELECT SUM(InvoiceDetails.Cost * InvoiceDetails.Units) AS Total, ProductAccounting.IncomeAccountID FROM ProductAccounting INNER JOIN InvoiceDetails ON ProductAccounting.ProductID = InvoiceDetails.ProductID WHERE (InvoiceDetails.InvoiceID = '" + dataBinding.ID + "') GROUP BY ProductAccounting.IncomeAccountID"))
+			using (System.Data.DataTable dt = SQLUtils.DataTable("SELECT SUM((InvoiceDetails.Cost - ISNULL(InvoiceDetails.Discount, 0)) * InvoiceDetails.Units) AS Total, ProductAccounting.IncomeAccountID FROM ProductAccounting INNER JOIN InvoiceDetails ON ProductAccounting.ProductID = InvoiceDetails.ProductID WHERE (InvoiceDetails.InvoiceID = '" + dataBinding.ID + "') GROUP BY ProductAccounting.IncomeAccountID"))
 			{
 				foreach (System.Data.DataRow dr in dt.Rows)
 				{

@@ -36,7 +36,7 @@ namespace Evolution {
 				if (Row.RowState != DataRowState.Deleted) {
 					// Units is converted so the product is decimal. For example, cost 12.50 for 3
 					// units adds 37.50.
-					SubTotal += Row.Cost * Convert.ToDecimal(Row.Units);
+					SubTotal += (Row.Cost - ConvertEx.ToDecimal(Row["Discount"])) * Convert.ToDecimal(Row.Units);
 				}
 			}
 			// The grand total below reads this and the other text boxes back, so each must be set

@@ -63,7 +63,7 @@ namespace Evolution
 				if (Row.RowState != DataRowState.Deleted && !Validation.Null(Row["ProductID"])
 					&& Caltanex.SQL.Utils.IntValue("SELECT COUNT(*) FROM ProductAccounting INNER JOIN ProductAccountTaxes ON ProductAccounting.ID = ProductAccountTaxes.ProductAccountingID WHERE ProductAccounting.ProductID = '" + Row.ProductID + "' AND ProductAccountTaxes.CompanyDivisionTaxID = '" + TaxID + "'", con) != 0)
 				{
-					Total += Row.Cost * Convert.ToDecimal(Row.Units);
+					Total += (Row.Cost - ConvertEx.ToDecimal(Row["Discount"])) * Convert.ToDecimal(Row.Units);
 				}
 			}
 			return Total;

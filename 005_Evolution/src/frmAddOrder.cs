@@ -1435,7 +1435,7 @@ namespace Evolution
 				if(R.RowState!=DataRowState.Deleted)
 				{
 					// Deleted rows stay in the table until saved, so they are skipped here.
-					CurTotal+=R.Cost*Convert.ToDecimal(R.Units);
+					CurTotal+=(R.Cost-ConvertEx.ToDecimal(R["Discount"]))*Convert.ToDecimal(R.Units);
 				}
 			}
 

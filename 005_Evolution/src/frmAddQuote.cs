@@ -944,7 +944,7 @@ namespace Evolution {
 				// Reading the fields of a deleted DataRow throws, so deleted rows must be skipped.
 				if (row.RowState == DataRowState.Deleted)
 					continue;
-				dcSubTotal += row.Cost * Caltanex.ConvertEx.ToDecimal(row.Units);
+				dcSubTotal += (row.Cost - Caltanex.ConvertEx.ToDecimal(row["Discount"])) * Caltanex.ConvertEx.ToDecimal(row.Units);
 			}
 			if(!cboFrom.IsNull)
 				dcTaxTotal = CalculateTax((Guid)cboFrom.Value);

@@ -356,6 +356,30 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void AnOrdersSavedTotalTakesOffTheDiscountOfItsLines()
+		{
+			Guid customer = Member("Trade Customer", 0);
+			Guid product = Product("D-1", 100m);
+			Guid warehouse = Warehouse("Trade Stock");
+			Stock(warehouse, product, 2, 40m);
+			// The customer's discount list sells the product at 85.
+			Guid list = Guid.NewGuid(), revision = Guid.NewGuid();
+			office.Execute("INSERT INTO PriceLists (ID, CompanyID, Name) VALUES (@p0, @p1, 'Trade')", list, Company);
+			office.Execute("INSERT INTO PriceListRevisions (ID, PriceListID, StartDate, Type) VALUES (@p0, @p1, @p2, 0)", revision, list, DateTime.Today.AddDays(-1));
+			office.Execute("INSERT INTO PriceListRevisionDetails (PriceListRevisionID, ProductID, Price) VALUES (@p0, @p1, 85)", revision, product);
+			office.Execute("UPDATE Members SET DiscountPriceListID = @p0 WHERE ID = @p1", list, customer);
+
+			frmAddOrder order = Open(new frmAddOrder(customer, true));
+			Get<Caltanex.ComboBoxEx>(order, "cboWarehouse").Value = warehouse;
+			Click(order, "btnNew");
+			Edit(order, "fgDetails", 1, "ProductID", product);
+			Edit(order, "fgDetails", 1, "Units", 2.0);
+			Typed(order);
+			Click(order, "btnSave");
+			Assert.Equal(170m, Convert.ToDecimal(Value("SELECT SubTotal FROM MemberOrders WHERE MemberID = @p0", customer)));
+		}
+
+		[Fact]
 		public void PurchaseOrderPlacedAndItsShipmentReceivedIntoAWarehouse()
 		{
 			Guid supplier = Member("Widget Maker", 1);
