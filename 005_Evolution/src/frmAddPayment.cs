@@ -1180,6 +1180,7 @@ namespace Evolution
 		{
 			DateTime today = SQLUtils.LocalDate.Date;
 			foreach (frmAddPaymentds.PaymentDetailsRow row in frmAddPaymentds.PaymentDetails.Rows) {
+				if (row.RowState == DataRowState.Deleted) continue;
 				// Every row in the table is checked, and one entered before today blocks the whole
 				// delete.
 				if (ConvertEx.ToDate(row["EntryDate"]) < today) {
@@ -1190,7 +1191,7 @@ namespace Evolution
 
 			// The operands short-circuit, so when ConfirmDeletions is off only Common.DeleteRows
 			// decides whether the totals are refreshed.
-			if( (User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these allocation(s)?", "Delete Confirmation", MessageBoxButtons.YesNo)==DialogResult.Yes)
+			if( (User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these allocation(s)?", "Delete Confirmation", MessageBoxButtons.YesNo)==DialogResult.Yes && Common.DeleteRows(ref fgAllocations))
 				||(!User.ConfirmDeletions && Common.DeleteRows(ref fgAllocations)))
 			{
 				this.Change();

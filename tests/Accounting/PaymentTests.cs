@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Caltanex;
@@ -35,6 +36,34 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(60m, details.Select("ItemID = '" + second + "'")[0]["Amount"]);
 			Assert.Equal(0m, SQLUtils.DecimalValue("SELECT dbo.InvoiceBalanceWithPD('" + first + "')"));
 			Assert.Equal(0m, SQLUtils.DecimalValue("SELECT dbo.InvoiceBalanceWithPD('" + second + "')"));
+		}
+
+		[Fact]
+		public void AllocationsDeletedOneAfterTheOtherAreNotSaved()
+		{
+			Guid customer = Books.Member("Deleting Customer", 4);
+			Guid first = Books.Invoice(customer, 100m), second = Books.Invoice(customer, 60m), third = Books.Invoice(customer, 30m);
+			frmAddPayment frm = Open(new frmAddPayment(customer, frmAddPayment.StateTypes.NewPayment, new[] { first, second, third }));
+			Guid payment = (Guid)Get<DataBinding>(frm, "dataBinding").ID;
+			Get<ComboBoxEx>(frm, "cboPaymentType").Value = Books.Cheque;
+			Call(frm, "Change");
+			Assert.True(Save(frm));
+			frm.Close();
+			office.Execute("UPDATE PaymentDetails SET EntryDate = @p0 WHERE PaymentID = @p1", DateTime.Today, payment);
+
+			// The payment opened again, the second invoice's allocation chosen and deleted, then the third's.
+			frm = Open(new frmAddPayment(payment));
+			C1FlexGrid allocations = Get<C1FlexGrid>(frm, "fgAllocations");
+			foreach (Guid invoice in new[] { second, third })
+			{
+				for (int i = 1; i < allocations.Rows.Count; i++)
+					allocations.Rows[i].Selected = invoice.Equals(allocations[i, "ItemID"]);
+				Click(frm, "btnDelete");
+			}
+			Assert.True(Save(frm));
+
+			DataTable details = SQLUtils.DataTable("SELECT ItemID FROM PaymentDetails WHERE PaymentID = '" + payment + "'");
+			Assert.Equal(new object[] { first }, details.Rows.Cast<DataRow>().Select(r => r["ItemID"]));
 		}
 
 		[Fact]
