@@ -611,9 +611,12 @@ namespace Evolution {
                 return;
 
             this.Cursor = Cursors.WaitCursor;
-            // This leaves only the fixed header row before the full product list is reloaded, so
+            // Every existing detail row is deleted before the full product list is reloaded, so
             // the load replaces the grid contents instead of adding to them.
-            fgPrices.Rows.Count = 1;
+            System.Data.DataTable details = frmAddPriceListRevisionDs.PriceListRevisionDetails;
+            for (int i = details.Rows.Count - 1; i >= 0; i--)
+                if (details.Rows[i].RowState != DataRowState.Deleted)
+                    details.Rows[i].Delete();
 
             using (System.Data.DataTable dt = Caltanex.SQL.Utils.DataTable("SELECT ID, ListPrice FROM Products WHERE CompanyID = '" + User.CompanyID + "' ORDER BY Name",
                 this.con)) {

@@ -738,6 +738,29 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void PriceListRevisionGivenAllProductsTwiceHoldsEachOnce()
+		{
+			Guid product = Product("A-1", 20m);
+
+			// A new revision of a new price list, all products added to it twice.
+			frmPriceLists lists = Open((frmPriceLists)frmBaseForm.CreateInstance(typeof(frmPriceLists)));
+			Call(lists, "mnuNewPriceList_Click", lists, EventArgs.Empty);
+			Get<Caltanex.TextBoxEx>(lists, "txtName").Text = "Everything";
+			Typed(lists);
+			Tab(lists, "pnlRevisions");
+			Guid list = (Guid)Value("SELECT ID FROM PriceLists WHERE Name = 'Everything'");
+			Click(lists, "btnRevisionNew");
+			frmAddPriceListRevision revision = Opened<frmAddPriceListRevision>();
+			Get<RadioButton>(revision, "optSelectedProducts").Checked = true;
+			Messages(() => Click(revision, "btnAddProducts"));
+			Messages(() => Click(revision, "btnAddProducts"));
+			Typed(revision);
+			Click(revision, "btnSave");
+
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM PriceListRevisionDetails INNER JOIN PriceListRevisions ON PriceListRevisionDetails.PriceListRevisionID = PriceListRevisions.ID WHERE PriceListID = @p0 AND ProductID = @p1", list, product)));
+		}
+
+		[Fact]
 		public void PriceListRevisionMarkingDownAllProductsPricesAQuote()
 		{
 			Guid product = Product("M-2", 30m), plain = Product("M-3", 20m), customer = Member("Wholesale Customer", 0);
