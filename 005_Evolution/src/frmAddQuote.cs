@@ -145,7 +145,7 @@ namespace Evolution {
 						ID + "') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" +
 						cboFrom.Value +
 						"') AND ProductDivisionInfo.RegionID = " + regionID.ToString() +
-						") ORDER BY ProductDivisionInfo.Model, ProductDivisionInfo.Name", "ID", "Name", con
+						") ORDER BY Name", "ID", "Name", con
 					);
 				} else {
 					this.fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary(
@@ -1062,7 +1062,7 @@ namespace Evolution {
 				// Unticking a tax with no exemption on file offers to record one. The tax stays
 				// unticked whatever the answer is.
 				if (Caltanex.ConvertEx.ToBool(Convert.ToInt32(SQLUtils.Value("SELECT COUNT(*) FROM MemberTaxExemptions WHERE (MemberID = '" + dataBinding.GetField("MemberID").ToString() + "') AND (CompanyDivisionTaxID = '" + Tax1ID + "')")) == 0) && MessageBox.Show(this, "This Contact does not have a tax exemption number on file. Do you want to enter a tax exemption number now?", "Confirm Tax Exemption", MessageBoxButtons.YesNo) == DialogResult.Yes) {
-					frmAddTaxExemption ox = new frmAddTaxExemption(new Guid(dataBinding.GetField("MemberID").ToString()), new Guid(dataBinding.GetField("CompanyDivisionID").ToString()), true);
+					frmAddTaxExemption ox = new frmAddTaxExemption(new Guid(dataBinding.GetField("MemberID").ToString()), new Guid(dataBinding.GetField("DivisionID").ToString()), true);
 					ox.MdiParent = this.MdiParent;
 					ox.Show();
 				}
@@ -1080,7 +1080,7 @@ namespace Evolution {
 			}
 			else {
 				if (Caltanex.ConvertEx.ToBool(Convert.ToInt32(SQLUtils.Value("SELECT COUNT(*) FROM MemberTaxExemptions WHERE (MemberID = '" + dataBinding.GetField("MemberID").ToString() + "') AND (CompanyDivisionTaxID = '" + Tax2ID + "')")) == 0) && MessageBox.Show(this, "This Contact does not have a tax exemption number on file. Do you want to enter a tax exemption number now?", "Confirm Tax Exemption", MessageBoxButtons.YesNo) == DialogResult.Yes) {
-					frmAddTaxExemption ox2 = new frmAddTaxExemption(new Guid(dataBinding.GetField("MemberID").ToString()), new Guid(dataBinding.GetField("CompanyDivisionID").ToString()), true);
+					frmAddTaxExemption ox2 = new frmAddTaxExemption(new Guid(dataBinding.GetField("MemberID").ToString()), new Guid(dataBinding.GetField("DivisionID").ToString()), true);
 					// Tax 2 opens the exemption form modally, while Tax 1 opens it as a non-modal
 					// MDI child.
 					ox2.ShowDialog(this);

@@ -328,6 +328,18 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void QuotesTaxUntickedOpensTheContactsNewTaxExemption()
+		{
+			Guid customer = Member("Exempt Customer", 0);
+			frmAddQuote quote = Open(new frmAddQuote(customer, true));
+			Caltanex.CheckBoxXP box = Get<Caltanex.CheckBoxXP>(quote, "chkTax1");
+			box.Checked = false;
+			// Asked whether to enter the contact's exemption number now: Yes.
+			Messages(() => Call(quote, "chkTax1_Click", box, EventArgs.Empty));
+			Assert.Contains(Application.OpenForms.OfType<frmAddTaxExemption>(), f => f.Visible);
+		}
+
+		[Fact]
 		public void AnOrdersTaxFallsOnTheLinesWhoseProductCarriesItWhileItsBoxIsTicked()
 		{
 			Guid customer = Member("Taxed Customer", 0);
