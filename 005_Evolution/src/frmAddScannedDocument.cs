@@ -356,6 +356,9 @@ namespace Evolution {
         }
 
         private void btnDelete_Click(object sender, EventArgs e) {
+            if (this.pb.TotalPages < 1) {
+                return;
+            }
             if ((User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete this page?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) || !User.ConfirmDeletions) {
                 int i;
 
