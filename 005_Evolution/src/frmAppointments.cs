@@ -1566,8 +1566,9 @@ public class frmAppointments : System.Windows.Forms.Form
 
 	private void mnuRefresh_Click(object sender, System.EventArgs e)
 	{
-		// Only clears FirstShow. It does not redraw by itself.
+		// Clears FirstShow so the refresh keeps the current scroll position.
 		FirstShow = false;
+		RefreshDisplay();
 	}
 
 	private void mnuJump1Year_Click(object sender, System.EventArgs e)
