@@ -1308,7 +1308,7 @@ private Documents docs;
 				return;
 			}
 
-			if(Caltanex.SQL.Utils.IntValue("SELECT COUNT(*) AS Total FROM Companies", this.con) == 0)
+			if(Caltanex.ConvertEx.ToInt(clsEvolution.Value(this.con, "SELECT COUNT(*) AS Total FROM Companies WHERE ID <> @p0", this.ID)) == 0)
 			{
 				MessageBox.Show(this,"You cannot delete the last company in Evolution that has a user to login otherwise you would no longer be able to access the software. Please add another company and division, and assign users to that division before continuing.");
 				return;

@@ -106,6 +106,27 @@ namespace Evolution.Tests.Accounting
 		}
 
 		[Fact]
+		public void TheOnlyCompanyIsNotDeleted()
+		{
+			string defaults = Common.Path(Application.ExecutablePath) + "Defaults.xml";
+			bool had = File.Exists(defaults);
+			File.Copy(Path.Combine(Database.Root, "005_Evolution/src/Defaults.xml"), defaults, true);
+			try
+			{
+				// The File menu's "Company Setup" on the office's one company, its Delete.
+				frmCompanySetup setup = Open((frmCompanySetup)frmBaseForm.CreateInstance(typeof(frmCompanySetup)));
+				Exception refused = Assert.Throws<System.Reflection.TargetInvocationException>(() => Click(setup, "btnDelete"));
+				Assert.StartsWith("Message box: You cannot delete the last company", refused.InnerException.Message);
+				Assert.Equal(1, SQLUtils.IntValue("SELECT COUNT(*) FROM Companies WHERE ID = '" + User.CompanyID + "'"));
+			}
+			finally
+			{
+				if (!had)
+					File.Delete(defaults);
+			}
+		}
+
+		[Fact]
 		public void DivisionMadeFromATemplateIsSavedWithTheTemplatesChartOfAccounts()
 		{
 			// The program reads its division templates from Defaults.xml beside it: here beside the test host.
