@@ -595,6 +595,7 @@ namespace Evolution {
 				// is left open.
 				dr.Close();
 			} else {
+				dr.Close();
 				dr = SQLUtils.DataReader("SELECT PlainTextOnly FROM Members WHERE Email = '" + Caltanex.SQL.Utils.SQLSafeString(Address.Trim()) + "' AND ((MemberType <> 7) OR (MemberType = 7 AND OwnerID = '" + User.UserID + "'))");
 
 				if (dr.Read() == true) {
