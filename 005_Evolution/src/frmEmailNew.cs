@@ -1319,6 +1319,7 @@ namespace Evolution
                     dataBinding.SetField("ModifiedByID", User.UserID);
                     dataBinding.SetField("Attachments", lstAttachments.Items.Count > 0);
                     dataBinding.Update();
+                    daAttachments.Update(dsEmailAttachments);
                 }
                 else
                 {
@@ -1476,6 +1477,7 @@ namespace Evolution
                                 if (drAddress.Read())
                                 {
                                     Addresses[i] = Caltanex.Text.Parse.Name(drAddress["FullName"].ToString(), Caltanex.NameParts.FirstName) + " " + Caltanex.Text.Parse.Name(drAddress["FullName"].ToString(), Caltanex.NameParts.LastName) + " (" + drAddress["Email"].ToString() + ")";
+                                    drAddress.Close();
                                 }
                                 else
                                 {

@@ -173,5 +173,22 @@ namespace Evolution.Tests.Controls
 			Assert.Equal("first.txt", Value("SELECT FileName FROM EmailAttachments INNER JOIN Email ON Email.ID = EmailAttachments.EmailID WHERE Email.Subject = 'Two files'"));
 			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM EmailAttachments")));
 		}
+
+		[Fact]
+		public void AttachmentRemovedFromADraftStaysRemovedWhenTheDraftIsClosed()
+		{
+			Guid mail = Add("Email", "Subject", "Draft", "Message", "Menu", "MessageType", 2, "UserID", User.UserID, "Attachments", true);
+			Add("EmailAttachments", "EmailID", mail, "FileName", "first.txt", "HTMLAttachment", false, "Attachment", new byte[] { 65 });
+			Add("EmailAttachments", "EmailID", mail, "FileName", "second.txt", "HTMLAttachment", false, "Attachment", new byte[] { 66 });
+			// The draft, as the Drafts folder opens it; its second attachment deleted from its menu, and the draft closed.
+			frmEmailNew frm = Open(new frmEmailNew(mail, frmEmailNew.StateTypes.Edit, null));
+			TextBoxList lst = Get<TextBoxList>(frm, "lstAttachments");
+			RightClick(lst, After(lst, "first.txt"));
+			Get<DevComponents.DotNetBar.DotNetBarManager>(frm, "Toolbar").GetItem("mnuAttachmentDelete").RaiseClick();
+			frm.Close();
+			Events();
+			Assert.Equal("first.txt", Value("SELECT FileName FROM EmailAttachments WHERE EmailID = @p0", mail));
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM EmailAttachments WHERE EmailID = @p0", mail)));
+		}
 	}
 }
