@@ -230,7 +230,9 @@ namespace Evolution
 			lblNotices.Text = string.Empty;
 			sMessage = ConvertEx.ToString(dr["Message"]);
 			txtSubject.Text = ConvertEx.ToString(dr["Subject"]) + " (" + ConvertEx.ToDate(dr["Date"]).ToString("MMM/d/yy h:mm tt") + ")";
-			isPlainText = ConvertEx.ToInt(dr["MessageType"]) == 1;
+			// A text message written here keeps the editor's HTML in Message and its text in PlainText;
+			// a received one has only its plain text, in Message.
+			isPlainText = ConvertEx.ToInt(dr["MessageType"]) == 1 && Validation.Null(dr["PlainText"]);
 
 			// RepliedOn is converted to local time before it is shown.
 			if(dr["RepliedOn"] != null && dr["RepliedOn"] != DBNull.Value)
@@ -944,7 +946,7 @@ namespace Evolution
 			// This is set before the HTML is assigned so ready-state events raised by this load
 			// are acted on.
 			MessageLoaded = true;
-			html.HTML = sMessage;
+			html.HTML = isPlainText ? sMessage.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\r\n", "\n").Replace("\n", "<br>") : sMessage;
 			html.ShowImages = ShouldShowImages;
 			ResizePreview();
 		}
@@ -1074,7 +1076,15 @@ namespace Evolution
 							File.Delete(path);
 						}
 						catch{}
-						a.Save(path);
+						try
+						{
+							a.Save(path);
+						}
+						catch
+						{
+							MessageBox.Show(this, "The attachment could not be opened. The file was already in use and as a result could not be opened.\r\nPlease close the file and try again or choose Save As and save the file to your hard drive.");
+							return;
+						}
 					}
 					else
 					{
