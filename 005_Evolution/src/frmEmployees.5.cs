@@ -49,7 +49,7 @@ namespace Evolution
 						case 0:
 							// Same prefix search as for admins, plus a condition on
 							// DeactivationDate.
-							daEmployeeResults.SelectCommand.CommandText = Common.SQLPart(SQLParts.Select, daEmployeeResults.SelectCommand.CommandText) + " WHERE ID <> '{00000000-0000-0000-0000-000000000000}' AND FullName LIKE @Find + '%' AND (DeactivationDate IS NULL OR DeActivationDate <= (convert(varchar,getdate(),111))) ORDER BY FullName";
+							daEmployeeResults.SelectCommand.CommandText = Common.SQLPart(SQLParts.Select, daEmployeeResults.SelectCommand.CommandText) + " WHERE ID <> '{00000000-0000-0000-0000-000000000000}' AND FullName LIKE @Find + '%' AND (DeactivationDate IS NULL OR DeActivationDate > (convert(varchar,getdate(),111))) ORDER BY FullName";
 							this.SetFindParameter(txtFind.Text);
 							daEmployeeResults.Fill(dsUsers.EmployeeResults);
 							break;
