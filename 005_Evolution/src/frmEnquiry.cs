@@ -423,6 +423,7 @@ namespace Evolution {
             this.btnProductEdit.Size = new System.Drawing.Size(28, 28);
             this.btnProductEdit.TabIndex = 72;
             this.btnProductEdit.Tag = "Edit24";
+            this.btnProductEdit.Click += new System.EventHandler(this.btnProductEdit_Click);
             // 
             // cboStatus
             // 
@@ -1053,7 +1054,7 @@ namespace Evolution {
             this.txtNoEmployees.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtNoEmployees.Caption = "# of Employees";
             this.txtNoEmployees.CaptionFont = new System.Drawing.Font("Tahoma", 8F);
-            this.dataBinding.SetControlProperty(this.txtNoEmployees, "ThemeAware");
+            this.dataBinding.SetControlProperty(this.txtNoEmployees, "Value");
             this.dataBinding.SetDataField(this.txtNoEmployees, "NoOfEmployees");
             this.txtNoEmployees.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNoEmployees.Location = new System.Drawing.Point(432, 675);
@@ -1342,7 +1343,7 @@ namespace Evolution {
             this.txtPhone2Ext.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtPhone2Ext.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dataBinding.SetControlProperty(this.txtPhone2Ext, "Text");
-            this.dataBinding.SetDataField(this.txtPhone2Ext, "Phone2");
+            this.dataBinding.SetDataField(this.txtPhone2Ext, "Phone2Ext");
             this.txtPhone2Ext.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPhone2Ext.Location = new System.Drawing.Point(213, 210);
             this.txtPhone2Ext.MaxLength = 6;
@@ -1802,6 +1803,8 @@ namespace Evolution {
         btnEnquiryMethodNew.Enabled = false;
         btnOfficeTypeNew.Enabled = false;
         btnIndustryNew.Enabled = false;
+        btnSourceNew.Enabled = false;
+        btnStatusNew.Enabled = false;
       }
       // The base runs after these settings are applied.
       base.SetSecurity(FirstRun);
@@ -1874,13 +1877,13 @@ namespace Evolution {
       // isValidating stays true while events are created, so code that checks it can tell it is
       // running inside a save.
       isValidating = true;
-      if (!this.cboStatus.IsNull&&cboStatus.Value!=OldStatusID)
+      if (!this.cboStatus.IsNull&&!object.Equals(cboStatus.Value,OldStatusID))
         clsEvolution.CreateEventItems(this.MdiParent,ID,(Guid)cboStatus.Value,EventItemTypes.ContactStatus);
-      if (!this.cboCategory.IsNull&&cboCategory.Value!=OldCategoryID)
+      if (!this.cboCategory.IsNull&&!object.Equals(cboCategory.Value,OldCategoryID))
         clsEvolution.CreateEventItems(this.MdiParent,ID,(Guid)cboCategory.Value,EventItemTypes.ContactCategory);
-      if (!this.cboLeadSource.IsNull&&cboLeadSource.Value!=OldLeadSourceID)
+      if (!this.cboLeadSource.IsNull&&!object.Equals(cboLeadSource.Value,OldLeadSourceID))
         clsEvolution.CreateEventItems(this.MdiParent,ID,(Guid)cboLeadSource.Value,EventItemTypes.ContactLeadSource);
-      if (!this.cboEnquiryMethod.IsNull&&cboEnquiryMethod.Value!=OldEnquiryMethodID)
+      if (!this.cboEnquiryMethod.IsNull&&!object.Equals(cboEnquiryMethod.Value,OldEnquiryMethodID))
         clsEvolution.CreateEventItems(this.MdiParent,ID,(Guid)cboEnquiryMethod.Value,EventItemTypes.ContactEnquiryType);
       isValidating = false;
     }

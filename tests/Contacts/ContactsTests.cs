@@ -274,6 +274,19 @@ namespace Evolution.Tests.Contacts
 		}
 
 		[Fact]
+		public void EnquirysSecondPhoneIsSavedBesideItsExtension()
+		{
+			frmEnquiry frm = Open((frmEnquiry)frmBaseForm.CreateInstance(typeof(frmEnquiry)));
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Caller, Carl");
+			Type(frm, "textBoxEx2", "555-0100");
+			Type(frm, "txtPhone2Ext", "12");
+			Assert.True((bool)Call(frm, "ValidateRecord"));
+			DataRow row = Sql("SELECT Phone2, Phone2Ext FROM Members WHERE Name = 'Caller, Carl'").Rows[0];
+			Assert.Equal(new object[] { "555-0100", "12" }, row.ItemArray);
+		}
+
+		[Fact]
 		public void SourceListSearchedAndOpened()
 		{
 			Member("Bought List Co", 9);
