@@ -342,12 +342,13 @@ namespace Evolution
 					// All new image inserts are committed together in a single transaction.
 					using (SQLTransactionEx trans = new SQLTransactionEx(con))
 					{
+						ArrayList alAddedKeys = new ArrayList();
 						IDictionaryEnumerator ie = htImageFiles.GetEnumerator();
 						while (ie.MoveNext())
 						{
-							// Only images added during this session are inserted; images loaded
-							// from the database already have rows.
-							if (ConvertEx.ToString(ie.Key).StartsWith("New") == true)
+							// Only images added during this session and not yet saved are inserted;
+							// images loaded from the database already have rows.
+							if (ConvertEx.ToString(ie.Key).StartsWith("New") == true && !alSavedImageKeys.Contains(ie.Key))
 							{
 								// A file that cannot be read is skipped, and the remaining images
 								// are still committed.
@@ -367,6 +368,7 @@ namespace Evolution
 									SqlCommand NewImageCommand = new SqlCommand("INSERT INTO KnowledgeBaseImages (KnowledgeBaseID, ModifiedByID, Image, FileName, ContentID) VALUES ('" + ID + "', '" + User.UserID + "', @Image, '" + Caltanex.SQL.Utils.SQLSafeString(Path.GetFileName(ie.Value.ToString())) + "', '" + Caltanex.SQL.Utils.SQLSafeString(ie.Key.ToString().Replace("New", "").ToString().Replace("{", "").Replace("}", "").Replace("-","")) + "')");
 									NewImageCommand.Parameters.Add("@Image", Image);
 									trans.AddCommand(NewImageCommand);
+									alAddedKeys.Add(ie.Key);
 								}
 								catch (Exception e)
 								{
@@ -375,6 +377,7 @@ namespace Evolution
 							}
 						}
 						trans.Commit();
+						alSavedImageKeys.AddRange(alAddedKeys);
 					}
 				}
 
@@ -388,6 +391,11 @@ namespace Evolution
 		/// from their cid within the document
 		/// </summary>
 		private Hashtable htImageFiles = new Hashtable();
+
+		/// <summary>
+		/// Keys of new images whose rows have already been committed in this form
+		/// </summary>
+		private ArrayList alSavedImageKeys = new ArrayList();
 
 		protected override void Dispose( bool disposing )
 		{
