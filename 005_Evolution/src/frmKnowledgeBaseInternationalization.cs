@@ -54,6 +54,10 @@ namespace Evolution
 				{
 					components.Dispose();
 				}
+				if(con != null)
+				{
+					con.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}
