@@ -106,7 +106,12 @@ namespace Evolution
 					{
 						// Each stored image gets its own temp file, keyed by upper-cased ContentID
 						// with an upper-cased path, so the CID lookup and the file-path matching
-						// in ValidateRecord both work without regard to case.
+						// in ValidateRecord both work without regard to case. A repeated ContentID keeps
+						// only the first image with that ContentID.
+						if (htImageFiles.ContainsKey(ConvertEx.ToString(dr["ContentID"]).ToUpper()))
+						{
+							continue;
+						}
 						string strFileName = System.IO.Path.GetTempFileName();
 						htImageFiles.Add(ConvertEx.ToString(dr["ContentID"]).ToUpper(), strFileName.ToUpper());
 						System.Console.WriteLine(ConvertEx.ToString(dr["ContentID"]).ToUpper());

@@ -194,7 +194,7 @@ namespace Evolution
           sContent = sContent.Replace("&lt;Articles&gt;", sRelated);
           sContent = sContent.Replace("&lt;articles&gt;", sRelated);
           // Put it all together
-          string sContent2 = "<html><head><title>" + ConvertEx.ToString(drArticle["Subject"]) + "</title></head><body>" + sContent + "</body></html>";
+          string sContent2 = "<html><head><title>" + ConvertEx.ToString(drArticle["Subject"]).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</title></head><body>" + sContent + "</body></html>";
 
           // The table must hold only this load's files, because the Closed handler deletes every
           // path in it.
@@ -213,10 +213,14 @@ namespace Evolution
                 // GetTempFileName already creates an empty file, so FileMode.Create overwrites it
                 // rather than making a second one. Each path is recorded before writing so the
                 // Closed handler deletes it even if the write fails.
+                if (htImageFiles.ContainsKey(ConvertEx.ToString(dr["ContentID"]).ToUpper()))
+                {
+                  continue;
+                }
                 string sFile = Path.GetTempFileName();
                 // Keys are upper-cased ContentIDs and the SRC value is upper-cased too, so a
                 // "cid:" reference finds its file whatever case either side uses. A repeated
-                // ContentID throws here, because Hashtable.Add rejects duplicate keys.
+                // ContentID keeps only the first image with that ContentID.
                 htImageFiles.Add(ConvertEx.ToString(dr["ContentID"]).ToUpper(), sFile.ToUpper());
 
                 Console.WriteLine(ConvertEx.ToString(dr["ContentID"]).ToUpper());
