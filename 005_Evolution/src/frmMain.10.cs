@@ -364,7 +364,7 @@ namespace Evolution {
 			}
 			// pnlCurrent is cleared in Logout, so this runs once per login. It needs a valid
 			// SelectedDockTab from the block above; with no tabs left the index would be -1.
-			if(pnlCurrent == null){
+			if(pnlCurrent == null && Toolbar.Bars["dwTasks"].SelectedDockTab > -1){
 				pnlCurrent = ((Caltanex.Panel)((DockContainerItem) Toolbar.Bars["dwTasks"].Items[Toolbar.Bars["dwTasks"].SelectedDockTab]).Control);
 				RefreshTaskBar(pnlCurrent);
 			}
