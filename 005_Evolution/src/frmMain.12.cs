@@ -678,7 +678,7 @@ namespace Evolution
                 Common.ReturnCheckedListResults(ref clbWebAccessTypes, ref sbQuery, "MemberPersons.WebAccessTypeID");
 
                 // Not searching on personnel only
-                if (optPersonnelOnly.Checked == false)
+                if (optPersonnelOnly.Checked == false && sbQuery.ToString().Contains("MemberPersons."))
                 {
                     type = frmMembers.SearchType.Personnel;
                 }
