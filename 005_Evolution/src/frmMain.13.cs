@@ -115,7 +115,7 @@ namespace Evolution {
 				if (User.NotifyOrder && Common.ReturnSecurityPermission("DockOutstandingOrders")) {
 					// The FullFillmentDirections branches decide when an order is ready. With 0, a
 					// single line the warehouse stock can cover is enough. With 2, every stocked
-					// line must still be unfulfilled. With 1, the count of coverable lines must
+					// line must be unfulfilled and covered. With 1, the count of coverable lines must
 					// reach CompanyDivisions.MinPerShipment or satisfy the same all-lines test.
 					// For example, with MinPerShipment 3, an order with 2 coverable lines out of 5
 					// stocked lines does not qualify under 1. The join on UserWarehouses limits
@@ -127,16 +127,16 @@ namespace Evolution {
 														"(FullFillmentDirections = 2 AND (SELECT COUNT(*) FROM Inventory INNER JOIN MemberOrderDetails ON Inventory.ProductID = MemberOrderDetails.ProductID " +
 														"WHERE FulFilledByID IS NULL AND MemberOrderDetails.MemberOrderID = MemberOrders.ID AND Inventory.WarehouseID = MemberOrders.WareHouseID AND MemberOrderDetails.Units <= "+
 														"Inventory.Quantity) = (SELECT COUNT(*) FROM Inventory INNER JOIN MemberOrderDetails ON Inventory.ProductID = MemberOrderDetails.ProductID WHERE "+ 
-														"MemberOrderDetails.MemberOrderID = MemberOrders.ID AND Inventory.WarehouseID = MemberOrders.WareHouseID AND " +
-														"MemberOrderDetails.Units <= Inventory.Quantity)) OR FullFillmentDirections = 1 and ((SELECT COUNT(*) FROM Inventory INNER JOIN MemberOrderDetails ON " +
+														"MemberOrderDetails.MemberOrderID = MemberOrders.ID AND Inventory.WarehouseID = MemberOrders.WareHouseID" +
+														")) OR FullFillmentDirections = 1 and ((SELECT COUNT(*) FROM Inventory INNER JOIN MemberOrderDetails ON " +
 														"Inventory.ProductID = MemberOrderDetails.ProductID WHERE FulFilledByID IS NULL AND MemberOrderDetails.MemberOrderID = MemberOrders.ID AND "+
 														"Inventory.WarehouseID = MemberOrders.WareHouseID AND MemberOrderDetails.Units <= Inventory.Quantity) >= CompanyDivisions.MinPerShipment OR " +
 														"(SELECT COUNT(*) FROM Inventory INNER JOIN MemberOrderDetails ON Inventory.ProductID = MemberOrderDetails.ProductID WHERE FulFilledByID IS NULL AND " +
 														"MemberOrderDetails.MemberOrderID = MemberOrders.ID AND Inventory.WarehouseID = MemberOrders.WareHouseID AND MemberOrderDetails.Units <= " +
 														"Inventory.Quantity) = (SELECT COUNT(*) FROM Inventory INNER JOIN MemberOrderDetails ON Inventory.ProductID = MemberOrderDetails.ProductID WHERE " +
-														"MemberOrderDetails.MemberOrderID = MemberOrders.ID AND Inventory.WarehouseID = MemberOrders.WareHouseID AND " +
-														"MemberOrderDetails.Units <= Inventory.Quantity))) AND MemberOrders.CompanyDivisionID = @CompanyDivisionID AND (MemberOrders.Modified > @LastCheckedOrders" + 
-														" OR EXISTS (SELECT MemberOrderDetails.ID FROM MemberOrderDetails WHERE Modified > @LastCheckedOrders)) AND " +
+														"MemberOrderDetails.MemberOrderID = MemberOrders.ID AND Inventory.WarehouseID = MemberOrders.WareHouseID" +
+														"))) AND MemberOrders.CompanyDivisionID = @CompanyDivisionID AND (MemberOrders.Modified > @LastCheckedOrders" + 
+														" OR EXISTS (SELECT MemberOrderDetails.ID FROM MemberOrderDetails WHERE MemberOrderDetails.MemberOrderID = MemberOrders.ID AND Modified > @LastCheckedOrders)) AND " +
 														"UserWarehouses.UserID = @UserID ORDER BY OrderDate", con)) {
 						cmd.Parameters.AddWithValue("@CompanyDivisionID", User.CompanyDivisionID);
 						cmd.Parameters.AddWithValue("@LastCheckedOrders", LastCheckedOrders);
