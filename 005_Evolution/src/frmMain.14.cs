@@ -345,11 +345,11 @@ namespace Evolution {
 				// The error window shown depends on which job last recorded errors. Nothing
 				// happens when Errors is empty or that window is gone.
 				case "mnuStatusMain":
-					if(Errors != "" && ErrorType == ErrorTypes.Updates && frmUpdateError != null && !frmUpdateError.Disposing)
+					if(Errors != "" && ErrorType == ErrorTypes.Updates && frmUpdateError != null && !frmUpdateError.IsDisposed)
 					{
 						frmUpdateError.Show();
 					}	
-					else if(Errors != "" && ErrorType == ErrorTypes.Sync && frmSyncError != null && !frmSyncError.Disposing)
+					else if(Errors != "" && ErrorType == ErrorTypes.Sync && frmSyncError != null && !frmSyncError.IsDisposed)
 					{
 						frmSyncError.Show();
 					}
