@@ -257,7 +257,7 @@ namespace Evolution
 										string[] dvs = dv.Split("\t".ToCharArray());
 										for (int j = 0; j <= cl.Items.Count - 1; j++)
 										{
-											if (((Caltanex.ComboItem) cl.Items[j]).Key.ToString() == dvs[0])
+											if ((cl.Items[j] is Caltanex.ComboItem ? ((Caltanex.ComboItem) cl.Items[j]).Key.ToString() : j.ToString()) == dvs[0])
 											{
 												if (dvs[1] == "1")
 												{
