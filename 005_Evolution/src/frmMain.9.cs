@@ -230,10 +230,9 @@ namespace Evolution
 					string strRelated = "";
 					string fpath;
 					byte[] imgObj;
-                    using (DataTable DT = SQLUtils.DataTable("SELECT Help.ID, Help.Subject FROM HelpRelatedHelp INNER JOIN Help ON HelpRelatedHelp.RelatedHelpID = Help.ID WHERE HelpRelatedHelp.HelpID = '" + ID + "'")) {
+                    using (DataTable DT = SQLUtils.DataTable("SELECT Help.ID, Help.Subject, Help.Modified AS Date FROM HelpRelatedHelp INNER JOIN Help ON HelpRelatedHelp.RelatedHelpID = Help.ID WHERE HelpRelatedHelp.HelpID = '" + ID + "'")) {
 						foreach(DataRow DTR in DT.Rows) {
-							// The query selects only ID and Subject, so reading the Date column
-							// here depends on DataRow behaviour for a missing column.
+							// Help has no Date of its own, so each related article is dated by when it was last modified.
 							StringEx.Append(ref strRelated, ConvertEx.ToDate(DTR["Date"]).ToString("MMM/d/yy") + ": " + "<A HREF = \"ARTICLE://" + DTR["ID"].ToString() + "\">" + DTR["Subject"].ToString() + "</A>", "<BR>");
 						}
 					}
