@@ -121,8 +121,7 @@ namespace Evolution
 		}
 		/// <summary>
 		/// Same name mapping as ReturnSecurityPermission, but it returns the stored setting byte.
-		/// Member type 9 has no case here, so a source contact gets the setting for the
-		/// prefix-stripped name.
+		/// Member type 9 maps to the "Source" prefix here as well.
 		/// </summary>
 		private byte ReturnSecuritySetting(string ItemName)
 		{
@@ -161,6 +160,9 @@ namespace Evolution
 					return 1;
 				case 8:
 					ItemName = "Enquiry" + ItemName;
+					break;
+				case 9:
+					ItemName = "Source" + ItemName;
 					break;
 			}
 			return Common.ReturnSecuritySetting(ItemName);
