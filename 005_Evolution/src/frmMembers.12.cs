@@ -46,6 +46,7 @@ namespace Evolution
                 {
                     //[ 	A Personal record does not exist so create it ]
                     dbPersonal.AddNew(new Caltanex.FieldValuePair("MemberID", ID));
+                    picBusinessCard.Image = null;
                 }
                 else
                 {
