@@ -507,6 +507,7 @@ namespace Evolution
 			{
 				btnAdjustmentNew.Enabled = false;
 				btnPaymentNew.Enabled = false;
+				btnLedgeDelete.Enabled = false;
 			}
 			else switch (LineType)
 				{
@@ -518,15 +519,23 @@ namespace Evolution
 
 					case ARLineTypes.Payment:
 					case ARLineTypes.PrePayment:
+					case ARLineTypes.Refund:
 						btnPaymentNew.Enabled = false;
 						btnAdjustmentNew.Enabled = ReturnSecurityPermission("ContactAllowAddAdjustment"); ;
 						btnLedgeDelete.Enabled = ReturnSecurityPermission("ContactAllowRemovePayment");
 						break;
 
 					case ARLineTypes.Adjustment:
+					case ARLineTypes.InvoiceAdjustment:
 						btnPaymentNew.Enabled = false;
 						btnAdjustmentNew.Enabled = ReturnSecurityPermission("ContactAllowAddAdjustment");
 						btnLedgeDelete.Enabled = ReturnSecurityPermission("ContactAllowRemoveAdjustment");
+						break;
+
+					case ARLineTypes.IncompleteInvoice:
+						btnPaymentNew.Enabled = false;
+						btnAdjustmentNew.Enabled = false;
+						btnLedgeDelete.Enabled = ReturnSecurityPermission("ContactAllowRemoveInvoice");
 						break;
 				}
 		}
