@@ -149,11 +149,11 @@ namespace Evolution
 			if ((User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these personnel?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) || !User.ConfirmDeletions)
 			{
 				// Each selected person's owner link is cleared and stamped as modified by the
-				// user, using the current UTC time in a 12-hour format, before the rows themselves
+				// user, using the current UTC time, before the rows themselves
 				// are deleted.
 				for (i = 0; i < fgPersonnel.Rows.Selected.Count; i++)
 				{
-					SQLUtils.ExecuteCmd("UPDATE MemberPersons SET OwnerID = NULL, Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', ModifiedByID = '" + User.UserID + "' WHERE OwnerID = '" + ((Guid) fgPersonnel.Rows.Selected[i].UserData).ToString() + "'");
+					SQLUtils.ExecuteCmd("UPDATE MemberPersons SET OwnerID = NULL, Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', ModifiedByID = '" + User.UserID + "' WHERE OwnerID = '" + ((Guid) fgPersonnel.Rows.Selected[i].UserData).ToString() + "'");
 				}
 
 				Common.DeleteRows(ref fgPersonnel, "MemberPersons");

@@ -78,7 +78,7 @@ namespace Evolution {
 				if (oldaddress != txtAddress.Text.ToString()) {
 					if (ConvertEx.ToInt(SQLUtils.Value("SELECT COUNT(*) FROM MemberPersons WHERE MemberID = '" + this.ID + "' AND Address = '" + SQLUtils.SQLSafeString(oldaddress) + "'")) > 0) {
 						if (chkIndividual.Checked || MessageBox.Show(this, "Would you like to update all personnel attached to this contact that have the previous address?", "Update Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) {
-							Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET Address = '" + SQLUtils.SQLSafeString(txtAddress.Text) + "', Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', ModifiedByID = '" + User.UserID + "' WHERE MemberID = '" + this.ID + "' AND Address = '" + SQLUtils.SQLSafeString(oldaddress) + "'", con);
+							Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET Address = '" + SQLUtils.SQLSafeString(txtAddress.Text) + "', Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', ModifiedByID = '" + User.UserID + "' WHERE MemberID = '" + this.ID + "' AND Address = '" + SQLUtils.SQLSafeString(oldaddress) + "'", con);
 						}
 					}
 				}
@@ -97,7 +97,7 @@ namespace Evolution {
 			if (oldPhone != ((TextBoxEx)sender).Text) {
 				if ((int)SQLUtils.Value("SELECT COUNT(*) AS Total FROM MemberPersons WHERE (REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(" + phoneField + ", '+', ''), '(', ''), ')', ''), ' ', ''), '-', '') = '" + SQLUtils.SQLSafeString(ConvertEx.ToNumbersOnly(oldPhone,false)) + "') AND MemberID = '" + this.ID + "'") > 0) {
 					if (chkIndividual.Checked || MessageBox.Show(this, "Would you like to update all personnel attached to this contact that have the previous phone number?", "Update Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) {
-						Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET " + phoneField + " = '" + SQLUtils.SQLSafeString(((TextBoxEx)sender).Text) + "', Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', ModifiedByID = '" + User.UserID + "' WHERE (REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(" + phoneField + ", '+', ''), '(', ''), ')', ''), ' ', ''), '-', '') = '" + SQLUtils.SQLSafeString(ConvertEx.ToNumbersOnly(oldPhone,false)) + "') AND MemberID = '" + this.ID + "'", con);
+						Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET " + phoneField + " = '" + SQLUtils.SQLSafeString(((TextBoxEx)sender).Text) + "', Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', ModifiedByID = '" + User.UserID + "' WHERE (REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(" + phoneField + ", '+', ''), '(', ''), ')', ''), ' ', ''), '-', '') = '" + SQLUtils.SQLSafeString(ConvertEx.ToNumbersOnly(oldPhone,false)) + "') AND MemberID = '" + this.ID + "'", con);
 					}	
 				}
 			}
@@ -201,11 +201,11 @@ namespace Evolution {
 						// if ShouldInactivate is true then update that contact
 						if (ConvertEx.ToBool(SQLUtils.Value("ContactStatuses","ShouldInactivate",cboStatus.Value))) {
 							dataBinding.SetField("InactivationDate", DateTime.Today);
-							Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET Active = 0, WebLogin = '', WebPassword = '', WebAccessTypeID = NULL, Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', ModifiedByID = '" + User.UserID + "' WHERE MemberID = '" + this.ID + "'",con);
+							Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET Active = 0, WebLogin = '', WebPassword = '', WebAccessTypeID = NULL, Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', ModifiedByID = '" + User.UserID + "' WHERE MemberID = '" + this.ID + "'",con);
 						}
 						else if (ConvertEx.ToBool(SQLUtils.Value("ContactStatuses","ShouldActivate",cboStatus.Value)) && (!Validation.Null(dataBinding["InactivationDate"]))) {
 							dataBinding["InactivationDate"] = System.DBNull.Value;
-							Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET Active = 1, Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', ModifiedByID = '" + User.UserID + "' WHERE MemberID = '" + this.ID + "'",con);
+							Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET Active = 1, Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', ModifiedByID = '" + User.UserID + "' WHERE MemberID = '" + this.ID + "'",con);
 						}
 						base.Changed = true;
 						ValidateRecord(tabs.SelectedTab);
@@ -290,7 +290,7 @@ namespace Evolution {
 			if (oldWWW != txtWWW.Text.ToString()) {
 				if ((int)SQLUtils.Value("SELECT COUNT(*) FROM MemberPersons WHERE MemberID = '" + this.ID + "' AND SiteURL = '" + SQLUtils.SQLSafeString(oldWWW) + "'") > 0) {
 					if (chkIndividual.Checked || MessageBox.Show(this, "Would you like to update all personnel attached to this contact that have the previous web address?", "Update Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) {
-						Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET SiteURL = '" + SQLUtils.SQLSafeString(txtWWW.Text) + "', Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', ModifiedByID = '" + User.UserID + "' WHERE MemberID = '" + this.ID + "' AND SiteURL = '" + SQLUtils.SQLSafeString(oldWWW) + "'", con);
+						Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberPersons SET SiteURL = '" + SQLUtils.SQLSafeString(txtWWW.Text) + "', Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', ModifiedByID = '" + User.UserID + "' WHERE MemberID = '" + this.ID + "' AND SiteURL = '" + SQLUtils.SQLSafeString(oldWWW) + "'", con);
 					}
 				}
 			}
@@ -511,7 +511,7 @@ namespace Evolution {
 
 			if ((User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these order(s)?", "Delete Confirmation", MessageBoxButtons.YesNo)== DialogResult.Yes) || (!User.ConfirmDeletions)) {
 				foreach (C1.Win.C1FlexGrid.Row row in fgOrders.Rows.Selected) {
-				    SQLUtils.ExecuteCmd("UPDATE MemberOrders SET FullFillmentDirections = 3, Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', ModifiedByID = '" + User.UserID + "' WHERE ID = '" + fgOrders[row.Index, "ID"].ToString() + "'");
+				    SQLUtils.ExecuteCmd("UPDATE MemberOrders SET FullFillmentDirections = 3, Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', ModifiedByID = '" + User.UserID + "' WHERE ID = '" + fgOrders[row.Index, "ID"].ToString() + "'");
 				}
 				Common.DeleteRows(ref fgOrders, "MemberOrders");
 			}			

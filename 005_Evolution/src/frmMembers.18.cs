@@ -285,7 +285,7 @@ namespace Evolution {
             //add history item
             SQLUtils.ExecuteCmd("INSERT INTO History (ItemID, UserID, Description, ModifiedByID) VALUES ('" + Caltanex.SQL.Utils.SQLSafeString(fgAppointments.Rows.Selected[0].UserData.ToString()) + "', '" + (Guid)User.UserID + "', 'Appointment was moved to planned.', '" + (Guid)User.UserID + "')");
             //change status
-            SQLUtils.ExecuteCmd("UPDATE Appointments SET Status = 0, [Date] = '" + DateTime.Today.AddDays(15).ToString("yyyy-MM-dd") + "', Booked = 0, Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', ModifiedByID = '" + (Guid)User.UserID + "' WHERE ID = '" + Caltanex.SQL.Utils.SQLSafeString(fgAppointments.Rows.Selected[0].UserData.ToString()) + "'");
+            SQLUtils.ExecuteCmd("UPDATE Appointments SET Status = 0, [Date] = '" + DateTime.Today.AddDays(15).ToString("yyyy-MM-dd") + "', Booked = 0, Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', ModifiedByID = '" + (Guid)User.UserID + "' WHERE ID = '" + Caltanex.SQL.Utils.SQLSafeString(fgAppointments.Rows.Selected[0].UserData.ToString()) + "'");
             //refresh
             tabs_SelectedIndexChanged(tabs, EventArgs.Empty);
         }

@@ -350,7 +350,7 @@ namespace Evolution
 				Caltanex.SQL.Utils.ExecuteCmd(
 					"UPDATE MemberPersons SET PlainTextOnly = " + 
 					ConvertEx.ToByte(chkPlainText.Checked) +
-					", Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") +
+					", Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
 					"', ModifiedByID = '" + User.UserID +
 					"' WHERE MemberID = '" + ID +"'", con );
 			}

@@ -445,7 +445,7 @@ namespace Evolution
 		{
 			// The photo is cleared straight in the database, with no confirmation and no
 			// validation step.
-			SQLUtils.ExecuteCmd("UPDATE Products SET Photo = null, Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', ModifiedByID = '" + User.UserID + "' WHERE ID = '" + ID.ToString() + "'");
+			SQLUtils.ExecuteCmd("UPDATE Products SET Photo = null, Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', ModifiedByID = '" + User.UserID + "' WHERE ID = '" + ID.ToString() + "'");
 			picPhoto.Image = null;
 		}
 

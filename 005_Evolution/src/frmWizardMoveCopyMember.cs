@@ -421,7 +421,7 @@ namespace Evolution
                             SQLUtils.ExecuteCmd("INSERT INTO MemberNotes (ModifiedByID, MemberID, UserID, [Date], Message) Values ('" +
                                                 User.UserID + "', '" + fg[fg.Row, "ID"] + "', '" +
                                                 SQLUtils.Value("Members", "ModifiedByID", fg[fg.Row, "ID"]) + "', '" +
-                                                DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', '" +
+                                                DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', '" +
                                                 Caltanex.SQL.Utils.SQLSafeString(Caltanex.Text.HTML.PlainText(SQLUtils.Value("Members", "Notes", fg[fg.Row, "ID"]).ToString())) + "')");
 
                         //Insert Into MemberTypeHistory for Type Updates...                        
@@ -435,9 +435,7 @@ namespace Evolution
 
                     case 2:     // Convert All Records...
 
-                        // Notes are carried over only when leaving type 8. The "yyyy/MM/dd
-                        // hh:mm:ss tt" format is 12-hour, so 14:05 UTC is written as "02:05:00
-                        // PM".
+                        // Notes are carried over only when leaving type 8.
                         if (Membertype == 8 &&
                             Caltanex.ConvertEx.ToByte(cboMemberType.Value) != 8)
                         {
@@ -451,7 +449,7 @@ namespace Evolution
                                         SQLUtils.ExecuteCmd("INSERT INTO MemberNotes (ModifiedByID, MemberID, UserID, [Date], Message) Values ('" +
                                                             User.UserID + "', '" + dr["ID"].ToString() + "', '" +
                                                             dr["ModifiedByID"].ToString() + "', '" +
-                                                            DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', '" +
+                                                            DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', '" +
                                                             Caltanex.SQL.Utils.SQLSafeString(Caltanex.Text.HTML.PlainText(dr["Notes"].ToString())) + "')");
                                 }
                             }
@@ -508,7 +506,7 @@ namespace Evolution
                                     SQLUtils.ExecuteCmd("INSERT INTO MemberNotes (ModifiedByID, MemberID, UserID, [Date], Message) Values ('" +
                                                         User.UserID + "', '" + fg[r.Index, "ID"] + "', '" +
                                                         SQLUtils.Value("Members", "ModifiedByID", fg[r.Index, "ID"]) + "', '" +
-                                                        DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', '" +
+                                                        DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', '" +
                                                         Caltanex.SQL.Utils.SQLSafeString(Caltanex.Text.HTML.PlainText(SQLUtils.Value("Members", "Notes", fg[r.Index, "ID"]).ToString())) + "')");
 
                                 //Insert Into MemberTypeHistory for Type Updates... 
@@ -831,7 +829,7 @@ namespace Evolution
                 SQLUtils.ExecuteCmd("INSERT INTO MemberNotes (ModifiedByID, MemberID, UserID, [Date], Message) Values ('" +
                                     User.UserID + "', '" + NewID + "', '" +
                                     SQLUtils.Value("Members", "ModifiedByID", OldID) + "', '" +
-                                    DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', '" +
+                                    DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', '" +
                                     Caltanex.SQL.Utils.SQLSafeString(Caltanex.Text.HTML.PlainText(SQLUtils.Value("Members", "Notes", OldID).ToString())) + "')");
 
             //Update Email
