@@ -481,7 +481,7 @@ namespace Evolution
 				var FileDocument = new byte[Convert.ToInt32(Stream.Length)];
 				Stream.Read(FileDocument, 0, Convert.ToInt32(Stream.Length));
 				Stream.Flush();
-				picBusinessCard.Image =  Image.FromStream(Stream);
+				picBusinessCard.Image =  Image.FromStream(new MemoryStream(FileDocument));
 				Stream.Close();
 				dbPersonal.SetField("BusinessCard", FileDocument);
 				Changed = true;
@@ -498,7 +498,7 @@ namespace Evolution
 			var FileDocument = new byte[Convert.ToInt32(Stream.Length)];
 			Stream.Read(FileDocument, 0, Convert.ToInt32(Stream.Length));
 			Stream.Flush();
-			picBusinessCard.Image =  Image.FromStream(Stream);
+			picBusinessCard.Image =  Image.FromStream(new MemoryStream(FileDocument));
 			Stream.Close();
 			dbPersonal.SetField("BusinessCard", FileDocument);
 			File.Delete(Filename);
