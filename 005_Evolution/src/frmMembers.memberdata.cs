@@ -51,6 +51,9 @@ namespace Evolution
 			//Display pre-payments and bill payments
 			using (DataTable dt = new DataTable())
 			{
+				dt.Columns.Add("ItemID", typeof(string));
+				dt.Columns.Add("AllocationDate", typeof(DateTime));
+
 				// Credit and Debit are flipped by ItemType band: below 100 and 200 and up, a
 				// positive journal Debit lands in Credit; between 100 and 199 a positive Debit
 				// lands in Debit. Payment lines therefore show the same figure on opposite sides

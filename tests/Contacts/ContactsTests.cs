@@ -526,6 +526,19 @@ namespace Evolution.Tests.Contacts
 			Tab(frm, "pnlAP");
 		}
 
+		[Fact]
+		public void PayablesLedgerShowsTheSuppliersPrePayment()
+		{
+			Guid id = Member("Paper Supplier", 1), type = Guid.NewGuid(), payment = Guid.NewGuid(), account = Guid.NewGuid();
+			office.Execute("INSERT INTO PaymentTypes (ID, Name, ItemType) VALUES (@p0, 'Cheque', 50)", type);
+			office.Execute("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name) VALUES (@p0, @p1, 'Prepaid')", account, User.CompanyDivisionID);
+			office.Execute("INSERT INTO Payments (ID, MemberID, PaymentTypeID, DateOfPayment, Amount, CheckNo) VALUES (@p0, @p1, @p2, @p3, 40, '17')", payment, id, type, DateTime.Today);
+			office.Execute("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, ItemID, Debit) VALUES (@p0, @p1, 40)", account, payment);
+			frmMembers frm = Open(new frmMembers(id));
+			Tab(frm, "pnlAP");
+			Assert.Equal("Pre-Payment: Cheque", Grid(frm, "fgAP")[1, 2]);
+		}
+
 		Guid DocumentCategory()
 		{
 			return Add("Categories", "Name", "Contracts", "CategoryType", 14);
