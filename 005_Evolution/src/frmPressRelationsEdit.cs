@@ -954,6 +954,7 @@ namespace Evolution
       this.btnLoadTemplate.Name = "btnLoadTemplate";
       this.btnLoadTemplate.Size = new System.Drawing.Size(24, 24);
       this.btnLoadTemplate.TabIndex = 317;
+      this.btnLoadTemplate.Click += new System.EventHandler(this.btnLoadTemplate_Click);
       // 
       // htmlRelease
       // 
