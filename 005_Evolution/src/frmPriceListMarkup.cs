@@ -381,20 +381,18 @@ namespace Evolution
 					DataRow[] rows = dt.Select("ID = '" + Items[i] + "'");
 					if(dt.Columns.Contains("Discount")) 
 					{
-						// Tables with a Discount column keep the adjusted price in Cost and the
-						// change in Discount. Marking up 10 by 2 gives Cost 12 and Discount -2.
+						// Tables with a Discount column keep the list price in Cost and the
+						// change in Discount. Marking up 10 by 2 gives Cost 10 and Discount -2.
 						cost = Convert.ToDecimal(rows[0]["Cost"]);
 						if (optMarkUp.Checked)
 						{
 							price = cost + value;
 							rows[0]["Discount"] = -value;
-							rows[0]["Cost"] = price;
 						}
 						else if (optDiscount.Checked)
 						{
 							price = cost - value;
 							rows[0]["Discount"] = value;
-							rows[0]["Cost"] = price;
 						}
 					}
 					else
@@ -432,18 +430,16 @@ namespace Evolution
 						if (optMarkUp.Checked)
 						{
 							value = Convert.ToDecimal(txtPercent.Value);
-							// The percentage is used as a fraction. 0.1 on a cost of 20 gives 22
-							// and Discount -2; discounting gives 18 and Discount 2.
+							// The percentage is used as a fraction. 0.1 on a cost of 20 gives a price
+							// of 22 and Discount -2; discounting gives 18 and Discount 2.
 							price = cost + (cost * value);
 							rows[0]["Discount"] = cost - price;
-							rows[0]["Cost"] = price;
 						}
 						else if (optDiscount.Checked)
 						{
 							value = Convert.ToDecimal(txtPercent.Value);
 							price =  cost - (cost * value);
 							rows[0]["Discount"] = cost - price;
-							rows[0]["Cost"] = price;
 						}
 					}
 					else
