@@ -515,7 +515,7 @@ namespace Evolution
                     "today's date?", "Open Revisions", MessageBoxButtons.YesNo) == DialogResult.No) return;
 
                 using (SqlCommand cmd = new SqlCommand(@"UPDATE PriceListRevisions SET Modified = GETUTCDATE(), " +
-                    "EndDate = (convert(varchar,getdate(),111)) WHERE PriceListID = @PriceListID", con))
+                    "EndDate = (convert(varchar,getdate(),111)) WHERE PriceListID = @PriceListID AND EndDate IS NULL", con))
                 {
                     cmd.Parameters.AddWithValue("@PriceListID", ID);
                     // Open the connection only if it was closed, and close it only in that case,

@@ -737,6 +737,24 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void NewRevisionClosesOnlyTheOpenRevisionsOfAPriceList()
+		{
+			Guid list = (Guid)Value("SELECT DefaultPriceList FROM Products WHERE ID = @p0", Product("R-1", 10m)), closed = Guid.NewGuid();
+			office.Execute("UPDATE PriceListRevisions SET Description = 'Current' WHERE PriceListID = @p0", list);
+			office.Execute("INSERT INTO PriceListRevisions (ID, PriceListID, StartDate, EndDate, Description, Type) VALUES (@p0, @p1, @p2, @p3, 'Last month', 0)", closed, list,
+				DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-2));
+
+			// A new revision of the list, its open revision closed today as the user agrees to.
+			frmPriceLists lists = Open((frmPriceLists)frmBaseForm.CreateInstance(typeof(frmPriceLists), list));
+			Tab(lists, "pnlRevisions");
+			Messages(() => Click(lists, "btnRevisionNew"));
+			Opened<frmAddPriceListRevision>();
+
+			Assert.Equal(DateTime.Today.AddDays(-2), Convert.ToDateTime(Value("SELECT EndDate FROM PriceListRevisions WHERE ID = @p0", closed)).Date);
+			Assert.Equal(DateTime.Today, Convert.ToDateTime(Value("SELECT EndDate FROM PriceListRevisions WHERE PriceListID = @p0 AND ID <> @p1", list, closed)).Date);
+		}
+
+		[Fact]
 		public void QuoteLineOfAProductWithoutPriceListOrDivisionInfoTakesItsListPrice()
 		{
 			Guid product = Product("L-2", 25m), customer = Member("New Customer", 0);
