@@ -66,6 +66,10 @@ namespace Evolution
 		{
 			if( disposing )
 			{
+				if (this.rpt != null)
+				{
+					this.rpt.DataSourceRowChanged -= new DevExpress.XtraReports.UI.DataSourceRowEventHandler(this.OnDataSourceRowChanged);
+				}
 				if (components != null) 
 				{
 					components.Dispose();
