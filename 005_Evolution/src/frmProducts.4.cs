@@ -406,7 +406,7 @@ namespace Evolution
             }
             this.Changed = true;
             // The shipment button follows whether the edited row now has a supplier member.
-            this.btnAddToShipment.Enabled = !Caltanex.Validation.Null(this.fgSuppliers[e.Row, "MemberID"]);
+            this.btnAddToShipment.Enabled = !Caltanex.Validation.Null(this.fgSuppliers[e.Row, "MemberID"]) && Common.ReturnSecurityPermission("ProductAllowAddOrder");
         }
         private void btnInventoryAddProductToShipment_Click(object sender, System.EventArgs e)
         {
