@@ -138,7 +138,7 @@ namespace Evolution
 		#region Valuation
 		private void btnValuationDelete_Click(object sender, System.EventArgs e)
 		{
-			if (Common.ReturnSecurityPermission("ProductAllowAddRemoveValuation"))
+			if (Common.ReturnSecurityPermission("ProductAllowRemoveValuations"))
 			{
 				if ((User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these valuation(s)?", "Delete Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) | (!User.ConfirmDeletions))
 				{
