@@ -98,10 +98,10 @@ namespace Evolution
 					this.dataBinding["ContactOwnerType"] = 1;
 				}
 
-				// UpdateRecord returning false leaves Changed set, so isNew stays true and the
-				// record is still treated as unsaved and new.
+				// UpdateRecord returning false leaves Changed set, so isNew keeps its value and the
+				// record is still treated as unsaved.
 				this.Changed = !this.UpdateRecord();
-				this.isNew = this.Changed;
+				this.isNew = this.isNew && this.Changed;
 
 				return !this.Changed;
 			}
