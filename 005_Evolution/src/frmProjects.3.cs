@@ -82,6 +82,7 @@ namespace Evolution
 		private void BudgetDisplayItems(DataTable dt, Guid ParentID, int Level)
 		{
 			DataRow[] Rows;
+			ArrayList Visited = new ArrayList();
 
 			// Top-level rows are those with no ParentID; any other ParentID is matched as text, so
 			// the Guid must format the same way the column compares.
@@ -117,7 +118,11 @@ namespace Evolution
 					// Children are found by matching their ParentID against this row's ItemID, so
 					// the recursion stops only when no row names this item as parent; a cycle in
 					// ParentID would never end.
-					BudgetDisplayItems(dt, (Guid) dr["ItemID"],  Level+1);
+					if (! Visited.Contains(dr["ItemID"]))
+					{
+						Visited.Add(dr["ItemID"]);
+						BudgetDisplayItems(dt, (Guid) dr["ItemID"],  Level+1);
+					}
 				}
 			}
 		}
@@ -173,6 +178,7 @@ namespace Evolution
 		private void ExpensesDisplayItems(DataTable dt, Guid ParentID, int Level)
 		{
 			DataRow[] Rows;
+			ArrayList Visited = new ArrayList();
 
 			if (ParentID.Equals(Guid.Empty))
 				Rows = dt.Select("ParentID IS NULL");
@@ -199,9 +205,13 @@ namespace Evolution
 					fgExpenses.Rows[ fgExpenses.Rows.Count - 1].IsNode			= true;
 					fgExpenses.Rows[ fgExpenses.Rows.Count - 1].Node.Level		= Level + 1;
 
-					// Recursion runs on ItemID, so an item with several expenses is searched once
-					// per expense, and its sub-items are listed again under each one.
-					ExpensesDisplayItems(dt, (Guid) dr["ItemID"],  Level+1);
+					// Recursion runs on ItemID, once per distinct item, so an item with several
+					// expenses has its sub-items listed only once.
+					if (! Visited.Contains(dr["ItemID"]))
+					{
+						Visited.Add(dr["ItemID"]);
+						ExpensesDisplayItems(dt, (Guid) dr["ItemID"],  Level+1);
+					}
 				}
 			}
 		}
@@ -265,7 +275,7 @@ namespace Evolution
 						// Criteria stays empty and the query ends up with "()" in it.
 						for (int i = 0; i < ActualSubordianates.Count; i++)
 						{
-							Criteria = Caltanex.Text.StringEx.Append(Criteria, "UserID = '" + ActualSubordianates[i].ToString() + "'", ", OR ");
+							Criteria = Caltanex.Text.StringEx.Append(Criteria, "UserID = '" + ActualSubordianates[i].ToString() + "'", " OR ");
 						}
 						// Messages with no UserID are visible to every manager; personal messages
 						// are still limited to their owner, as in every branch.
