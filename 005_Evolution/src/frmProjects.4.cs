@@ -343,18 +343,34 @@ namespace Evolution
 			ResumeLayout();
 		}
 
+		private void DeleteSelectedTaskItems()
+		{
+			for (int i = 0; i < fgTasks.Rows.Selected.Count; i++)
+			{
+				switch (fgTasks.Rows.Selected[i]["Type"].ToString().ToLower())
+				{
+					case "task":
+						SQLUtils.ExecuteCmd("DELETE FROM Tasks WHERE ID = '" + fgTasks.Rows.Selected[i]["ItemID"] + "'");
+						break;
+					case "appointment":
+						SQLUtils.ExecuteCmd("DELETE FROM Email WHERE ID = '" + fgTasks.Rows.Selected[i]["ItemID"] + "'");
+						break;
+				}
+			}
+		}
+
 		private void btnDeleteTask_Click(object sender, System.EventArgs e)
 		{
 			bool complete = false;
 
-			// Only the first selected row's type and item are deleted from their own table. The
-			// grid rows are then removed through ProjectDetails.
+			// The first selected row's type chooses the confirmation; each selected item is then
+			// deleted from its own table. The grid rows are then removed through ProjectDetails.
 			switch (fgTasks.Rows.Selected[0]["Type"].ToString().ToLower())
 			{
 				case "task":
   					if((User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these tasks(s)?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) || User.ConfirmDeletions == false)
 					{
-						SQLUtils.ExecuteCmd("DELETE FROM Tasks WHERE ID = '" + fgTasks.Rows.Selected[0]["ItemID"] + "'");
+						DeleteSelectedTaskItems();
 						complete = true;
 					}
 					break;
@@ -362,7 +378,7 @@ namespace Evolution
 					if((User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these appointments(s)?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) || User.ConfirmDeletions == false)
 					{
 						// Appointment items are deleted from the Email table.
-						SQLUtils.ExecuteCmd("DELETE FROM Email WHERE ID = '" + fgTasks.Rows.Selected[0]["ItemID"] + "'");
+						DeleteSelectedTaskItems();
 						complete = true;
 					}
 					break;
