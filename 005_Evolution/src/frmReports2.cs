@@ -2186,7 +2186,7 @@ namespace Evolution {
 							if(this.CustomReportID != Guid.Empty) {
 								rpt = new Evolution.Reports.Orders.rptOrdersByCustomer(this.CustomReportID, Filter, OrderBy, Friendly);
 							} else {
-								rpt = new Evolution.Reports.Orders.rptOrdersByCustomer(Filter, Friendly, false);
+								rpt = new Evolution.Reports.Orders.rptOrdersByCustomer(Filter, Friendly, true);
 							}
 							break;
 						case "RPTINVENTORYALLOCATEDBYPRODUCT":
