@@ -1211,7 +1211,7 @@ namespace Evolution
 
 				if (Validation.Null(RegionID) == false) 
 				{
-					dt = new DataTableDictionary("SELECT DISTINCT Products.ID, ProductName = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "' AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + ") ORDER By ProductName", "ID", "ProductName", cn);
+					dt = new DataTableDictionary("SELECT DISTINCT Products.ID, ProductName = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "' AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + " ORDER By ProductName", "ID", "ProductName", cn);
 				} 
 				else 
 				{
@@ -1229,7 +1229,7 @@ namespace Evolution
 			object RegionID = Evolution.SQLUtils.Value("SELECT RegionID FROM CompanyDivisionLanguages WHERE (CompanyDivisionID = '" + CompanyDivisionID + "') AND (isDefault = 1)");
 			if (Validation.Null(RegionID) == false) 
 			{
-				dr = Evolution.SQLUtils.DataReader("SELECT DISTINCT Products.ID, ProductName = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "' AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + ") ORDER By ProductName");
+				dr = Evolution.SQLUtils.DataReader("SELECT DISTINCT Products.ID, ProductName = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "' AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + " ORDER By ProductName");
 			} 
 			else 
 			{

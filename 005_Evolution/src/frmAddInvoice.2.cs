@@ -130,7 +130,7 @@ namespace Evolution
 			fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary();
 			object RegionID = SQLUtils.Value("SELECT RegionID FROM CompanyDivisionLanguages WHERE (CompanyDivisionID = '" + cboFrom.Value + "') AND (isDefault = 1)");
 			if (!Validation.Null(RegionID))
-				((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(ProductID, SQLUtils.StringValue("SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (Products.ID = '" + ProductID + "') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + ")"));
+				((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(ProductID, SQLUtils.StringValue("SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + " WHERE (Products.ID = '" + ProductID + "')"));
 			else
 				((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(ProductID, SQLUtils.StringValue("SELECT Products.Model + ' - ' + Products.Name AS Name FROM Products WHERE Products.ID = '" + ProductID + "'"));
 
@@ -153,7 +153,7 @@ namespace Evolution
 				object o = SQLUtils.Value("SELECT RegionID FROM CompanyDivisionLanguages WHERE (CompanyDivisionID = '" + cboFrom.Value + "') AND (isDefault = 1)");
 				if(!Validation.Null(o))
 				{
-					fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM InvoiceDetails INNER JOIN Products ON InvoiceDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (InvoiceDetails.InvoiceID = '" + ID + "') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + o.ToString() + ") ORDER BY ProductDivisionInfo.Model, ProductDivisionInfo.Name", "ID", "Name", con);
+					fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM InvoiceDetails INNER JOIN Products ON InvoiceDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + o.ToString() + " WHERE (InvoiceDetails.InvoiceID = '" + ID + "') ORDER BY ProductDivisionInfo.Model, ProductDivisionInfo.Name", "ID", "Name", con);
 				}
 				else
 				{

@@ -259,13 +259,13 @@ namespace Evolution
 
                             ((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(((Guid)det["ProductID"]),
                                                                                                         SQLUtils.StringValue(
-                                                                                                            "SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (Products.ID = '" +
-                                                                                                            det["ProductID"] +
-                                                                                                            "') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" +
+                                                                                                            "SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" +
                                                                                                             this.cboFrom.Value +
                                                                                                             "') AND ProductDivisionInfo.RegionID = " +
                                                                                                             languageID.ToString() +
-                                                                                                            ")"));
+                                                                                                            " WHERE (Products.ID = '" +
+                                                                                                            det["ProductID"] +
+                                                                                                            "')"));
                         else
 
                             ((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(((Guid)det["ProductID"]),
@@ -347,13 +347,13 @@ namespace Evolution
 
                         ((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(((Guid)det["ProductID"]),
                                                                                                     SQLUtils.StringValue(
-                                                                                                        "SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (Products.ID = '" +
-                                                                                                        det["ProductID"] +
-                                                                                                        "') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" +
+                                                                                                        "SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" +
                                                                                                         this.cboFrom.Value +
                                                                                                         "') AND ProductDivisionInfo.RegionID = " +
                                                                                                         languageID.ToString() +
-                                                                                                        ")"));
+                                                                                                        " WHERE (Products.ID = '" +
+                                                                                                        det["ProductID"] +
+                                                                                                        "')"));
                     else
 
                         ((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(((Guid)det["ProductID"]),
@@ -431,13 +431,13 @@ namespace Evolution
 
                         ((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(((Guid)det["ProductID"]),
                                                                                                     SQLUtils.StringValue(
-                                                                                                        "SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (Products.ID = '" +
-                                                                                                        det["ProductID"] +
-                                                                                                        "') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" +
+                                                                                                        "SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" +
                                                                                                         this.cboFrom.Value +
                                                                                                         "') AND ProductDivisionInfo.RegionID = " +
                                                                                                         languageID.ToString() +
-                                                                                                        ")"));
+                                                                                                        " WHERE (Products.ID = '" +
+                                                                                                        det["ProductID"] +
+                                                                                                        "')"));
                     else
 
                         ((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(((Guid)det["ProductID"]),

@@ -207,7 +207,7 @@ namespace Evolution
 						// instead of per-division names.
 						if(!Validation.Null(RegionID))
 						{
-							((Caltanex.SQL.DataTableDictionary)this.fgDetails.Cols["ProductID"].DataMap).Add((Guid)R["ProductID"],SQLUtils.StringValue("SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (Products.ID = '"+R["ProductID"]+"') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '"+this.cboFrom.Value+"') AND ProductDivisionInfo.RegionID = "+RegionID.ToString()+")"));
+							((Caltanex.SQL.DataTableDictionary)this.fgDetails.Cols["ProductID"].DataMap).Add((Guid)R["ProductID"],SQLUtils.StringValue("SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '"+this.cboFrom.Value+"') AND ProductDivisionInfo.RegionID = "+RegionID.ToString()+" WHERE (Products.ID = '"+R["ProductID"]+"')"));
 						}
 						else
 						{
@@ -282,7 +282,7 @@ namespace Evolution
 
 					if(!Validation.Null(RegionID))
 					{
-						((Caltanex.SQL.DataTableDictionary)this.fgDetails.Cols["ProductID"].DataMap).Add((Guid)R["ProductID"],SQLUtils.StringValue("SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (Products.ID = '"+R["ProductID"]+"') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '"+this.cboFrom.Value+"') AND ProductDivisionInfo.RegionID = "+RegionID.ToString()+")"));
+						((Caltanex.SQL.DataTableDictionary)this.fgDetails.Cols["ProductID"].DataMap).Add((Guid)R["ProductID"],SQLUtils.StringValue("SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '"+this.cboFrom.Value+"') AND ProductDivisionInfo.RegionID = "+RegionID.ToString()+" WHERE (Products.ID = '"+R["ProductID"]+"')"));
 					}
 					else
 					{
@@ -329,7 +329,7 @@ namespace Evolution
                 
 				if(!Validation.Null(RegionID))
 				{
-					this.fgDetails.Cols["ProductID"].DataMap=new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM MemberOrderDetails INNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (MemberOrderDetails.MemberOrderID = '"+ID+"') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '"+this.cboFrom.Value+"') AND ProductDivisionInfo.RegionID = "+RegionID.ToString()+") ORDER BY ProductDivisionInfo.Model, ProductDivisionInfo.Name","ID","Name",con);
+					this.fgDetails.Cols["ProductID"].DataMap=new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM MemberOrderDetails INNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '"+this.cboFrom.Value+"') AND ProductDivisionInfo.RegionID = "+RegionID.ToString()+" WHERE (MemberOrderDetails.MemberOrderID = '"+ID+"') ORDER BY ProductDivisionInfo.Model, ProductDivisionInfo.Name","ID","Name",con);
 				}
 				else
 				{

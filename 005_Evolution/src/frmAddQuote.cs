@@ -141,11 +141,10 @@ namespace Evolution {
 				// product name is used when one exists. Otherwise the plain Products name is used.
 				if(!Validation.Null(regionID)) {
 					this.fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary(
-						"SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM MemberQuoteDetails INNER JOIN Products ON MemberQuoteDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (MemberQuoteDetails.MemberQuoteID = '" +
-						ID + "') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" +
+						"SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM MemberQuoteDetails INNER JOIN Products ON MemberQuoteDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" +
 						cboFrom.Value +
 						"') AND ProductDivisionInfo.RegionID = " + regionID.ToString() +
-						") ORDER BY Name", "ID", "Name", con
+						" WHERE (MemberQuoteDetails.MemberQuoteID = '" + ID + "') ORDER BY Name", "ID", "Name", con
 					);
 				} else {
 					this.fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary(

@@ -258,9 +258,8 @@ namespace Evolution
 						// CASE then uses the base model and name. Rows for this division must also
 						// match its default region.
 						return Caltanex.SQL.Utils.StringValue("SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID " +
-							"WHERE (Products.ID = '" + ProductID + "') " +
-							"AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR " +
-							"(ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + ")", con);
+							"AND (ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + " " +
+							"WHERE (Products.ID = '" + ProductID + "')", con);
 					}
 					else {
 						return Caltanex.SQL.Utils.StringValue("SELECT Products.Model + ' - ' + Products.Name AS Name FROM CompanyDivisions " +
@@ -337,15 +336,15 @@ namespace Evolution
 						// The join can give more than one row per product. DISTINCT folds only
 						// identical ID and Name pairs, and TOP 10 caps the list.
 						daMemberList.SelectCommand.CommandText = "SELECT DISTINCT TOP 10 Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID " +
+							"AND (ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + " " +
 							"WHERE (ProductDivisionInfo.Name LIKE @Search + '%' OR ProductDivisionInfo.Model LIKE @Search + '%' OR Products.Name LIKE @Search + '%' OR Products.Model LIKE @Search + '%') " +
-							"AND (" + Filter + ") AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR " +
-							"(ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + " AND (Products.Deleted = 0)) ORDER By Name";
+							"AND (" + Filter + ") AND (Products.Deleted = 0) ORDER By Name";
 					}
 					else {
 						daMemberList.SelectCommand.CommandText = "SELECT DISTINCT TOP 10 Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID " +
+							"AND (ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + " " +
 							"WHERE (ProductDivisionInfo.Name LIKE @Search + '%' OR ProductDivisionInfo.Model LIKE @Search + '%' OR Products.Name LIKE @Search + '%' OR Products.Model LIKE @Search + '%') " +
-							"AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR " +
-							"(ProductDivisionInfo.CompanyDivisionID = '" + CompanyDivisionID + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + " AND (Products.Deleted = 0)) ORDER By Name";
+							"AND (Products.Deleted = 0) ORDER By Name";
 					}
 				}
 				else {
