@@ -1132,7 +1132,7 @@ ORDER BY Warehouses.Name";
 
         private void btnValuationDelete_Click(object sender, EventArgs e)
         {
-            if (Common.ReturnSecurityPermission("ProductAllowAddRemoveValuation"))
+            if (Common.ReturnSecurityPermission("ProductAllowAddRemoveValuations"))
             {
                 if ((User.ConfirmDeletions == true && MessageBox.Show(this, "Are you sure you wish to delete these valuation(s)?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) || User.ConfirmDeletions == false)
                 {
@@ -1154,7 +1154,7 @@ ORDER BY Warehouses.Name";
                 ((Caltanex.SQL.DataTableDictionary)fgSuppliers.Cols["MemberID"].DataMap).Add(fgSuppliers[e.Row, e.Col], ((fgSearchCombo)fgSuppliers.Cols["MemberID"].Editor).Text);
 
             Changed = true;
-            btnAddToShipment.Enabled = Caltanex.Validation.Null(fgSuppliers[e.Row, "MemberID"]) == false;
+            btnAddToShipment.Enabled = Caltanex.Validation.Null(fgSuppliers[e.Row, "MemberID"]) == false && Common.ReturnSecurityPermission("ProductAllowAddOrder");
         }
 
         private void fgValuation_AfterSelChange(object sender, RangeEventArgs e)
