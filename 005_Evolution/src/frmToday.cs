@@ -128,7 +128,7 @@ namespace Evolution
                 sHTML += @""">";
 
             else
-                sHTML += ">";
+                sHTML += @""">";
 
             sHTML = sHTML + sText + @"</a>";
 
@@ -239,7 +239,7 @@ namespace Evolution
                     break;
             }
             
-            using (DataTable dt = SQLUtils.DataTable("SELECT Members.ID, Members.Name, Members.MemberType, Members.ContactStatus, Members.Email, Members.Phone1, Members.Phone1Ext, Members.Individual, Members.CompanyDivisionID, Members.OwnerID, Members.BDCRepID, Members.TerritoryID, ContactStatuses.Name AS Status FROM Members INNER JOIN ContactStatuses ON Members.ContactStatus = ContactStatuses.ID WHERE " + sIDs + " ORDER BY " + OrderBy))
+            using (DataTable dt = SQLUtils.DataTable("SELECT Members.ID, Members.Name, Members.MemberType, Members.ContactStatus, Members.Email, Members.Phone1, Members.Phone1Ext, Members.Individual, Members.CompanyDivisionID, Members.OwnerID, Members.BDCRepID, Members.TerritoryID, ContactStatuses.Name AS Status FROM Members INNER JOIN ContactStatuses ON Members.ContactStatus = ContactStatuses.ID WHERE " + (sIDs == string.Empty ? "1 = 1" : sIDs) + " ORDER BY " + OrderBy))
             {
                 DataRow[] rows;
 
@@ -446,7 +446,7 @@ namespace Evolution
         {
             string sHTML = @"<form id=ContactSearch action=""ContactSearch://Localhost/ContactSearch.aspx"">Contact Search: <input name=""Name"" type=""TEXT"" size=75 maxlength = 150>&nbsp;<input type=""SUBMIT"" value=""Search""></FORM>";
 
-            if (ContactSearchFilter != string.Empty)
+            if (!string.IsNullOrEmpty(ContactSearchFilter))
             {
                 // A name matches when it starts with the filter or has the filter after ", ". For
                 // example, "Jo" matches both "Jones" and "Smith, John". Personal contacts (type 7)
@@ -455,7 +455,7 @@ namespace Evolution
                 {
                     // Only people under non-individual members are searched. The member and person
                     // queries each stop at 10 rows, so up to 20 rows reach the security check.
-                    using (DataTable p = SQLUtils.DataTable("SELECT TOP 10 MemberPersons.ID, MemberPersons.Name, Members.Name AS CompanyName, Members.MemberType, MemberPersons.Email, MemberPersons.Phone1, MemberPersons.Phone1Ext FROM Members INNER JOIN MemberPersons ON Members.ID = MemberPersons.MemberID WHERE MemberPersons.Name LIKE '" + Caltanex.SQL.Utils.SQLSafeString(ContactSearchFilter) + "%' AND (Members.MemberType != 7 OR (Members.MemberType = 7 AND (Members.OwnerID = '" + User.UserID + "' OR Members.BDCRepID = '"  + User.UserID + "'))) AND Members.Individual = 0 ORDER BY MemberPersons.Name"))
+                    using (DataTable p = SQLUtils.DataTable("SELECT TOP 10 MemberPersons.ID, MemberPersons.Name, Members.Name AS CompanyName, Members.MemberType, MemberPersons.Email, MemberPersons.Phone1, MemberPersons.Phone1Ext, Members.CompanyDivisionID, Members.OwnerID, Members.BDCRepID, Members.TerritoryID FROM Members INNER JOIN MemberPersons ON Members.ID = MemberPersons.MemberID WHERE MemberPersons.Name LIKE '" + Caltanex.SQL.Utils.SQLSafeString(ContactSearchFilter) + "%' AND (Members.MemberType != 7 OR (Members.MemberType = 7 AND (Members.OwnerID = '" + User.UserID + "' OR Members.BDCRepID = '"  + User.UserID + "'))) AND Members.Individual = 0 ORDER BY MemberPersons.Name"))
                     {
                         if (dt.Rows.Count > 0 || p.Rows.Count > 0)
                         {
@@ -497,7 +497,7 @@ namespace Evolution
 
                     break;
                 case 2: // Show Members In Own Territory Only
-                    if ((Guid)row["TerritoryID"] != TerritoryID)
+                    if (!TerritoryID.Equals(row["TerritoryID"]))
                         return false;
 
                     break;

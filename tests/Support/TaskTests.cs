@@ -111,6 +111,19 @@ namespace Evolution.Tests.Support
 		}
 
 		/// <summary>
+		/// A contacts tag with no filter of its own lists the contacts.
+		/// </summary>
+		[Fact]
+		public void TodayContactsTagWithoutFilterListsTheContacts()
+		{
+			Guid status = Add("ContactStatuses", "Name", "Prospect", "MemberType", 4);
+			Add("Members", "Name", "Zenith Supply", "MemberType", 4, "Individual", false, "ContactStatus", status);
+			User.ProfileID = Add("Profiles", "Name", "Desk", "TodayTemplate", "<BODY>&lt;CONTACTS&gt;</BODY>");
+			try { Assert.Contains("Zenith Supply", Get<Caltanex.HTMLEditor>(Open(new frmToday(User.UserID)), "html").Text); }
+			finally { User.ProfileID = Guid.Empty; }
+		}
+
+		/// <summary>
 		/// Each tag of the Today template shows its part: the tasks follow the date.
 		/// </summary>
 		[Fact]
