@@ -92,9 +92,12 @@ namespace Evolution
 			double num2 = Caltanex.ConvertEx.ToDouble(this.txtMileageTotal.Value);
 			double num1 = Caltanex.ConvertEx.ToDouble(this.txtEndingOdometer.Value) - Caltanex.ConvertEx.ToDouble(this.txtStartingOdometer.Value);
 			// The rate is derived backwards from the stored total and the odometer distance, e.g.
-			// 30.00 over 100 km gives 0.30. Equal readings make the distance zero, so the division
-			// gives Infinity or NaN rather than an exception.
-			this.AtRate = num2 / num1;
+			// 30.00 over 100 km gives 0.30. Equal readings make the distance zero, so the current
+			// rate is kept instead.
+			if (num1 != 0)
+			{
+				this.AtRate = num2 / num1;
+			}
 			this.lblReemburseAmount.Text = "@ " + this.AtRate.ToString("c");
 		}
 
