@@ -146,6 +146,8 @@ namespace Evolution
 			this.numberEditor1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.numberEditor1.Caption = "Total Value";
 			this.numberEditor1.CaptionFont = new System.Drawing.Font("Tahoma", 8F);
+			this.dataBinding.SetControlProperty(this.numberEditor1, "Value");
+			this.dataBinding.SetDataField(this.numberEditor1, "TotalValue");
 			this.numberEditor1.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.numberEditor1.ForeColor = System.Drawing.Color.White;
 			this.numberEditor1.FormatString = "c";
