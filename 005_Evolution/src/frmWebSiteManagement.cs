@@ -134,7 +134,7 @@ namespace Evolution
 			ListDictionary aList = new ListDictionary();
 
 			foreach(CultureInfo aCulture in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
-				aList.Add(aCulture.LCID, aCulture.EnglishName);
+				aList[aCulture.LCID] = aCulture.EnglishName;
 
 			// The map is keyed by LCID, so the stored RegionID integers show as English culture
 			// names in the grid.
@@ -1832,6 +1832,9 @@ namespace Evolution
 
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
+			if(this.fgList.Row < 1)
+				return;
+
 			// The prompt is shown only when the user has ConfirmDeletions set; otherwise the entry
 			// is deleted at once.
 			if(!User.ConfirmDeletions || MessageBox.Show(this, "Are you sure you wish to delete this Web Key?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)
