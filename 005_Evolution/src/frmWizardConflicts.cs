@@ -828,7 +828,7 @@ namespace Evolution
 									{
 										if (drr["NewValue"].ToString() == "")
 										{
-											StrSQl += dtCheck.Columns[i].ColumnName + " = '', ";
+											StrSQl += dtCheck.Columns[i].ColumnName + " = NULL, ";
 										}
 										else
 										{
@@ -879,8 +879,11 @@ namespace Evolution
 								cmd.CommandText = StrSQl + " WHERE ID = '" + drr["ItemID"].ToString() + "'";
 								cmd.ExecuteNonQuery();
 							}
-							catch
-							{}
+							catch(Exception ex)
+							{
+								MessageBox.Show(ex.Message);
+								continue;
+							}
 						}
 					}
 				}
