@@ -689,11 +689,12 @@ namespace Evolution
 					wizard.BackEnabled = true;
 					wizard.FinishEnabled = false;
 					wizard.CancelEnabled = true;
-					// This reloads the list on every visit, so any Include ticks the user cleared
-					// are set again.
-					FillList();
-					// Include need not be checked here because FillList has just ticked every row.
-					wizard.NextEnabled = fgExpenses.Rows.Count > 1 && txtDescription.Text.Trim() != string.Empty;
+					// The list is loaded only while it is empty, so Include ticks the user cleared
+					// are kept when coming back to this page.
+					if(fgExpenses.Rows.Count == 1)
+						FillList();
+					// Include is checked here because the user may have cleared some ticks.
+					CheckEntries();
 					break;
 				case "pnlMileage":
 					// Mileage page

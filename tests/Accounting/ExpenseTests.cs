@@ -68,6 +68,31 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(0, SQLUtils.IntValue("SELECT COUNT(*) FROM UserExpenseReportDetails WHERE UserExpenseReportID = '" + report + "' AND Authorized = 0"));
 		}
 
+		[Fact]
+		public void ExpenseLeftOutStaysOutAfterGoingBackInTheWizard()
+		{
+			Guid parking = Guid.NewGuid();
+			foreach (object[] e in new[] { new object[] { Guid.NewGuid(), "Lunch", 25m }, new object[] { parking, "Parking", 12m } })
+				office.Execute("INSERT INTO Expenses (ID, Description, Cost, EnteredByID, ModifiedByID) VALUES (@p0, @p1, @p2, @p3, @p3)", e[0], e[1], e[2], User.UserID);
+
+			// Parking left out, the mileage page seen, and Back to the expenses before going on.
+			frmWizardExpenses wizard = Open(new frmWizardExpenses());
+			Next(wizard, "wizard_NextClick");
+			Get<TextBoxEx>(wizard, "txtDescription").Text = "Lunch meeting";
+			Get<C1FlexGrid>(wizard, "fgExpenses")[2, "Include"] = false;
+			Next(wizard, "wizard_NextClick");
+			Next(wizard, "wizard_BackClick");
+			Next(wizard, "wizard_NextClick");
+			Next(wizard, "wizard_NextClick");
+			Next(wizard, "wizard_NextClick");
+			Next(wizard, "wizard_FinishClick");
+
+			// The expense left out is taken away, so that no later report gathers it.
+			office.Execute("DELETE FROM Expenses WHERE ID = @p0", parking);
+			Guid report = (Guid)SQLUtils.Value("SELECT ID FROM UserExpenseReports WHERE Description = 'Lunch meeting'");
+			Assert.Equal(1, SQLUtils.IntValue("SELECT COUNT(*) FROM UserExpenseReportDetails WHERE UserExpenseReportID = '" + report + "'"));
+		}
+
 		/// <summary>
 		/// The report "Trip" of a 30 taxi that the wizard made, found as waiting for approval, submitted today.
 		/// </summary>
