@@ -61,6 +61,10 @@ namespace Evolution
 		/// order list or the warehouse list, and where Back goes from the item pages.
 		/// </summary>
 		private bool FromWarehouse = false;
+		/// <summary>
+		/// True while Back moves from the finish page to an item page, so the grid keeps its entries.
+		/// </summary>
+		private bool ReturningFromFinished = false;
 
 		private System.ComponentModel.Container components = null;
 
@@ -668,9 +672,10 @@ namespace Evolution
 					break;
 
 				case "pnlCheckInItemsJustTotals":
-					// The grid is rebuilt each time this page is shown, so going back and forward
-					// again clears counts already typed.
-					this.DisplayItems();
+					// The grid is rebuilt when this page is reached from an earlier page; returning
+					// from the finish page keeps counts already typed.
+					if(!this.ReturningFromFinished)
+						this.DisplayItems();
 					
 					this.wizard.BackEnabled = true;
 					this.wizard.NextEnabled = true;
@@ -678,7 +683,8 @@ namespace Evolution
 					break;
 
 				case "pnlCheckInItemsSerials":
-					this.DisplayItemSerials();
+					if(!this.ReturningFromFinished)
+						this.DisplayItemSerials();
 					
 					this.wizard.BackEnabled = true;
 					this.wizard.NextEnabled = true;
@@ -757,7 +763,7 @@ namespace Evolution
 					for(int x = 0; x < Convert.ToInt32(row["NoReceived"]); x++)
 					{
 						Caltanex.SQL.Utils.ExecuteCmd(
-							"INSERT INTO InventoryItems (InventoryID, ShipmentID, ModifiedByID, Valuation) VALUES ('" + InventoryID.ToString() + "', '" + ShipmentID + "', '" + User.UserID + "', " + Valuation + ")", this.con);
+							"INSERT INTO InventoryItems (InventoryID, ShipmentID, ModifiedByID, Valuation) VALUES ('" + InventoryID.ToString() + "', '" + ShipmentID + "', '" + User.UserID + "', " + Valuation.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 					}
 					#endregion
 
@@ -781,7 +787,7 @@ namespace Evolution
 						"'" + row["ID"] + "', " +
 						"'" + InventoryType + "', " +
 						Convert.ToInt32(row["NoReceived"]) + ", " +
-						row["Price"] +
+						Convert.ToString(row["Price"], System.Globalization.CultureInfo.InvariantCulture) +
 
 						")", this.con);
 					#endregion
@@ -813,7 +819,7 @@ namespace Evolution
 							"'" + Id + "', " +
 							"'" + ShipmentID + "', " +
 							"6, " + // debit
-							(Valuation * Convert.ToDouble(row["NoReceived"])) +
+							(Valuation * Convert.ToDouble(row["NoReceived"])).ToString(System.Globalization.CultureInfo.InvariantCulture) +
 							")", this.con);
 					}
                 
@@ -869,7 +875,7 @@ namespace Evolution
 								count++;
 
 								Caltanex.SQL.Utils.ExecuteCmd(
-									"INSERT INTO InventoryItems (InventoryID, ShipmentID, SerialNo, ModifiedByID, Valuation) VALUES ('" + InventoryID.ToString() + "', '" + ShipmentID + "', '" + Caltanex.SQL.Utils.SQLSafeString(row["Serial"]) + "', '" + User.UserID + "', " + Valuation + ")", this.con);
+									"INSERT INTO InventoryItems (InventoryID, ShipmentID, SerialNo, ModifiedByID, Valuation) VALUES ('" + InventoryID.ToString() + "', '" + ShipmentID + "', '" + Caltanex.SQL.Utils.SQLSafeString(row["Serial"]) + "', '" + User.UserID + "', " + Valuation.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 
 								// Each child row is one unit, so the order price is added once per
 								// row.
@@ -895,7 +901,7 @@ namespace Evolution
 							"'" + r1["ID"] + "', " +
 							"'" + InventoryType + "', " +
 							count + ", " +
-							r1["Price"] +
+							Convert.ToString(r1["Price"], System.Globalization.CultureInfo.InvariantCulture) +
 							")", this.con);
 						#endregion
 
@@ -923,7 +929,7 @@ namespace Evolution
 								"'" + Id + "', " +
 								"'" + ShipmentID + "', " +
 								"6, " + // debit
-								(Valuation * Convert.ToDouble(count)) +
+								(Valuation * Convert.ToDouble(count)).ToString(System.Globalization.CultureInfo.InvariantCulture) +
 								")", this.con);
 						}
                 
@@ -958,14 +964,14 @@ namespace Evolution
                         "'" + Id + "', " +
                         "'" + ShipmentID + "', " +
                         "2, " + // debit
-                        tot +
+                        tot.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                         ")", this.con);
                 }
 
                 #endregion
             
                 //	Update the shipping number with the updated total
-                Caltanex.SQL.Utils.ExecuteCmd("UPDATE Shipments SET Total = " + total + ", ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE() WHERE ID = '" + ShipmentID + "'", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("UPDATE Shipments SET Total = " + total.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE() WHERE ID = '" + ShipmentID + "'", this.con);
 
                 //	What placing the order sent in transit to this warehouse is received once its lines here are all in,
                 //	and the order is complete, at the total of its shipments, once none of its lines is outstanding
@@ -1004,11 +1010,19 @@ namespace Evolution
 
 			if(this.wizard.SelectedPage == this.pnlFinished)
 			{
+				this.ReturningFromFinished = true;
 				if(this.UseSerials)
 					this.wizard.SelectedPage = this.pnlCheckInItemsSerials;
 				else
 					this.wizard.SelectedPage = this.pnlCheckInItemsJustTotals;
+				this.ReturningFromFinished = false;
 
+				return;
+			}
+
+			if(this.wizard.SelectedPage == this.pnlSelectWarehouse)
+			{
+				this.wizard.SelectedPage = this.pnlWelcome;
 				return;
 			}
 

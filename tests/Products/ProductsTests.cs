@@ -529,6 +529,28 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void ReceivedCountsAreKeptWhenGoingBackFromTheFinishPage()
+		{
+			Guid product = Product("B-1", 20m), supplier = Member("Back Supplier", 1), warehouse = Warehouse("Receiving"), order = Guid.NewGuid();
+			office.Execute("INSERT INTO MemberPurchaseOrders (ID, MemberID, CompanyDivisionID, PONo, OrderedOn) VALUES (@p0, @p1, @p2, 8, @p3)", order, supplier, Division, DateTime.Today);
+			office.Execute("INSERT INTO MemberPurchaseOrderDetails (MemberPurchaseOrderID, ProductID, WarehouseID, Units, Price) VALUES (@p0, @p1, @p2, 3, 15)", order, product, warehouse);
+
+			// Three units counted, Back from the finish page to check them, then on to finish.
+			frmWizardInventory receive = Open(new frmWizardInventory(order, true));
+			Next(receive);
+			Get<Caltanex.ComboBoxEx>(receive, "cboWarehouse").Value = warehouse;
+			Next(receive);
+			Get<C1FlexGrid>(receive, "fgJustTotals")[1, "NoReceived"] = 3;
+			Next(receive);
+			Call(receive, "wizard_BackClick", receive, EventArgs.Empty);
+			Next(receive);
+			Get<Caltanex.TextBoxEx>(receive, "txtReferenceNo").Text = "REF-10";
+			Call(receive, "wizard_FinishClick", receive, EventArgs.Empty);
+
+			Assert.Equal(3, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", warehouse, product)));
+		}
+
+		[Fact]
 		public void StockMovedBetweenTwoWarehouses()
 		{
 			Guid product = Product("T-1", 20m);
