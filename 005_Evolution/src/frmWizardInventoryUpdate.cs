@@ -1301,7 +1301,7 @@ namespace Evolution
 
             Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + DamagedGoodsID + "', '" + Recordid + "', " + Itemtype + ", " + Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) + ")", this.con);
 
-            return Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value);
+            return Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) * -1;
         }
 
         private decimal UpdateValuation()
@@ -1309,7 +1309,7 @@ namespace Evolution
             decimal ValDifference = Caltanex.ConvertEx.ToDecimal(this.txtNewValuation.Value) - Caltanex.ConvertEx.ToDecimal(this.txtCurrentValuation.Value);
 
             int Quantity = Caltanex.SQL.Utils.IntValue("SELECT COUNT(*) FROM Inventory INNER JOIN InventoryItems ON Inventory.ID = InventoryItems.InventoryID WHERE InventoryItems.ShipmentID = '" + this.cboShipment.Value + "' AND Inventory.ProductID = '" + this.ProductID + "' AND Inventory.WarehouseID = '" + this.WarehouseID + "'", this.con);
-            Caltanex.SQL.Utils.ExecuteCmd("UPDATE InventoryItems SET ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE(), Valuation = " + this.txtNewValuation.Value + " WHERE ShipmentID = '" + this.cboShipment.Value + "' AND (SELECT COUNT(*) FROM Inventory WHERE InventoryID = InventoryItems.InventoryID AND WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "') > 0", this.con);
+            Caltanex.SQL.Utils.ExecuteCmd("UPDATE InventoryItems SET ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE(), Valuation = " + this.txtNewValuation.Value + " WHERE ShipmentID = '" + this.cboShipment.Value + "' AND (SELECT COUNT(*) FROM Inventory WHERE Inventory.ID = InventoryItems.InventoryID AND WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "') > 0", this.con);
 
             Guid ProductAssetGUID = clsEvolution.ProductAssetAccount(this.ProductID);
             string DebitCredit = "Credit";

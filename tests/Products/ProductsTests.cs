@@ -621,10 +621,36 @@ namespace Evolution.Tests.Products
 
 			Assert.Equal(2, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE ID = @p0", inventory)));
 			Assert.Equal(0, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems WHERE InventoryID = @p0 AND SerialNo = 'SN1'", inventory)));
-			Assert.Equal(9m, Convert.ToDecimal(Value("SELECT ValueChange FROM InventoryAdjustmentDetails INNER JOIN InventoryAdjustments ON InventoryAdjustmentDetails.InventoryAdjustmentID = InventoryAdjustments.ID WHERE InventoryID = @p0 AND Reason = 'Dropped'", inventory)));
+			Assert.Equal(-9m, Convert.ToDecimal(Value("SELECT ValueChange FROM InventoryAdjustmentDetails INNER JOIN InventoryAdjustments ON InventoryAdjustmentDetails.InventoryAdjustmentID = InventoryAdjustments.ID WHERE InventoryID = @p0 AND Reason = 'Dropped'", inventory)));
 			Assert.Equal(DateTime.Today, Convert.ToDateTime(Value("SELECT Date FROM InventoryAdjustments WHERE Reason = 'Dropped'")).Date);
 			Assert.Equal(9m, Journal(Damaged, "Credit"));
 			Assert.Equal(9m, Journal(Asset, "Debit"));
+		}
+
+		[Fact]
+		public void ValuationCorrectedForOneProductOfAShipmentLeavesTheOthers()
+		{
+			Guid product = Product("V-1", 20m), other = Product("V-2", 20m);
+			Guid warehouse = Warehouse("Valued");
+			Guid inventory = Stock(warehouse, product, 2, 9m), kept = Stock(warehouse, other, 2, 9m);
+			Guid order = Guid.NewGuid(), shipment = Guid.NewGuid();
+			office.Execute("INSERT INTO MemberPurchaseOrders (ID, CompanyDivisionID, PONo) VALUES (@p0, @p1, 7)", order, Division);
+			office.Execute("INSERT INTO Shipments (ID, MemberPurchaseOrderID, WarehouseID, ReceivedOn, ReferenceNo) VALUES (@p0, @p1, @p2, @p3, '')", shipment, order, warehouse, DateTime.Today);
+			office.Execute("UPDATE InventoryItems SET ShipmentID = @p0 WHERE InventoryID IN (@p1, @p2)", shipment, inventory, kept);
+
+			// The first product's items of the shipment valued anew at 15.
+			frmWizardInventoryUpdate update = Open(new frmWizardInventoryUpdate(product, warehouse));
+			Next(update);
+			Get<RadioButton>(update, "rWrongValuation").Checked = true;
+			Next(update);
+			Get<Caltanex.ComboBoxEx>(update, "cboShipment").Value = shipment;
+			Get<Caltanex.NumberEditor>(update, "txtNewValuation").Value = 15;
+			Next(update);
+			Get<Caltanex.TextBoxEx>(update, "txtReason").Text = "Invoice corrected";
+			Call(update, "wizard_FinishClick", update, EventArgs.Empty);
+
+			Assert.Equal(30m, Convert.ToDecimal(Value("SELECT SUM(Valuation) FROM InventoryItems WHERE InventoryID = @p0", inventory)));
+			Assert.Equal(18m, Convert.ToDecimal(Value("SELECT SUM(Valuation) FROM InventoryItems WHERE InventoryID = @p0", kept)));
 		}
 
 		/// <summary>
