@@ -786,6 +786,12 @@ namespace Evolution
 			}
 			
 			//Get the template
+			if (this.lbTemplates.SelectedIndex < 0)
+			{
+				this.wizard.SelectedPageIndex = 6;	//Go to the Failed Page
+				this.wizard.CancelEnabled = true;
+				return;
+			}
 			Guid templateID = (Guid) this.dsMailMergeWizard.Documents.Rows[this.lbTemplates.SelectedIndex]["ID"];
 			
 			//Save the Template to a temporary file
@@ -1008,10 +1014,15 @@ namespace Evolution
 								{
 									SQLUtils.ExecuteCmd("INSERT INTO MemberContacts (ID, MemberID, UserID, Description, ContactedBy, Direction, Complete, ContactName, CategoryID, Priority, ModifiedByID, Notes) VALUES ('" + Guid.NewGuid().ToString() + "', '" + this.dt.Rows[i]["MemberID"].ToString() + "', '" + User.UserID + "', '" + Caltanex.SQL.Utils.SQLSafeString(this.txtDescription.Text) + "', 4, 2, 1, '" + Caltanex.SQL.Utils.SQLSafeString(recipients) + "', '" + categoryID + "', " + priority + ", '" + User.UserID + "', 'Recipients:\r\n" + Caltanex.SQL.Utils.SQLSafeString(recipients.Replace(" and ", "\r\n")) +"')");
 								}
+								memberID = Guid.Empty;
 							}
 
 							recipients = StringEx.Append(recipients, this.clbContacts.Items[i].ToString(), " and ");
 						}
+					}
+					if (memberID != Guid.Empty)
+					{
+						SQLUtils.ExecuteCmd("INSERT INTO MemberContacts (ID, MemberID, UserID, Description, ContactedBy, Direction, Complete, ContactName, CategoryID, Priority, ModifiedByID, Notes) VALUES ('" + Guid.NewGuid().ToString() + "', '" + memberID + "', '" + User.UserID + "', '" + Caltanex.SQL.Utils.SQLSafeString(this.txtDescription.Text) + "', 4, 2, 1, '" + Caltanex.SQL.Utils.SQLSafeString(recipients.Length > 149 ? recipients.Substring(0, 149) : recipients) + "', '" + categoryID + "', " + priority + ", '" + User.UserID + "', 'Recipients:\r\n" + Caltanex.SQL.Utils.SQLSafeString(recipients.Replace(" and ", "\r\n")) +"')");
 					}
 				}
 				else

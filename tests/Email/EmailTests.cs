@@ -280,6 +280,36 @@ namespace Evolution.Tests.Email
 		}
 
 		[Fact]
+		public void MailMergeOfOneStaffMemberKeepsItsRecord()
+		{
+			Guid contoso = Add("Members", "Name", "Contoso", "MemberType", 4, "Individual", false);
+			Guid anna = Add("MemberPersons", "MemberID", contoso, "Name", "Anna Smith", "Active", true);
+			string template = Path.GetTempFileName(), output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".doc");
+			File.WriteAllText(template, "<<Name>>\nDear <<StaffName>>, our catalogue is out.\n");
+			Guid templateID = DocumentManagement.ImportDocument(template, Guid.Empty, DocumentLocations.Templates, "Staff letter", Guid.Empty);
+			File.Delete(template);
+
+			DataTable results = new DataTable();
+			results.Columns.Add("ID", typeof(Guid));
+			results.Columns.Add("Name", typeof(string));
+			results.Columns.Add("MemberID", typeof(Guid));
+			results.Rows.Add(anna, "Anna Smith", contoso);
+			// The staff list's mail merge of its one person, with a record kept of the mailing.
+			frmWizardMailMerge frm = Open(new frmWizardMailMerge(results, true));
+			Caltanex.Wizard wizard = Get<Caltanex.Wizard>(frm, "wizard");
+			Click(wizard, "pNextButton");
+			Get<ListBox>(frm, "lbTemplates").SelectedValue = templateID;
+			Get<Control>(frm, "txtFileName").Text = output;
+			Click(wizard, "pNextButton");
+			Get<CheckBox>(frm, "chkAddTag").Checked = true;
+			Click(wizard, "pNextButton");
+			Click(wizard, "pFinishButton");
+			File.Delete(output);
+
+			Assert.Equal("Anna Smith", Sql("SELECT ContactName FROM MemberContacts WHERE MemberID = @p0", contoso).Rows[0][0]);
+		}
+
+		[Fact]
 		public void MessageIsMovedToProject()
 		{
 			Guid project = Add("Projects", "Name", "Warehouse move");
