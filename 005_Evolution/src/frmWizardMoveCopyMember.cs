@@ -474,10 +474,11 @@ namespace Evolution
                         }
 
                         //Convert All Records
+                        dtEventCheck = SQLUtils.DataTable("SELECT ID FROM Members WHERE MemberType = " + Membertype + " AND MassConvert = 1");
                         SQLUtils.ExecuteCmd("UPDATE Members SET Modified = GETUTCDATE(), LastCRC = '', ModifiedByID = '" + User.UserID +
                                             "', MemberType = " + Caltanex.ConvertEx.ToByte(cboMemberType.Value) + " " + whereClause + " WHERE MassConvert = 1 AND MemberType = " + Membertype);
 
-                        using (dtEventCheck = SQLUtils.DataTable("SELECT ID FROM Members WHERE MemberType = " + Membertype + " AND MassConvert = 1"))
+                        using (dtEventCheck)
                             foreach (DataRow dr in dtEventCheck.Rows)
                                 Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO HistoryMemberType (ModifiedByID, MemberID, MemberType) VALUES ('" +
                                                             User.UserID + "', '" + dr["ID"] + "', " + cboMemberType.Value + ")", con);
@@ -578,7 +579,7 @@ namespace Evolution
 
             if (!cboStatus.IsNull)
             {
-                if (!Validation.Null(OriginalStatusID) || cboStatus.Value != OriginalStatusID)
+                if (Validation.Null(OriginalStatusID) || Caltanex.ConvertEx.ToString(cboStatus.Value) != Caltanex.ConvertEx.ToString(OriginalStatusID))
                 {
                     using (dt = Caltanex.SQL.Utils.DataTable("SELECT * FROM Events WHERE ItemID = '" + cboStatus.Value + "'", con))
                         CreateEventItems(ID, dt);
@@ -587,7 +588,7 @@ namespace Evolution
 
             if (!cboCategory.IsNull)
             {
-                if (!Validation.Null(OriginalCategoryID) || cboCategory.Value != OriginalCategoryID)
+                if (Validation.Null(OriginalCategoryID) || Caltanex.ConvertEx.ToString(cboCategory.Value) != Caltanex.ConvertEx.ToString(OriginalCategoryID))
                 {
                     using (dt = Caltanex.SQL.Utils.DataTable("SELECT * FROM Events WHERE ItemID = '" + cboCategory.Value + "'", con))
                         CreateEventItems(ID, dt);
@@ -868,6 +869,7 @@ namespace Evolution
                 NewPersonnelID = Guid.NewGuid();
 
                 htTemp.Clear();
+                htTemp.Add("ID", NewPersonnelID);
                 htTemp.Add("MemberID", NewMemberID);
 
                 // Top-level copies get a null OwnerID, and child copies point to NewParentID.

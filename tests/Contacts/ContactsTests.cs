@@ -107,6 +107,22 @@ namespace Evolution.Tests.Contacts
 		/// under, so the New button of the Support tab lies within its page (its middle, where a person clicks).
 		/// </summary>
 		[Fact]
+		public void AllFlaggedLeadsMovedToCustomersKeepTheirTypesHistory()
+		{
+			Guid first = Member("Flagged Lead One", 5), second = Member("Flagged Lead Two", 5), status = Status("Active", 4);
+			office.Execute("UPDATE Members SET MassConvert = 1 WHERE ID IN (@p0, @p1)", first, second);
+
+			// The leads window's move/copy wizard, moving all flagged leads to the customers.
+			frmWizardMoveCopyMember wizard = Open(new frmWizardMoveCopyMember(new C1FlexGrid(), 5));
+			Get<Caltanex.ComboBoxEx>(wizard, "cboConversion").Value = 2;
+			Get<Caltanex.ComboBoxEx>(wizard, "cboMemberType").Value = (byte)4;
+			Get<Caltanex.ComboBoxEx>(wizard, "cboStatus").Value = status;
+			Click(wizard, "btnSave");
+
+			Assert.Equal(2, Convert.ToInt32(Value("SELECT COUNT(*) FROM HistoryMemberType WHERE MemberID IN (@p0, @p1) AND MemberType = 4", first, second)));
+		}
+
+		[Fact]
 		public void SupportTabsNewButtonLiesWithinItsPage()
 		{
 			frmMembers frm = Contacts("Customer");
