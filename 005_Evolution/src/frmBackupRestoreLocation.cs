@@ -351,7 +351,7 @@ namespace Evolution
 			if (pos > -1)  //TAPE DRIVE
 			{
 				// Write is the path of the device to write to ie \\.\TAPE0
-				Write = this.lblBackupPath.Text.Substring(0, this.lblBackupPath.Text.IndexOf("\\\\")-1);
+				Write = this.lblBackupPath.Text.Substring(0, Math.Max(0, this.lblBackupPath.Text.IndexOf("\\\\")-1));
 				Name = this.lblBackupPath.Text.Substring(this.lblBackupPath.Text.IndexOf("\\\\") + 2);
 
 				if (MessageBox.Show(this, "This process can take a long time and depends on the speed of your tape device and the size of the database.\r\nAre you sure you wish to continue?", 
@@ -507,7 +507,7 @@ namespace Evolution
 			//Read is the path of the device to read from ie \\.\TAPE0
 			if (this.lblRestorePath.Text.IndexOf("\\\\") > -1)
 			{
-				Read = this.lblRestorePath.Text.Substring(0, this.lblRestorePath.Text.IndexOf("\\\\")-1);
+				Read = this.lblRestorePath.Text.Substring(0, Math.Max(0, this.lblRestorePath.Text.IndexOf("\\\\")-1));
 				Command = "RESTORE DATABASE ["+Program.DatabaseName+"] FROM TAPE = '" + Read.Replace("'", "''") + "' WITH PASSWORD = 'PLACEHOLDER_PASSWORD', REPLACE";
 			}
 			else

@@ -1863,7 +1863,7 @@ namespace Evolution
             // Performs the Restore.
             if (this.lblRestorePath.Text.IndexOf(@"\\") > -1)
             {
-                strTemp = this.lblRestorePath.Text.Substring(0, this.lblRestorePath.Text.IndexOf(@"\\") - 1);
+                strTemp = this.lblRestorePath.Text.Substring(0, Math.Max(0, this.lblRestorePath.Text.IndexOf(@"\\") - 1));
 
                 this.Command = "RESTORE DATABASE " + Program.DatabaseName + " FROM TAPE = '" + strTemp.Replace("'", "''") + "' WITH PASSWORD = 'PLACEHOLDER_PASSWORD', REPLACE";
             }
@@ -1913,7 +1913,16 @@ namespace Evolution
 
             using (SqlConnection o_Conn = new SqlConnection(ConnectionString))
             {
-                o_Conn.Open();
+                try
+                {
+                    o_Conn.Open();
+                }
+                catch (Exception eO)
+                {
+                    this.OperationError = eO.Message;
+                    this.OperationComplete = true;
+                    return;
+                }
 
                 using (SqlCommand o_Command = o_Conn.CreateCommand())
                 {
