@@ -154,7 +154,7 @@ namespace Evolution{
 				}
 			}
 			//final update the total value of the transfer
-			Caltanex.SQL.Utils.ExecuteCmd("UPDATE InventoryTransfers SET Modified = GETUTCDATE(), TotalValue = "+DollarAmount+" WHERE ID = '"+NewID+"'",this.con);
+			Caltanex.SQL.Utils.ExecuteCmd("UPDATE InventoryTransfers SET Modified = GETUTCDATE(), TotalValue = "+SqlNumber(DollarAmount)+" WHERE ID = '"+NewID+"'",this.con);
 		}
 
 		/// <summary>
@@ -623,7 +623,7 @@ namespace Evolution{
 		}
 
 		private void btnTotalsDelete_Click(object sender, System.EventArgs e){
-			if(User.ConfirmDeletions && MessageBox.Show(this,"Are you sure you wish to delete these Inventory Item(s)?","Delete Confirmation",MessageBoxButtons.YesNo)==DialogResult.Yes){
+			if(!User.ConfirmDeletions || MessageBox.Show(this,"Are you sure you wish to delete these Inventory Item(s)?","Delete Confirmation",MessageBoxButtons.YesNo)==DialogResult.Yes){
 				// Rows are removed from the last selected to the first, so the indices of rows
 				// still waiting to be removed do not shift.
 				for(int i=fgTotals.Rows.Selected.Count-1; i>=0 ;i--){
@@ -643,7 +643,7 @@ namespace Evolution{
 		}
 
 		private void btnSerialDelete_Click(object sender, System.EventArgs e){
-			if(User.ConfirmDeletions && MessageBox.Show(this,"Are you sure you wish to delete these Inventory Item(s)?","Delete Confirmation",MessageBoxButtons.YesNo)==DialogResult.Yes){
+			if(!User.ConfirmDeletions || MessageBox.Show(this,"Are you sure you wish to delete these Inventory Item(s)?","Delete Confirmation",MessageBoxButtons.YesNo)==DialogResult.Yes){
 				for(int i=fgSerials.Rows.Selected.Count-1; i>=0 ;i--){
 					fgSerials.Rows.Remove(fgSerials.Rows.Selected[i].Index);
 				}
@@ -660,10 +660,11 @@ namespace Evolution{
 			if(e.Col==fgTotals.Cols["Product"].Index)((Caltanex.SQL.DataTableDictionary)fgTotals.Cols["Product"].DataMap).Add(fgTotals[e.Row,e.Col],((Evolution.User_Controls.fgSearchCombo)fgTotals.Cols["Product"].Editor).Text);
 			if(e.Col==fgTotals.Cols["Units"].Index){
 				// Checks the requested units against the source warehouse's Quantity. If there are
-				// too few, the edit is cancelled.
+				// too few, the units are cleared.
 				int AmountInStock=Caltanex.SQL.Utils.IntValue("SELECT Quantity FROM Inventory WHERE WarehouseID = '"+this.ParentWarehouseID+"' AND ProductID = '"+ProductKey(fgTotals[e.Row,"Product"])+"'",this.con);
 				if(AmountInStock<Caltanex.ConvertEx.ToInt(fgTotals[e.Row,"Units"])){
 					MessageBox.Show(this,"The doner warehouse does not have that many of the specified product in it's warehouse. Please check availablity and update your units.");
+					fgTotals[e.Row,"Units"]=null;
 					e.Cancel=true;
 				}
 			}

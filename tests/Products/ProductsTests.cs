@@ -600,6 +600,29 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void TransferOfMoreUnitsThanStockedMovesNone()
+		{
+			Guid product = Product("T-2", 20m);
+			Guid from = Warehouse("Short Stock"), to = Warehouse("Overflow");
+			Stock(from, product, 5, 8m);
+
+			// Six units asked of a warehouse that holds five: the units are refused, and the transfer moves nothing.
+			frmWizardTransferInventory dialog = Open(new frmWizardTransferInventory(from));
+			Get<Caltanex.ComboBoxEx>(dialog, "cboDestWarehouse").Value = to;
+			Next(dialog);
+			Next(dialog);
+			Click(dialog, "btnTotalsAdd");
+			Edit(dialog, "fgTotals", 1, "Product", product);
+			Edit(dialog, "fgTotals", 1, "Units", 6);
+			Edit(dialog, "fgTotals", 1, "Value", 8.0);
+			Next(dialog);
+			Call(dialog, "wizard_FinishClick", dialog, EventArgs.Empty);
+
+			Assert.Equal(5, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", from, product)));
+			Assert.Null(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0", to));
+		}
+
+		[Fact]
 		public void InventoryAdjustedForDamagedGoods()
 		{
 			Guid product = Product("D-1", 20m);
