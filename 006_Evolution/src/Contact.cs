@@ -122,6 +122,7 @@ namespace Evolution
 		public Contact(System.Guid ID)
 		{
 			isNew = false;
+			DefineFields();
 			LoadValues(ID);
 		}
 
@@ -244,7 +245,7 @@ namespace Evolution
 			{
 				// Name validation applies only to individuals; company names are accepted as
 				// given.
-				if (ConvertEx.ToBool(Values["Individual"]) && !Validation.Name(value))
+				if (ConvertEx.ToBool(Values["Individual"].Value) && !Validation.Name(value))
 					throw new ArgumentException("The Name you Passed is not valid.", "Name");
 				UpdateValue("Name", value);
 			}
