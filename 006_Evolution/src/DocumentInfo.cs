@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Diagnostics ;
+using System.Windows.Forms ;
 
 namespace Evolution
 {
@@ -68,9 +69,9 @@ namespace Evolution
 					}
 				}
 			}
-			catch (Exception) 
+			catch (Exception ex) 
 			{
-				
+				MessageBox.Show ("The document could not be saved. Your changes remain in " + FileName + "\n\n" + ex.Message, "Document not saved", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			finally
 			{
