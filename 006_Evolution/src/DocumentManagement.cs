@@ -223,10 +223,11 @@ namespace Evolution
 					ms = new MemoryStream();
 				
 					// The C1Zip writer must be closed to flush its final compressed block. Here
-					// ms.ToArray() is read before writer.Close in finally, so the stored bytes are
-					// those written by StreamCopy's Flush.
+					// it is closed before ms.ToArray() is read, so the stored bytes are complete.
 					writer = new C1ZStreamWriter(ms, true);
 					DocumentManagement.StreamCopy(writer, fs);
+					writer.Close ();
+					writer = null;
 				
 					if (dtDocuments.Rows.Count == 0)
 					{
@@ -335,6 +336,7 @@ namespace Evolution
 						Microsoft.Office.Interop.PowerPoint.Presentation pptPres = pptApp.Presentations.Add(MsoTriState.msoFalse);
 						pptPres.SaveAs(System.IO.Path.GetTempPath() + FileName, Microsoft.Office.Interop.PowerPoint.PpSaveAsFileType.ppSaveAsPresentation,
 							MsoTriState.msoFalse);
+						pptApp.Quit();
 						break ;
 					case (byte) NewDocumentTypes.Link :
 						MessageBox.Show ("This type of document is not directly supported at this time. Please use the project management built into Evolution.");
@@ -455,6 +457,8 @@ namespace Evolution
 					dr["ItemID"] = ItemID;
 					dr["DocumentType"] = (int) Location;
 					dr["ModifiedByID"] = User.UserID;
+					writer.Close ();
+					writer = null;
 					dr["Document"] = ms.ToArray();
 					dtDocuments.Rows.Add (dr);
 
@@ -542,7 +546,7 @@ namespace Evolution
 			string TempFile = System.IO.Path.GetTempFileName(); 
 
 			// The template is unpacked to a temp file first. The final file under
-			// GetTempPath()+FileName is produced only by a merge.
+			// GetTempPath()+FileName is produced by a merge, or copied when no merge applies.
 			using (DataTable dtDocuments = SQLUtils.DataTable("SELECT Document, FileName FROM Documents WHERE ID = '" + TemplateID.ToString() + "'"))
 			{
 				try
@@ -584,24 +588,31 @@ namespace Evolution
 			}
 			
 			// need to do mail merge here in case its a personal doc from the members section 
+			bool Merged = false;
 			if ((Location == DocumentLocations.Documents) && (DocumentType == (byte) NewDocumentTypes.Word))
 			{
 				// this is a word doc. Find out if its mergeable 
 				if (SQLUtils.IntValue ("SELECT COUNT(*) FROM Members WHERE ID = '" + MemberID + "'") > 0)
 				{
 					DocumentManagement.MergeDocument (TempFile, System.IO.Path.GetTempPath() + FileName, "ID = '" + MemberID + "'", null, false, false);
+					Merged = true;
 				}
 				else
 				{
 					if (SQLUtils.IntValue ("SELECT COUNT(*) FROM MemberPersons WHERE ID = '" + MemberID + "'") > 0)
 					{
 						DocumentManagement.MergePersonnelDocument (TempFile, System.IO.Path.GetTempPath() + FileName, "MemberPersons.ID = '" + MemberID + "'",null);
+						Merged = true;
 					}
 				}
 			}
 
-			// The unpacked template is removed once merged; the opened document is the merged
-			// copy.
+			// An unmerged template is copied to the target first; the unpacked template is then
+			// removed.
+			if (!Merged)
+			{
+				System.IO.File.Copy (TempFile, System.IO.Path.GetTempPath() + FileName, true);
+			}
 			System.IO.File.Delete (TempFile);
 			try 
 			{

@@ -84,6 +84,10 @@ namespace Microsoft.Office.Interop.PowerPoint
 		{
 			get { return presentations; }
 		}
+
+		public void Quit()
+		{
+		}
 	}
 
 	public class Presentations
