@@ -98,7 +98,8 @@ namespace Evolution
 					// follows that comma directly.
 					p = this.CardValue.IndexOf ( "," , q);
 					Middle = CardValue.Substring (q + 1, p - q - 1);
-					Middle = Middle.Substring(0,1).ToUpper() + Middle.Substring(1);
+					if (Middle.Length > 0)
+						Middle = Middle.Substring(0,1).ToUpper() + Middle.Substring(1);
 					q = this.CardValue.IndexOf ("^" , p);
 					Gender = this.CardValue.Substring (p+1, 1).ToUpper();
 					p = this.CardValue.IndexOf ("$", q);

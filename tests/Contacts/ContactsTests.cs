@@ -236,6 +236,23 @@ namespace Evolution.Tests.Contacts
 		}
 
 		/// <summary>
+		/// A card whose middle-name field is empty is read whole: its number track still fills the licence.
+		/// </summary>
+		[Fact]
+		public void CardWithNoMiddleNameFillsTheLicence()
+		{
+			frmMembers frm = Contacts("Customer");
+			Click(frm, "btnNew");
+			Control name = Get<Control>(frm, "txtName");
+			Call(name, "OnEnter", EventArgs.Empty);
+			foreach (char key in Card("M").Replace("$JOHN,", "$,"))
+				Call(name, "OnKeyPress", new KeyPressEventArgs(key));
+
+			Assert.Equal("D12345677500315", Get<Control>(frm, "txtDriversLicence").Text);
+			Assert.StartsWith("DOE, ", name.Text);
+		}
+
+		/// <summary>
 		/// A team member saved with nothing picked is refused and its dialog stays open (under Mono a button's
 		/// DialogResult closes its dialog before the click is handled); the name and address typed then are saved and listed
 		/// in the team.
