@@ -25,17 +25,22 @@ namespace Evolution
 
 			DataTable dt = SQLUtils.DataTable("SELECT ID, OwnerID FROM Users");
 
-			// A single pass over the rows: a user is found only if its owner was added before that
-			// row is reached, so the result depends on row order.
-			foreach (DataRow dr in dt.Rows)
+			// Passes over the rows repeat until a pass adds no user, so the result does not depend
+			// on row order.
+			int count;
+			do
 			{
-                // IndexOf compares strings, so the Guid at index 0 never matches; the direct
-                // UserID comparison covers that case.
-                if (dr["OwnerID"] != DBNull.Value && (dr["OwnerID"].ToString() == UserID.ToString() || al.IndexOf(dr["OwnerID"].ToString()) >= 0))
+				count = al.Count;
+				foreach (DataRow dr in dt.Rows)
 				{
-					al.Add(dr["ID"].ToString());
+                    // IndexOf compares strings, so the Guid at index 0 never matches; the direct
+                    // UserID comparison covers that case.
+                    if (dr["OwnerID"] != DBNull.Value && (dr["OwnerID"].ToString() == UserID.ToString() || al.IndexOf(dr["OwnerID"].ToString()) >= 0) && al.IndexOf(dr["ID"].ToString()) < 0)
+					{
+						al.Add(dr["ID"].ToString());
+					}
 				}
-			}
+			} while (al.Count > count);
 			return al;
 		}
 	}
