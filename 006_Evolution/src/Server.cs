@@ -448,6 +448,7 @@ namespace Evolution
             {
                 System.Xml.XmlNode NewInstance = doc.CreateNode(System.Xml.XmlNodeType.Element, InstanceName, string.Empty);
                 doc.DocumentElement.AppendChild(NewInstance);
+                doc.Save(Evolution.Program.ConfigFile);
             }
             else
             {
