@@ -53,7 +53,7 @@ namespace Evolution
 				foreach (C1.Win.C1FlexGrid.Row Reminder_loopVariable in fgReminders.Rows.Selected)
 				{
 					Reminder = Reminder_loopVariable;
-					SQLUtils.ExecuteCmd("UPDATE Reminders SET ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE(), Reminder = '" + SnoozeTime.ToString("yyyy-MM-dd hh:mm:ss tt") + "' WHERE ID = '" + Reminder.UserData.ToString() + "'");
+					SQLUtils.ExecuteCmd("UPDATE Reminders SET ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE(), Reminder = '" + SnoozeTime.ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE ID = '" + Reminder.UserData.ToString() + "'");
 					fgReminders.RemoveItem(Reminder.Index);
 				}
 				if (fgReminders.Rows.Count <= 1)

@@ -128,10 +128,10 @@ namespace Evolution
             // when it exists, so no duplicates are added.
             if ((int)SQLUtils.Value("Select Count(*) From Reminders Where UserID = '" + User.UserID + @"' AND ItemID = '" + ItemID + "'") > 0)
             {
-                // "hh" with "tt" keeps a 12-hour clock unambiguous, e.g. 14:05 is written as
-                // "02:05:00 PM".
-                SQLUtils.ExecuteCmd(@"UPDATE Reminders SET Reminder = '" + ReminderDateTime.ToString("yyyy/MM/dd hh:mm:ss tt") + "', " +
-                                @"Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + @"', ModifiedByID = '" + UserID + @"' WHERE ID = '" +
+                // "HH" keeps the clock unambiguous on a 24-hour clock, e.g. 14:05 is written as
+                // "14:05:00".
+                SQLUtils.ExecuteCmd(@"UPDATE Reminders SET Reminder = '" + ReminderDateTime.ToString("yyyy/MM/dd HH:mm:ss") + "', " +
+                                @"Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd HH:mm:ss") + @"', ModifiedByID = '" + UserID + @"' WHERE ID = '" +
                                     SQLUtils.Value("Select ID From Reminders Where UserID = '" + User.UserID + @"' AND ItemID = '" + ItemID + "'").ToString() + @"'");
             }
             else
@@ -140,9 +140,9 @@ namespace Evolution
                 // string.
                 SQLUtils.ExecuteCmd(@"INSERT INTO Reminders(ID, Modified, ItemID, UserID, TableName, Reminder, ModifiedByID) VALUES ('" +
                                     Guid.NewGuid() + @"', '" +
-                                    DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + @"', '" +
+                                    DateTime.UtcNow.ToString("yyyy/MM/dd HH:mm:ss") + @"', '" +
                                     ItemID + @"', '" +
-                                    UserID + @"', '" + (TableName ?? "").Replace("'", "''") + @"', '" + ReminderDateTime.ToString("yyyy/MM/dd hh:mm:ss tt") + @"', '" + UserID + "')");
+                                    UserID + @"', '" + (TableName ?? "").Replace("'", "''") + @"', '" + ReminderDateTime.ToString("yyyy/MM/dd HH:mm:ss") + @"', '" + UserID + "')");
             }
         }
     }

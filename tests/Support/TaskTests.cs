@@ -78,6 +78,32 @@ namespace Evolution.Tests.Support
 		}
 
 		/// <summary>
+		/// An afternoon reminder saved under a culture with no AM/PM designators is stored at that time, set and then
+		/// changed.
+		/// </summary>
+		[Fact]
+		public void AfternoonReminderIsStoredAtItsTimeUnderACultureWithoutAmPm()
+		{
+			Guid task = Add("Tasks", "Subject", "Call back after lunch");
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Globalization.CultureInfo noAmPm = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+			noAmPm.DateTimeFormat.AMDesignator = noAmPm.DateTimeFormat.PMDesignator = "";
+			System.Threading.Thread.CurrentThread.CurrentCulture = noAmPm;
+			try
+			{
+				foreach (DateTime reminder in new[] { new DateTime(2030, 5, 6, 14, 5, 0, DateTimeKind.Utc), new DateTime(2030, 5, 6, 15, 30, 0, DateTimeKind.Utc) })
+				{
+					User.SaveReminder("Tasks", task, reminder);
+					Assert.Equal(reminder, Convert.ToDateTime(Value("SELECT Reminder FROM Reminders WHERE ItemID = @p0 AND UserID = @p1", task, User.UserID)));
+				}
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
+
+		/// <summary>
 		/// A quick task typed on the main window's list starts today, kept as a date like every other (the main window
 		/// writes today's date as text); one given up with Escape before it is dropped and doesn't stop it.
 		/// </summary>
