@@ -513,7 +513,7 @@ namespace Evolution.Web
             if (objCookie == null)
             {
                 // there was no cookie so redirect the user to the main page and inform them of the redirection
-                CurrentPage.Response.Redirect("/Default.aspx?main=" + CurrentPage.Request.RawUrl);
+                CurrentPage.Response.Redirect("/Default.aspx?main=" + HttpUtility.UrlEncode(CurrentPage.Request.RawUrl));
                 return null;
             }
             else { return objCookie; }

@@ -72,7 +72,7 @@ namespace Evolution.Web
 		{
 			if (this.RedirectPage == "/Default.aspx")
 			{
-				this.RedirectPage = this.RedirectPage + "?main=" + this.Request.RawUrl;
+				this.RedirectPage = this.RedirectPage + "?main=" + HttpUtility.UrlEncode(this.Request.RawUrl);
 			}
 
 			if (Evolution.User.CompanyDivisionID != Guid.Empty)
