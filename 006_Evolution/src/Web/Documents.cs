@@ -296,6 +296,8 @@ namespace Evolution.Web
                     }
                 }
 
+                if (strCriteriaSet == string.Empty) { strCriteriaSet = "1 = 0"; }
+
                 // Only an empty string picks the non-regional query; a null RegionID takes the
                 // regional branch with a region number from ConvertEx.ToInt.
                 if (RegionID == string.Empty)
