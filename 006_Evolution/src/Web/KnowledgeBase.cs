@@ -317,10 +317,8 @@ namespace Evolution.Web {
 				if (ConvertEx.ToString(RegionID) != String.Empty) {
 					dataTable = Caltanex.SQL.Utils.DataTable("SELECT " + sqlSelect + " FROM KnowledgeBaseLocalized INNER JOIN KnowledgeBase INNER JOIN Users ON KnowledgeBase.CreatedBy = Users.ID ON KnowledgeBaseLocalized.KnowledgebaseID = KnowledgeBase.ID LEFT OUTER JOIN Categories INNER JOIN KnowledgeBaseCategories ON Categories.ID = KnowledgeBaseCategories.CategoryID ON KnowledgeBase.ID = KnowledgeBaseCategories.KnowledgeBaseID WHERE (KnowledgeBase.Private = 0) AND (KnowledgeBase.[Date] <= GETDATE()) AND EXISTS(SELECT ID FROM KnowledgeBaseWebAccess WHERE (WebAccessTypeID = '" + SqlString(SecurityTypeID) + "') AND KnowledgeBaseWebAccess.KnowledgeBaseID = KnowledgeBase.ID) AND KnowledgeBaseLocalized.CompanyDivisionID = '" + SqlString(DivisionID) + "' AND KnowledgeBaseLocalized.RegionID = " + SqlInteger(RegionID) + " " + sqlOrder, con);
 				} else {
-					// Unlike the open overload, this path still joins KnowledgeBaseLocalized
-					// without a region filter, so an article with several localized rows can
-					// appear more than once.
-					dataTable = Caltanex.SQL.Utils.DataTable("SELECT " + sqlSelect + " FROM KnowledgeBaseLocalized INNER JOIN KnowledgeBase INNER JOIN Users ON KnowledgeBase.CreatedBy = Users.ID ON KnowledgeBaseLocalized.KnowledgebaseID = KnowledgeBase.ID LEFT OUTER JOIN Categories INNER JOIN KnowledgeBaseCategories ON Categories.ID = KnowledgeBaseCategories.CategoryID ON KnowledgeBase.ID = KnowledgeBaseCategories.KnowledgeBaseID WHERE (KnowledgeBase.Private = 0) AND (KnowledgeBase.[Date] <= GETDATE()) AND EXISTS(SELECT ID FROM KnowledgeBaseWebAccess WHERE (WebAccessTypeID = '" + SqlString(SecurityTypeID) + "') AND KnowledgeBaseWebAccess.KnowledgeBaseID = KnowledgeBase.ID)" + sqlOrder, con);
+					// Like the open overload, this path reads only the non-localized tables.
+					dataTable = Caltanex.SQL.Utils.DataTable("SELECT " + sqlSelect + " FROM Categories INNER JOIN KnowledgeBaseCategories ON Categories.ID = KnowledgeBaseCategories.CategoryID RIGHT OUTER JOIN KnowledgeBase INNER JOIN Users ON KnowledgeBase.CreatedBy = Users.ID ON KnowledgeBaseCategories.KnowledgeBaseID = KnowledgeBase.ID WHERE (KnowledgeBase.Private = 0) AND (KnowledgeBase.[Date] <= GETDATE()) AND EXISTS(SELECT ID FROM KnowledgeBaseWebAccess WHERE (WebAccessTypeID = '" + SqlString(SecurityTypeID) + "') AND KnowledgeBaseWebAccess.KnowledgeBaseID = KnowledgeBase.ID)" + sqlOrder, con);
 				}
 
 				return dataTable;
@@ -533,9 +531,9 @@ namespace Evolution.Web {
 						ArrayList articleIndex = new ArrayList();
 						Random rnd = new Random();
 						while (articleIndex.Count < articleMax) {
-							// Indexes are drawn from 0 to articleMax - 1 and repeats are skipped,
+							// Indexes are drawn from all fetched rows and repeats are skipped,
 							// so each chosen row appears once. The result order is random.
-							int index = rnd.Next(articleMax);
+							int index = rnd.Next(dataTable.Rows.Count);
 							if (!articleIndex.Contains(index)) {
 								DataRow row = randomContentTable.NewRow();
 								foreach (DataColumn column in dataTable.Columns) {
@@ -642,7 +640,7 @@ namespace Evolution.Web {
 						ArrayList articleIndex = new ArrayList();
 						Random rnd = new Random();
 						while (articleIndex.Count < articleMax) {
-							int index = rnd.Next(articleMax);
+							int index = rnd.Next(dataTable.Rows.Count);
 							if (!articleIndex.Contains(index)) {
 								DataRow row = randomContentTable.NewRow();
 								foreach (DataColumn column in dataTable.Columns) {
