@@ -147,7 +147,7 @@ namespace Evolution.Web
 				}
 				else
 				{
-					st = Utils.StringValue("SELECT CASE WHEN WebSiteTextLocalized.LocalizedText IS NULL THEN WebSiteText.Text ELSE WebSiteTextLocalized.LocalizedText END AS Text FROM CompanyDivisionLanguages INNER JOIN WebSiteTextLocalized ON CompanyDivisionLanguages.ID = WebSiteTextLocalized.CompanyDivisionLanguageID RIGHT OUTER JOIN WebSiteTExt ON WebSiteTextLocalized.WebSiteTextID = WebSiteText.ID WHERE (WebKey = '" + Utils.SQLSafeString(WebTag) + "') AND (CompanyID = '" + Utils.SQLSafeString(this.CompanyID) + "') AND (NOT EXISTS(SELECT ID FROM WebSiteTextLocalized WHERE WebSiteTextLocalized.WebSiteTextID = WebSiteText.ID) OR (CompanyDivisionLanguages.RegionID = " + int.Parse(this.RegionID).ToString() + " AND CompanyDivisionLanguages.CompanyDivisionID = '" + Utils.SQLSafeString(this.DivisionID) +"'))", cn);
+					st = Utils.StringValue("SELECT CASE WHEN WebSiteTextLocalized.LocalizedText IS NULL THEN WebSiteText.Text ELSE WebSiteTextLocalized.LocalizedText END AS Text FROM WebSiteTExt LEFT OUTER JOIN (WebSiteTextLocalized INNER JOIN CompanyDivisionLanguages ON CompanyDivisionLanguages.ID = WebSiteTextLocalized.CompanyDivisionLanguageID AND CompanyDivisionLanguages.RegionID = " + int.Parse(this.RegionID).ToString() + " AND CompanyDivisionLanguages.CompanyDivisionID = '" + Utils.SQLSafeString(this.DivisionID) +"') ON WebSiteTextLocalized.WebSiteTextID = WebSiteText.ID WHERE (WebKey = '" + Utils.SQLSafeString(WebTag) + "') AND (CompanyID = '" + Utils.SQLSafeString(this.CompanyID) + "')", cn);
 				}
 				return st;
 			}
@@ -188,7 +188,7 @@ namespace Evolution.Web
 				}
 				else
 				{
-					dt = Utils.DataTable("SELECT WebSiteText.WebKey, CASE WHEN WebSiteTextLocalized.LocalizedText IS NULL THEN WebSiteText.Text ELSE WebSiteTextLocalized.LocalizedText END AS Text FROM CompanyDivisionLanguages INNER JOIN WebSiteTextLocalized ON CompanyDivisionLanguages.ID = WebSiteTextLocalized.CompanyDivisionLanguageID RIGHT OUTER JOIN WebSiteText ON WebSiteTextLocalized.WebSiteTextID = WebSiteText.ID WHERE (" + keys + ")  AND (CompanyID = '" + Utils.SQLSafeString(this.CompanyID) + "') AND (NOT EXISTS(SELECT ID FROM WebSiteTextLocalized WHERE WebSiteTextLocalized.WebSiteTextID = WebSiteText.ID) OR (CompanyDivisionLanguages.RegionID = " + int.Parse(this.RegionID).ToString() + " AND CompanyDivisionLanguages.CompanyDivisionID = '" + Utils.SQLSafeString(this.DivisionID) + "'))", cn);
+					dt = Utils.DataTable("SELECT WebSiteText.WebKey, CASE WHEN WebSiteTextLocalized.LocalizedText IS NULL THEN WebSiteText.Text ELSE WebSiteTextLocalized.LocalizedText END AS Text FROM WebSiteText LEFT OUTER JOIN (WebSiteTextLocalized INNER JOIN CompanyDivisionLanguages ON CompanyDivisionLanguages.ID = WebSiteTextLocalized.CompanyDivisionLanguageID AND CompanyDivisionLanguages.RegionID = " + int.Parse(this.RegionID).ToString() + " AND CompanyDivisionLanguages.CompanyDivisionID = '" + Utils.SQLSafeString(this.DivisionID) + "') ON WebSiteTextLocalized.WebSiteTextID = WebSiteText.ID WHERE (" + keys + ")  AND (CompanyID = '" + Utils.SQLSafeString(this.CompanyID) + "')", cn);
 				}
 				dt.PrimaryKey = new DataColumn[] {dt.Columns["WebKey"]};
 				this.SetChildren(dt, this);
@@ -207,13 +207,13 @@ namespace Evolution.Web
 				if (c is LabelEx)
 				{
 					if (ConvertEx.ToString(((LabelEx) c).WebKey).Trim() != string.Empty)
-						if (Keys.IndexOf(((LabelEx) c).WebKey.Trim()) == -1)
+						if (Keys.IndexOf("WebKey = '" + Utils.SQLSafeString(((LabelEx) c).WebKey.Trim()) + "'") == -1)
 							StringEx.Append(ref Keys, "WebKey = '" + Utils.SQLSafeString(((LabelEx) c).WebKey.Trim()) + "'", " OR ", false);
 				}
 				else if (c is CheckBox)
 				{
 					if ((((CheckBox) c).Text.StartsWith("<")) && (((CheckBox) c).Text.EndsWith(">")))
-						if (Keys.IndexOf(((CheckBox) c).Text.Remove(((CheckBox) c).Text.Length - 1 ,1).Remove(0, 1)) == -1)
+						if (Keys.IndexOf("WebKey = '" + Utils.SQLSafeString(((CheckBox) c).Text.Remove(((CheckBox) c).Text.Length - 1 ,1).Remove(0, 1)) + "'") == -1)
 						{
 							WebTag = ((CheckBox) c).Text.Remove(((CheckBox) c).Text.Length - 1, 1).Remove(0, 1);
 							StringEx.Append(ref Keys, "WebKey = '" + Utils.SQLSafeString(WebTag) + "'", " OR ", false);
@@ -222,31 +222,31 @@ namespace Evolution.Web
 				else if (c is LiteralEx)
 				{
 					if (ConvertEx.ToString(((LiteralEx) c).WebKey).Trim() != string.Empty)
-						if (Keys.IndexOf(((LiteralEx) c).WebKey.Trim()) == -1)
+						if (Keys.IndexOf("WebKey = '" + Utils.SQLSafeString(((LiteralEx) c).WebKey.Trim()) + "'") == -1)
 							StringEx.Append(ref Keys, "WebKey = '" + Utils.SQLSafeString(((LiteralEx) c).WebKey.Trim()) + "'", " OR ", false);
 				}
 				else if (c is ButtonEx)
 				{
 					if (ConvertEx.ToString(((ButtonEx) c).WebKey).Trim() != string.Empty)
-						if (Keys.IndexOf(((ButtonEx) c).WebKey.Trim()) == -1)
+						if (Keys.IndexOf("WebKey = '" + Utils.SQLSafeString(((ButtonEx) c).WebKey.Trim()) + "'") == -1)
 							StringEx.Append(ref Keys, "WebKey = '" + Utils.SQLSafeString(((ButtonEx) c).WebKey.Trim()) + "'", " OR ", false);
 				}
 				else if (c is RequiredFieldValidatorEx)
 				{
 					if (ConvertEx.ToString(((RequiredFieldValidatorEx) c).WebKey).Trim() != string.Empty)
-						if (Keys.IndexOf(((RequiredFieldValidatorEx) c).WebKey.Trim()) == -1)
+						if (Keys.IndexOf("WebKey = '" + Utils.SQLSafeString(((RequiredFieldValidatorEx) c).WebKey.Trim()) + "'") == -1)
 							StringEx.Append(ref Keys, "WebKey = '" + Utils.SQLSafeString(((RequiredFieldValidatorEx) c).WebKey.Trim()) + "'", " OR ", false);
 				}
 				else if (c is CompareValidatorEx)
 				{
 					if (ConvertEx.ToString(((CompareValidatorEx) c).WebKey).Trim() != string.Empty)
-						if (Keys.IndexOf(((CompareValidatorEx) c).WebKey.Trim()) == -1)
+						if (Keys.IndexOf("WebKey = '" + Utils.SQLSafeString(((CompareValidatorEx) c).WebKey.Trim()) + "'") == -1)
 							StringEx.Append(ref Keys, "WebKey = '" + Utils.SQLSafeString(((CompareValidatorEx) c).WebKey.Trim()) + "'", " OR ", false);
 				}
 				else if (c is CustomValidatorEx)
 				{
 					if (ConvertEx.ToString(((CustomValidatorEx) c).WebKey).Trim() != string.Empty)
-						if (Keys.IndexOf(((CustomValidatorEx) c).WebKey.Trim()) == -1)
+						if (Keys.IndexOf("WebKey = '" + Utils.SQLSafeString(((CustomValidatorEx) c).WebKey.Trim()) + "'") == -1)
 							StringEx.Append(ref Keys, "WebKey = '" + Utils.SQLSafeString(((CustomValidatorEx) c).WebKey.Trim()) + "'", " OR ", false);
 				}
 				this.AddChildren(ref Keys, c);
@@ -384,7 +384,7 @@ namespace Evolution.Web
 				}
 				else
 				{
-					dt = Utils.DataTable("SELECT WebSiteText.WebKey, CASE WHEN WebSiteTextLocalized.LocalizedText IS NULL THEN WebSiteText.Text ELSE WebSiteTextLocalized.LocalizedText END AS Text FROM CompanyDivisionLanguages INNER JOIN WebSiteTextLocalized ON CompanyDivisionLanguages.ID = WebSiteTextLocalized.CompanyDivisionLanguageID RIGHT OUTER JOIN WebSiteText ON WebSiteTextLocalized.WebSiteTextID = WebSiteText.ID WHERE (" + keys + ") AND (CompanyID = '" + Utils.SQLSafeString(this.CompanyID) + "') AND (NOT EXISTS(SELECT ID FROM WebSiteTextLocalized WHERE WebSiteTextLocalized.WebSiteTextID = WebSiteText.ID) OR (CompanyDivisionLanguages.RegionID = " + int.Parse(this.RegionID).ToString() + " AND CompanyDivisionLanguages.CompanyDivisionID = '" + Utils.SQLSafeString(this.DivisionID) + "'))", cn);
+					dt = Utils.DataTable("SELECT WebSiteText.WebKey, CASE WHEN WebSiteTextLocalized.LocalizedText IS NULL THEN WebSiteText.Text ELSE WebSiteTextLocalized.LocalizedText END AS Text FROM WebSiteText LEFT OUTER JOIN (WebSiteTextLocalized INNER JOIN CompanyDivisionLanguages ON CompanyDivisionLanguages.ID = WebSiteTextLocalized.CompanyDivisionLanguageID AND CompanyDivisionLanguages.RegionID = " + int.Parse(this.RegionID).ToString() + " AND CompanyDivisionLanguages.CompanyDivisionID = '" + Utils.SQLSafeString(this.DivisionID) + "') ON WebSiteTextLocalized.WebSiteTextID = WebSiteText.ID WHERE (" + keys + ") AND (CompanyID = '" + Utils.SQLSafeString(this.CompanyID) + "')", cn);
 				}
 
 				dt.PrimaryKey			= new DataColumn[] {dt.Columns["WebKey"]};
