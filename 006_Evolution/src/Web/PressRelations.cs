@@ -712,6 +712,9 @@ namespace Evolution.Web
                     sql = Caltanex.Text.StringEx.Append(sql, subSql, " AND ");
                 }
 
+                if (sql == string.Empty)
+                    sql = "1 = 1";
+
                 //build the query
                 if (ConvertEx.ToString(RegionID) != string.Empty)
                     dt = Caltanex.SQL.Utils.DataTable("SELECT PressReleases.ID, PressReleaseLocalized.[Date], Categories.Name AS Category, PressReleaseLocalized.Subject, PressReleaseLocalized.ShortRelease " +
