@@ -152,10 +152,10 @@ namespace Evolution.Web
 		public string AuthenticationType { get { return "Custom Authentication"; } }
 
 		/// <summary>
-		/// Returns wether or not the user is authenticated. I explicitly return true, because
-		/// this class is only created when they are already.
+		/// Returns wether or not the user is authenticated. Only an identity loaded from a
+		/// user record, with a non-empty user ID, counts as authenticated.
 		/// </summary>
-		public bool IsAuthenticated { get { return true; } }
+		public bool IsAuthenticated { get { return userID != Guid.Empty; } }
 
 		/// <summary>
 		/// The ID of the user if he is authenticated.
@@ -264,7 +264,7 @@ namespace Evolution.Web
         /// <returns>True if they are, false if they are not.</returns>
         public bool IsInRole(string role)
         {
-            return (roleList.Contains(role));
+            return (roleList != null && roleList.Contains(role));
         }
 
         /// <summary>
