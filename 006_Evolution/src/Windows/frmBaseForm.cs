@@ -261,6 +261,8 @@ namespace Evolution.Windows
 				{
 					components.Dispose();
 				}
+				if (con != null)
+					con.Dispose();
 			}
 			base.Dispose( disposing );
 		}
