@@ -196,6 +196,7 @@ namespace Evolution.Windows
 			this.cboTapeDrives.Size = new System.Drawing.Size(391, 24);
 			this.cboTapeDrives.TabIndex = 15;
 			this.cboTapeDrives.Value = ((object)(resources.GetObject("cboTapeDrives.Value")));
+			this.cboTapeDrives.ValueChanged += new System.EventHandler(this.cboTapeDrives_ValueChanged);
 			// 
 			// label1
 			// 
