@@ -1169,12 +1169,13 @@ namespace ImportExportProvider
 									while (ide.MoveNext())
 									{
 										Guid InvoiceID = Guid.NewGuid();
+										string Amount = Convert.ToDecimal(ide.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
 
-										Evolution.SQLUtils.ExecuteCmd("INSERT INTO Invoices(ID, ModifiedByID, UserID, CompanyDivisionID, BillToMemberID, Note, SubTotal, GrandTotal, Complete) VALUES ('"+InvoiceID+"', '" + Evolution.User.UserID + "', '" + Evolution.User.UserID + "', '" + Evolution.User.CompanyDivisionID + "', '" + ide.Key + "', 'Balance Forward.', " + ide.Value + ", " + ide.Value + ", 1)");
+										Evolution.SQLUtils.ExecuteCmd("INSERT INTO Invoices(ID, ModifiedByID, UserID, CompanyDivisionID, BillToMemberID, Note, SubTotal, GrandTotal, Complete) VALUES ('"+InvoiceID+"', '" + Evolution.User.UserID + "', '" + Evolution.User.UserID + "', '" + Evolution.User.CompanyDivisionID + "', '" + ide.Key + "', 'Balance Forward.', " + Amount + ", " + Amount + ", 1)");
 
-										Evolution.SQLUtils.ExecuteCmd("INSERT INTO InvoiceDetails(ModifiedByID, InvoiceID, ProductID, Cost, Note) VALUES ('" + Evolution.User.UserID + "', '" + InvoiceID + "', '" + cboAccessProduct.Value + "', " + ide.Value + ", 'Opening Balance')");
+										Evolution.SQLUtils.ExecuteCmd("INSERT INTO InvoiceDetails(ModifiedByID, InvoiceID, ProductID, Cost, Note) VALUES ('" + Evolution.User.UserID + "', '" + InvoiceID + "', '" + cboAccessProduct.Value + "', " + Amount + ", 'Opening Balance')");
 										
-										Evolution.SQLUtils.ExecuteCmd("INSERT INTO InvoiceGLDetails(ModifiedByID, InvoiceID, IncomeAccountID, Amount) VALUES ('" + Evolution.User.UserID + "', '" + InvoiceID + "', '" + incomeAccountID + "', " + ide.Value + ")");
+										Evolution.SQLUtils.ExecuteCmd("INSERT INTO InvoiceGLDetails(ModifiedByID, InvoiceID, IncomeAccountID, Amount) VALUES ('" + Evolution.User.UserID + "', '" + InvoiceID + "', '" + incomeAccountID + "', " + Amount + ")");
 
 										pbStatus.Value = Convert.ToInt32(ProgressHelper / Convert.ToDouble(OpeningBalanceHT.Count) * 100);
 									}
