@@ -693,7 +693,7 @@ namespace ImportExportProvider
 					((RowCol)this.fgSupportAccessMap.Cols["Evolution"]).ComboList = "|Short Description|Contact Name|Contact First Name|Contact Last Name|Contact Middle Initial|Contact Salutation|Contact Name Suffix|Date (Time)|Time|Priority|Direction|Contacted By|Detailed Information|Response/Resolution";
 					pWizard.SelectedPage = pnlSelectMapping;
 					pWizard.BackEnabled = true;
-					pWizard.NextEnabled = true;
+					pWizard.NextEnabled = !this.cboSupportContactName.IsNull;
 					pWizard.FinishEnabled = false;
 					pWizard.CancelEnabled = true;
 					break;
@@ -711,6 +711,7 @@ namespace ImportExportProvider
 							using(OleDbDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection))
 							{
 								((RowCol)this.fgSupportMappedContacts.Cols["Evolution"]).DataMap = new Caltanex.SQL.DataTableDictionary("SELECT ID, Name FROM Members WHERE MemberType = " + this.cboSupportContactType.Value + " ORDER BY Name", "ID", "Name", this.con);
+								this.fgSupportMappedContacts.Rows.Count = 1;
 								while(dr.Read())
 								{
 									Row r = this.fgSupportMappedContacts.Rows.Add();
@@ -1051,10 +1052,9 @@ namespace ImportExportProvider
 											if(tTime > DateTime.MinValue)
 											{
 												// Keeps the date part of dDate and the time of day
-												// of tTime by formatting both and parsing the result
-												// back. For example, a date of 5 Mar 2003 and a time
+												// of tTime. For example, a date of 5 Mar 2003 and a time
 												// of 2:30 PM give 5 Mar 2003 2:30 PM.
-												dDate = DateTime.Parse(dDate.ToString("MMM/d/yyyy") + " " + tTime.ToString("hh:mm:ss tt"));
+												dDate = dDate.Date + tTime.TimeOfDay;
 											}
 											sRow["Date"] = dDate;
 											table.Rows.Add(sRow);
