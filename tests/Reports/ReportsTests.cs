@@ -118,6 +118,16 @@ namespace Evolution.Tests.Reports
 			}
 		}
 
+		/// <summary>
+		/// The appointment aftermath report opens with no filter picked, over all appointments.
+		/// </summary>
+		[Fact]
+		public void AppointmentAftermathOpensWithoutAFilter()
+		{
+			using (XtraReport rpt = new Evolution.Reports.Appointments.rptAppointmentAftermath(string.Empty, string.Empty))
+				Texts(rpt);
+		}
+
 		[Fact]
 		public void MailingLabelsHoldEachAddress()
 		{

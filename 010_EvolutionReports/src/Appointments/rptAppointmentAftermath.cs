@@ -108,6 +108,8 @@ namespace Evolution.Reports.Appointments
     private void FillAttendees()
     {
       // Get the attendees
+      string strWhere = Common.SQLPart(SQLParts.Where, daMain.SelectCommand.CommandText);
+      string strWherePrefix = (strWhere == null || strWhere.Trim().Length == 0) ? string.Empty : "(" + strWhere + ") AND ";
       System.Data.DataTable dtAttendees = Utils.DataTable(
         "SELECT Users.ID, AppointmentAttendees.AppointmentID, CASE WHEN UserStreams.Name = '' THEN Users.FullName ELSE UserStreams.Name END AS Name " +
           "FROM AppointmentAttendees " +
@@ -121,7 +123,7 @@ namespace Evolution.Reports.Appointments
                 "INNER JOIN UserStreams ON AppointmentAttendees.UserStreamID = UserStreams.ID " +
                 "INNER JOIN Users ON UserStreams.UserID = Users.ID " +
                 "INNER JOIN Categories ON Appointments.CategoryID = Categories.ID",
-              "(" + Common.SQLPart(SQLParts.Where, daMain.SelectCommand.CommandText) + ") AND Appointments.ID = AppointmentAttendees.AppointmentID", 
+              strWherePrefix + "Appointments.ID = AppointmentAttendees.AppointmentID", 
               string.Empty, string.Empty) + 
           ") ORDER BY Name", con);
       dtAttendees.TableName = "Attendees";
@@ -140,7 +142,7 @@ namespace Evolution.Reports.Appointments
                   "INNER JOIN UserStreams ON AppointmentAttendees.UserStreamID = UserStreams.ID " +
                   "INNER JOIN Users ON UserStreams.UserID = Users.ID " +
                   "INNER JOIN Categories ON Appointments.CategoryID = Categories.ID",
-                "(" + Common.SQLPart(SQLParts.Where, daMain.SelectCommand.CommandText) + ") AND Appointments.ID = AppointmentMemberStaffAttendees.AppointmentID", 
+                strWherePrefix + "Appointments.ID = AppointmentMemberStaffAttendees.AppointmentID", 
                 string.Empty, string.Empty) + 
           ") ORDER BY Name", con);
       dtSAttendees.TableName = "Attendees";
