@@ -619,7 +619,7 @@ namespace Evolution.Reports
 								{
 									if ((System.Guid)dr["CompanyDivisionID"] == (System.Guid)drCD["ID"])
 										decYTD = SQLUtils.DecimalValue(
-											"SELECT Amount FROM MemberSalesFigures WHERE MemberID = '" + dr["MemberID"] + "' AND SalesMonth >= '" +
+											"SELECT SUM(Amount) FROM MemberSalesFigures WHERE MemberID = '" + dr["MemberID"] + "' AND SalesMonth >= '" +
 											Caltanex.SQL.Utils.ToSQLDate(ytdStartDate) +
 											"' AND SalesMonth <= '" +
 											Caltanex.SQL.Utils.ToSQLDate(ytdEndDate) + "'");
@@ -634,7 +634,7 @@ namespace Evolution.Reports
 								{
 									if ((System.Guid)dr["CompanyDivisionID"] == (System.Guid)drCD["ID"])
 										decLastYTD = SQLUtils.DecimalValue(
-											"SELECT Amount FROM MemberSalesFigures WHERE MemberID = '" + dr["MemberID"] + "' AND SalesMonth >= '" +
+											"SELECT SUM(Amount) FROM MemberSalesFigures WHERE MemberID = '" + dr["MemberID"] + "' AND SalesMonth >= '" +
 											Caltanex.SQL.Utils.ToSQLDate(ytdStartDate) +
 											"' AND SalesMonth <= '" +
 											Caltanex.SQL.Utils.ToSQLDate(ytdEndDate) + "'");
