@@ -91,25 +91,30 @@ namespace Caltanex
 			// determine scroll button state
 			ControlState xpState = ControlState.ButtonCheckBoxCheckedNormal;
 
-			// Only Down gets a mapped state. Other buttons keep the checked-normal state.
-			if (button == ScrollButton.Down)
+			// The state is mapped for the Down arrow, then shifted to the requested direction.
+			// The switch matches exact values, so combined flags such as Pushed|Hot fall to
+			// default.
+			switch (state)
 			{
-				// The switch matches exact values, so combined flags such as Pushed|Hot fall to
-				// default.
-				switch (state)
-				{
-					case ButtonStateEx.Inactive:
-						xpState = ControlState.ButtonCheckBoxCheckedDisabled; break;
-					case ButtonStateEx.Flat:
-					// Flat is drawn as pressed in the themed path.
-					case ButtonStateEx.Pushed:
-						xpState = ControlState.ButtonCheckBoxCheckedPressed; break;
-					case ButtonStateEx.Hot:
-						xpState = ControlState.ButtonCheckBoxCheckedHot; break;
-					default :
-						xpState = ControlState.ButtonCheckBoxCheckedNormal; break;
-				}
+				case ButtonStateEx.Inactive:
+					xpState = ControlState.ButtonCheckBoxCheckedDisabled; break;
+				case ButtonStateEx.Flat:
+				// Flat is drawn as pressed in the themed path.
+				case ButtonStateEx.Pushed:
+					xpState = ControlState.ButtonCheckBoxCheckedPressed; break;
+				case ButtonStateEx.Hot:
+					xpState = ControlState.ButtonCheckBoxCheckedHot; break;
+				default :
+					xpState = ControlState.ButtonCheckBoxCheckedNormal; break;
 			}
+
+			// Arrow states come in groups of four per direction: up, down, left, right.
+			if (button == ScrollButton.Up)
+				xpState = (ControlState)((int)xpState - 4);
+			else if (button == ScrollButton.Left)
+				xpState = (ControlState)((int)xpState + 4);
+			else if (button == ScrollButton.Right)
+				xpState = (ControlState)((int)xpState + 8);
 
 
 			// draw XP themed control
