@@ -74,9 +74,9 @@ namespace Caltanex
                 return true;
             else
             {
-                // Any destination type other than Panel or string pops up a message box with that
-                // type's name before falling back to the base converter.
-                MessageBox.Show(destinationType.ToString());
+                // Any destination type other than Panel or string writes that type's name to the
+                // debug output before falling back to the base converter.
+                System.Diagnostics.Debug.WriteLine(destinationType.ToString());
                 return base.CanConvertTo(context, destinationType);
             }
         }
