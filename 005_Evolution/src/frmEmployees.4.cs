@@ -137,12 +137,12 @@ namespace Evolution
                             {
                                 // Builds one ByID test for each subordinate and chains them into a
                                 // single condition, which the query below wraps in parentheses.
-                                strWhere = Caltanex.Text.StringEx.Append(strWhere, "UserPersonnelFiles.ByID = '" + alUserIDs[i].ToString() + "'", ", OR ");
+                                strWhere = Caltanex.Text.StringEx.Append(strWhere, "UserPersonnelFiles.ByID = '" + alUserIDs[i].ToString() + "'", " OR ");
                             }
 
                             dt = Caltanex.SQL.Utils.DataTable("SELECT UserPersonnelFiles.ID, UserPersonnelFiles.[Date], Users.FullName AS Name, " +
                                 "UserPersonnelFiles.Note FROM UserPersonnelFiles INNER JOIN Users ON " +
-                                "UserPersonnelFiles.UserID = Users.ID WHERE UserPersonnelFiles.UserID = '" + this.ID + "' AND (" + strWhere +
+                                "UserPersonnelFiles.UserID = Users.ID WHERE UserPersonnelFiles.UserID = '" + this.ID + "' AND (" + (strWhere == "" ? "1 = 0" : strWhere) +
                                 ") ORDER BY UserPersonnelFiles.[Date] DESC", con);
                         }
                         break;
@@ -524,7 +524,7 @@ namespace Evolution
             if (SearchFor == string.Empty)
             {
                 dt = SQLUtils.DataTable("SELECT ID, FullName FROM Users WHERE OwnerID = '" + UserID + 
-                    "' AND (DeactivationDate IS NULL OR DeActivationDate <= (convert(varchar,getdate(),111))) ORDER BY FullName");
+                    "' AND (DeactivationDate IS NULL OR DeActivationDate > (convert(varchar,getdate(),111))) ORDER BY FullName");
             }
             else
             {
@@ -532,7 +532,7 @@ namespace Evolution
                 // is not listed, and their reports are not searched.
                 dt = SQLUtils.DataTable("SELECT ID, FullName FROM Users WHERE OwnerID = '" + UserID + 
                     "' AND FullName LIKE '" + Caltanex.SQL.Utils.SQLSafeString(SearchFor) + 
-                    "%' AND (DeactivationDate IS NULL OR DeActivationDate <= (convert(varchar,getdate(),111))) ORDER BY FullName");
+                    "%' AND (DeactivationDate IS NULL OR DeActivationDate > (convert(varchar,getdate(),111))) ORDER BY FullName");
             }
 
             try
