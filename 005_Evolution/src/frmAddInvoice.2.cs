@@ -85,7 +85,7 @@ namespace Evolution
 			int Time = (End - Caltanex.ConvertEx.ToInt(Caltanex.SQL.Utils.Value("SELECT TimeFrom FROM AppointmentMemberStaffAttendees WHERE MemberStaffID = '" + MemberStaffID + "' AND AppointmentID = '" + AppointmentID + "'", con)));
 			decimal BillRate = 0;
 			float Units = 1;
-			using (System.Data.DataTable dt = Caltanex.SQL.Utils.DataTable("SELECT DISTINCT UserAvailability.BillRate, UserAvailability.BillableIncrement FROM AppointmentAttendees INNER JOIN UserAvailability ON AppointmentAttendees.UserStreamID = UserAvailability.UserStreamID INNER JOIN Appointments ON AppointmentAttendees.AppointmentID = Appointments.ID WHERE (UserAvailability.ToDate IS NULL OR UserAvailability.ToDate >= Appointments.[Date]) AND UserAvailability.FromDate <= Appointments.[Date] AND AppointmentAttendees.UserStreamID = '" + UserStreamID + "'", con))
+			using (System.Data.DataTable dt = Caltanex.SQL.Utils.DataTable("SELECT DISTINCT UserAvailability.BillRate, UserAvailability.BillableIncrement FROM AppointmentAttendees INNER JOIN UserAvailability ON AppointmentAttendees.UserStreamID = UserAvailability.UserStreamID INNER JOIN Appointments ON AppointmentAttendees.AppointmentID = Appointments.ID WHERE (UserAvailability.ToDate IS NULL OR UserAvailability.ToDate >= Appointments.[Date]) AND UserAvailability.FromDate <= Appointments.[Date] AND AppointmentAttendees.UserStreamID = '" + UserStreamID + "' AND AppointmentAttendees.AppointmentID = '" + AppointmentID + "'", con))
 			{
 				if (dt.Rows.Count > 0)
 				{
@@ -100,7 +100,7 @@ namespace Evolution
 						{
 							int Minutes = (Convert.ToInt32((((float) Time / 60) - (Time / 60)) * 60));
 
-							Units = (float)(Units + (((Convert.ToSingle(((Minutes / BillableIncrement) + 1) * BillableIncrement) / 60))));
+							Units = (float)(Units + (((Convert.ToSingle(((Minutes + BillableIncrement - 1) / BillableIncrement) * BillableIncrement) / 60))));
 						}
 					}
 				}
@@ -130,7 +130,7 @@ namespace Evolution
 			fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary();
 			object RegionID = SQLUtils.Value("SELECT RegionID FROM CompanyDivisionLanguages WHERE (CompanyDivisionID = '" + cboFrom.Value + "') AND (isDefault = 1)");
 			if (!Validation.Null(RegionID))
-				((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(ProductID, SQLUtils.StringValue("SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (Products.ID = '" + ProductID + "') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + ")"));
+				((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(ProductID, SQLUtils.StringValue("SELECT Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM Products LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + RegionID.ToString() + " WHERE (Products.ID = '" + ProductID + "')"));
 			else
 				((Caltanex.SQL.DataTableDictionary)fgDetails.Cols["ProductID"].DataMap).Add(ProductID, SQLUtils.StringValue("SELECT Products.Model + ' - ' + Products.Name AS Name FROM Products WHERE Products.ID = '" + ProductID + "'"));
 
@@ -153,7 +153,7 @@ namespace Evolution
 				object o = SQLUtils.Value("SELECT RegionID FROM CompanyDivisionLanguages WHERE (CompanyDivisionID = '" + cboFrom.Value + "') AND (isDefault = 1)");
 				if(!Validation.Null(o))
 				{
-					fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM InvoiceDetails INNER JOIN Products ON InvoiceDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID WHERE (InvoiceDetails.InvoiceID = '" + ID + "') AND (ProductDivisionInfo.CompanyDivisionID IS NULL OR (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + o.ToString() + ") ORDER BY ProductDivisionInfo.Model, ProductDivisionInfo.Name", "ID", "Name", con);
+					fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM InvoiceDetails INNER JOIN Products ON InvoiceDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + o.ToString() + " WHERE (InvoiceDetails.InvoiceID = '" + ID + "') ORDER BY ProductDivisionInfo.Model, ProductDivisionInfo.Name", "ID", "Name", con);
 				}
 				else
 				{
@@ -183,7 +183,7 @@ namespace Evolution
 		#region Save
 		private bool SaveAccounts(SQLTransactionEx sTrans)
 		{
-			using (System.Data.DataTable dt = SQLUtils.DataTable("SELECT SUM(InvoiceDetails.Cost * InvoiceDetails.Units) AS Total, ProductAccounting.IncomeAccountID FROM ProductAccounting INNER JOIN InvoiceDetails ON ProductAccounting.ProductID = InvoiceDetails.ProductID WHERE (InvoiceDetails.InvoiceID = '" + dataBinding.ID + "') GROUP BY ProductAccounting.IncomeAccountID"))
+			using (System.Data.DataTable dt = SQLUtils.DataTable("SELECT SUM((InvoiceDetails.Cost - ISNULL(InvoiceDetails.Discount, 0)) * InvoiceDetails.Units) AS Total, ProductAccounting.IncomeAccountID FROM ProductAccounting INNER JOIN InvoiceDetails ON ProductAccounting.ProductID = InvoiceDetails.ProductID WHERE (InvoiceDetails.InvoiceID = '" + dataBinding.ID + "') GROUP BY ProductAccounting.IncomeAccountID"))
 			{
 				foreach (System.Data.DataRow dr in dt.Rows)
 				{
@@ -234,16 +234,21 @@ namespace Evolution
 		{
 			try
 			{
+				System.Collections.Generic.Dictionary<string, System.Guid> NewInventory = new System.Collections.Generic.Dictionary<string, System.Guid>();
 				foreach (Evolution.frmAddInvoiceds.InvoiceTradeInsRow dr in frmAddInvoiceds.InvoiceTradeIns)
 					if (dr.RowState != DataRowState.Deleted)
 					{
 						System.Guid InventoryID = System.Guid.Empty;
 						#region Inventory
-						if (Caltanex.ConvertEx.ToInt(Caltanex.SQL.Utils.Value("SELECT COUNT(*) FROM Inventory WHERE WarehouseID = '" + dr.WarehouseID + "' AND ProductID = '" + dr.ProductID + "'", con)) > 0)
+						string InventoryKey = dr.WarehouseID + "|" + dr.ProductID;
+						if (NewInventory.ContainsKey(InventoryKey))
+							InventoryID = NewInventory[InventoryKey];
+						else if (Caltanex.ConvertEx.ToInt(Caltanex.SQL.Utils.Value("SELECT COUNT(*) FROM Inventory WHERE WarehouseID = '" + dr.WarehouseID + "' AND ProductID = '" + dr.ProductID + "'", con)) > 0)
 							InventoryID = (System.Guid)Caltanex.SQL.Utils.Value("SELECT ID FROM Inventory WHERE WarehouseID = '" + dr.WarehouseID + "' AND ProductID = '" + dr.ProductID + "'", con);
 						else
 						{
 							InventoryID = System.Guid.NewGuid();
+							NewInventory.Add(InventoryKey, InventoryID);
 							sTrans.AddCommand("INSERT INTO Inventory (ID, WarehouseID, ProductID, ModifiedByID) VALUES('" + InventoryID + "', '" + dr.WarehouseID + "', '" + dr.ProductID + "', '" + User.UserID + "')");
 						}
 						#endregion

@@ -106,7 +106,12 @@ namespace Evolution
 					{
 						// Each stored image gets its own temp file, keyed by upper-cased ContentID
 						// with an upper-cased path, so the CID lookup and the file-path matching
-						// in ValidateRecord both work without regard to case.
+						// in ValidateRecord both work without regard to case. A repeated ContentID keeps
+						// only the first image with that ContentID.
+						if (htImageFiles.ContainsKey(ConvertEx.ToString(dr["ContentID"]).ToUpper()))
+						{
+							continue;
+						}
 						string strFileName = System.IO.Path.GetTempFileName();
 						htImageFiles.Add(ConvertEx.ToString(dr["ContentID"]).ToUpper(), strFileName.ToUpper());
 						System.Console.WriteLine(ConvertEx.ToString(dr["ContentID"]).ToUpper());
@@ -342,12 +347,13 @@ namespace Evolution
 					// All new image inserts are committed together in a single transaction.
 					using (SQLTransactionEx trans = new SQLTransactionEx(con))
 					{
+						ArrayList alAddedKeys = new ArrayList();
 						IDictionaryEnumerator ie = htImageFiles.GetEnumerator();
 						while (ie.MoveNext())
 						{
-							// Only images added during this session are inserted; images loaded
-							// from the database already have rows.
-							if (ConvertEx.ToString(ie.Key).StartsWith("New") == true)
+							// Only images added during this session and not yet saved are inserted;
+							// images loaded from the database already have rows.
+							if (ConvertEx.ToString(ie.Key).StartsWith("New") == true && !alSavedImageKeys.Contains(ie.Key))
 							{
 								// A file that cannot be read is skipped, and the remaining images
 								// are still committed.
@@ -367,6 +373,7 @@ namespace Evolution
 									SqlCommand NewImageCommand = new SqlCommand("INSERT INTO KnowledgeBaseImages (KnowledgeBaseID, ModifiedByID, Image, FileName, ContentID) VALUES ('" + ID + "', '" + User.UserID + "', @Image, '" + Caltanex.SQL.Utils.SQLSafeString(Path.GetFileName(ie.Value.ToString())) + "', '" + Caltanex.SQL.Utils.SQLSafeString(ie.Key.ToString().Replace("New", "").ToString().Replace("{", "").Replace("}", "").Replace("-","")) + "')");
 									NewImageCommand.Parameters.Add("@Image", Image);
 									trans.AddCommand(NewImageCommand);
+									alAddedKeys.Add(ie.Key);
 								}
 								catch (Exception e)
 								{
@@ -375,6 +382,7 @@ namespace Evolution
 							}
 						}
 						trans.Commit();
+						alSavedImageKeys.AddRange(alAddedKeys);
 					}
 				}
 
@@ -388,6 +396,11 @@ namespace Evolution
 		/// from their cid within the document
 		/// </summary>
 		private Hashtable htImageFiles = new Hashtable();
+
+		/// <summary>
+		/// Keys of new images whose rows have already been committed in this form
+		/// </summary>
+		private ArrayList alSavedImageKeys = new ArrayList();
 
 		protected override void Dispose( bool disposing )
 		{

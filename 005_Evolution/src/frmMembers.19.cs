@@ -350,7 +350,7 @@ namespace Evolution
 				Caltanex.SQL.Utils.ExecuteCmd(
 					"UPDATE MemberPersons SET PlainTextOnly = " + 
 					ConvertEx.ToByte(chkPlainText.Checked) +
-					", Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") +
+					", Modified = '" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
 					"', ModifiedByID = '" + User.UserID +
 					"' WHERE MemberID = '" + ID +"'", con );
 			}
@@ -481,7 +481,7 @@ namespace Evolution
 				var FileDocument = new byte[Convert.ToInt32(Stream.Length)];
 				Stream.Read(FileDocument, 0, Convert.ToInt32(Stream.Length));
 				Stream.Flush();
-				picBusinessCard.Image =  Image.FromStream(Stream);
+				picBusinessCard.Image =  Image.FromStream(new MemoryStream(FileDocument));
 				Stream.Close();
 				dbPersonal.SetField("BusinessCard", FileDocument);
 				Changed = true;
@@ -498,7 +498,7 @@ namespace Evolution
 			var FileDocument = new byte[Convert.ToInt32(Stream.Length)];
 			Stream.Read(FileDocument, 0, Convert.ToInt32(Stream.Length));
 			Stream.Flush();
-			picBusinessCard.Image =  Image.FromStream(Stream);
+			picBusinessCard.Image =  Image.FromStream(new MemoryStream(FileDocument));
 			Stream.Close();
 			dbPersonal.SetField("BusinessCard", FileDocument);
 			File.Delete(Filename);

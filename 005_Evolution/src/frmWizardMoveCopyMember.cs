@@ -421,7 +421,7 @@ namespace Evolution
                             SQLUtils.ExecuteCmd("INSERT INTO MemberNotes (ModifiedByID, MemberID, UserID, [Date], Message) Values ('" +
                                                 User.UserID + "', '" + fg[fg.Row, "ID"] + "', '" +
                                                 SQLUtils.Value("Members", "ModifiedByID", fg[fg.Row, "ID"]) + "', '" +
-                                                DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', '" +
+                                                DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', '" +
                                                 Caltanex.SQL.Utils.SQLSafeString(Caltanex.Text.HTML.PlainText(SQLUtils.Value("Members", "Notes", fg[fg.Row, "ID"]).ToString())) + "')");
 
                         //Insert Into MemberTypeHistory for Type Updates...                        
@@ -435,9 +435,7 @@ namespace Evolution
 
                     case 2:     // Convert All Records...
 
-                        // Notes are carried over only when leaving type 8. The "yyyy/MM/dd
-                        // hh:mm:ss tt" format is 12-hour, so 14:05 UTC is written as "02:05:00
-                        // PM".
+                        // Notes are carried over only when leaving type 8.
                         if (Membertype == 8 &&
                             Caltanex.ConvertEx.ToByte(cboMemberType.Value) != 8)
                         {
@@ -451,7 +449,7 @@ namespace Evolution
                                         SQLUtils.ExecuteCmd("INSERT INTO MemberNotes (ModifiedByID, MemberID, UserID, [Date], Message) Values ('" +
                                                             User.UserID + "', '" + dr["ID"].ToString() + "', '" +
                                                             dr["ModifiedByID"].ToString() + "', '" +
-                                                            DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', '" +
+                                                            DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', '" +
                                                             Caltanex.SQL.Utils.SQLSafeString(Caltanex.Text.HTML.PlainText(dr["Notes"].ToString())) + "')");
                                 }
                             }
@@ -476,10 +474,11 @@ namespace Evolution
                         }
 
                         //Convert All Records
+                        dtEventCheck = SQLUtils.DataTable("SELECT ID FROM Members WHERE MemberType = " + Membertype + " AND MassConvert = 1");
                         SQLUtils.ExecuteCmd("UPDATE Members SET Modified = GETUTCDATE(), LastCRC = '', ModifiedByID = '" + User.UserID +
                                             "', MemberType = " + Caltanex.ConvertEx.ToByte(cboMemberType.Value) + " " + whereClause + " WHERE MassConvert = 1 AND MemberType = " + Membertype);
 
-                        using (dtEventCheck = SQLUtils.DataTable("SELECT ID FROM Members WHERE MemberType = " + Membertype + " AND MassConvert = 1"))
+                        using (dtEventCheck)
                             foreach (DataRow dr in dtEventCheck.Rows)
                                 Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO HistoryMemberType (ModifiedByID, MemberID, MemberType) VALUES ('" +
                                                             User.UserID + "', '" + dr["ID"] + "', " + cboMemberType.Value + ")", con);
@@ -508,7 +507,7 @@ namespace Evolution
                                     SQLUtils.ExecuteCmd("INSERT INTO MemberNotes (ModifiedByID, MemberID, UserID, [Date], Message) Values ('" +
                                                         User.UserID + "', '" + fg[r.Index, "ID"] + "', '" +
                                                         SQLUtils.Value("Members", "ModifiedByID", fg[r.Index, "ID"]) + "', '" +
-                                                        DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', '" +
+                                                        DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', '" +
                                                         Caltanex.SQL.Utils.SQLSafeString(Caltanex.Text.HTML.PlainText(SQLUtils.Value("Members", "Notes", fg[r.Index, "ID"]).ToString())) + "')");
 
                                 //Insert Into MemberTypeHistory for Type Updates... 
@@ -580,7 +579,7 @@ namespace Evolution
 
             if (!cboStatus.IsNull)
             {
-                if (!Validation.Null(OriginalStatusID) || cboStatus.Value != OriginalStatusID)
+                if (Validation.Null(OriginalStatusID) || Caltanex.ConvertEx.ToString(cboStatus.Value) != Caltanex.ConvertEx.ToString(OriginalStatusID))
                 {
                     using (dt = Caltanex.SQL.Utils.DataTable("SELECT * FROM Events WHERE ItemID = '" + cboStatus.Value + "'", con))
                         CreateEventItems(ID, dt);
@@ -589,7 +588,7 @@ namespace Evolution
 
             if (!cboCategory.IsNull)
             {
-                if (!Validation.Null(OriginalCategoryID) || cboCategory.Value != OriginalCategoryID)
+                if (Validation.Null(OriginalCategoryID) || Caltanex.ConvertEx.ToString(cboCategory.Value) != Caltanex.ConvertEx.ToString(OriginalCategoryID))
                 {
                     using (dt = Caltanex.SQL.Utils.DataTable("SELECT * FROM Events WHERE ItemID = '" + cboCategory.Value + "'", con))
                         CreateEventItems(ID, dt);
@@ -831,7 +830,7 @@ namespace Evolution
                 SQLUtils.ExecuteCmd("INSERT INTO MemberNotes (ModifiedByID, MemberID, UserID, [Date], Message) Values ('" +
                                     User.UserID + "', '" + NewID + "', '" +
                                     SQLUtils.Value("Members", "ModifiedByID", OldID) + "', '" +
-                                    DateTime.UtcNow.ToString("yyyy/MM/dd hh:mm:ss tt") + "', '" +
+                                    DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', '" +
                                     Caltanex.SQL.Utils.SQLSafeString(Caltanex.Text.HTML.PlainText(SQLUtils.Value("Members", "Notes", OldID).ToString())) + "')");
 
             //Update Email
@@ -870,6 +869,7 @@ namespace Evolution
                 NewPersonnelID = Guid.NewGuid();
 
                 htTemp.Clear();
+                htTemp.Add("ID", NewPersonnelID);
                 htTemp.Add("MemberID", NewMemberID);
 
                 // Top-level copies get a null OwnerID, and child copies point to NewParentID.

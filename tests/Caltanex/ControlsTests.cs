@@ -70,6 +70,37 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void TextBoxEx_MaskedDeleteAtTheEndAndBackspaceAtTheStartKeepTheText()
+		{
+			TextBoxEx txt = new TextBoxEx();
+			txt.ValidationString = "000-0000";
+			txt.ValidationType = ValidationTypes.Mask;
+			using (Show(txt))
+			{
+				txt.Text = "555-1234";
+				txt.SelectionStart = txt.Text.Length;
+				Call(txt, "ProcessDialogKey", Keys.Delete);
+				txt.SelectionStart = 0;
+				Call(txt, "OnKeyPress", new KeyPressEventArgs('\b'));
+				Assert.Equal("555-1234", txt.Text);
+			}
+		}
+
+		[Fact]
+		public void TextBoxEx_CopyingPartOfAPhoneKeepsTheWholeNumber()
+		{
+			TextBoxEx txt = new TextBoxEx();
+			txt.ValidationType = ValidationTypes.Phone;
+			using (Show(txt))
+			{
+				txt.Text = "1-555-123-4567";
+				txt.Select(3, 14);
+				Call(txt, "ProcessDialogKey", Keys.Control | Keys.C);
+				Assert.Equal("+1 (555) 123-4567", txt.Text);
+			}
+		}
+
+		[Fact]
 		public void ComboBoxEx_ValueShowsItsItemAndTypingCompletes()
 		{
 			ComboBoxEx cbo = new ComboBoxEx();
@@ -149,6 +180,19 @@ namespace Evolution.Tests.Controls
 				Assert.True(dt.IsNull);
 				Assert.Equal(string.Empty, dt.Text);
 			}
+		}
+
+		[Fact]
+		public void DateCombo_IsMadeUnderASaudiArabianCulture()
+		{
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
+			try
+			{
+				DateCombo dt = new DateCombo();
+				Assert.Equal(new DateTime(9998, 12, 31), dt.Maximum);
+			}
+			finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
 		}
 
 		[Fact]

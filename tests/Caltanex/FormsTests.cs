@@ -95,6 +95,23 @@ namespace Evolution.Tests.Controls
 			Assert.Empty(messages);
 		}
 
+		[Fact]
+		public void WorkOrderCustomDateTimeIsSavedWithItsAfternoonTime()
+		{
+			Guid category = Add("Categories", "Name", "Service");
+			Guid serviced = Add("CustomData", "Name", "Serviced", "DataType", (byte)SupportedDataTypesEnum.DateTime, "CustomDataType", (byte)0, "CategoryID", category);
+			Guid member = Add("Members", "Name", "Service Time Co", "MemberType", 4, "Individual", false);
+
+			frmAddWorkOrder wo = Open(new frmAddWorkOrder(member, true));
+			Type(wo, "txtDescription", "Oil change");
+			Tab(wo, "pnlCustom");
+			Enter(Get<PropertyBrowser>(wo, "pbCustom"), "Service", "Serviced", "Mar/5/2024 3:07 PM");
+			Click(wo, "btnSave");
+			Guid id = Get<Guid>(wo, "ID");
+			Assert.Equal(new DateTime(2024, 3, 5, 15, 7, 0), ConvertEx.ToDate(Value("SELECT Value FROM MemberWorkOrderCustomData WHERE MemberWorkOrderID = @p0 AND CustomDataID = @p1", id, serviced)));
+			Assert.Empty(messages);
+		}
+
 		/// <summary>
 		/// A right click on a list, at a point in its client area.
 		/// </summary>
@@ -155,6 +172,23 @@ namespace Evolution.Tests.Controls
 			toolbar.GetItem("mnuSend").RaiseClick();
 			Assert.Equal("first.txt", Value("SELECT FileName FROM EmailAttachments INNER JOIN Email ON Email.ID = EmailAttachments.EmailID WHERE Email.Subject = 'Two files'"));
 			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM EmailAttachments")));
+		}
+
+		[Fact]
+		public void AttachmentRemovedFromADraftStaysRemovedWhenTheDraftIsClosed()
+		{
+			Guid mail = Add("Email", "Subject", "Draft", "Message", "Menu", "MessageType", 2, "UserID", User.UserID, "Attachments", true);
+			Add("EmailAttachments", "EmailID", mail, "FileName", "first.txt", "HTMLAttachment", false, "Attachment", new byte[] { 65 });
+			Add("EmailAttachments", "EmailID", mail, "FileName", "second.txt", "HTMLAttachment", false, "Attachment", new byte[] { 66 });
+			// The draft, as the Drafts folder opens it; its second attachment deleted from its menu, and the draft closed.
+			frmEmailNew frm = Open(new frmEmailNew(mail, frmEmailNew.StateTypes.Edit, null));
+			TextBoxList lst = Get<TextBoxList>(frm, "lstAttachments");
+			RightClick(lst, After(lst, "first.txt"));
+			Get<DevComponents.DotNetBar.DotNetBarManager>(frm, "Toolbar").GetItem("mnuAttachmentDelete").RaiseClick();
+			frm.Close();
+			Events();
+			Assert.Equal("first.txt", Value("SELECT FileName FROM EmailAttachments WHERE EmailID = @p0", mail));
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM EmailAttachments WHERE EmailID = @p0", mail)));
 		}
 	}
 }

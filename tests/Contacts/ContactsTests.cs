@@ -107,6 +107,22 @@ namespace Evolution.Tests.Contacts
 		/// under, so the New button of the Support tab lies within its page (its middle, where a person clicks).
 		/// </summary>
 		[Fact]
+		public void AllFlaggedLeadsMovedToCustomersKeepTheirTypesHistory()
+		{
+			Guid first = Member("Flagged Lead One", 5), second = Member("Flagged Lead Two", 5), status = Status("Active", 4);
+			office.Execute("UPDATE Members SET MassConvert = 1 WHERE ID IN (@p0, @p1)", first, second);
+
+			// The leads window's move/copy wizard, moving all flagged leads to the customers.
+			frmWizardMoveCopyMember wizard = Open(new frmWizardMoveCopyMember(new C1FlexGrid(), 5));
+			Get<Caltanex.ComboBoxEx>(wizard, "cboConversion").Value = 2;
+			Get<Caltanex.ComboBoxEx>(wizard, "cboMemberType").Value = (byte)4;
+			Get<Caltanex.ComboBoxEx>(wizard, "cboStatus").Value = status;
+			Click(wizard, "btnSave");
+
+			Assert.Equal(2, Convert.ToInt32(Value("SELECT COUNT(*) FROM HistoryMemberType WHERE MemberID IN (@p0, @p1) AND MemberType = 4", first, second)));
+		}
+
+		[Fact]
 		public void SupportTabsNewButtonLiesWithinItsPage()
 		{
 			frmMembers frm = Contacts("Customer");
@@ -220,6 +236,23 @@ namespace Evolution.Tests.Contacts
 		}
 
 		/// <summary>
+		/// A card whose middle-name field is empty is read whole: its number track still fills the licence.
+		/// </summary>
+		[Fact]
+		public void CardWithNoMiddleNameFillsTheLicence()
+		{
+			frmMembers frm = Contacts("Customer");
+			Click(frm, "btnNew");
+			Control name = Get<Control>(frm, "txtName");
+			Call(name, "OnEnter", EventArgs.Empty);
+			foreach (char key in Card("M").Replace("$JOHN,", "$,"))
+				Call(name, "OnKeyPress", new KeyPressEventArgs(key));
+
+			Assert.Equal("D12345677500315", Get<Control>(frm, "txtDriversLicence").Text);
+			Assert.StartsWith("DOE, ", name.Text);
+		}
+
+		/// <summary>
 		/// A team member saved with nothing picked is refused and its dialog stays open (under Mono a button's
 		/// DialogResult closes its dialog before the click is handled); the name and address typed then are saved and listed
 		/// in the team.
@@ -271,6 +304,19 @@ namespace Evolution.Tests.Contacts
 			MoveCopy(frm, "btnCreateLead", 5, New);
 			Assert.Equal((byte)5, Value("SELECT MemberType FROM Members WHERE Name = 'Walk In, Wendy'"));
 			Assert.Equal("wendy@example.com", Value("SELECT Email FROM Members WHERE Name = 'Walk In, Wendy'"));
+		}
+
+		[Fact]
+		public void EnquirysSecondPhoneIsSavedBesideItsExtension()
+		{
+			frmEnquiry frm = Open((frmEnquiry)frmBaseForm.CreateInstance(typeof(frmEnquiry)));
+			Click(frm, "btnNew");
+			Type(frm, "txtName", "Caller, Carl");
+			Type(frm, "textBoxEx2", "555-0100");
+			Type(frm, "txtPhone2Ext", "12");
+			Assert.True((bool)Call(frm, "ValidateRecord"));
+			DataRow row = Sql("SELECT Phone2, Phone2Ext FROM Members WHERE Name = 'Caller, Carl'").Rows[0];
+			Assert.Equal(new object[] { "555-0100", "12" }, row.ItemArray);
 		}
 
 		[Fact]
@@ -513,6 +559,19 @@ namespace Evolution.Tests.Contacts
 			Tab(frm, "pnlAP");
 		}
 
+		[Fact]
+		public void PayablesLedgerShowsTheSuppliersPrePayment()
+		{
+			Guid id = Member("Paper Supplier", 1), type = Guid.NewGuid(), payment = Guid.NewGuid(), account = Guid.NewGuid();
+			office.Execute("INSERT INTO PaymentTypes (ID, Name, ItemType) VALUES (@p0, 'Cheque', 50)", type);
+			office.Execute("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name) VALUES (@p0, @p1, 'Prepaid')", account, User.CompanyDivisionID);
+			office.Execute("INSERT INTO Payments (ID, MemberID, PaymentTypeID, DateOfPayment, Amount, CheckNo) VALUES (@p0, @p1, @p2, @p3, 40, '17')", payment, id, type, DateTime.Today);
+			office.Execute("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, ItemID, Debit) VALUES (@p0, @p1, 40)", account, payment);
+			frmMembers frm = Open(new frmMembers(id));
+			Tab(frm, "pnlAP");
+			Assert.Equal("Pre-Payment: Cheque", Grid(frm, "fgAP")[1, 2]);
+		}
+
 		Guid DocumentCategory()
 		{
 			return Add("Categories", "Name", "Contracts", "CategoryType", 14);
@@ -623,6 +682,25 @@ namespace Evolution.Tests.Contacts
 			Grid(frm, "fg").Select(1, 2);
 			Assert.Contains("does not know how to open the file", Assert.Single(Messages(() => Click(frm, "btnEdit"))));
 			messages.Clear();
+		}
+
+		/// <summary>
+		/// A contact's document's Create Revision button on a document whose name has no extension: the revision is kept
+		/// under it, named by its name and the time.
+		/// </summary>
+		[Fact]
+		public void RevisionOfADocumentWithoutExtensionIsKept()
+		{
+			Guid member = Member("Draft Co", 4);
+			Guid document = Add("Documents", "ItemID", member, "FileName", "notes", "DocumentType", 2, "CategoryID", DocumentCategory());
+			frmMembers frm = Open(new frmMembers(member));
+			Tab(frm, "pnlDocuments");
+			Documents docs = Get<Documents>(frm, "Documents");
+			C1FlexGrid fg = Grid(docs, "fg");
+			fg.Select(fg.Rows.Count - 1, 1);
+			Messages(() => Click(docs, "btnCreateRevision"));
+			messages.Clear();
+			Assert.StartsWith("notes ", (string)Value("SELECT FileName FROM Documents WHERE ParentDocumentID = @p0", document));
 		}
 
 		/// <summary>

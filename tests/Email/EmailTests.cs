@@ -173,6 +173,18 @@ namespace Evolution.Tests.Email
 			Assert.Equal("Order 1001", mail["Subject"]);
 		}
 
+		/// <summary>
+		/// A rule that files mail under a project deleted since opens again, with no project chosen.
+		/// </summary>
+		[Fact]
+		public void RuleOfADeletedProjectOpens()
+		{
+			Guid rule = Add("UserEmailSettingRules", "UserEmailID", Account(""), "MoveToProjectID", Guid.NewGuid());
+			frmAddEmailRule frm = Open(new frmAddEmailRule(rule));
+			Assert.True(Get<RadioButton>(frm, "optProject").Checked);
+			Assert.Equal(0, Get<C1FlexGrid>(frm, "fgProjects").Rows.Selected.Count);
+		}
+
 		[Fact]
 		public void RuleTermsThatDoNotMatchLeaveMailInInbox()
 		{
@@ -265,6 +277,36 @@ namespace Evolution.Tests.Email
 			Assert.Equal(contoso, Sql("SELECT MemberID FROM MemberContacts WHERE ContactName = 'Contoso' AND Description = @p0", "Mail Merge - " + output).Rows[0][0]);
 			Assert.Equal(0, Sql("SELECT ID FROM MemberContacts WHERE MemberID = @p0", fabrikam).Rows.Count);
 			Assert.Equal((byte)2, Sql("SELECT DocumentType FROM Documents WHERE Description = @p0", output).Rows[0][0]);
+		}
+
+		[Fact]
+		public void MailMergeOfOneStaffMemberKeepsItsRecord()
+		{
+			Guid contoso = Add("Members", "Name", "Contoso", "MemberType", 4, "Individual", false);
+			Guid anna = Add("MemberPersons", "MemberID", contoso, "Name", "Anna Smith", "Active", true);
+			string template = Path.GetTempFileName(), output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".doc");
+			File.WriteAllText(template, "<<Name>>\nDear <<StaffName>>, our catalogue is out.\n");
+			Guid templateID = DocumentManagement.ImportDocument(template, Guid.Empty, DocumentLocations.Templates, "Staff letter", Guid.Empty);
+			File.Delete(template);
+
+			DataTable results = new DataTable();
+			results.Columns.Add("ID", typeof(Guid));
+			results.Columns.Add("Name", typeof(string));
+			results.Columns.Add("MemberID", typeof(Guid));
+			results.Rows.Add(anna, "Anna Smith", contoso);
+			// The staff list's mail merge of its one person, with a record kept of the mailing.
+			frmWizardMailMerge frm = Open(new frmWizardMailMerge(results, true));
+			Caltanex.Wizard wizard = Get<Caltanex.Wizard>(frm, "wizard");
+			Click(wizard, "pNextButton");
+			Get<ListBox>(frm, "lbTemplates").SelectedValue = templateID;
+			Get<Control>(frm, "txtFileName").Text = output;
+			Click(wizard, "pNextButton");
+			Get<CheckBox>(frm, "chkAddTag").Checked = true;
+			Click(wizard, "pNextButton");
+			Click(wizard, "pFinishButton");
+			File.Delete(output);
+
+			Assert.Equal("Anna Smith", Sql("SELECT ContactName FROM MemberContacts WHERE MemberID = @p0", contoso).Rows[0][0]);
 		}
 
 		[Fact]

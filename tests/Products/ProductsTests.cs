@@ -328,6 +328,18 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void QuotesTaxUntickedOpensTheContactsNewTaxExemption()
+		{
+			Guid customer = Member("Exempt Customer", 0);
+			frmAddQuote quote = Open(new frmAddQuote(customer, true));
+			Caltanex.CheckBoxXP box = Get<Caltanex.CheckBoxXP>(quote, "chkTax1");
+			box.Checked = false;
+			// Asked whether to enter the contact's exemption number now: Yes.
+			Messages(() => Call(quote, "chkTax1_Click", box, EventArgs.Empty));
+			Assert.Contains(Application.OpenForms.OfType<frmAddTaxExemption>(), f => f.Visible);
+		}
+
+		[Fact]
 		public void AnOrdersTaxFallsOnTheLinesWhoseProductCarriesItWhileItsBoxIsTicked()
 		{
 			Guid customer = Member("Taxed Customer", 0);
@@ -353,6 +365,30 @@ namespace Evolution.Tests.Products
 			Call(order, "chkTax1_Click", box, EventArgs.Empty);
 			Assert.Equal(0m, Convert.ToDecimal(Get<Caltanex.NumberEditor>(order, "txtTax1").Value));
 			Assert.Equal(150m, Convert.ToDecimal(Get<Caltanex.NumberEditor>(order, "txtGrandTotal").Value));
+		}
+
+		[Fact]
+		public void AnOrdersSavedTotalTakesOffTheDiscountOfItsLines()
+		{
+			Guid customer = Member("Trade Customer", 0);
+			Guid product = Product("D-1", 100m);
+			Guid warehouse = Warehouse("Trade Stock");
+			Stock(warehouse, product, 2, 40m);
+			// The customer's discount list sells the product at 85.
+			Guid list = Guid.NewGuid(), revision = Guid.NewGuid();
+			office.Execute("INSERT INTO PriceLists (ID, CompanyID, Name) VALUES (@p0, @p1, 'Trade')", list, Company);
+			office.Execute("INSERT INTO PriceListRevisions (ID, PriceListID, StartDate, Type) VALUES (@p0, @p1, @p2, 0)", revision, list, DateTime.Today.AddDays(-1));
+			office.Execute("INSERT INTO PriceListRevisionDetails (PriceListRevisionID, ProductID, Price) VALUES (@p0, @p1, 85)", revision, product);
+			office.Execute("UPDATE Members SET DiscountPriceListID = @p0 WHERE ID = @p1", list, customer);
+
+			frmAddOrder order = Open(new frmAddOrder(customer, true));
+			Get<Caltanex.ComboBoxEx>(order, "cboWarehouse").Value = warehouse;
+			Click(order, "btnNew");
+			Edit(order, "fgDetails", 1, "ProductID", product);
+			Edit(order, "fgDetails", 1, "Units", 2.0);
+			Typed(order);
+			Click(order, "btnSave");
+			Assert.Equal(170m, Convert.ToDecimal(Value("SELECT SubTotal FROM MemberOrders WHERE MemberID = @p0", customer)));
 		}
 
 		[Fact]
@@ -493,6 +529,28 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void ReceivedCountsAreKeptWhenGoingBackFromTheFinishPage()
+		{
+			Guid product = Product("B-1", 20m), supplier = Member("Back Supplier", 1), warehouse = Warehouse("Receiving"), order = Guid.NewGuid();
+			office.Execute("INSERT INTO MemberPurchaseOrders (ID, MemberID, CompanyDivisionID, PONo, OrderedOn) VALUES (@p0, @p1, @p2, 8, @p3)", order, supplier, Division, DateTime.Today);
+			office.Execute("INSERT INTO MemberPurchaseOrderDetails (MemberPurchaseOrderID, ProductID, WarehouseID, Units, Price) VALUES (@p0, @p1, @p2, 3, 15)", order, product, warehouse);
+
+			// Three units counted, Back from the finish page to check them, then on to finish.
+			frmWizardInventory receive = Open(new frmWizardInventory(order, true));
+			Next(receive);
+			Get<Caltanex.ComboBoxEx>(receive, "cboWarehouse").Value = warehouse;
+			Next(receive);
+			Get<C1FlexGrid>(receive, "fgJustTotals")[1, "NoReceived"] = 3;
+			Next(receive);
+			Call(receive, "wizard_BackClick", receive, EventArgs.Empty);
+			Next(receive);
+			Get<Caltanex.TextBoxEx>(receive, "txtReferenceNo").Text = "REF-10";
+			Call(receive, "wizard_FinishClick", receive, EventArgs.Empty);
+
+			Assert.Equal(3, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", warehouse, product)));
+		}
+
+		[Fact]
 		public void StockMovedBetweenTwoWarehouses()
 		{
 			Guid product = Product("T-1", 20m);
@@ -542,6 +600,29 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void TransferOfMoreUnitsThanStockedMovesNone()
+		{
+			Guid product = Product("T-2", 20m);
+			Guid from = Warehouse("Short Stock"), to = Warehouse("Overflow");
+			Stock(from, product, 5, 8m);
+
+			// Six units asked of a warehouse that holds five: the units are refused, and the transfer moves nothing.
+			frmWizardTransferInventory dialog = Open(new frmWizardTransferInventory(from));
+			Get<Caltanex.ComboBoxEx>(dialog, "cboDestWarehouse").Value = to;
+			Next(dialog);
+			Next(dialog);
+			Click(dialog, "btnTotalsAdd");
+			Edit(dialog, "fgTotals", 1, "Product", product);
+			Edit(dialog, "fgTotals", 1, "Units", 6);
+			Edit(dialog, "fgTotals", 1, "Value", 8.0);
+			Next(dialog);
+			Call(dialog, "wizard_FinishClick", dialog, EventArgs.Empty);
+
+			Assert.Equal(5, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0 AND ProductID = @p1", from, product)));
+			Assert.Null(Value("SELECT Quantity FROM Inventory WHERE WarehouseID = @p0", to));
+		}
+
+		[Fact]
 		public void InventoryAdjustedForDamagedGoods()
 		{
 			Guid product = Product("D-1", 20m);
@@ -563,10 +644,36 @@ namespace Evolution.Tests.Products
 
 			Assert.Equal(2, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE ID = @p0", inventory)));
 			Assert.Equal(0, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems WHERE InventoryID = @p0 AND SerialNo = 'SN1'", inventory)));
-			Assert.Equal(9m, Convert.ToDecimal(Value("SELECT ValueChange FROM InventoryAdjustmentDetails INNER JOIN InventoryAdjustments ON InventoryAdjustmentDetails.InventoryAdjustmentID = InventoryAdjustments.ID WHERE InventoryID = @p0 AND Reason = 'Dropped'", inventory)));
+			Assert.Equal(-9m, Convert.ToDecimal(Value("SELECT ValueChange FROM InventoryAdjustmentDetails INNER JOIN InventoryAdjustments ON InventoryAdjustmentDetails.InventoryAdjustmentID = InventoryAdjustments.ID WHERE InventoryID = @p0 AND Reason = 'Dropped'", inventory)));
 			Assert.Equal(DateTime.Today, Convert.ToDateTime(Value("SELECT Date FROM InventoryAdjustments WHERE Reason = 'Dropped'")).Date);
 			Assert.Equal(9m, Journal(Damaged, "Credit"));
 			Assert.Equal(9m, Journal(Asset, "Debit"));
+		}
+
+		[Fact]
+		public void ValuationCorrectedForOneProductOfAShipmentLeavesTheOthers()
+		{
+			Guid product = Product("V-1", 20m), other = Product("V-2", 20m);
+			Guid warehouse = Warehouse("Valued");
+			Guid inventory = Stock(warehouse, product, 2, 9m), kept = Stock(warehouse, other, 2, 9m);
+			Guid order = Guid.NewGuid(), shipment = Guid.NewGuid();
+			office.Execute("INSERT INTO MemberPurchaseOrders (ID, CompanyDivisionID, PONo) VALUES (@p0, @p1, 7)", order, Division);
+			office.Execute("INSERT INTO Shipments (ID, MemberPurchaseOrderID, WarehouseID, ReceivedOn, ReferenceNo) VALUES (@p0, @p1, @p2, @p3, '')", shipment, order, warehouse, DateTime.Today);
+			office.Execute("UPDATE InventoryItems SET ShipmentID = @p0 WHERE InventoryID IN (@p1, @p2)", shipment, inventory, kept);
+
+			// The first product's items of the shipment valued anew at 15.
+			frmWizardInventoryUpdate update = Open(new frmWizardInventoryUpdate(product, warehouse));
+			Next(update);
+			Get<RadioButton>(update, "rWrongValuation").Checked = true;
+			Next(update);
+			Get<Caltanex.ComboBoxEx>(update, "cboShipment").Value = shipment;
+			Get<Caltanex.NumberEditor>(update, "txtNewValuation").Value = 15;
+			Next(update);
+			Get<Caltanex.TextBoxEx>(update, "txtReason").Text = "Invoice corrected";
+			Call(update, "wizard_FinishClick", update, EventArgs.Empty);
+
+			Assert.Equal(30m, Convert.ToDecimal(Value("SELECT SUM(Valuation) FROM InventoryItems WHERE InventoryID = @p0", inventory)));
+			Assert.Equal(18m, Convert.ToDecimal(Value("SELECT SUM(Valuation) FROM InventoryItems WHERE InventoryID = @p0", kept)));
 		}
 
 		/// <summary>
@@ -593,6 +700,27 @@ namespace Evolution.Tests.Products
 				Call(update, "wizard_FinishClick", update, EventArgs.Empty);
 			}
 			Assert.Equal(12m, Convert.ToDecimal(Value("SELECT Valuation FROM InventoryItems WHERE InventoryID = @p0", inventory)));
+		}
+
+		/// <summary>
+		/// An invoice line of 3 units, 1 of them taken from stock before, takes only the other 2 when its inventory is
+		/// updated again.
+		/// </summary>
+		[Fact]
+		public void InventoryUpdatedAgainRemovesOnlyTheUnitsNotYetRemoved()
+		{
+			Guid product = Product("R-1", 20m);
+			Guid warehouse = Warehouse("Again");
+			Guid inventory = Stock(warehouse, product, 5, 9m);
+			DataTable lines = new DataTable();
+			lines.Columns.Add("ID", typeof(Guid));
+			lines.Columns.Add("ProductID", typeof(Guid));
+			lines.Columns.Add("Units", typeof(int));
+			lines.Columns.Add("InventoryRemoved", typeof(int));
+			lines.Rows.Add(Guid.NewGuid(), product, 3, 1);
+			clsEvolution.UpdateInventory(Guid.NewGuid(), warehouse, Division, lines, RemoveInventoryType.Invoice, null);
+			Assert.Equal(3, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE ID = @p0", inventory)));
+			Assert.Equal(3, Convert.ToInt32(Value("SELECT COUNT(*) FROM InventoryItems WHERE InventoryID = @p0", inventory)));
 		}
 
 		[Fact]
@@ -680,6 +808,24 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void NewRevisionClosesOnlyTheOpenRevisionsOfAPriceList()
+		{
+			Guid list = (Guid)Value("SELECT DefaultPriceList FROM Products WHERE ID = @p0", Product("R-1", 10m)), closed = Guid.NewGuid();
+			office.Execute("UPDATE PriceListRevisions SET Description = 'Current' WHERE PriceListID = @p0", list);
+			office.Execute("INSERT INTO PriceListRevisions (ID, PriceListID, StartDate, EndDate, Description, Type) VALUES (@p0, @p1, @p2, @p3, 'Last month', 0)", closed, list,
+				DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-2));
+
+			// A new revision of the list, its open revision closed today as the user agrees to.
+			frmPriceLists lists = Open((frmPriceLists)frmBaseForm.CreateInstance(typeof(frmPriceLists), list));
+			Tab(lists, "pnlRevisions");
+			Messages(() => Click(lists, "btnRevisionNew"));
+			Opened<frmAddPriceListRevision>();
+
+			Assert.Equal(DateTime.Today.AddDays(-2), Convert.ToDateTime(Value("SELECT EndDate FROM PriceListRevisions WHERE ID = @p0", closed)).Date);
+			Assert.Equal(DateTime.Today, Convert.ToDateTime(Value("SELECT EndDate FROM PriceListRevisions WHERE PriceListID = @p0 AND ID <> @p1", list, closed)).Date);
+		}
+
+		[Fact]
 		public void QuoteLineOfAProductWithoutPriceListOrDivisionInfoTakesItsListPrice()
 		{
 			Guid product = Product("L-2", 25m), customer = Member("New Customer", 0);
@@ -690,6 +836,29 @@ namespace Evolution.Tests.Products
 			Click(quote, "btnNew");
 			Edit(quote, "fgDetails", 1, "ProductID", product);
 			Assert.Equal(25m, Convert.ToDecimal(Get<C1FlexGrid>(quote, "fgDetails")[1, "Cost"]));
+		}
+
+		[Fact]
+		public void PriceListRevisionGivenAllProductsTwiceHoldsEachOnce()
+		{
+			Guid product = Product("A-1", 20m);
+
+			// A new revision of a new price list, all products added to it twice.
+			frmPriceLists lists = Open((frmPriceLists)frmBaseForm.CreateInstance(typeof(frmPriceLists)));
+			Call(lists, "mnuNewPriceList_Click", lists, EventArgs.Empty);
+			Get<Caltanex.TextBoxEx>(lists, "txtName").Text = "Everything";
+			Typed(lists);
+			Tab(lists, "pnlRevisions");
+			Guid list = (Guid)Value("SELECT ID FROM PriceLists WHERE Name = 'Everything'");
+			Click(lists, "btnRevisionNew");
+			frmAddPriceListRevision revision = Opened<frmAddPriceListRevision>();
+			Get<RadioButton>(revision, "optSelectedProducts").Checked = true;
+			Messages(() => Click(revision, "btnAddProducts"));
+			Messages(() => Click(revision, "btnAddProducts"));
+			Typed(revision);
+			Click(revision, "btnSave");
+
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM PriceListRevisionDetails INNER JOIN PriceListRevisions ON PriceListRevisionDetails.PriceListRevisionID = PriceListRevisions.ID WHERE PriceListID = @p0 AND ProductID = @p1", list, product)));
 		}
 
 		[Fact]
