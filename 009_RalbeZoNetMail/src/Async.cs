@@ -22,7 +22,7 @@ namespace RalbeZo.Net.Mail
             this.target     = target;
             this.method     = method;
             this.arguments  = arguments;
-        } // AsyncHelper
+        } // Async
 
         /// <summary>
         /// Waits for the operation and gets its delegate.
@@ -135,5 +135,5 @@ namespace RalbeZo.Net.Mail
         }
 
         private delegate object InvokeDelegate();
-    } // AsyncHelper
+    } // Async
 }

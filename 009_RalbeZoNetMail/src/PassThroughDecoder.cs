@@ -13,5 +13,5 @@ namespace RalbeZo.Net.Mail
         {
             ByteReader.Copy(input, output);            
         } // DecodeStream
-    } // StreamCopyDecoder
+    } // PassThroughDecoder
 }
