@@ -373,7 +373,7 @@ namespace RalbeZo.Net.Mail {
 
     internal sealed class Base64Encoder : Encoder {
         public override void EncodeStream(System.IO.Stream input, System.IO.Stream output) {
-            Base64Encoder2 encoder = new Base64Encoder2(true, true);
+            Base64EncodeCore encoder = new Base64EncodeCore(true, true);
             encoder.Encode(input, output);
         }
     }

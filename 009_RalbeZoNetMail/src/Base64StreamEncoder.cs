@@ -11,7 +11,7 @@ namespace RalbeZo.Net.Mail
         /// <param name="output">Output stream of encoded data.</param>
         public override void EncodeStream(Stream input, Stream output)
         {
-            Base64Encoder2 encoder = new Base64Encoder2(false, false);
+            Base64EncodeCore encoder = new Base64EncodeCore(false, false);
             encoder.Encode(input, output);            
         } // EncodeStream
     } // Base64StreamEncoder

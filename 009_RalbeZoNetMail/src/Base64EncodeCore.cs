@@ -4,9 +4,9 @@ using System.IO;
 namespace RalbeZo.Net.Mail
 {
     /// <summary>
-    /// The Base64Encoder2 class performs Base64 encoding with optional line folding.
+    /// The Base64EncodeCore class performs Base64 encoding with optional line folding.
     /// </summary>
-    internal sealed class Base64Encoder2
+    internal sealed class Base64EncodeCore
     {
         private bool fold;
         private bool terminator;
@@ -14,11 +14,11 @@ namespace RalbeZo.Net.Mail
         /// <summary>
         /// Initializes a new instance with the specified fold and terminator values.
         /// </summary>
-        public Base64Encoder2(bool fold, bool terminator)
+        public Base64EncodeCore(bool fold, bool terminator)
         {
             this.fold = fold;
             this.terminator = terminator;
-        } // Base64Encoder2
+        } // Base64EncodeCore
 
         /// <summary>
         /// Encodes data stream using the 6-bit encoding.
@@ -140,6 +140,6 @@ namespace RalbeZo.Net.Mail
             } // TransformFinal
         } 
         #endregion
-    } // Base64Encoder2
+    } // Base64EncodeCore
 
 } // RalbeZo.Net.Mail
