@@ -225,8 +225,8 @@ namespace RalbeZo.Net.Mail
             {
                 return index;
             }
-            KnuthMorrisPratt kMP = new KnuthMorrisPratt(boundary);
-            return kMP.Search(this, index);
+            BoyerMoore finder = new BoyerMoore(boundary);
+            return finder.Search(this, index);
         }
         
         public override void Close()

@@ -5,7 +5,7 @@ namespace RalbeZo.Net.Mail
     /// <summary>
     /// Searches for binary bytes using the Boyer-Moore algorithm.
     /// </summary>
-    internal sealed class KnuthMorrisPratt
+    internal sealed class BoyerMoore
     {
         private byte[] pattern;
         private int[] borderPosition;
@@ -15,7 +15,7 @@ namespace RalbeZo.Net.Mail
         /// Constructs an instance using the specified pattern bytes.
         /// </summary>
         /// <param name="pattern">Search patern.</param>        
-        public KnuthMorrisPratt(byte[] pattern)
+        public BoyerMoore(byte[] pattern)
         {
             this.pattern        = pattern;
             this.borderPosition = new int[this.pattern.Length + 1];
@@ -23,15 +23,15 @@ namespace RalbeZo.Net.Mail
             
             PreCalculateBadSuffixes();
             PreCalculateGoodSuffixes();
-        } // KnuthMorrisPratt
+        } // BoyerMoore
      
         /// <summary>
         /// Constructs an instance using the specified pattern.
         /// </summary>
         /// <param name="pattern">Search string.</param>        
-        public KnuthMorrisPratt(string pattern) : this(ToPatternArray(pattern))
+        public BoyerMoore(string pattern) : this(ToPatternArray(pattern))
         {
-        } // KnuthMorrisPratt
+        } // BoyerMoore
 
         /// <summary>
         /// Precalculate bad character shifts for simplified Boyer-Moore.
@@ -169,5 +169,5 @@ namespace RalbeZo.Net.Mail
             return patBuf;            
         } // ToPatternArray
         #endregion
-    } // KnuthMorrisPratt
+    } // BoyerMoore
 }
