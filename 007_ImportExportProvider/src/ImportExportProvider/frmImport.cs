@@ -396,18 +396,18 @@ namespace ImportExportProvider
 
 		private bool ImportAccessProducts()
 		{
-			if (LookupTables.PhoneIndex == null)
+			if (LookupTables.ProductFieldIndex == null)
 			{
-				LookupTables.PhoneIndex = new Hashtable(20, 0.5f);
-				LookupTables.PhoneIndex.Add("Product Name", 0);
-				LookupTables.PhoneIndex.Add("Model Number", 1);
-				LookupTables.PhoneIndex.Add("List Price", 2);
-				LookupTables.PhoneIndex.Add("Cost", 3);
-				LookupTables.PhoneIndex.Add("Available Date", 4);
-				LookupTables.PhoneIndex.Add("Discontinued Date", 5);
-				LookupTables.PhoneIndex.Add("Stock Weight", 6);
-				LookupTables.PhoneIndex.Add("Stock Volume", 7);
-				LookupTables.PhoneIndex.Add("Short Description", 8);
+				LookupTables.ProductFieldIndex = new Hashtable(20, 0.5f);
+				LookupTables.ProductFieldIndex.Add("Product Name", 0);
+				LookupTables.ProductFieldIndex.Add("Model Number", 1);
+				LookupTables.ProductFieldIndex.Add("List Price", 2);
+				LookupTables.ProductFieldIndex.Add("Cost", 3);
+				LookupTables.ProductFieldIndex.Add("Available Date", 4);
+				LookupTables.ProductFieldIndex.Add("Discontinued Date", 5);
+				LookupTables.ProductFieldIndex.Add("Stock Weight", 6);
+				LookupTables.ProductFieldIndex.Add("Stock Volume", 7);
+				LookupTables.ProductFieldIndex.Add("Short Description", 8);
 			}
 
 
@@ -482,7 +482,7 @@ namespace ImportExportProvider
 								if (strEvolution.Trim() != String.Empty)
 								{
 									IsNew = true;
-									object productIndex = LookupTables.PhoneIndex[strEvolution];
+									object productIndex = LookupTables.ProductFieldIndex[strEvolution];
 									switch (productIndex == null ? -1 : (int)productIndex) // Specail case them.
 									{
 										case 0:
@@ -551,111 +551,111 @@ namespace ImportExportProvider
 		{
 			#region Hash Tables.
 			// Person Hashtables.
-			if (LookupTables.NameIndex == null)
+			if (LookupTables.PersonFieldIndex == null)
 			{
-				LookupTables.NameIndex = new Hashtable(70, 0.5f);
-				LookupTables.NameIndex.Add("President Title", 0);
-				LookupTables.NameIndex.Add("President Name", 1);
-				LookupTables.NameIndex.Add("President Email", 2);
-				LookupTables.NameIndex.Add("President Phone", 3);
-				LookupTables.NameIndex.Add("President Phone Ext", 4);
-				LookupTables.NameIndex.Add("Sales Title", 5);
-				LookupTables.NameIndex.Add("Sales Name", 6);
-				LookupTables.NameIndex.Add("Sales Email", 7);
-				LookupTables.NameIndex.Add("Sales Phone", 8);
-				LookupTables.NameIndex.Add("Sales Phone Ext", 9);
-				LookupTables.NameIndex.Add("HR Title", 10);
-				LookupTables.NameIndex.Add("HR Name", 11);
-				LookupTables.NameIndex.Add("HR Email", 12);
-				LookupTables.NameIndex.Add("HR Phone", 13);
-				LookupTables.NameIndex.Add("HR Phone Ext", 14);
-				LookupTables.NameIndex.Add("Manager Name", 15);
-				LookupTables.NameIndex.Add("Manager Title", 16);
-				LookupTables.NameIndex.Add("Manager Email", 17);
-				LookupTables.NameIndex.Add("Manager Phone", 18);
-				LookupTables.NameIndex.Add("Manager Phone Ext", 19);
-				LookupTables.NameIndex.Add("Purchasing Agent Title", 20);
-				LookupTables.NameIndex.Add("Purchasing Agent Name", 21);
-				LookupTables.NameIndex.Add("Purchasing Agent Email", 22);
-				LookupTables.NameIndex.Add("Purchasing Agent Phone", 23);
-				LookupTables.NameIndex.Add("Purchasing Agent Phone Ext", 24);
-				LookupTables.NameIndex.Add("Marketing Title", 25);
-				LookupTables.NameIndex.Add("Marketing Name", 26);
-				LookupTables.NameIndex.Add("Marketing Email", 27);
-				LookupTables.NameIndex.Add("Marketing Phone", 28);
-				LookupTables.NameIndex.Add("Marketing Phone Ext", 29);
-				LookupTables.NameIndex.Add("Vice President Title", 30);
-				LookupTables.NameIndex.Add("Vice President Name", 31);
-				LookupTables.NameIndex.Add("Vice President Email", 32);
-				LookupTables.NameIndex.Add("Vice President Phone", 33);
-				LookupTables.NameIndex.Add("Vice President Phone Ext", 34);
+				LookupTables.PersonFieldIndex = new Hashtable(70, 0.5f);
+				LookupTables.PersonFieldIndex.Add("President Title", 0);
+				LookupTables.PersonFieldIndex.Add("President Name", 1);
+				LookupTables.PersonFieldIndex.Add("President Email", 2);
+				LookupTables.PersonFieldIndex.Add("President Phone", 3);
+				LookupTables.PersonFieldIndex.Add("President Phone Ext", 4);
+				LookupTables.PersonFieldIndex.Add("Sales Title", 5);
+				LookupTables.PersonFieldIndex.Add("Sales Name", 6);
+				LookupTables.PersonFieldIndex.Add("Sales Email", 7);
+				LookupTables.PersonFieldIndex.Add("Sales Phone", 8);
+				LookupTables.PersonFieldIndex.Add("Sales Phone Ext", 9);
+				LookupTables.PersonFieldIndex.Add("HR Title", 10);
+				LookupTables.PersonFieldIndex.Add("HR Name", 11);
+				LookupTables.PersonFieldIndex.Add("HR Email", 12);
+				LookupTables.PersonFieldIndex.Add("HR Phone", 13);
+				LookupTables.PersonFieldIndex.Add("HR Phone Ext", 14);
+				LookupTables.PersonFieldIndex.Add("Manager Name", 15);
+				LookupTables.PersonFieldIndex.Add("Manager Title", 16);
+				LookupTables.PersonFieldIndex.Add("Manager Email", 17);
+				LookupTables.PersonFieldIndex.Add("Manager Phone", 18);
+				LookupTables.PersonFieldIndex.Add("Manager Phone Ext", 19);
+				LookupTables.PersonFieldIndex.Add("Purchasing Agent Title", 20);
+				LookupTables.PersonFieldIndex.Add("Purchasing Agent Name", 21);
+				LookupTables.PersonFieldIndex.Add("Purchasing Agent Email", 22);
+				LookupTables.PersonFieldIndex.Add("Purchasing Agent Phone", 23);
+				LookupTables.PersonFieldIndex.Add("Purchasing Agent Phone Ext", 24);
+				LookupTables.PersonFieldIndex.Add("Marketing Title", 25);
+				LookupTables.PersonFieldIndex.Add("Marketing Name", 26);
+				LookupTables.PersonFieldIndex.Add("Marketing Email", 27);
+				LookupTables.PersonFieldIndex.Add("Marketing Phone", 28);
+				LookupTables.PersonFieldIndex.Add("Marketing Phone Ext", 29);
+				LookupTables.PersonFieldIndex.Add("Vice President Title", 30);
+				LookupTables.PersonFieldIndex.Add("Vice President Name", 31);
+				LookupTables.PersonFieldIndex.Add("Vice President Email", 32);
+				LookupTables.PersonFieldIndex.Add("Vice President Phone", 33);
+				LookupTables.PersonFieldIndex.Add("Vice President Phone Ext", 34);
 			}
 
 			// Contact Hashtables.
-			if (LookupTables.AddressIndex == null)
+			if (LookupTables.ContactFieldIndex == null)
 			{
-				LookupTables.AddressIndex = new Hashtable(124, 0.5f);
-				LookupTables.AddressIndex.Add("Company Name", 0);
-				LookupTables.AddressIndex.Add("Account #", 1);
-				LookupTables.AddressIndex.Add("First Name", 2);
-				LookupTables.AddressIndex.Add("Last Name", 3);
-				LookupTables.AddressIndex.Add("Middle Initial", 4);
-				LookupTables.AddressIndex.Add("Salutation", 5);
-				LookupTables.AddressIndex.Add("Name Suffix", 6);
-				LookupTables.AddressIndex.Add("Street #1", 7);
-				LookupTables.AddressIndex.Add("Street #2", 8);
-				LookupTables.AddressIndex.Add("City", 9);
-				LookupTables.AddressIndex.Add("State/Province", 10);
-				LookupTables.AddressIndex.Add("ZIP/Postal", 11);
-				LookupTables.AddressIndex.Add("Country", 12);
-				LookupTables.AddressIndex.Add("Secondary Street #1", 13);
-				LookupTables.AddressIndex.Add("Secondary Street #2", 14);
-				LookupTables.AddressIndex.Add("Secondary City", 15);
-				LookupTables.AddressIndex.Add("Secondary State/Province", 16);
-				LookupTables.AddressIndex.Add("Secondary ZIP/Postal", 17);
-				LookupTables.AddressIndex.Add("Secondary Country", 18);
-				LookupTables.AddressIndex.Add("Web Address", 19);
-				LookupTables.AddressIndex.Add("Email", 20);
-				LookupTables.AddressIndex.Add("Opening Balance", 21);
-				LookupTables.AddressIndex.Add("Full Address", 22);
-				LookupTables.AddressIndex.Add("Secondary Full Address", 23);
-				LookupTables.AddressIndex.Add("Local Number of Employees", 24);
-				LookupTables.AddressIndex.Add("Total Number of Employees", 25);
-				LookupTables.AddressIndex.Add("SIC Code", 26);
-				LookupTables.AddressIndex.Add("Secondary SIC Code", 27);
-				LookupTables.AddressIndex.Add("Third SIC Code", 28);
-				LookupTables.AddressIndex.Add("NAICS Code", 29);
-				LookupTables.AddressIndex.Add("Secondary NAICS Code", 30);
-				LookupTables.AddressIndex.Add("Third NAICS Code", 31);
-				LookupTables.AddressIndex.Add("Geo Code", 32);
-				LookupTables.AddressIndex.Add("County Geo Code", 33);
-				LookupTables.AddressIndex.Add("Number of Locations", 34);
-				LookupTables.AddressIndex.Add("Corresponds As", 35);
-				LookupTables.AddressIndex.Add("Year Founded", 36);
-				LookupTables.AddressIndex.Add("FIPS County Code", 37);
-				LookupTables.AddressIndex.Add("Sq. Footage", 38);
-				LookupTables.AddressIndex.Add("Metro Data", 39);
-				LookupTables.AddressIndex.Add("Phone1", 40);
-				LookupTables.AddressIndex.Add("Phone2", 41);
-				LookupTables.AddressIndex.Add("Fax1", 42);
-				LookupTables.AddressIndex.Add("Fax2", 43);
-				LookupTables.AddressIndex.Add("TollFree", 44);
-				LookupTables.AddressIndex.Add("Cell", 45);
-				LookupTables.AddressIndex.Add("Pager", 46);
-				LookupTables.AddressIndex.Add("Secondary Phone 1", 47);
-				LookupTables.AddressIndex.Add("Secondary Phone 2", 48);
-				LookupTables.AddressIndex.Add("Secondary Fax 1", 49);
-				LookupTables.AddressIndex.Add("Secondary Fax 2", 50);
-				LookupTables.AddressIndex.Add("Secondary Cell", 51);
-				LookupTables.AddressIndex.Add("Secondary Pager", 52);
-				LookupTables.AddressIndex.Add("Secondary Pager Ext", 53);
-				LookupTables.AddressIndex.Add("Secondary Phone 1 Ext", 54);
-				LookupTables.AddressIndex.Add("Secondary Phone 2 Ext", 55);
-				LookupTables.AddressIndex.Add("Notes", 56);
-				LookupTables.AddressIndex.Add("Estimated Anual Revenue", 57);
-				LookupTables.AddressIndex.Add("Ticker Symbol", 58);
-				LookupTables.AddressIndex.Add("Description of Business", 59);
-				LookupTables.AddressIndex.Add("Sales Range", 60);
+				LookupTables.ContactFieldIndex = new Hashtable(124, 0.5f);
+				LookupTables.ContactFieldIndex.Add("Company Name", 0);
+				LookupTables.ContactFieldIndex.Add("Account #", 1);
+				LookupTables.ContactFieldIndex.Add("First Name", 2);
+				LookupTables.ContactFieldIndex.Add("Last Name", 3);
+				LookupTables.ContactFieldIndex.Add("Middle Initial", 4);
+				LookupTables.ContactFieldIndex.Add("Salutation", 5);
+				LookupTables.ContactFieldIndex.Add("Name Suffix", 6);
+				LookupTables.ContactFieldIndex.Add("Street #1", 7);
+				LookupTables.ContactFieldIndex.Add("Street #2", 8);
+				LookupTables.ContactFieldIndex.Add("City", 9);
+				LookupTables.ContactFieldIndex.Add("State/Province", 10);
+				LookupTables.ContactFieldIndex.Add("ZIP/Postal", 11);
+				LookupTables.ContactFieldIndex.Add("Country", 12);
+				LookupTables.ContactFieldIndex.Add("Secondary Street #1", 13);
+				LookupTables.ContactFieldIndex.Add("Secondary Street #2", 14);
+				LookupTables.ContactFieldIndex.Add("Secondary City", 15);
+				LookupTables.ContactFieldIndex.Add("Secondary State/Province", 16);
+				LookupTables.ContactFieldIndex.Add("Secondary ZIP/Postal", 17);
+				LookupTables.ContactFieldIndex.Add("Secondary Country", 18);
+				LookupTables.ContactFieldIndex.Add("Web Address", 19);
+				LookupTables.ContactFieldIndex.Add("Email", 20);
+				LookupTables.ContactFieldIndex.Add("Opening Balance", 21);
+				LookupTables.ContactFieldIndex.Add("Full Address", 22);
+				LookupTables.ContactFieldIndex.Add("Secondary Full Address", 23);
+				LookupTables.ContactFieldIndex.Add("Local Number of Employees", 24);
+				LookupTables.ContactFieldIndex.Add("Total Number of Employees", 25);
+				LookupTables.ContactFieldIndex.Add("SIC Code", 26);
+				LookupTables.ContactFieldIndex.Add("Secondary SIC Code", 27);
+				LookupTables.ContactFieldIndex.Add("Third SIC Code", 28);
+				LookupTables.ContactFieldIndex.Add("NAICS Code", 29);
+				LookupTables.ContactFieldIndex.Add("Secondary NAICS Code", 30);
+				LookupTables.ContactFieldIndex.Add("Third NAICS Code", 31);
+				LookupTables.ContactFieldIndex.Add("Geo Code", 32);
+				LookupTables.ContactFieldIndex.Add("County Geo Code", 33);
+				LookupTables.ContactFieldIndex.Add("Number of Locations", 34);
+				LookupTables.ContactFieldIndex.Add("Corresponds As", 35);
+				LookupTables.ContactFieldIndex.Add("Year Founded", 36);
+				LookupTables.ContactFieldIndex.Add("FIPS County Code", 37);
+				LookupTables.ContactFieldIndex.Add("Sq. Footage", 38);
+				LookupTables.ContactFieldIndex.Add("Metro Data", 39);
+				LookupTables.ContactFieldIndex.Add("Phone1", 40);
+				LookupTables.ContactFieldIndex.Add("Phone2", 41);
+				LookupTables.ContactFieldIndex.Add("Fax1", 42);
+				LookupTables.ContactFieldIndex.Add("Fax2", 43);
+				LookupTables.ContactFieldIndex.Add("TollFree", 44);
+				LookupTables.ContactFieldIndex.Add("Cell", 45);
+				LookupTables.ContactFieldIndex.Add("Pager", 46);
+				LookupTables.ContactFieldIndex.Add("Secondary Phone 1", 47);
+				LookupTables.ContactFieldIndex.Add("Secondary Phone 2", 48);
+				LookupTables.ContactFieldIndex.Add("Secondary Fax 1", 49);
+				LookupTables.ContactFieldIndex.Add("Secondary Fax 2", 50);
+				LookupTables.ContactFieldIndex.Add("Secondary Cell", 51);
+				LookupTables.ContactFieldIndex.Add("Secondary Pager", 52);
+				LookupTables.ContactFieldIndex.Add("Secondary Pager Ext", 53);
+				LookupTables.ContactFieldIndex.Add("Secondary Phone 1 Ext", 54);
+				LookupTables.ContactFieldIndex.Add("Secondary Phone 2 Ext", 55);
+				LookupTables.ContactFieldIndex.Add("Notes", 56);
+				LookupTables.ContactFieldIndex.Add("Estimated Anual Revenue", 57);
+				LookupTables.ContactFieldIndex.Add("Ticker Symbol", 58);
+				LookupTables.ContactFieldIndex.Add("Description of Business", 59);
+				LookupTables.ContactFieldIndex.Add("Sales Range", 60);
 			}
 			#endregion
 
@@ -765,7 +765,7 @@ namespace ImportExportProvider
 									{
 
 										IsNew = true;
-										object contactIndex = LookupTables.AddressIndex[strEvolution];
+										object contactIndex = LookupTables.ContactFieldIndex[strEvolution];
 										switch (contactIndex == null ? -1 : (int)contactIndex) // Specail case them.
 										{
 											case 0:
@@ -1023,7 +1023,7 @@ namespace ImportExportProvider
 											string strOriginal = Caltanex.ConvertEx.ToString(fgAccessMap.Rows[i]["Original"]);
 											string strEvolution = Caltanex.ConvertEx.ToString(fgAccessMap.Rows[i]["Evolution"]);
 
-											object personIndex = strEvolution == null ? null : LookupTables.NameIndex[strEvolution];
+											object personIndex = strEvolution == null ? null : LookupTables.PersonFieldIndex[strEvolution];
 											switch (personIndex == null ? -1 : (int)personIndex) // Specail case them.
 											{
 												case 0:

@@ -765,9 +765,9 @@ namespace ImportExportProvider
 
 		private void ImportSupport()
 		{
-			// The lookup tables are built once and then reused. TitleIndex is filled only in the
-			// same pass that fills FaxIndex.
-			if(LookupTables.FaxIndex == null)
+			// The lookup tables are built once and then reused. SupportFieldIndex is filled only in the
+			// same pass that fills ContactMethodIndex.
+			if(LookupTables.ContactMethodIndex == null)
 			{
 				Hashtable contactHash = new Hashtable(44,.5F);
 				contactHash.Add("n/a", 0);
@@ -792,8 +792,8 @@ namespace ImportExportProvider
 				contactHash.Add("5", 19);
 				contactHash.Add("other", 20);
 				contactHash.Add("6", 21);
-				LookupTables.FaxIndex = contactHash;
-				if(LookupTables.TitleIndex == null)
+				LookupTables.ContactMethodIndex = contactHash;
+				if(LookupTables.SupportFieldIndex == null)
 				{
 					Hashtable outsideHash = new Hashtable(28,.5F);
 					outsideHash.Add("Short Description", 0);
@@ -810,7 +810,7 @@ namespace ImportExportProvider
 					outsideHash.Add("Response/Resolution", 11);
 					outsideHash.Add("Date (Time)", 12);
 					outsideHash.Add("Time", 13);
-					LookupTables.TitleIndex = outsideHash;
+					LookupTables.SupportFieldIndex = outsideHash;
 				}
 			}
 			int rCount;
@@ -888,10 +888,10 @@ namespace ImportExportProvider
 												columnValue = Caltanex.ConvertEx.ToString(this.fgSupportAccessMap[rCount, "Evolution"]);
 												if(columnValue.Trim() == string.Empty) continue;
 												// The caption chosen in the mapping grid is the key
-												// here. The TitleIndex keys must match the ComboList
+												// here. The SupportFieldIndex keys must match the ComboList
 												// captions exactly, otherwise the column is silently
 												// skipped.
-												object fieldIndex = LookupTables.TitleIndex[columnValue];
+												object fieldIndex = LookupTables.SupportFieldIndex[columnValue];
 												if(fieldIndex == null) continue;
 												switch((int)fieldIndex)
 												{
@@ -958,13 +958,13 @@ namespace ImportExportProvider
 														break;
 													case 9:
 														// The method of contact is matched in lower case
-														// against FaxIndex, and each slot group below
+														// against ContactMethodIndex, and each slot group below
 														// becomes one ContactedBy code from 0 to 6. For
 														// example, "E-Mail" gives slot 9 and code 3, and the
 														// digit "2" gives slot 7 and code 2, so digits keep
 														// their own code. Text that is not in the table
 														// leaves the default of 0.
-														object contactIndex = LookupTables.FaxIndex[Caltanex.ConvertEx.ToString(dr[j]).ToLower()];
+														object contactIndex = LookupTables.ContactMethodIndex[Caltanex.ConvertEx.ToString(dr[j]).ToLower()];
 														if(contactIndex == null) break;
 														switch((int)contactIndex)
 														{
