@@ -89,14 +89,14 @@ namespace Evolution
 			// are shown.
 			this.daDeductions.SelectCommand.Parameters["@UserExpenseReportID"].Value = this.ID;
 			this.daDeductions.Fill(this.frmViewExpenseReportds.UserExpenseReportDeductions);
-			double num2 = Caltanex.ConvertEx.ToDouble(this.txtMileageTotal.Value);
-			double num1 = Caltanex.ConvertEx.ToDouble(this.txtEndingOdometer.Value) - Caltanex.ConvertEx.ToDouble(this.txtStartingOdometer.Value);
+			double mileageTotal = Caltanex.ConvertEx.ToDouble(this.txtMileageTotal.Value);
+			double distance = Caltanex.ConvertEx.ToDouble(this.txtEndingOdometer.Value) - Caltanex.ConvertEx.ToDouble(this.txtStartingOdometer.Value);
 			// The rate is derived backwards from the stored total and the odometer distance, e.g.
 			// 30.00 over 100 km gives 0.30. Equal readings make the distance zero, so the current
 			// rate is kept instead.
-			if (num1 != 0)
+			if (distance != 0)
 			{
-				this.AtRate = num2 / num1;
+				this.AtRate = mileageTotal / distance;
 			}
 			this.lblReemburseAmount.Text = "@ " + this.AtRate.ToString("c");
 		}
