@@ -16,11 +16,11 @@ namespace RalbeZo.Net.Mail
                 if (text != null)
                 {
                     System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
-                    foreach (string text2 in text.Trim().ToUpper().Split(' '))
+                    foreach (string word in text.Trim().ToUpper().Split(' '))
                     {
-                        if (text2 != null && text2.Trim().Length >= 1)
+                        if (word != null && word.Trim().Length >= 1)
                         {
-                            arrayList.Add(text2);
+                            arrayList.Add(word);
                         }
                     }
                     strings = (string[])arrayList.ToArray(typeof(string));
@@ -89,9 +89,9 @@ namespace RalbeZo.Net.Mail
             withC = withC.Trim(new char[] { '+', '-' });
             if (withC.Length > 2)
             {
-                string text = withC.Substring(withC.Length - 2);
-                string text2 = withC.Substring(0, 2);
-                return ConvIntValue(text) + ConvIntValue(text2) * 60;
+                string minutes = withC.Substring(withC.Length - 2);
+                string hours = withC.Substring(0, 2);
+                return ConvIntValue(minutes) + ConvIntValue(hours) * 60;
             }
             return ConvIntValue(withC) * 60;
         }

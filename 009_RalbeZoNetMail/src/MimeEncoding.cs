@@ -168,14 +168,14 @@ namespace RalbeZo.Net.Mail
             }
             var length = str.Length;
                 
-            for (int num2 = _startIndex; num2 >= 0; num2--)
+            for (int pos = _startIndex; pos >= 0; pos--)
             {
                 
                 int i;
                 for (i = 0; i < length ; i++)
                 {
                     var a = char.ToLower(str[i]);
-                    var b = char.ToLower((char)this[num2 + i]);
+                    var b = char.ToLower((char)this[pos + i]);
                     if (a != b)
                     {
                         break;
@@ -183,7 +183,7 @@ namespace RalbeZo.Net.Mail
                 }
                 if (i == length)
                 {
-                    return num2;
+                    return pos;
                 }
             }
             return -1;
@@ -199,17 +199,17 @@ namespace RalbeZo.Net.Mail
             {
                 _startIndex -= num;
             }
-            for (int num2 = _startIndex; num2 >= 0; num2--)
+            for (int pos = _startIndex; pos >= 0; pos--)
             {
                 for (int i = 0; i < str.Length; i++)
                 {
-                    if (str[i] != this[num2 + i])
+                    if (str[i] != this[pos + i])
                     {
                         break;
                     }
                     if (i == str.Length - 1)
                     {
-                        return num2;
+                        return pos;
                     }
                 }
             }

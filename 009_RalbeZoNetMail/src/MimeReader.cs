@@ -163,22 +163,22 @@ namespace RalbeZo.Net.Mail
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             string aString = string.Intern("\u000A\u0009");
             int i = SearchPos;
-            bool flag = true;
-            int num2;
+            bool firstLine = true;
+            int crlfPos;
             do
             {
-                num2 = this.SearchCrlfPos();
-                if (num2 < 0)
+                crlfPos = this.SearchCrlfPos();
+                if (crlfPos < 0)
                 {
                     break;
                 }
-                string text = this.buf.ReadString(this.SearchPos, num2 - this.SearchPos).TrimEnd(new char[0]);
-                if (flag)
+                string text = this.buf.ReadString(this.SearchPos, crlfPos - this.SearchPos).TrimEnd(new char[0]);
+                if (firstLine)
                 {
-                    flag = false;
+                    firstLine = false;
                     if (text == "")
                     {
-                        this.SearchPos = num2 + 2;
+                        this.SearchPos = crlfPos + 2;
                         return null;
                     }
                     text = text.TrimEnd(new char[0]);
@@ -189,10 +189,10 @@ namespace RalbeZo.Net.Mail
                     text = text.Trim();
                 }
                 builder.Append(text);
-                this.SearchPos = num2 + 2;
+                this.SearchPos = crlfPos + 2;
             }
-            while (LineEndingHelper.IsWhiteSpace(this.buf[num2 + 2]));
-            if (num2 < 0)
+            while (LineEndingHelper.IsWhiteSpace(this.buf[crlfPos + 2]));
+            if (crlfPos < 0)
             {
                 return null;
             }
