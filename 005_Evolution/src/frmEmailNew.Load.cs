@@ -13,8 +13,8 @@ namespace Evolution
 		{
 			if (Program.ConnectionString == string.Empty) { return; }
 
-			OutBox = frmEmail.Folder((byte)2);
-			Drafts = frmEmail.Folder((byte)5);
+			OutBox = frmEmail.Folder(2);
+			Drafts = frmEmail.Folder(5);
 
 			using (DataTable dt = Common.Table("SELECT ID, Name, isDefault FROM UserEmailSettings WHERE UserID = @p0 AND EmailAddress <> '' ORDER BY Name", User.UserID))
 			{
