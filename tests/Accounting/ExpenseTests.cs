@@ -102,8 +102,7 @@ namespace Evolution.Tests.Accounting
 			frmWizardExpenses wizard = Wizard("Trip");
 			Next(wizard, "wizard_NextClick");
 			Next(wizard, "wizard_FinishClick");
-			Guid report = (Guid)SQLUtils.Value("SELECT ID FROM UserExpenseReports WHERE Description = 'Trip' AND Status < 2 AND Date >= '" + DateTime.Today.ToString("yyyy-MM-dd") + "'");
-			return report;
+			return (Guid)SQLUtils.Value("SELECT ID FROM UserExpenseReports WHERE Description = 'Trip' AND Status < 2 AND Date >= '" + DateTime.Today.ToString("yyyy-MM-dd") + "'");
 		}
 
 		/// <summary>

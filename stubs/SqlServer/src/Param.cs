@@ -67,8 +67,7 @@ namespace SqlServerStandIn
 					bool positive = r.U8() == 1;
 					byte[] mag = new byte[16];
 					Array.Copy(r.Bytes(len - 1), mag, len - 1);
-					decimal v = new decimal(BitConverter.ToInt32(mag, 0), BitConverter.ToInt32(mag, 4), BitConverter.ToInt32(mag, 8), !positive, scale);
-					return v;
+					return new decimal(BitConverter.ToInt32(mag, 0), BitConverter.ToInt32(mag, 4), BitConverter.ToInt32(mag, 8), !positive, scale);
 				case 0x28:
 					len = r.U8();
 					return len == 0 ? null : (object)Date3(r);
