@@ -145,7 +145,7 @@ namespace Evolution
 			Tag = Tags[MemberType];
 			Icon = Icon.FromHandle(((Bitmap)ilIcons.Images[MemberType]).GetHicon());
 			// FillLists reads the categories and statuses of this type (GetData keeps it for each record).
-			CategoryMemberType = MemberType == 7 ? (byte)6 : MemberType;
+			CategoryMemberType = MemberType == (byte)ContactTypes.PersonalContact ? (byte)ContactTypes.MyContacts : MemberType;
 
 			Type[] plugins = PluginManager.PluginManager.GetPlugins(typeof(IContactWindowConfig));
 			if (plugins.Length == 0)
