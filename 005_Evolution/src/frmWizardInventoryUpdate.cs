@@ -1128,7 +1128,7 @@ namespace Evolution
             {
                 int UnitChange = UpdateQuantity(this.rRemoving.Checked);
                 decimal ValueChange = UpdateAccounting();
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryAdjustmentDetails (InventoryAdjustmentID, InventoryID, UnitChange, ValueChange) VALUES ('" + this.ID + "', '" + Caltanex.SQL.Utils.Value("SELECT ID FROM Inventory WHERE WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "'", this.con) + "', " + UnitChange + ", " + ValueChange + ")", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryAdjustmentDetails (InventoryAdjustmentID, InventoryID, UnitChange, ValueChange) VALUES ('" + this.ID + "', '" + Caltanex.SQL.Utils.Value("SELECT ID FROM Inventory WHERE WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "'", this.con) + "', " + UnitChange + ", " + ValueChange.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
             }
             else
             {
@@ -1136,14 +1136,14 @@ namespace Evolution
                 {
                     int UnitChange = UpdateQuantity(true);
                     decimal ValueChange = RemoveDamagedAccounting();
-                    Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryAdjustmentDetails (InventoryAdjustmentID, InventoryID, UnitChange, ValueChange) VALUES ('" + this.ID + "', '" + Caltanex.SQL.Utils.Value("SELECT ID FROM Inventory WHERE WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "'", this.con) + "', " + UnitChange + ", " + ValueChange + ")", this.con);
+                    Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryAdjustmentDetails (InventoryAdjustmentID, InventoryID, UnitChange, ValueChange) VALUES ('" + this.ID + "', '" + Caltanex.SQL.Utils.Value("SELECT ID FROM Inventory WHERE WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "'", this.con) + "', " + UnitChange + ", " + ValueChange.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
                 }
                 else
                 {
                     if (this.rWrongValuation.Checked)
                     {
                         decimal ValueChange = UpdateValuation();
-                        Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryAdjustmentDetails (InventoryAdjustmentID, InventoryID, ValueChange) VALUES ('" + this.ID + "', '" + Caltanex.SQL.Utils.Value("SELECT ID FROM Inventory WHERE WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "'", this.con) + "', " + ValueChange + ")", this.con);
+                        Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryAdjustmentDetails (InventoryAdjustmentID, InventoryID, ValueChange) VALUES ('" + this.ID + "', '" + Caltanex.SQL.Utils.Value("SELECT ID FROM Inventory WHERE WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "'", this.con) + "', " + ValueChange.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
                     }
                     else
                     {
@@ -1226,12 +1226,12 @@ namespace Evolution
                     if (this.cboQuantityShipment.IsNull)
                         {
                             // Insert the Inventory Items
-                            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryItems (ModifiedByID, InventoryID, SerialNo, Valuation) VALUES ('" + User.UserID + "', '" + currentInventoryID + "', '" + Caltanex.SQL.Utils.SQLSafeString(this.fgItems.Rows[rowCount]["SerialNo"]) + "', " + this.txtAddProductValuation.Value + ")", this.con);
+                            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryItems (ModifiedByID, InventoryID, SerialNo, Valuation) VALUES ('" + User.UserID + "', '" + currentInventoryID + "', '" + Caltanex.SQL.Utils.SQLSafeString(this.fgItems.Rows[rowCount]["SerialNo"]) + "', " + Convert.ToString(this.txtAddProductValuation.Value, System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
                         }
                         else
                         {
                             // Insert the Inventory Items
-                            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryItems (ModifiedByID, InventoryID, SerialNo, Valuation, ShipmentID) VALUES ('" + User.UserID + "', '" + currentInventoryID + "', '" + Caltanex.SQL.Utils.SQLSafeString(this.fgItems.Rows[rowCount]["SerialNo"]) + "', " + this.txtAddProductValuation.Value + ", '" + this.cboQuantityShipment.Value + "')", this.con);
+                            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO InventoryItems (ModifiedByID, InventoryID, SerialNo, Valuation, ShipmentID) VALUES ('" + User.UserID + "', '" + currentInventoryID + "', '" + Caltanex.SQL.Utils.SQLSafeString(this.fgItems.Rows[rowCount]["SerialNo"]) + "', " + Convert.ToString(this.txtAddProductValuation.Value, System.Globalization.CultureInfo.InvariantCulture) + ", '" + this.cboQuantityShipment.Value + "')", this.con);
                         }
                     }
             }
@@ -1254,11 +1254,11 @@ namespace Evolution
 
                 Guid ProductAssetGUID = clsEvolution.ProductAssetAccount(this.ProductID);
 
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) + ")", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 
                 Guid InventoryLiabAcctID = clsEvolution.InventoryLiabilityAccount();
 
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + Recordid + "', " + Itemtype + ", " + Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) + ")", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 
                 return Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) * -1;
             }
@@ -1272,11 +1272,11 @@ namespace Evolution
 
                 Guid ProductAssetGUID = clsEvolution.ProductAssetAccount(this.ProductID);
 
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) + ")", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 
                 Guid InventoryLiabAcctID = clsEvolution.InventoryLiabilityAccount();
 
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + Recordid + "', " + Itemtype + ", " + Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) + ")", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 
                 return Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value);
             }
@@ -1295,11 +1295,11 @@ namespace Evolution
 
             Guid ProductAssetGUID = clsEvolution.ProductAssetAccount(this.ProductID);
 
-            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) + ")", this.con);
+            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 
             Guid DamagedGoodsID = clsEvolution.DamagedGoodsAccount(User.CompanyDivisionID);
 
-            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + DamagedGoodsID + "', '" + Recordid + "', " + Itemtype + ", " + Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) + ")", this.con);
+            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + DamagedGoodsID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 
             return Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) * -1;
         }
@@ -1309,17 +1309,17 @@ namespace Evolution
             decimal ValDifference = Caltanex.ConvertEx.ToDecimal(this.txtNewValuation.Value) - Caltanex.ConvertEx.ToDecimal(this.txtCurrentValuation.Value);
 
             int Quantity = Caltanex.SQL.Utils.IntValue("SELECT COUNT(*) FROM Inventory INNER JOIN InventoryItems ON Inventory.ID = InventoryItems.InventoryID WHERE InventoryItems.ShipmentID = '" + this.cboShipment.Value + "' AND Inventory.ProductID = '" + this.ProductID + "' AND Inventory.WarehouseID = '" + this.WarehouseID + "'", this.con);
-            Caltanex.SQL.Utils.ExecuteCmd("UPDATE InventoryItems SET ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE(), Valuation = " + this.txtNewValuation.Value + " WHERE ShipmentID = '" + this.cboShipment.Value + "' AND (SELECT COUNT(*) FROM Inventory WHERE Inventory.ID = InventoryItems.InventoryID AND WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "') > 0", this.con);
+            Caltanex.SQL.Utils.ExecuteCmd("UPDATE InventoryItems SET ModifiedByID = '" + User.UserID + "', Modified = GETUTCDATE(), Valuation = " + Convert.ToString(this.txtNewValuation.Value, System.Globalization.CultureInfo.InvariantCulture) + " WHERE ShipmentID = '" + this.cboShipment.Value + "' AND (SELECT COUNT(*) FROM Inventory WHERE Inventory.ID = InventoryItems.InventoryID AND WarehouseID = '" + this.WarehouseID + "' AND ProductID = '" + this.ProductID + "') > 0", this.con);
 
             Guid ProductAssetGUID = clsEvolution.ProductAssetAccount(this.ProductID);
             string DebitCredit = "Credit";
             if (ValDifference < 0) { DebitCredit = "Debit"; }
-            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, " + DebitCredit + ") VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + this.cboShipment.Value + "', 2, " + System.Math.Abs(ValDifference * Caltanex.ConvertEx.ToDecimal(Quantity)) + ")", this.con);
+            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, " + DebitCredit + ") VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + this.cboShipment.Value + "', 2, " + System.Math.Abs(ValDifference * Caltanex.ConvertEx.ToDecimal(Quantity)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 
             Guid InventoryLiabAcctID = clsEvolution.InventoryLiabilityAccount();
             DebitCredit = "Debit";
             if (ValDifference < 0) { DebitCredit = "Credit"; }
-            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, " + DebitCredit + ") VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + this.cboShipment.Value + "', 2, " + System.Math.Abs(ValDifference * Caltanex.ConvertEx.ToDecimal(Quantity)) + ")", this.con);
+            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, " + DebitCredit + ") VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + this.cboShipment.Value + "', 2, " + System.Math.Abs(ValDifference * Caltanex.ConvertEx.ToDecimal(Quantity)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
 
             return ValDifference * Caltanex.ConvertEx.ToDecimal(Quantity);
         }
