@@ -218,7 +218,7 @@ namespace SqlServerStandIn
 						break;
 					case 7:
 					case 8:
-						string name = r.BVarChar();
+						string name = TransactionName(r, d);
 						bool again = r.Pos < d.Length && (r.U8() & 1) != 0;
 						if (type == 8 && name != "") Server.Exec(Con, "ROLLBACK TO [" + name + "]");
 						else if (type == 7) Commit();
@@ -226,7 +226,7 @@ namespace SqlServerStandIn
 						if (again) Begin();
 						break;
 					case 9:
-						Server.Exec(Con, "SAVEPOINT [" + r.BVarChar() + "]");
+						Server.Exec(Con, "SAVEPOINT [" + TransactionName(r, d) + "]");
 						break;
 				}
 				tds.DoneToken(0, 0, 0);
@@ -240,6 +240,13 @@ namespace SqlServerStandIn
 				Fail(e.Number, e.Message);
 			}
 			tds.Finish();
+		}
+
+		/// <summary>A transaction request's name: Mono's client gives its length in bytes where the protocol has characters.</summary>
+		static string TransactionName(TdsReader r, byte[] d)
+		{
+			int n = r.U8();
+			return r.Chars(n * 2 > d.Length - r.Pos ? n / 2 : n);
 		}
 
 		void Begin()
