@@ -1354,7 +1354,7 @@ namespace Evolution
 					
 						if (e.Col == fgGLAllocation.Cols["Debit"].Index)
 						{
-							Debit = Utils.DecimalValue("SELECT SUM(Debit) FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN Payments ON CompanyDivisionAccountJournal.ItemID = Payments.ID WHERE (" + Where.Replace("ID", "Payments.ID") + ") AND CompanyDivisionAccounts.ID = '" + fgGLAllocation[e.Row, "CompanyDivisionAccountID"]  + "'", con);
+							Debit = Utils.DecimalValue("SELECT SUM(Credit) FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN Payments ON CompanyDivisionAccountJournal.ItemID = Payments.ID WHERE (" + Where.Replace("ID", "Payments.ID") + ") AND CompanyDivisionAccounts.ID = '" + fgGLAllocation[e.Row, "CompanyDivisionAccountID"]  + "'", con);
 					
 							if (ConvertEx.ToDecimal(fgGLAllocation[e.Row, "Debit"]) > Debit)
 							{
@@ -1367,7 +1367,7 @@ namespace Evolution
 						}
 						else
 						{
-							Credit = Utils.DecimalValue("SELECT SUM(Credit) FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN Payments ON CompanyDivisionAccountJournal.ItemID = Payments.ID WHERE (" + Where.Replace("ID", "Payments.ID") + ") AND CompanyDivisionAccounts.ID = '" + fgGLAllocation[e.Row, "CompanyDivisionAccountID"]  + "'", con);
+							Credit = Utils.DecimalValue("SELECT SUM(Debit) FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN Payments ON CompanyDivisionAccountJournal.ItemID = Payments.ID WHERE (" + Where.Replace("ID", "Payments.ID") + ") AND CompanyDivisionAccounts.ID = '" + fgGLAllocation[e.Row, "CompanyDivisionAccountID"]  + "'", con);
 					
 							if (ConvertEx.ToDecimal(fgGLAllocation[e.Row, "Credit"]) > Credit)
 							{

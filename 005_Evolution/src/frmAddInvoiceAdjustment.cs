@@ -1383,9 +1383,9 @@ namespace Evolution
 						//Debit
 						if (e.Col == fgGLAllocation.Cols["Debit"].Index)
 						{
-							// For an adjustment of an adjustment, each side is capped by the same
-							// side on the earlier adjustments for that account.
-							DebitAllocated = Caltanex.SQL.Utils.DecimalValue("SELECT SUM(Debit) FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN Payments ON CompanyDivisionAccountJournal.ItemID = Payments.ID WHERE (" + Where.Replace("ID", "Payments.ID") + ") AND CompanyDivisionAccounts.ID = '" + this.fgGLAllocation[e.Row, "CompanyDivisionAccountID"] + "'", this.con);
+							// An adjustment of an adjustment takes the earlier ones back: each side
+							// is capped by the other side on the earlier adjustments for that account.
+							DebitAllocated = Caltanex.SQL.Utils.DecimalValue("SELECT SUM(Credit) FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN Payments ON CompanyDivisionAccountJournal.ItemID = Payments.ID WHERE (" + Where.Replace("ID", "Payments.ID") + ") AND CompanyDivisionAccounts.ID = '" + this.fgGLAllocation[e.Row, "CompanyDivisionAccountID"] + "'", this.con);
 							if (Caltanex.ConvertEx.ToDecimal(this.fgGLAllocation[e.Row, "Debit"]) > DebitAllocated)
 							{
 								MessageBox.Show(this, "You cannot enter more than was allocated to that G/L account by all of the Adjustments assigned in the Adjustment Allocation Section (" + DebitAllocated.ToString("c") + ")");
@@ -1396,7 +1396,7 @@ namespace Evolution
 							//Credit
 						else
 						{
-							CreditAllocated = Caltanex.SQL.Utils.DecimalValue("SELECT SUM(Credit) FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN Payments ON CompanyDivisionAccountJournal.ItemID = Payments.ID WHERE (" + Where.Replace("ID", "Payments.ID") + ") AND CompanyDivisionAccounts.ID = '" + this.fgGLAllocation[e.Row, "CompanyDivisionAccountID"] + "'", this.con);
+							CreditAllocated = Caltanex.SQL.Utils.DecimalValue("SELECT SUM(Debit) FROM CompanyDivisionAccountJournal INNER JOIN CompanyDivisionAccounts ON CompanyDivisionAccountJournal.CompanyDivisionAccountID = CompanyDivisionAccounts.ID INNER JOIN Payments ON CompanyDivisionAccountJournal.ItemID = Payments.ID WHERE (" + Where.Replace("ID", "Payments.ID") + ") AND CompanyDivisionAccounts.ID = '" + this.fgGLAllocation[e.Row, "CompanyDivisionAccountID"] + "'", this.con);
 							if (Caltanex.ConvertEx.ToDecimal(this.fgGLAllocation[e.Row, "Credit"]) > CreditAllocated)
 							{
 								MessageBox.Show(this, "You cannot enter more than was allocated to that G/L account by all of the Adjustments assigned in the Adjustment Allocation Section (" + CreditAllocated.ToString("c") + ")");

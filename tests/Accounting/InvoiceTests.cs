@@ -104,9 +104,10 @@ namespace Evolution.Tests.Accounting
 			gl = Get<C1FlexGrid>(back, "fgGLAllocation");
 			Click(back, "btnNewGLAllocation");
 			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
-			Type(gl, gl.Row, "Credit", 50);
+			Type(gl, gl.Row, "Debit", 50);
 			Assert.True(Save(back));
 			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + backID + "' AND CompanyDivisionAccountID = '" + Books.AR + "'"));
+			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT SUM(Debit) - SUM(Credit) FROM CompanyDivisionAccountJournal WHERE ItemID = '" + backID + "' AND CompanyDivisionAccountID <> '" + Books.AR + "'"));
 		}
 
 		[Fact]
