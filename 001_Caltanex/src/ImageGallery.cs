@@ -373,7 +373,7 @@ namespace Caltanex
 					dr=DataSource.Rows.Find(((PictureBox) sender).Tag);
 				
 
-				if (dr!=null)
+				if (dr!=null && Validation.Attachment(dr[pFileName].ToString()))
 				{
 					byte[] buffer=(byte[]) dr[pPhoto];
 					string tempFile=Path.Combine(Path.GetTempPath(), Path.GetFileName(dr[pFileName].ToString()));

@@ -301,6 +301,26 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void ImageGallery_DoubleClickWritesAndOpensNoFileThatCanRunCode()
+		{
+			string name = Guid.NewGuid().ToString("N") + ".exe";
+			System.Data.DataTable dt = new System.Data.DataTable();
+			dt.Columns.Add("ID", typeof(int));
+			dt.Columns.Add("Thumbnail", typeof(byte[]));
+			dt.Columns.Add("Photo", typeof(byte[]));
+			dt.Columns.Add("FileName");
+			dt.PrimaryKey = new[] { dt.Columns["ID"] };
+			dt.Rows.Add(1, DBNull.Value, new byte[] { 1, 2, 3 }, name);
+			ImageGallery gallery = new ImageGallery { DataSource = dt, IDColumn = "ID", ThumbColumn = "Thumbnail", PhotoColumn = "Photo", FileNameColumn = "FileName" };
+			using (Show(gallery))
+			{
+				gallery.RefreshGallery();
+				Call(gallery.Controls.OfType<PictureBox>().Single(), "OnDoubleClick", EventArgs.Empty);
+				Assert.False(System.IO.File.Exists(System.IO.Path.Combine(System.IO.Path.GetTempPath(), name)));
+			}
+		}
+
+		[Fact]
 		public void HiButton_RaiseClickRunsTheClickHandlerAndIconSizesTheButton()
 		{
 			HiButton btn = new HiButton();
