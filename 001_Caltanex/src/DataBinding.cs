@@ -1150,15 +1150,17 @@ namespace Caltanex
 				{
 					pDT.PrimaryKey = new DataColumn[1]{pDT.Columns[dr["COLUMN_NAME"].ToString()]};
 					
-					// Type.Name gives CLR names such as "Int32" and "Int64", so these lowercase
-					// labels are compared against those names.
+					// Type.Name gives CLR names, "Int32" for int and "Int64" for bigint. The zero
+					// default given above is dropped first, as AutoIncrement refuses a default.
 					switch(pDT.Columns[dr["COLUMN_NAME"].ToString()].DataType.Name)
 					{
-						case "int":
+						case "Int32":
+							pDT.Columns[dr["COLUMN_NAME"].ToString()].DefaultValue = DBNull.Value;
 							pDT.Columns[dr["COLUMN_NAME"].ToString()].AutoIncrement = true;
 							pDT.Columns[dr["COLUMN_NAME"].ToString()].AutoIncrementStep = 1;
 							break;
-						case "long":
+						case "Int64":
+							pDT.Columns[dr["COLUMN_NAME"].ToString()].DefaultValue = DBNull.Value;
 							pDT.Columns[dr["COLUMN_NAME"].ToString()].AutoIncrement = true;
 							pDT.Columns[dr["COLUMN_NAME"].ToString()].AutoIncrementStep = 1;
 							break;

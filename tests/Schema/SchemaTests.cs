@@ -71,6 +71,24 @@ namespace Evolution.Tests.Schema
 		}
 
 		[Fact]
+		public void DataBindingGivesEachNewRowOfAnIntKeyedTableItsOwnKey()
+		{
+			using (SqlConnection con = db.Open())
+			using (DataBinding binding = new DataBinding())
+			{
+				Utils.ExecuteCmd("CREATE TABLE Numbered (ID int NOT NULL PRIMARY KEY, Name nvarchar(50) NULL)", con);
+				binding.Connection = con;
+				binding.Table = "Numbered";
+				foreach (string name in new string[] { "One", "Two" })
+				{
+					binding.AddNew(new FieldValuePair[] { new FieldValuePair("Name", name) });
+					Assert.True(binding.Update());
+				}
+				Assert.Equal(2, Utils.IntValue("SELECT COUNT(DISTINCT ID) FROM Numbered", con));
+			}
+		}
+
+		[Fact]
 		public void DataBindingSavesABoundPictureAndTheControlKeepsShowingIt()
 		{
 			using (SqlConnection con = db.Open())
