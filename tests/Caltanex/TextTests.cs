@@ -47,6 +47,12 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void Parse_PhoneNumberEndsAtTheExtensionMarker()
+		{
+			Assert.Equal("+5551234", Parse.Phone("5551234x12", PhoneParts.PhoneNumber));
+		}
+
+		[Fact]
 		public void HTML_ReadsAndRewritesTagsAndLinks()
 		{
 			string tag = "<IMG alt=\"x\" SRC=\"cid:1234\">";

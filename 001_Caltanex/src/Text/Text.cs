@@ -117,9 +117,8 @@ namespace Caltanex.Text
 					if (thePhoneNo.IndexOf("x") > -1
 						|| thePhoneNo.IndexOf("X") > -1)
 					{
-						// Cuts one character before the marker, which drops the space in "555 1234
-						// x12"; with no space, the last digit is lost instead.
-						sPhone = thePhoneNo.Substring(0, thePhoneNo.ToLower().IndexOf("x") - 1).Trim();
+						// Everything before the marker, with the space in "555 1234 x12" trimmed.
+						sPhone = thePhoneNo.Substring(0, thePhoneNo.ToLower().IndexOf("x")).Trim();
 						if (!sPhone.StartsWith("+"))
 						{
 							// A leading "+" is added when missing; a number that opens with a
