@@ -300,6 +300,22 @@ namespace Evolution.Tests.Controls
 			}
 		}
 
+		private static void Press(Caltanex.Forms.frmCalcCombo calc, params string[] buttons)
+		{
+			foreach (string name in buttons)
+				((HiButton)typeof(Caltanex.Forms.frmCalcCombo).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(calc)).RaiseClick();
+		}
+
+		[Fact]
+		public void NumberEditor_CalculatorTakesAFractionBelowOne()
+		{
+			using (Caltanex.Forms.frmCalcCombo calc = new Caltanex.Forms.frmCalcCombo(new NumberEditor()))
+			{
+				Press(calc, "btn0", "btnDecimal", "btn5");
+				Assert.Equal(0.5m, decimal.Parse(calc.Controls["txtResult"].Text));
+			}
+		}
+
 		[Fact]
 		public void ImageGallery_DoubleClickWritesAndOpensNoFileThatCanRunCode()
 		{

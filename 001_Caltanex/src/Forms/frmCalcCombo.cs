@@ -459,14 +459,14 @@ namespace Caltanex.Forms
 		#endregion
 
 		/// <summary>
-		/// A display that is empty or parses to zero is replaced, not appended to, so pressing 7 on
-		/// "0" shows "7" rather than "07".
+		/// A display that is empty or shows "0" is replaced, not appended to, so pressing 7 on "0"
+		/// shows "7" rather than "07", while "0." takes the digit after the separator.
 		/// </summary>
 		private void Numbers_Click(object sender, System.EventArgs e)
 		{
 			//if we hit a number after performing an operation or equals then start over
 			//likewise if the current value is empty we also want to start over
-			if (isResult || (txtResult.Text == string.Empty || decimal.Parse(txtResult.Text) == 0))
+			if (isResult || (txtResult.Text == string.Empty || txtResult.Text == "0"))
 			{
 				isResult = false;
 				txtResult.Text = ((HiButton)sender).Text;
@@ -640,7 +640,7 @@ namespace Caltanex.Forms
 			{
 				//if we hit a number after performing an operation or equals then start over
 				//likewise if the current value is empty we also want to start over
-				if (isResult || (txtResult.Text == string.Empty || decimal.Parse(txtResult.Text) == 0))
+				if (isResult || (txtResult.Text == string.Empty || txtResult.Text == "0"))
 				{
 					txtResult.Text = e.KeyChar.ToString();
 					isResult = false;
