@@ -9,8 +9,8 @@ namespace Caltanex
     internal class Common
     {
         /// <summary>
-        /// Returns the caller's number unchanged when translation fails; on success the whole
-        /// returned buffer, header included, is decoded as UTF-16 text.
+        /// Returns the caller's number unchanged when translation fails; on success the dialable
+        /// string, read at its offset in the returned buffer, in the ANSI code page of the import.
         /// </summary>
         public static string TranslatePhoneNumber(string PhoneNumber)
         {
@@ -21,7 +21,7 @@ namespace Caltanex
 
             // Any status other than LINEERR_NONE leaves the input as the result.
             if (ret != LineErrReturn.LINEERR_NONE) return PhoneNumber;
-            PhoneNumber = System.Text.Encoding.Unicode.GetString(b);
+            PhoneNumber = System.Text.Encoding.Default.GetString(b, (int)TranslateOutput.dwDialableStringOffset, (int)TranslateOutput.dwDialableStringSize).TrimEnd('\0');
             System.Console.WriteLine(PhoneNumber);
 
             return PhoneNumber;
