@@ -317,6 +317,30 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void NumberEditor_CalculatorAddsToAnAmountShownInPounds()
+		{
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+			NumberEditor num = new NumberEditor();
+			num.FormatString = "c";
+			try
+			{
+				using (Show(num))
+				using (Caltanex.Forms.frmCalcCombo calc = new Caltanex.Forms.frmCalcCombo(num))
+				{
+					num.Value = 2m;
+					calc.Show();
+					Press(calc, "btnAdd", "btn3", "btnEquals");
+					Assert.Equal(5m, num.Value);
+				}
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
+
+		[Fact]
 		public void ImageGallery_DoubleClickWritesAndOpensNoFileThatCanRunCode()
 		{
 			string name = Guid.NewGuid().ToString("N") + ".exe";

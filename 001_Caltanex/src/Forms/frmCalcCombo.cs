@@ -631,7 +631,7 @@ namespace Caltanex.Forms
 
 		private void frmCalcCombo_Load(object sender, System.EventArgs e)
 		{
-			txtResult.Text = _NumberEditor.Text.Replace("$","");
+			SetValue();
 		}
 
 		private void frmCalcCombo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
