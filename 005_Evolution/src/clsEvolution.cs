@@ -2085,7 +2085,7 @@ namespace Evolution
 					} 
 					else if (dlg == DialogResult.Yes) 
 					{
-						Evolution.SQLUtils.ExecuteCmd("DELETE FROM APPOINTMENTS WHERE ID = '" + ParentAppt + "' OR ParentAppointmentID = '" + ParentAppt + "' AND ([Date] >= '" + Caltanex.SQL.Utils.ToSQLDate(DateTime.Today) + "')");
+						Evolution.SQLUtils.ExecuteCmd("DELETE FROM APPOINTMENTS WHERE (ID = '" + ParentAppt + "' OR ParentAppointmentID = '" + ParentAppt + "') AND ([Date] >= '" + Caltanex.SQL.Utils.ToSQLDate(DateTime.Today) + "')");
 						return true;
 					}
 

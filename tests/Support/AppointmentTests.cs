@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Drawing;
 using Caltanex;
 using System.Windows.Forms;
@@ -189,6 +191,19 @@ namespace Evolution.Tests.Support
 			// A click on the place goes to the one listed first.
 			Assert.Equal(booked[0].ID, Get<AppointmentInfo>(book, "curAppointmentInfo").ID);
 			Assert.Equal(new HashSet<Guid> { first, second }, new HashSet<Guid> { (Guid)booked[0].ID, (Guid)booked[1].ID });
+		}
+
+		/// <summary>
+		/// Deleting a whole recurring series keeps what has already occurred: its parent in the past, and a past occurrence.
+		/// </summary>
+		[Fact]
+		public void DeletedSeriesKeepsItsPastParent()
+		{
+			Guid parent = Add("Appointments", "Subject", "Weekly review", "Type", 1, "Date", DateTime.Today.AddDays(-7));
+			Guid past = Add("Appointments", "Subject", "Weekly review", "ParentAppointmentID", parent, "Date", DateTime.Today.AddDays(-1));
+			Guid next = Add("Appointments", "Subject", "Weekly review", "ParentAppointmentID", parent, "Date", DateTime.Today.AddDays(7));
+			Messages(() => clsEvolution.DeleteAppointment(next));
+			Assert.Equal(new object[] { parent, past }, Sql("SELECT ID FROM Appointments WHERE Subject = 'Weekly review' ORDER BY [Date]").Rows.Cast<DataRow>().Select(r => r["ID"]));
 		}
 	}
 }
