@@ -397,7 +397,7 @@ namespace Evolution
         private void fg_AfterSelChange(object sender, C1.Win.C1FlexGrid.RangeEventArgs e)
 		{
 			btnDelete.Enabled = (fg.Row > 0 && fg[fg.Row, "ID"] != null && pAllowDelete);
-			btnEdit.Enabled = (fg.Row > 0 && fg[fg.Row, "ID"] != null);
+			btnEdit.Enabled = (fg.Row > 0 && fg[fg.Row, "ID"] != null && (pAllowChange || Caltanex.ConvertEx.ToString(fg[fg.Row, "EnteredByID"]) == User.UserID.ToString()));
 		}
 
         private void Budgeting_SizeChanged(object sender, System.EventArgs e)

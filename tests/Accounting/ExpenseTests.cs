@@ -148,5 +148,32 @@ namespace Evolution.Tests.Accounting
 			Assert.True(Save(view));
 			Assert.Equal("Airport run", SQLUtils.Value("SELECT Note FROM UserExpenseReportDetails WHERE UserExpenseReportID = '" + report + "'"));
 		}
+
+		/// <summary>
+		/// An item's expenses, to a user who may not change all items: his own expense can be edited, another's not.
+		/// </summary>
+		[Fact]
+		public void ExpenseOfAnotherIsNotEditedWithoutTheRightToChangeAllItems()
+		{
+			Guid item = Guid.NewGuid(), category = Guid.NewGuid(), payment = Guid.NewGuid();
+			office.Execute("INSERT INTO Categories (ID, Name, CategoryType, ModifiedByID) VALUES (@p0, 'Travel', 18, @p1)", category, User.UserID);
+			office.Execute("INSERT INTO PaymentTypes (ID, Name, ModifiedByID) VALUES (@p0, 'Cash', @p1)", payment, User.UserID);
+			foreach (object[] e in new[] { new object[] { "Fuel", User.UserID }, new object[] { "Tolls", Guid.NewGuid() } })
+				office.Execute("INSERT INTO Expenses (ID, ItemID, CategoryID, PaymentTypeID, Description, Cost, EnteredByID, EnteredOn, ModifiedByID) VALUES (NEWID(), @p0, @p1, @p2, @p3, 10, @p4, GETDATE(), @p4)", item, category, payment, e[0], e[1]);
+
+			Expenses expenses = new Expenses();
+			Open(new System.Windows.Forms.Form()).Controls.Add(expenses);
+			expenses.ItemID = item;
+			// The grid holds them now; the wizard's tests gather none of them.
+			office.Execute("DELETE FROM Expenses WHERE ItemID = @p0", item);
+			C1FlexGrid fg = Get<C1FlexGrid>(expenses, "fg");
+			HiButton edit = Get<HiButton>(expenses, "btnEdit");
+			foreach (bool own in new[] { true, false })
+			{
+				fg.Row = fg.FindRow(own ? "Fuel" : "Tolls", 1, fg.Cols["Description"].Index, false);
+				Call(expenses, "fg_AfterSelChange", fg, null);
+				Assert.Equal(own, edit.Enabled);
+			}
+		}
 	}
 }
