@@ -1745,6 +1745,7 @@ namespace Evolution {
 			string 									Friendly	= string.Empty;
 			string									OrderBy		= string.Empty;
 			bool									Errors		= false;
+			System.Collections.Generic.List<SqlParameter>	Parameters	= new System.Collections.Generic.List<SqlParameter>();
 
 			if(Query != string.Empty) {
 				Filter = "(" + Query + ")";
@@ -1919,7 +1920,16 @@ namespace Evolution {
 						for(int x = 1; x < fgFilter.Rows.Count; x++) {
 							rw = fgFilter.Rows[x];
 							if(Caltanex.Validation.Null(rw["ColumnName"]) == false && Caltanex.Validation.Null(rw[i]) == false && Caltanex.Validation.Empty(rw[i]) == false) {
-								StringEx.Append(ref Criteria, rw["ColumnName"] + " " + rw[i], " AND ", false);
+								// A criterion is an operator and a value (quoted or not), or IS [NOT] NULL; the value travels as a parameter.
+								System.Text.RegularExpressions.Match Term = System.Text.RegularExpressions.Regex.Match(rw[i].ToString(), @"^\s*(?:(<>|!=|<=|>=|=|<|>|(?:NOT\s+)?LIKE)\s*(?:'(.*)'|(.*?))|(IS\s+(?:NOT\s+)?NULL))\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+								if(Term.Success == false) {
+									MessageBox.Show(this, "The criteria you specified is incorrect and the report cannot be displayed. Please check that your filter is valid and try again.  For more information see the help file on custom reporting critiera.\r\nError: " + rw[i]);
+									return;
+								}
+								if(Term.Groups[4].Success == false) {
+									Parameters.Add(new SqlParameter("@Criteria" + Parameters.Count, Term.Groups[2].Success ? Term.Groups[2].Value.Replace("''", "'") : Term.Groups[3].Value));
+								}
+								StringEx.Append(ref Criteria, rw["ColumnName"] + " " + (Term.Groups[4].Success ? Term.Groups[4].Value : Term.Groups[1].Value + " @Criteria" + (Parameters.Count - 1)), " AND ", false);
 								StringEx.Append(ref Display, fgFilter.Cols["ColumnName"].DataMap[rw["ColumnName"]] + " " + rw[i], " AND ", false);
 							}
 						}
@@ -2418,6 +2428,9 @@ namespace Evolution {
 						MessageBox.Show(this, "Coming soon!", "Missing Report");
 						return;
 					} else {
+						if(rpt.DataAdapter is SqlDataAdapter) {
+							((SqlDataAdapter)rpt.DataAdapter).SelectCommand.Parameters.AddRange(Parameters.ToArray());
+						}
 						Print = new frmPrintPreview(rpt);
 						if(this.MdiParent != null) {
 							Print.MdiParent = this.MdiParent;

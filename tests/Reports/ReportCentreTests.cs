@@ -144,6 +144,25 @@ namespace Evolution.Tests.Reports
 			Assert.Contains("|" + DateTime.Today.ToString("MMM/d/yyyy") + "|", text);
 		}
 
+		/// <summary>
+		/// A criterion's value is taken as typed, its apostrophe too.
+		/// </summary>
+		[Fact]
+		public void CustomFilterTakesAValueWithAnApostrophe()
+		{
+			Contacts("O'Hara");
+			frmReports frm = Centre("rptContactsByStatus");
+			Tab(frm, "pnlCustom");
+			C1FlexGrid filter = Get<C1FlexGrid>(frm, "fgFilter");
+			// The grid stand-in numbers its first rows once a count is set.
+			filter.Rows.Count = 2;
+			filter[1, "ColumnName"] = "ContactStatuses.Name";
+			filter[1, "Criteria"] = "= 'Prospect O'Hara'";
+			string text = Text(Go(frm));
+			Assert.Contains("|Birch O'Hara|", text);
+			Assert.DoesNotContain("Alder O'Hara", text);
+		}
+
 		[Fact]
 		public void LayoutSavedInTheDesignerIsReadBackByTheReport()
 		{

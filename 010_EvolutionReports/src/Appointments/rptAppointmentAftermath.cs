@@ -74,9 +74,6 @@ namespace Evolution.Reports.Appointments
 			lblFilter.Text = FriendlyQuery;
 
       SetCompanyInfo();
-
-      // Fill the attendees table
-      FillAttendees();      
 		}
     
     public rptAppointmentAftermath(Guid CustomReportID, string Where, string OrderBy, string FriendlyWhere) : base(CustomReportID)
@@ -100,9 +97,6 @@ namespace Evolution.Reports.Appointments
       lblFilter.Text = FriendlyWhere;
 
       SetCompanyInfo();
-
-      // Fill the attendees table
-      FillAttendees();      
 		}
 
     private void FillAttendees()
@@ -110,7 +104,7 @@ namespace Evolution.Reports.Appointments
       // Get the attendees
       string strWhere = Common.SQLPart(SQLParts.Where, daMain.SelectCommand.CommandText);
       string strWherePrefix = (strWhere == null || strWhere.Trim().Length == 0) ? string.Empty : "(" + strWhere + ") AND ";
-      System.Data.DataTable dtAttendees = Utils.DataTable(
+      System.Data.DataTable dtAttendees = Table(
         "SELECT Users.ID, AppointmentAttendees.AppointmentID, CASE WHEN UserStreams.Name = '' THEN Users.FullName ELSE UserStreams.Name END AS Name " +
           "FROM AppointmentAttendees " +
           "INNER JOIN UserStreams ON AppointmentAttendees.UserStreamID = UserStreams.ID " +
@@ -125,12 +119,12 @@ namespace Evolution.Reports.Appointments
                 "INNER JOIN Categories ON Appointments.CategoryID = Categories.ID",
               strWherePrefix + "Appointments.ID = AppointmentAttendees.AppointmentID", 
               string.Empty, string.Empty) + 
-          ") ORDER BY Name", con);
+          ") ORDER BY Name");
       dtAttendees.TableName = "Attendees";
       ds.Tables.Add(dtAttendees);
 
       // Get the staff attendees
-      System.Data.DataTable dtSAttendees = Utils.DataTable(
+      System.Data.DataTable dtSAttendees = Table(
         "SELECT AppointmentMemberStaffAttendees.AppointmentID, MemberPersons.ID, MemberPersons.Name " +
           "FROM AppointmentMemberStaffAttendees " +
           "INNER JOIN MemberPersons ON AppointmentMemberStaffAttendees.MemberStaffID = MemberPersons.ID " +
@@ -144,9 +138,19 @@ namespace Evolution.Reports.Appointments
                   "INNER JOIN Categories ON Appointments.CategoryID = Categories.ID",
                 strWherePrefix + "Appointments.ID = AppointmentMemberStaffAttendees.AppointmentID", 
                 string.Empty, string.Empty) + 
-          ") ORDER BY Name", con);
+          ") ORDER BY Name");
       dtSAttendees.TableName = "Attendees";
       ds.Merge(dtSAttendees);
+    }
+
+    // A query on the report's connection that takes the filter's parameters too.
+    private System.Data.DataTable Table(string Sql)
+    {
+      SqlCommand cmd = daMain.SelectCommand.Clone();
+      cmd.CommandText = Sql;
+      System.Data.DataTable dt = new System.Data.DataTable();
+      new SqlDataAdapter(cmd).Fill(dt);
+      return dt;
     }
 
 		protected override void Dispose( bool disposing )
@@ -479,6 +483,9 @@ namespace Evolution.Reports.Appointments
 
       this.tcFrom.Text = IntTimes.ToTime(IntTimes.UTC.ToLocal(GetCurrentColumnValue("TimeFrom"))).ToString("h:mm tt");
       this.tcTo.Text = IntTimes.ToTime(IntTimes.UTC.ToLocal(GetCurrentColumnValue("TimeTo"))).ToString("h:mm tt");
+
+      // Fill the attendees table at the first row, when the filter's parameters have been given
+      if (!ds.Tables.Contains("Attendees")) FillAttendees();
 
       // Find the attendees for this appointment
       DataRow[] drAttendees = ds.Tables["Attendees"].Select("AppointmentID = '" + GetCurrentColumnValue("ID") + "'", "Name");
