@@ -351,6 +351,7 @@ namespace Evolution
 					// Save walks the children after each parent up to the next level-0 row.
 					DataRow r = dt.Rows.Find(fgConflicts.Rows[TopLevelRow.Index].UserData);
 					strColumns = String.Empty;
+					bool bSaved = true;
 
 					if(r != null)
 					{
@@ -387,13 +388,16 @@ namespace Evolution
 								+ " WHERE ID = @ID";
 							cmd.Parameters.AddWithValue("@ModifiedByID", User.UserID);
 							cmd.Parameters.AddWithValue("@ID", r["ID"]);
-							cmd.ExecuteNonQuery();
+							// A new row that the update finds nowhere is left added, for da.Update
+							// below to insert.
+							bSaved = cmd.ExecuteNonQuery() > 0 || r.RowState != DataRowState.Added;
 							cmd.Connection.Close();
 							cmd.Dispose();
 						}
 					}	// End IF
 					// Marks the row unchanged, so the da.Update below does not send it again.
-					r.AcceptChanges();
+					if(bSaved)
+						r.AcceptChanges();
 				}
 			} // End Grid Collection
 
