@@ -822,6 +822,7 @@ namespace Evolution {
 
 		private void btnDelete_Click(object sender, System.EventArgs e) {
 			if ((!User.ConfirmDeletions || MessageBox.Show(this, "Are you sure you wish to delete these expense item(s)?", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes) && Common.DeleteRows(ref fgDetails)) {
+				GiveTotal();
 				Change();
 			}
 		}
