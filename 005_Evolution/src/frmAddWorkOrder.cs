@@ -1507,8 +1507,8 @@ namespace Evolution
 
 		private void chkComplete_Click(object sender, EventArgs e)
 		{
-			// Checking the box stamps today's date as the completion date, and clearing it removes
-			// the date.
+			// Checking the box stamps today's date as the completion date and sets the status to
+			// Complete; clearing it removes the date and puts the status back to In Progress.
 			if (chkComplete.Checked)
 			{
 				dataBinding.SetField("CompletionDate", DateTime.Today);
@@ -1517,7 +1517,7 @@ namespace Evolution
 			{
 				dataBinding.SetField("CompletionDate", DBNull.Value);
 			}
-			cboStatus.Value = 2;
+			cboStatus.Value = chkComplete.Checked ? 2 : 1;
 			Change();
 		}
 		#endregion

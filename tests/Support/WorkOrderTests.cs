@@ -79,5 +79,18 @@ namespace Evolution.Tests.Support
 			Assert.Equal(0, Convert.ToInt32(Value("SELECT COUNT(*) FROM MemberWorkOrders WHERE ID = @p0", Get<Guid>(wo, "ID"))));
 			Assert.True(wo.Visible);
 		}
+
+		[Fact]
+		public void UntickingCompleteTakesTheWorkOrderOutOfComplete()
+		{
+			Guid member = Add("Members", "Name", "Support Reopen Co", "MemberType", 4, "Individual", false);
+			Guid id = Add("MemberWorkOrders", "MemberID", member, "Description", "Pump repair", "Status", 2, "Complete", true, "CompletionDate", DateTime.Today, "WorkOrderNo", 1);
+
+			frmAddWorkOrder wo = Open(new frmAddWorkOrder(id));
+			Call(Get<Caltanex.CheckBoxXP>(wo, "chkComplete"), "OnClick", EventArgs.Empty);
+			Click(wo, "btnSave");
+			Assert.Equal(1, Convert.ToInt32(Value("SELECT Status FROM MemberWorkOrders WHERE ID = @p0", id)));
+			Assert.False(Convert.ToBoolean(Value("SELECT Complete FROM MemberWorkOrders WHERE ID = @p0", id)));
+		}
 	}
 }
