@@ -2322,6 +2322,7 @@ namespace Evolution
 							wizard.NextEnabled = false;
 							wizard.SelectedPageIndex = 7;
 							DoMerge();
+							return;
 						}
 						else
 						{
@@ -2340,6 +2341,7 @@ namespace Evolution
 					{
 						wizard.SelectedPageIndex = 7;
 						DoMerge();
+						return;
 					}
 					break;
 				case (4):

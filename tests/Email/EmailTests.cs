@@ -235,6 +235,29 @@ namespace Evolution.Tests.Email
 		}
 
 		[Fact]
+		public void MassEmailDistributionListEndsOnTheCompletePage()
+		{
+			Account("");
+			Folder(1);
+			Guid member = Add("Members", "Name", "Contoso List", "MemberType", 4, "Individual", false, "Email", "list@contoso.example");
+			DataTable results = new DataTable();
+			results.Columns.Add("ID", typeof(Guid));
+			results.Columns.Add("Name", typeof(string));
+			results.Rows.Add(member, "Contoso List");
+			frmWizardMassEmail frm = Open(new frmWizardMassEmail(results, frmWizardMassEmail.ResultsType.Members));
+			Get<RadioButton>(frm, "optDistributionNew").Checked = true;
+			Get<Control>(frm, "txtDistributionList").Text = "Contoso list";
+			Get<Caltanex.ComboBoxEx>(frm, "cboStaff").Value = 0;
+			Caltanex.Wizard wizard = Get<Caltanex.Wizard>(frm, "wizard");
+			// Next on the staff page makes the list.
+			wizard.SelectedPageIndex = 3;
+			Call(frm, "wizard_NextClick", wizard, EventArgs.Empty);
+
+			Assert.Same(Get<Caltanex.Panel>(frm, "pnlComplete"), wizard.SelectedPage);
+			Assert.Equal("list@contoso.example", Sql("SELECT EmailAddress FROM DistributionListDetails INNER JOIN DistributionLists ON DistributionListDetails.DistributionListID = DistributionLists.ID WHERE DistributionLists.Name = 'Contoso list'").Rows[0][0]);
+		}
+
+		[Fact]
 		public void MailMergeWritesLetterPerStaffAndKeepsRecord()
 		{
 			Guid contoso = Add("Members", "Name", "Contoso", "MemberType", 4, "Individual", false);
