@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using Evolution.Web;
 using Xunit;
 
@@ -109,6 +111,33 @@ namespace Evolution.Tests.Web
 			Assert.Contains("not correct", visitor.Page);
 			visitor.Get("/Orders.aspx");
 			Assert.StartsWith("/Login.aspx", visitor.Path);
+		}
+
+		/// <summary>
+		/// An order whose line fails to save (a line of no units) keeps none of its rows, so that its retry saves it whole.
+		/// </summary>
+		[Fact]
+		public void OrderWhoseLineFailsIsSavedWholeOnItsRetry()
+		{
+			RegistrationInfo info = new RegistrationInfo { FirstName = "Cy", LastName = "Lee", Email = "o" + run + "@example.com", Country = "Canada", Individual = true, Username = "o" + run.Substring(0, 12), Password = "pw" };
+			Guid order = Guid.NewGuid(), shipping = Guid.NewGuid();
+			site.Execute("INSERT INTO ShippingMethodBillingTables (ID, ModifiedByID, ShipmentMethodID) VALUES ('" + shipping + "', '" + Guid.Empty + "', '" + Guid.NewGuid() + "')");
+			DataTable cart = new DataTable();
+			cart.Columns.Add("ProductID", typeof(Guid));
+			cart.Columns.Add("Units", typeof(int));
+			cart.Columns.Add("Price", typeof(decimal));
+			cart.Rows.Add(Guid.NewGuid(), 0, 0m);
+			cart.Rows.Add(Guid.NewGuid(), 2, 20m);
+			using (Users users = new Users())
+			using (SqlConnection con = site.Open())
+			{
+				users.RegisterUser(info, Users.ContactType.Leads);
+				Guid user = (Guid)Caltanex.SQL.Utils.Value("SELECT ID FROM MemberPersons WHERE WebLogin = '" + info.Username + "'", con);
+				Assert.Throws<Exception>(() => users.SaveOrder(order, user, site.DivisionID, cart, "1 Main St", "1 Main St", shipping.ToString(), "4111111111111111", "Cy Lee", 1, 30, 20m, 0m, null, 20m, 0));
+				cart.Rows.RemoveAt(0);
+				Assert.True(users.SaveOrder(order, user, site.DivisionID, cart, "1 Main St", "1 Main St", shipping.ToString(), "4111111111111111", "Cy Lee", 1, 30, 20m, 0m, null, 20m, 0));
+				Assert.Equal(1, Caltanex.SQL.Utils.IntValue("SELECT COUNT(*) FROM MemberOrderDetails WHERE MemberOrderID = '" + order + "'", con));
+			}
 		}
 	}
 }

@@ -162,14 +162,19 @@ namespace Evolution.Web
                 Tax2 = 0;
 
                 // Build Order
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO MemberOrders (ModifiedByID, ID, CompanyDivisionID, MemberID, BillToAddress, ShipToAddress, SubTotal, Tax1, Tax2, GrandTotal, ShippingMethodID, CreditCardNo, CreditCardExpiry, NameOnCard, FullFillmentDirections, Status, ShippingCharges) VALUES ('" + Guid.Empty.ToString() + "', '" + OrderID.ToString() + "', '" + DivisionID + "', '" + CompanyID + "', '" + Caltanex.SQL.Utils.SQLSafeString(BillingAddress) + "', '" + Caltanex.SQL.Utils.SQLSafeString(ShippingAddress) + "', " + SubTotal + ", " + Tax1 + ", " + Tax2 + ", " + GrandTotal + ", '" + ShippingMethod + "', '" + Caltanex.SQL.Utils.SQLSafeString(CreditCardNo) + "', '" + CreditCardExpMonth + CreditCardExpYear + "', '" + Caltanex.SQL.Utils.SQLSafeString(CreditCardName) + "', " + FulfillmentDirections + ", 1, " + Shipping + ")", con);
-
-                // Loop Through ShoppingCart
-                foreach (DataRow drShoppingCart in dtShoppingCart.Rows)
+                using (Caltanex.SQL.SQLTransactionEx Transaction = new Caltanex.SQL.SQLTransactionEx(con))
                 {
-                    // Attach order details info
-                    Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO MemberOrderDetails (ModifiedByID, MemberOrderID, ProductID, Units, Cost) VALUES ('" + Guid.Empty.ToString() + "', '" + OrderID.ToString() + "', '" + Caltanex.ConvertEx.ToString(drShoppingCart["ProductID"]) + "', " + Caltanex.ConvertEx.ToString(drShoppingCart["Units"]) + ", " + Caltanex.ConvertEx.ToDecimal(Caltanex.ConvertEx.ToDecimal(drShoppingCart["Price"])/Caltanex.ConvertEx.ToDecimal(drShoppingCart["Units"])) + ")", con);
-                } // Done Loop Through ShoppingCart
+                    Transaction.AddCommand("INSERT INTO MemberOrders (ModifiedByID, ID, CompanyDivisionID, MemberID, BillToAddress, ShipToAddress, SubTotal, Tax1, Tax2, GrandTotal, ShippingMethodID, CreditCardNo, CreditCardExpiry, NameOnCard, FullFillmentDirections, Status, ShippingCharges) VALUES ('" + Guid.Empty.ToString() + "', '" + OrderID.ToString() + "', '" + DivisionID + "', '" + CompanyID + "', '" + Caltanex.SQL.Utils.SQLSafeString(BillingAddress) + "', '" + Caltanex.SQL.Utils.SQLSafeString(ShippingAddress) + "', " + SubTotal + ", " + Tax1 + ", " + Tax2 + ", " + GrandTotal + ", '" + ShippingMethod + "', '" + Caltanex.SQL.Utils.SQLSafeString(CreditCardNo) + "', '" + CreditCardExpMonth + CreditCardExpYear + "', '" + Caltanex.SQL.Utils.SQLSafeString(CreditCardName) + "', " + FulfillmentDirections + ", 1, " + Shipping + ")");
+
+                    // Loop Through ShoppingCart
+                    foreach (DataRow drShoppingCart in dtShoppingCart.Rows)
+                    {
+                        // Attach order details info
+                        Transaction.AddCommand("INSERT INTO MemberOrderDetails (ModifiedByID, MemberOrderID, ProductID, Units, Cost) VALUES ('" + Guid.Empty.ToString() + "', '" + OrderID.ToString() + "', '" + Caltanex.ConvertEx.ToString(drShoppingCart["ProductID"]) + "', " + Caltanex.ConvertEx.ToString(drShoppingCart["Units"]) + ", " + Caltanex.ConvertEx.ToDecimal(Caltanex.ConvertEx.ToDecimal(drShoppingCart["Price"])/Caltanex.ConvertEx.ToDecimal(drShoppingCart["Units"])) + ")");
+                    } // Done Loop Through ShoppingCart
+
+                    Transaction.Commit();
+                }
 
                 // Update lead or enquiry to status of customer
                 CompanyType = Caltanex.ConvertEx.ToInt(Caltanex.SQL.Utils.Value("SELECT MemberType FROM Members WHERE ID = '" + CompanyID + "'", con));
