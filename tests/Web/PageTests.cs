@@ -139,5 +139,21 @@ namespace Evolution.Tests.Web
 				Assert.Equal(1, Caltanex.SQL.Utils.IntValue("SELECT COUNT(*) FROM MemberOrderDetails WHERE MemberOrderID = '" + order + "'", con));
 			}
 		}
+
+		/// <summary>
+		/// A web user's billing address, once changed, is the one read back as their billing address.
+		/// </summary>
+		[Fact]
+		public void ChangedBillingAddressIsReadBack()
+		{
+			RegistrationInfo info = new RegistrationInfo { FirstName = "Di", LastName = "Ng", Email = "b" + run + "@example.com", Street1 = "1 Main St", City = "Ottawa", Province = "ON", Postal = "K1A0A1", Country = "Canada", Individual = true, Username = "b" + run.Substring(0, 12), Password = "pw" };
+			using (Users users = new Users())
+			{
+				users.RegisterUser(info, Users.ContactType.Leads);
+				Guid user = (Guid)users.GetUserInfo(Users.Fields.ID, info.Username).Rows[0]["ID"];
+				users.UpdateUserAddress(user, new Address { Street = "2 Bank St", City = "Ottawa", Province = "ON", PostalCode = "K1A0B1", Country = "Canada" }, Users.UserAddressTypes.BillingAddress);
+				Assert.Equal("2 Bank St", users.ReturnUserAddress(user, Users.UserAddressTypes.BillingAddress).Street);
+			}
+		}
 	}
 }

@@ -717,11 +717,11 @@ namespace Evolution.Web
 					case UserAddressTypes.BillingAddress:
                         if (Caltanex.ConvertEx.ToBool(Caltanex.SQL.Utils.Value("SELECT Members.UseSecondary FROM MemberPersons INNER JOIN Members ON MemberPersons.MemberID = Members.ID WHERE MemberPersons.ID = '" + UserID.ToString() + "'", con)))
 						{
-                            Caltanex.SQL.Utils.ExecuteCmd("UPDATE Members SET Modified = GETUTCDATE(), Address = '" + Caltanex.SQL.Utils.SQLSafeString(Address) + "' WHERE ID = '" + Caltanex.SQL.Utils.Value("SELECT MemberID FROM MemberPersons WHERE ID = '" + UserID.ToString() + "'", con).ToString() + "'", con);
+                            Caltanex.SQL.Utils.ExecuteCmd("UPDATE Members SET Modified = GETUTCDATE(), SecondaryAddress = '" + Caltanex.SQL.Utils.SQLSafeString(Address) + "' WHERE ID = '" + Caltanex.SQL.Utils.Value("SELECT MemberID FROM MemberPersons WHERE ID = '" + UserID.ToString() + "'", con).ToString() + "'", con);
 						} 
 						else 
 						{
-                            Caltanex.SQL.Utils.ExecuteCmd("UPDATE Members SET Modified = GETUTCDATE(), SecondaryAddress = '" + Caltanex.SQL.Utils.SQLSafeString(Address) + "' WHERE ID = '" + Caltanex.SQL.Utils.Value("SELECT MemberID FROM MemberPersons WHERE ID = '" + UserID.ToString() + "'", con).ToString() + "'", con);
+                            Caltanex.SQL.Utils.ExecuteCmd("UPDATE Members SET Modified = GETUTCDATE(), Address = '" + Caltanex.SQL.Utils.SQLSafeString(Address) + "' WHERE ID = '" + Caltanex.SQL.Utils.Value("SELECT MemberID FROM MemberPersons WHERE ID = '" + UserID.ToString() + "'", con).ToString() + "'", con);
 						}
 						break;
 				}
