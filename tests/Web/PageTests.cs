@@ -155,5 +155,19 @@ namespace Evolution.Tests.Web
 				Assert.Equal("2 Bank St", users.ReturnUserAddress(user, Users.UserAddressTypes.BillingAddress).Street);
 			}
 		}
+
+		/// <summary>
+		/// Deleting a web user reports the user deleted.
+		/// </summary>
+		[Fact]
+		public void DeletedWebUserIsReportedDeleted()
+		{
+			RegistrationInfo info = new RegistrationInfo { FirstName = "Ed", LastName = "Ma", Email = "d" + run + "@example.com", Country = "Canada", Individual = true, Username = "d" + run.Substring(0, 12), Password = "pw" };
+			using (Users users = new Users())
+			{
+				Assert.True(users.DeleteUser(users.RegisterUser(info, Users.ContactType.Leads).UserID));
+				Assert.Equal(0, users.GetUserInfo(Users.Fields.ID, info.Username).Rows.Count);
+			}
+		}
 	}
 }

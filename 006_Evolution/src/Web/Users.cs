@@ -1118,7 +1118,7 @@ namespace Evolution.Web
 			{
 				Config.OpenConnection(ref con);
 
-                return (Caltanex.ConvertEx.ToInt(Caltanex.SQL.Utils.Value("DELETE FROM MemberPersons WHERE ID = '" + UserID + "'", con)) > 0);
+                return (Caltanex.SQL.Utils.ExecuteCmd("DELETE FROM MemberPersons WHERE ID = '" + UserID + "'", con) > 0);
             } 
 			catch (Exception ex)
 			{
