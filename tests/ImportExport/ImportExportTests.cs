@@ -240,5 +240,31 @@ namespace Evolution.Tests.ImportExport
 			Assert.Equal((byte)1, office.Table("SELECT MemberType FROM Members WHERE Name = 'After Transactions Ltd'").Rows.Cast<DataRow>().Single()["MemberType"]);
 			Assert.Equal(accounts, office.Table("SELECT ID FROM CompanyDivisionAccounts").Rows.Count);
 		}
+
+		[Fact]
+		public void AnUncheckedSectionIsNotImported()
+		{
+			string file = Path.Combine(folder, "unchecked.IIF");
+			File.WriteAllLines(file, new[] {
+				Row("!ACCNT", 8, 1, "NAME"),
+				Row("ACCNT", 8, 1, "Unwanted Income", 4, "INC", 5, "0", 6, "Not chosen", 7, "9900"),
+				Row("!VEND", 34, 1, "NAME"),
+				Row("VEND", 34, 1, "Chosen Vendor Ltd") });
+			const string accounts = "SELECT ID, Name FROM CompanyDivisionAccounts ORDER BY ID";
+			object[][] before = office.Table(accounts).Rows.Cast<DataRow>().Select(r => r.ItemArray).ToArray();
+
+			using (Host import = new Host(Plugin, typeof(IImportProvider)))
+			{
+				import.Choose("rImportQuickBookLists");
+				import.Find<Control>("txtQBImportListFile").Text = file;
+				import.Next();
+				import.Find<CheckBox>("chkQBImportCofA").Checked = false;
+				import.Next();
+				Assert.Equal("pnlQBComplete", import.Page);
+			}
+
+			Assert.Equal(before, office.Table(accounts).Rows.Cast<DataRow>().Select(r => r.ItemArray).ToArray());
+			Assert.Single(office.Table("SELECT ID FROM Members WHERE Name = 'Chosen Vendor Ltd'").Rows.Cast<DataRow>());
+		}
 	}
 }

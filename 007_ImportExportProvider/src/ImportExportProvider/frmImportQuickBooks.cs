@@ -452,22 +452,22 @@ namespace ImportExportProvider
 				string s = sr.ReadLine();
 				while (s != null)
 				{
-					if (s.StartsWith("!ACCNT"))
+					if (s.StartsWith("!ACCNT") && chkQBImportCofA.Checked)
 					{
 						lblQBImportProgress.Text = "Importing Chart of Accounts...";
 						Application.DoEvents();
 						s = ImportCoA(sr);					
-					} else if (s.StartsWith("!INVITEM"))
+					} else if (s.StartsWith("!INVITEM") && chkQBImportItems.Checked)
 					{
 						lblQBImportProgress.Text = "Importing Products...";
 						Application.DoEvents();
 						s = ImportProducts(sr);
-					} else if (s.StartsWith("!CUST"))
+					} else if (s.StartsWith("!CUST") && chkQBImportCustomers.Checked)
 					{
 						lblQBImportProgress.Text = "Importing Customers...";
 						Application.DoEvents();
 						s = ImportContact(sr,4);
-					} else if (s.StartsWith("!VEND"))
+					} else if (s.StartsWith("!VEND") && chkQBVendorList.Checked)
 					{
 						lblQBImportProgress.Text = "Importing Vendors...";
 						Application.DoEvents();
