@@ -354,7 +354,7 @@ namespace RalbeZo.Net.Mail {
         private CredentialData CreateCredentialData(IntPtr certificateContext) {
             CredentialData result = default(CredentialData);
             result.Version = CredentialData.CurrentVersion;
-            result.EnabledProtocols = 24;
+            result.EnabledProtocols = 2048; // TLS 1.2, client side (SP_PROT_TLS1_2_CLIENT)
             result.Flags = 32;
             result.CredentialCount = 0;
             result.Credentials = System.IntPtr.Zero;
