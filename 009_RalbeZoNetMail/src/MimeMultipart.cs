@@ -394,7 +394,7 @@ namespace RalbeZo.Net.Mail
                 catch
                 {
                 }
-                if (answer != null)
+                if (answer != null && answer.MessageID == (message.MessageID & 0xffff))
                 {
                     if (answer.Success)
                     {
@@ -690,6 +690,14 @@ namespace RalbeZo.Net.Mail
                         return string.Empty;
                     }
                     return this.domain;
+                }
+            }
+
+            public int MessageID
+            {
+                get
+                {
+                    return this.id;
                 }
             }
 
