@@ -223,6 +223,7 @@ namespace RalbeZo.Net.Mail {
       }
       set {
         contentTransferEncoding = value;
+        encodedData = null;
       }
     }
 
