@@ -145,7 +145,7 @@ namespace RalbeZo.Net.Mail
                 if(value < 0)
                     break;
 
-                this.ResourceFork.WriteByte((byte) value);
+                this.DataFork.WriteByte((byte) value);
             }
 
             // fork checksum
@@ -157,7 +157,7 @@ namespace RalbeZo.Net.Mail
                 if(value < 0)
                     break;
 
-                this.DataFork.WriteByte((byte) value);
+                this.ResourceFork.WriteByte((byte) value);
             }
         }
 
