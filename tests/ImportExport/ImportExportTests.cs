@@ -266,5 +266,23 @@ namespace Evolution.Tests.ImportExport
 			Assert.Equal(before, office.Table(accounts).Rows.Cast<DataRow>().Select(r => r.ItemArray).ToArray());
 			Assert.Single(office.Table("SELECT ID FROM Members WHERE Name = 'Chosen Vendor Ltd'").Rows.Cast<DataRow>());
 		}
+
+		[Fact]
+		public void SubaccountsOfTheSameNameUnderTwoParentsAreBothImported()
+		{
+			string file = Path.Combine(folder, "accounts.IIF");
+			File.WriteAllLines(file, new[] {
+				Row("!ACCNT", 8, 1, "NAME"),
+				Row("ACCNT", 8, 1, "Utilities", 4, "EXP", 5, "0", 6, "", 7, "6100"),
+				Row("ACCNT", 8, 1, "Utilities:Other", 4, "EXP", 5, "0", 6, "", 7, "6110"),
+				Row("ACCNT", 8, 1, "Office", 4, "EXP", 5, "0", 6, "", 7, "6200"),
+				Row("ACCNT", 8, 1, "Office:Other", 4, "EXP", 5, "0", 6, "", 7, "6210") });
+
+			ImportLists(file, "chkQBImportCofA");
+
+			DataTable accounts = office.Table("SELECT Name, ID, ParentAccountID FROM CompanyDivisionAccounts WHERE CompanyDivisionID = '" + User.CompanyDivisionID + "' ORDER BY AccountNo");
+			Assert.Equal(new[] { "Utilities", "Other", "Office", "Other" }, accounts.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+			Assert.Equal(accounts.Rows[2]["ID"], accounts.Rows[3]["ParentAccountID"]);
+		}
 	}
 }

@@ -557,9 +557,9 @@ namespace ImportExportProvider
 						break;
 				}
 				Caltanex.SQL.Utils.InsertRecord("CompanyDivisionAccounts",o,new Hashtable(),con);
-				// Keys are the short name without its parent path, so two accounts with the same
-				// last segment make Hashtable.Add throw.
-				insertedacounts.Add(o["Name"],accountid);
+				// Keys are the short name without its parent path; of two accounts with the same
+				// last segment, the later one is the parent that later lines find.
+				insertedacounts[o["Name"]] = accountid;
 				
 				s = sr.ReadLine();
 			}
