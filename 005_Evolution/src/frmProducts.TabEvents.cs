@@ -19,6 +19,7 @@ namespace Evolution
 		{
 			using (DataTable photoData = Caltanex.SQL.Utils.DataTable("SELECT FileName, Photo FROM ProductPhotos WHERE ID = '" + Caltanex.SQL.Utils.SQLSafeString(igPhotos.SelectedItem) + "'", con))
 			{
+				if (!Caltanex.Validation.Attachment(photoData.Rows[0]["FileName"].ToString())) return;
 				byte[] arrPhoto = (byte[])photoData.Rows[0]["Photo"];
 				System.IO.FileStream fs;
                 Process photoProcess = new Process();

@@ -253,6 +253,12 @@ namespace Evolution.Tests.Products
 				Click(dialog, "btnSave");
 			});
 			Assert.Equal("Front view", Value("SELECT Caption FROM ProductPhotos WHERE ProductID = @p0", product));
+
+			// A stored file that could run code is neither written out nor opened.
+			string program = Guid.NewGuid() + ".exe";
+			office.Execute("UPDATE ProductPhotos SET FileName = @p0 WHERE ProductID = @p1", program, product);
+			Click(products, "btnImageGalleryEdit");
+			Assert.False(System.IO.File.Exists(System.IO.Path.Combine(System.IO.Path.GetTempPath(), program)));
 		}
 
 		[Fact]
