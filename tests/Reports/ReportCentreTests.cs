@@ -154,8 +154,6 @@ namespace Evolution.Tests.Reports
 			frmReports frm = Centre("rptContactsByStatus");
 			Tab(frm, "pnlCustom");
 			C1FlexGrid filter = Get<C1FlexGrid>(frm, "fgFilter");
-			// The grid stand-in numbers its first rows once a count is set.
-			filter.Rows.Count = 2;
 			filter[1, "ColumnName"] = "ContactStatuses.Name";
 			filter[1, "Criteria"] = "= 'Prospect O'Hara'";
 			string text = Text(Go(frm));

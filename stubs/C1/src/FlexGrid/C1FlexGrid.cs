@@ -43,6 +43,7 @@ namespace C1.Win.C1FlexGrid
 			// As the grid comes unbound: 50 rows, the first of them fixed.
 			for (int i = 0; i < 50; i++)
 				rows.list.Add(new Row(this));
+			rows.Renumber();
 			Tree = new GridTree();
 			InitView();
 		}
