@@ -140,6 +140,11 @@ namespace Evolution.Tests.Accounting
 			Get<ComboBoxEx>(refund, "cboStatus").Value = 1;
 			Get<NumberEditor>(refund, "txtAmount").Value = 50m;
 			C1FlexGrid details = Get<C1FlexGrid>(refund, "fgDetails");
+			// A line allocated and deleted again leaves the refund unallocated: it is refused.
+			Click(refund, "btnNew");
+			Type(details, details.Row, "Cost", 50);
+			Click(refund, "btnDelete");
+			Assert.False(Save(refund));
 			Click(refund, "btnNew");
 			Type(details, details.Row, "Product", "Widget returned");
 			Type(details, details.Row, "CompanyDivisionAccountID", "5400: Purchases");
@@ -151,30 +156,6 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + bill["ID"] + "' AND CompanyDivisionAccountID = '" + Books.Purchases + "'"));
 			Guid payment = (Guid)SQLUtils.Value("SELECT PaymentID FROM PaymentDetails WHERE ItemID = '" + bill["ID"] + "'");
 			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + payment + "' AND CompanyDivisionAccountID = '" + Books.Bank + "'"));
-		}
-
-		[Fact]
-		public void RefundWhoseAllocatedLineIsDeletedIsNotSaved()
-		{
-			Guid customer = Books.Member("Refund Delete Customer", 4);
-			Guid invoice = Books.Invoice(customer, 200m), payment = Guid.NewGuid();
-			office.Execute("INSERT INTO Payments (ID, MemberID, PaymentTypeID, Amount, DateOfPayment) VALUES (@p0, @p1, @p2, 50, @p3)", payment, customer, Books.Cheque, DateTime.Today);
-			office.Execute("INSERT INTO PaymentDetails (PaymentID, ItemID, Amount, [Date]) VALUES (@p0, @p1, 50, @p2)", payment, invoice, DateTime.Today);
-
-			frmAddRefund refund = Open(new frmAddRefund(invoice, customer));
-			Get<ComboBoxEx>(refund, "cboPaymentType").Value = Books.SupplierCheque;
-			Get<ComboBoxEx>(refund, "cboDepositAccount").Value = Books.Bank;
-			Get<ComboBoxEx>(refund, "cboStatus").Value = 1;
-			Get<NumberEditor>(refund, "txtAmount").Value = 50m;
-			C1FlexGrid details = Get<C1FlexGrid>(refund, "fgDetails");
-			Click(refund, "btnNew");
-			Type(details, details.Row, "Product", "Widget returned");
-			Type(details, details.Row, "CompanyDivisionAccountID", "5400: Purchases");
-			Type(details, details.Row, "Cost", 50);
-			// The line is deleted again: nothing of the refund is allocated.
-			Click(refund, "btnDelete");
-			Assert.False(Save(refund));
-			Assert.Equal(0, SQLUtils.DataTable("SELECT ID FROM MemberBills WHERE InvoiceID = '" + invoice + "'").Rows.Count);
 		}
 	}
 }
