@@ -172,7 +172,7 @@ namespace Evolution.Tests.Library
 		[Fact]
 		public void SaveOverAnotherUsersChangeKeepsBothChanges()
 		{
-			Guid id = Guid.NewGuid(), other = Guid.NewGuid();
+			Guid id = Guid.NewGuid(), other = Guid.NewGuid(), added = Guid.NewGuid();
 			office.Execute("INSERT INTO UserStreams (ID, Modified, UserID, Name, Description, ModifiedByID, DefaultStream) VALUES (@p0, @p1, @p2, 'Calls', 'old', @p2, 0)",
 				id, new DateTime(2026, 1, 5, 9, 0, 0), other);
 			// The adapter of the employees window (frmEmployees): a row is updated only while its Modified is the one read.
@@ -189,32 +189,7 @@ namespace Evolution.Tests.Library
 			da.UpdateCommand.Parameters.Add(new SqlParameter("@DefaultStream", SqlDbType.Bit, 1, "DefaultStream"));
 			da.UpdateCommand.Parameters.Add(new SqlParameter("@Original_ID", SqlDbType.UniqueIdentifier, 16, ParameterDirection.Input, false, 0, 0, "ID", DataRowVersion.Original, null));
 			da.UpdateCommand.Parameters.Add(new SqlParameter("@Original_Modified", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "Modified", DataRowVersion.Original, null));
-			DataTable dt = new DataTable("UserStreams");
-			da.Fill(dt);
-
-			dt.Rows[0]["Name"] = "Visits";
-			office.Execute("UPDATE UserStreams SET Description = 'theirs', Modified = @p1 WHERE ID = @p0", id, new DateTime(2026, 1, 6, 9, 0, 0));
-
-			Assert.True(SQLUtils.UpdateTable(da, dt, "stream", "Name"));
-			DataRow saved = SQLUtils.DataTable("SELECT Name, Description, ModifiedByID FROM UserStreams WHERE ID = '" + id + "'").Rows[0];
-			Assert.Equal("Visits", saved["Name"]);
-			Assert.Equal("theirs", saved["Description"]);
-			Assert.Equal(User.UserID, saved["ModifiedByID"]);
-			Assert.Equal("theirs", dt.Rows[0]["Description"]);
-		}
-
-		[Fact]
-		public void SaveOverAnotherUsersChangeInsertsTheNewRowToo()
-		{
-			Guid id = Guid.NewGuid(), other = Guid.NewGuid(), added = Guid.NewGuid();
-			office.Execute("INSERT INTO UserStreams (ID, Modified, UserID, Name, Description) VALUES (@p0, @p1, @p2, 'Calls', 'old')", id, new DateTime(2026, 1, 5, 9, 0, 0), other);
-			SqlDataAdapter da = new SqlDataAdapter("SELECT ID, Modified, UserID, Name, Description FROM UserStreams WHERE (UserID = @UserID) ORDER BY Name", Program.ConnectionString);
-			da.SelectCommand.Parameters.AddWithValue("@UserID", other);
-			da.UpdateCommand = new SqlCommand("UPDATE UserStreams SET Name = @Name WHERE (ID = @Original_ID) AND (Modified = @Original_Modified)", da.SelectCommand.Connection);
-			da.UpdateCommand.Parameters.Add(new SqlParameter("@Name", SqlDbType.NVarChar, 20, "Name"));
-			da.UpdateCommand.Parameters.Add(new SqlParameter("@Original_ID", SqlDbType.UniqueIdentifier, 16, ParameterDirection.Input, false, 0, 0, "ID", DataRowVersion.Original, null));
-			da.UpdateCommand.Parameters.Add(new SqlParameter("@Original_Modified", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "Modified", DataRowVersion.Original, null));
-			da.InsertCommand = new SqlCommand("INSERT INTO UserStreams (ID, UserID, Name) VALUES (@ID, @UserID, @Name)", da.SelectCommand.Connection);
+			da.InsertCommand = new SqlCommand("INSERT INTO UserStreams (ID, UserID, Name, DefaultStream) VALUES (@ID, @UserID, @Name, 0)", da.SelectCommand.Connection);
 			da.InsertCommand.Parameters.Add(new SqlParameter("@ID", SqlDbType.UniqueIdentifier, 16, "ID"));
 			da.InsertCommand.Parameters.Add(new SqlParameter("@UserID", SqlDbType.UniqueIdentifier, 16, "UserID"));
 			da.InsertCommand.Parameters.Add(new SqlParameter("@Name", SqlDbType.NVarChar, 20, "Name"));
@@ -223,11 +198,15 @@ namespace Evolution.Tests.Library
 
 			// The stream is renamed while another user changes its description, and a new stream is added after it.
 			dt.Rows[0]["Name"] = "Visits";
-			dt.Rows.Add(added, DateTime.UtcNow, other, "Letters", DBNull.Value);
+			dt.Rows.Add(added, DateTime.UtcNow, other, "Letters", DBNull.Value, User.UserID, false);
 			office.Execute("UPDATE UserStreams SET Description = 'theirs', Modified = @p1 WHERE ID = @p0", id, new DateTime(2026, 1, 6, 9, 0, 0));
 
 			Assert.True(SQLUtils.UpdateTable(da, dt, "stream", "Name"));
-			Assert.Equal("Visits", SQLUtils.StringValue("UserStreams", "Name", id));
+			DataRow saved = SQLUtils.DataTable("SELECT Name, Description, ModifiedByID FROM UserStreams WHERE ID = '" + id + "'").Rows[0];
+			Assert.Equal("Visits", saved["Name"]);
+			Assert.Equal("theirs", saved["Description"]);
+			Assert.Equal(User.UserID, saved["ModifiedByID"]);
+			Assert.Equal("theirs", dt.Rows[0]["Description"]);
 			Assert.Equal("Letters", SQLUtils.StringValue("UserStreams", "Name", added));
 		}
 	}
