@@ -131,8 +131,7 @@ namespace Evolution.Tests.Web
 			using (Users users = new Users())
 			using (SqlConnection con = site.Open())
 			{
-				users.RegisterUser(info, Users.ContactType.Leads);
-				Guid user = (Guid)Caltanex.SQL.Utils.Value("SELECT ID FROM MemberPersons WHERE WebLogin = '" + info.Username + "'", con);
+				Guid user = users.RegisterUser(info, Users.ContactType.Leads).UserID;
 				Assert.Throws<Exception>(() => users.SaveOrder(order, user, site.DivisionID, cart, "1 Main St", "1 Main St", shipping.ToString(), "4111111111111111", "Cy Lee", 1, 30, 20m, 0m, null, 20m, 0));
 				cart.Rows.RemoveAt(0);
 				Assert.True(users.SaveOrder(order, user, site.DivisionID, cart, "1 Main St", "1 Main St", shipping.ToString(), "4111111111111111", "Cy Lee", 1, 30, 20m, 0m, null, 20m, 0));
@@ -149,8 +148,7 @@ namespace Evolution.Tests.Web
 			RegistrationInfo info = new RegistrationInfo { FirstName = "Di", LastName = "Ng", Email = "b" + run + "@example.com", Street1 = "1 Main St", City = "Ottawa", Province = "ON", Postal = "K1A0A1", Country = "Canada", Individual = true, Username = "b" + run.Substring(0, 12), Password = "pw" };
 			using (Users users = new Users())
 			{
-				users.RegisterUser(info, Users.ContactType.Leads);
-				Guid user = (Guid)users.GetUserInfo(Users.Fields.ID, info.Username).Rows[0]["ID"];
+				Guid user = users.RegisterUser(info, Users.ContactType.Leads).UserID;
 				users.UpdateUserAddress(user, new Address { Street = "2 Bank St", City = "Ottawa", Province = "ON", PostalCode = "K1A0B1", Country = "Canada" }, Users.UserAddressTypes.BillingAddress);
 				Assert.Equal("2 Bank St", users.ReturnUserAddress(user, Users.UserAddressTypes.BillingAddress).Street);
 			}
