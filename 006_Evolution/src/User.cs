@@ -128,10 +128,10 @@ namespace Evolution
             // when it exists, so no duplicates are added.
             if ((int)SQLUtils.Value("Select Count(*) From Reminders Where UserID = '" + User.UserID + @"' AND ItemID = '" + ItemID + "'") > 0)
             {
-                // "HH" keeps the clock unambiguous on a 24-hour clock, e.g. 14:05 is written as
+                // ToSQLDate writes the time on a 24-hour clock in the invariant culture, e.g. 14:05 as
                 // "14:05:00".
-                SQLUtils.ExecuteCmd(@"UPDATE Reminders SET Reminder = '" + ReminderDateTime.ToString("yyyy/MM/dd HH:mm:ss") + "', " +
-                                @"Modified = '" + DateTime.UtcNow.ToString("yyyy/MM/dd HH:mm:ss") + @"', ModifiedByID = '" + UserID + @"' WHERE ID = '" +
+                SQLUtils.ExecuteCmd(@"UPDATE Reminders SET Reminder = '" + Caltanex.SQL.Utils.ToSQLDate(ReminderDateTime, Caltanex.SQL.Utils.TimeFormats.HourMinuteSecond) + "', " +
+                                @"Modified = '" + Caltanex.SQL.Utils.ToSQLDate(DateTime.UtcNow, Caltanex.SQL.Utils.TimeFormats.HourMinuteSecond) + @"', ModifiedByID = '" + UserID + @"' WHERE ID = '" +
                                     SQLUtils.Value("Select ID From Reminders Where UserID = '" + User.UserID + @"' AND ItemID = '" + ItemID + "'").ToString() + @"'");
             }
             else
@@ -140,9 +140,9 @@ namespace Evolution
                 // string.
                 SQLUtils.ExecuteCmd(@"INSERT INTO Reminders(ID, Modified, ItemID, UserID, TableName, Reminder, ModifiedByID) VALUES ('" +
                                     Guid.NewGuid() + @"', '" +
-                                    DateTime.UtcNow.ToString("yyyy/MM/dd HH:mm:ss") + @"', '" +
+                                    Caltanex.SQL.Utils.ToSQLDate(DateTime.UtcNow, Caltanex.SQL.Utils.TimeFormats.HourMinuteSecond) + @"', '" +
                                     ItemID + @"', '" +
-                                    UserID + @"', '" + (TableName ?? "").Replace("'", "''") + @"', '" + ReminderDateTime.ToString("yyyy/MM/dd HH:mm:ss") + @"', '" + UserID + "')");
+                                    UserID + @"', '" + (TableName ?? "").Replace("'", "''") + @"', '" + Caltanex.SQL.Utils.ToSQLDate(ReminderDateTime, Caltanex.SQL.Utils.TimeFormats.HourMinuteSecond) + @"', '" + UserID + "')");
             }
         }
     }

@@ -102,8 +102,6 @@ namespace Evolution.Reports.Appointments
     private void FillAttendees()
     {
       // Get the attendees
-      string strWhere = Common.SQLPart(SQLParts.Where, daMain.SelectCommand.CommandText);
-      string strWherePrefix = (strWhere == null || strWhere.Trim().Length == 0) ? string.Empty : "(" + strWhere + ") AND ";
       System.Data.DataTable dtAttendees = Table(
         "SELECT Users.ID, AppointmentAttendees.AppointmentID, CASE WHEN UserStreams.Name = '' THEN Users.FullName ELSE UserStreams.Name END AS Name " +
           "FROM AppointmentAttendees " +
@@ -117,7 +115,7 @@ namespace Evolution.Reports.Appointments
                 "INNER JOIN UserStreams ON AppointmentAttendees.UserStreamID = UserStreams.ID " +
                 "INNER JOIN Users ON UserStreams.UserID = Users.ID " +
                 "INNER JOIN Categories ON Appointments.CategoryID = Categories.ID",
-              strWherePrefix + "Appointments.ID = AppointmentAttendees.AppointmentID", 
+              Common.AppendToWhere(Common.SQLPart(SQLParts.Where, daMain.SelectCommand.CommandText), "Appointments.ID = AppointmentAttendees.AppointmentID", false), 
               string.Empty, string.Empty) + 
           ") ORDER BY Name");
       dtAttendees.TableName = "Attendees";
@@ -136,7 +134,7 @@ namespace Evolution.Reports.Appointments
                   "INNER JOIN UserStreams ON AppointmentAttendees.UserStreamID = UserStreams.ID " +
                   "INNER JOIN Users ON UserStreams.UserID = Users.ID " +
                   "INNER JOIN Categories ON Appointments.CategoryID = Categories.ID",
-                strWherePrefix + "Appointments.ID = AppointmentMemberStaffAttendees.AppointmentID", 
+                Common.AppendToWhere(Common.SQLPart(SQLParts.Where, daMain.SelectCommand.CommandText), "Appointments.ID = AppointmentMemberStaffAttendees.AppointmentID", false), 
                 string.Empty, string.Empty) + 
           ") ORDER BY Name");
       dtSAttendees.TableName = "Attendees";

@@ -26,7 +26,7 @@ namespace Evolution.Reports.Products
         {
             InitializeComponent();
             if (OverDue)
-                this.Where = ((this.Where == null || this.Where.Trim().Length == 0) ? string.Empty : "(" + this.Where + ") AND ") + "(Shipments.Status <> 10 AND Shipments.Status <> 2) AND (Shipments.ReceivedOn IS NULL)";
+                this.Where = Common.AppendToWhere(this.Where, "(Shipments.Status <> 10 AND Shipments.Status <> 2) AND (Shipments.ReceivedOn IS NULL)", false);
 
             // Rebuilds the query from the designer's SELECT and ORDER BY around the final Where,
             // so it must run after the overdue check.

@@ -17,7 +17,7 @@ namespace SqlServerStandIn
 		public const string DateFormat = "yyyy-MM-dd HH:mm:ss.fff";
 		static readonly string[] DateFormats = {
 			DateFormat, "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy/MM/dd", "yyyy/M/d", "yyyy-M-d",
-			"yyyy/MM/dd HH:mm:ss", "yyyy/MM/dd hh:mm:ss tt", "yyyy-MM-dd hh:mm:ss tt", "yyyy/MM/dd hh:mm tt", "yyyy-MM-dd hh:mm tt", "yyyy-MM-ddTHH:mm:ss",
+			"yyyy/MM/dd hh:mm:ss tt", "yyyy-MM-dd hh:mm:ss tt", "yyyy/MM/dd hh:mm tt", "yyyy-MM-dd hh:mm tt", "yyyy-MM-ddTHH:mm:ss",
 			"yyyy-MM-ddTHH:mm:ss.fff", "yyyyMMdd", "MMM/d/yyyy", "MMM/dd/yyyy", "MMM/d/yyyy h:mm:ss tt", "MMM/dd/yyyy hh:mm:ss tt",
 			"MMM d yyyy", "MMM d yyyy h:mmtt", "M/d/yyyy", "M/d/yyyy h:mm:ss tt", "M/d/yyyy H:mm:ss", "MM/dd/yyyy", "d MMM yyyy" };
 		static readonly Regex Stored = new Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3}$");
