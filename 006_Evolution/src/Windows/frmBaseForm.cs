@@ -261,8 +261,6 @@ namespace Evolution.Windows
 				{
 					components.Dispose();
 				}
-				if (con != null)
-					con.Dispose();
 			}
 			base.Dispose( disposing );
 		}
