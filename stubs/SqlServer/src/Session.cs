@@ -218,7 +218,7 @@ namespace SqlServerStandIn
 						break;
 					case 7:
 					case 8:
-						string name = TransactionName(r, d);
+						string name = TransactionName(r);
 						bool again = r.Pos < d.Length && (r.U8() & 1) != 0;
 						if (type == 8 && name != "") Server.Exec(Con, "ROLLBACK TO [" + name + "]");
 						else if (type == 7) Commit();
@@ -226,7 +226,7 @@ namespace SqlServerStandIn
 						if (again) Begin();
 						break;
 					case 9:
-						Server.Exec(Con, "SAVEPOINT [" + TransactionName(r, d) + "]");
+						Server.Exec(Con, "SAVEPOINT [" + TransactionName(r) + "]");
 						break;
 				}
 				tds.DoneToken(0, 0, 0);
@@ -243,10 +243,10 @@ namespace SqlServerStandIn
 		}
 
 		/// <summary>A transaction request's name: Mono's client gives its length in bytes where the protocol has characters.</summary>
-		static string TransactionName(TdsReader r, byte[] d)
+		static string TransactionName(TdsReader r)
 		{
 			int n = r.U8();
-			return r.Chars(n * 2 > d.Length - r.Pos ? n / 2 : n);
+			return r.Chars(n * 2 > r.Data.Length - r.Pos ? n / 2 : n);
 		}
 
 		void Begin()
