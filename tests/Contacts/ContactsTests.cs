@@ -102,10 +102,6 @@ namespace Evolution.Tests.Contacts
 			return "%ONTORONTO^DOE,$JOHN,M^123 MAIN ST,$?\r" + "%" + number + "?\r";
 		}
 
-		/// <summary>
-		/// The customer window opens at its designed size: the tab strip takes the two rows that its pages were laid out
-		/// under, so the New button of the Support tab lies within its page (its middle, where a person clicks).
-		/// </summary>
 		[Fact]
 		public void AllFlaggedLeadsMovedToCustomersKeepTheirTypesHistory()
 		{
@@ -122,6 +118,10 @@ namespace Evolution.Tests.Contacts
 			Assert.Equal(2, Convert.ToInt32(Value("SELECT COUNT(*) FROM HistoryMemberType WHERE MemberID IN (@p0, @p1) AND MemberType = 4", first, second)));
 		}
 
+		/// <summary>
+		/// The customer window opens at its designed size: the tab strip takes the two rows that its pages were laid out
+		/// under, so the New button of the Support tab lies within its page (its middle, where a person clicks).
+		/// </summary>
 		[Fact]
 		public void SupportTabsNewButtonLiesWithinItsPage()
 		{
