@@ -457,7 +457,7 @@ namespace Evolution
                         // Like ... None may match
                         string[] NotFromTerms = ConvertEx.ToString(r["NotFrom"]).Trim().ToUpper().Split(new string[] { "|AND|" }, StringSplitOptions.None);
                         foreach (string NotFromTerm in NotFromTerms)
-                            if (FromAddress.IndexOf(NotFromTerm.Trim()) > -1 || FromAddress.IndexOf(NotFromTerm) > -1)
+                            if (FromAddress.IndexOf(NotFromTerm.Trim()) > -1)
                             {
                                 Continue = true;
                                 break;
