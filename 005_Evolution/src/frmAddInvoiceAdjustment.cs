@@ -78,14 +78,7 @@ namespace Evolution
 			//DataBinding Intialization 
 			this.dataBinding.ID = ID;
 
-			if (Caltanex.ConvertEx.ToDecimal(SQLUtils.Value("PaymentTypes", "ItemType", dataBinding["PaymentTypeID"])) == 6)
-			{
-				this.State = States.EditInvoiceAdjustmentAdjustment;
-			}
-			else
-			{
-				this.State = States.EditInvoiceAdjustment;
-			}
+			this.State = SQLUtils.IntValue("PaymentTypes", "ItemType", dataBinding["PaymentTypeID"]) == 6 ? States.EditInvoiceAdjustmentAdjustment : States.EditInvoiceAdjustment;
 
 			//Fill Lists
 			this.FillLists();
@@ -1324,7 +1317,7 @@ namespace Evolution
 				string Where = string.Empty;
 				foreach (frmAddInvoiceAdjustmentDS.PaymentDetailsRow currentrow in this.frmAddInvoiceAdjustmentDS.PaymentDetails.Rows)
 				{
-					if (currentrow.RowState != DataRowState.Deleted && !currentrow.IsItemIDNull())
+					if (currentrow.RowState != DataRowState.Deleted && !currentrow.IsNull("ItemID"))
 					{
 						StringEx.Append(ref Where, "ID = '" + currentrow.ItemID  + "'", " OR ");
 					}

@@ -98,11 +98,6 @@ namespace Evolution
 				set { this["ItemID"] = value; }
 			}
 
-			public bool IsItemIDNull()
-			{
-				return IsNull("ItemID");
-			}
-
 			public DateTime Date
 			{
 				get { return (DateTime)this["Date"]; }
