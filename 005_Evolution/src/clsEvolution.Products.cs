@@ -22,7 +22,7 @@ namespace Evolution
 				using (SqlConnection cn = SQLUtils.Connection)
 					foreach (DataRow drTax in ReturnCustomerTaxes(CompanyDivisionID, (Guid)MemberID, true))
 					{
-						if (drTax == null || i == 2)
+						if (i == 2)
 							continue;
 
 						decimal SubTotal = 0;
