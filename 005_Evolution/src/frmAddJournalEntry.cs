@@ -109,12 +109,16 @@ namespace Evolution
 			decimal debit = 0;
 			decimal credit = 0;
 
+			// The loop starts at 1 to skip the header row. For example, Debit cells of 100
+			// and 50 give a debit total of 150.
 			for ( int i = 1; i < fgDetails.Rows.Count; i++ )
 			{
 				debit += ConvertEx.ToDecimal( fgDetails[ i, "Debit" ] );
 				credit += ConvertEx.ToDecimal( fgDetails[ i, "Credit" ] );
 			}
 
+			// Each sum goes to the total box whose name matches, so the Credit sum goes to
+			// txtCreditTotal, which is captioned "Debit Total".
 			txtCreditTotal.Value = credit;
 			txtDebitTotal.Value = debit;
 		}
@@ -569,26 +573,8 @@ namespace Evolution
 				{
 					MessageBox.Show( this, "You may not enter a negative value in either the debit or credit fields." );
 					fgDetails[ e.Row, e.Col ] = 0m;
-					UpdateTotals();
 				}
-				else
-				{
-					decimal debit = 0;
-					decimal credit = 0;
-
-					// The loop starts at 1 to skip the header row. For example, Debit cells of 100
-					// and 50 give a debit total of 150.
-					for ( int i = 1; i < fgDetails.Rows.Count; i++ )
-					{
-						debit += ConvertEx.ToDecimal( fgDetails[ i, "Debit" ] );
-						credit += ConvertEx.ToDecimal( fgDetails[ i, "Credit" ] );
-					}
-
-					// Each sum goes to the total box whose name matches, so the Credit sum goes to
-					// txtCreditTotal, which is captioned "Debit Total".
-					txtCreditTotal.Value = credit;
-					txtDebitTotal.Value = debit;
-				}
+				UpdateTotals();
 			}
 			else if ( e.Col == fgDetails.Cols[ "AccountID" ].Index )
 			{
