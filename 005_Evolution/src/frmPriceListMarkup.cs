@@ -383,15 +383,12 @@ namespace Evolution
 					{
 						// Tables with a Discount column keep the list price in Cost and the
 						// change in Discount. Marking up 10 by 2 gives Cost 10 and Discount -2.
-						cost = Convert.ToDecimal(rows[0]["Cost"]);
 						if (optMarkUp.Checked)
 						{
-							price = cost + value;
 							rows[0]["Discount"] = -value;
 						}
 						else if (optDiscount.Checked)
 						{
-							price = cost - value;
 							rows[0]["Discount"] = value;
 						}
 					}
