@@ -1189,10 +1189,9 @@ namespace Evolution
 				}
 			}
 
-			// The operands short-circuit, so when ConfirmDeletions is off only Common.DeleteRows
-			// decides whether the totals are refreshed.
-			if( (User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete these allocation(s)?", "Delete Confirmation", MessageBoxButtons.YesNo)==DialogResult.Yes && Common.DeleteRows(ref fgAllocations))
-				||(!User.ConfirmDeletions && Common.DeleteRows(ref fgAllocations)))
+			// The operands short-circuit, so Common.DeleteRows runs only when ConfirmDeletions is off
+			// or the deletion is confirmed, and its result decides whether the totals are refreshed.
+			if( (!User.ConfirmDeletions || MessageBox.Show(this, "Are you sure you wish to delete these allocation(s)?", "Delete Confirmation", MessageBoxButtons.YesNo)==DialogResult.Yes) && Common.DeleteRows(ref fgAllocations))
 			{
 				this.Change();
 				UpdateAllocation();
