@@ -1913,17 +1913,6 @@ namespace Evolution
 
             using (SqlConnection o_Conn = new SqlConnection(ConnectionString))
             {
-                try
-                {
-                    o_Conn.Open();
-                }
-                catch (Exception eO)
-                {
-                    this.OperationError = eO.Message;
-                    this.OperationComplete = true;
-                    return;
-                }
-
                 using (SqlCommand o_Command = o_Conn.CreateCommand())
                 {
                     o_Command.CommandTimeout = 0;
@@ -1931,6 +1920,7 @@ namespace Evolution
 
                     try
                     {
+                        o_Conn.Open();
                         o_Command.ExecuteNonQuery();
                     }
                     catch (Exception eA)
