@@ -142,7 +142,7 @@ namespace Evolution
 
                             dt = Caltanex.SQL.Utils.DataTable("SELECT UserPersonnelFiles.ID, UserPersonnelFiles.[Date], Users.FullName AS Name, " +
                                 "UserPersonnelFiles.Note FROM UserPersonnelFiles INNER JOIN Users ON " +
-                                "UserPersonnelFiles.UserID = Users.ID WHERE UserPersonnelFiles.UserID = '" + this.ID + "' AND (" + (strWhere == "" ? "1 = 0" : strWhere) +
+                                "UserPersonnelFiles.UserID = Users.ID WHERE UserPersonnelFiles.UserID = '" + this.ID + "' AND (" + strWhere +
                                 ") ORDER BY UserPersonnelFiles.[Date] DESC", con);
                         }
                         break;

@@ -73,11 +73,6 @@ namespace Evolution
                         Subordinates = Subordinates.Append("UserID = '" + o[i].ToString() + "'", " OR ");
                      }
 
-                     if (Subordinates == "")
-                     {
-                        Subordinates = "1 = 0";
-                     }
-
                      dr = SQLUtils.DataReader("SELECT ID, FromName, FromAddress, Attachments, Subject, [Date] FROM Email WHERE FolderID = '" + ID + "' AND (Email.UserID IS NULL OR (" + Subordinates + ")) AND (Email.Personal = 0 OR Email.UserID = '" + User.UserID + "')  ORDER BY [Date] DESC");
                      break;
                   }
@@ -151,11 +146,6 @@ namespace Evolution
                         for (int i = 0; i < o.Count; i++)
                         {
                            Subordinates = Subordinates.Append("UserID = '" + o[i].ToString() + "'", " OR ");
-                        }
-
-                        if (Subordinates == "")
-                        {
-                           Subordinates = "1 = 0";
                         }
 
                         dr = SQLUtils.DataReader("SELECT ID, FromName, FromAddress, Attachments, Subject, [Date] FROM Email WHERE FolderID = '" + drPerson["ID"].ToString() + "' AND (Email.UserID IS NULL OR (" + Subordinates + ")) AND (Email.Personal = 0 OR Email.UserID = '" + User.UserID + "')  ORDER BY [Date] DESC");
