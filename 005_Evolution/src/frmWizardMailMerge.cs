@@ -1001,21 +1001,6 @@ namespace Evolution
 								memberID = (Guid) this.dt.Rows[i]["MemberID"];
 								recipients = string.Empty;
 							}	
-							else if (i == this.clbContacts.Items.Count - 1)
-							{
-								// On the last item the name is appended before writing, so it is
-								// included in the record.
-								recipients = StringEx.Append(recipients, this.clbContacts.Items[i].ToString(), " and ");
-								if (recipients.Length > 149)
-								{
-									SQLUtils.ExecuteCmd("INSERT INTO MemberContacts (ID, MemberID, UserID, Description, ContactedBy, Direction, Complete, ContactName, CategoryID, Priority, ModifiedByID, Notes) VALUES ('" + Guid.NewGuid().ToString() + "', '" + this.dt.Rows[i]["MemberID"].ToString() + "', '" + User.UserID + "', '" + Caltanex.SQL.Utils.SQLSafeString(this.txtDescription.Text) + "', 4, 2, 1, '" + Caltanex.SQL.Utils.SQLSafeString(recipients.Substring(0, 149)) + "', '" + categoryID + "', " + priority + ", '" + User.UserID + "', 'Recipients:\r\n" + Caltanex.SQL.Utils.SQLSafeString(recipients.Replace(" and ", "\r\n")) +"')");
-								}
-								else
-								{
-									SQLUtils.ExecuteCmd("INSERT INTO MemberContacts (ID, MemberID, UserID, Description, ContactedBy, Direction, Complete, ContactName, CategoryID, Priority, ModifiedByID, Notes) VALUES ('" + Guid.NewGuid().ToString() + "', '" + this.dt.Rows[i]["MemberID"].ToString() + "', '" + User.UserID + "', '" + Caltanex.SQL.Utils.SQLSafeString(this.txtDescription.Text) + "', 4, 2, 1, '" + Caltanex.SQL.Utils.SQLSafeString(recipients) + "', '" + categoryID + "', " + priority + ", '" + User.UserID + "', 'Recipients:\r\n" + Caltanex.SQL.Utils.SQLSafeString(recipients.Replace(" and ", "\r\n")) +"')");
-								}
-								memberID = Guid.Empty;
-							}
 
 							recipients = StringEx.Append(recipients, this.clbContacts.Items[i].ToString(), " and ");
 						}
