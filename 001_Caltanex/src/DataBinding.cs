@@ -679,7 +679,7 @@ namespace Caltanex
 				if (pTimeStamp == null || pTimeStamp == string.Empty)
 				{
 					// The WHERE clause uses the column named by IDField.
-					cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + FieldList.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
+					cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + FieldList.ToString() + WhereID;
 				}
 				else
 				{
@@ -689,13 +689,13 @@ namespace Caltanex
 						// ModifiedByID column exists, a row last touched by the same ModifiedByID
 						// still matches even if its timestamp moved on.
 						if (dr.Table.Columns.Contains("ModifiedByID"))
-							cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + FieldList.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "' AND (" + QuoteName(pTimeStamp) + " = @" + pTimeStamp + " OR ModifiedByID = '" + EscapeSql(dr["ModifiedByID"]) + "')";
+							cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + FieldList.ToString() + WhereID + " AND (" + QuoteName(pTimeStamp) + " = @" + pTimeStamp + " OR ModifiedByID = '" + EscapeSql(dr["ModifiedByID"]) + "')";
 						else
-							cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + FieldList.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "' AND " + QuoteName(pTimeStamp) + " = @" + pTimeStamp;
+							cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + FieldList.ToString() + WhereID + " AND " + QuoteName(pTimeStamp) + " = @" + pTimeStamp;
 					}
 					else
 					{
-						cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + FieldList.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "' AND " + QuoteName(pTimeStamp) + " = @" + pTimeStamp;
+						cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + FieldList.ToString() + WhereID + " AND " + QuoteName(pTimeStamp) + " = @" + pTimeStamp;
 					}
 					
 					// The Original timestamp is the value loaded, so zero rows are affected when
@@ -716,14 +716,14 @@ namespace Caltanex
 					}
 					else
 					{
-						if (Convert.ToInt32(Common.ReturnValue("SELECT COUNT(*) FROM " + QuoteName(pTable) + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'", pCon)) > 0)
+						if (Convert.ToInt32(Common.ReturnValue("SELECT COUNT(*) FROM " + QuoteName(pTable) + WhereID, pCon)) > 0)
 						{
 							StringBuilder sb = new StringBuilder();
 							cmd.CommandText = string.Empty;
 							cmd.Parameters.Clear();
 							bool hasConflict = false;
 							frmConflictResolver cfl = new frmConflictResolver();
-							DataRow drCurrent = Common.ReturnDataTable("SELECT * FROM " + QuoteName(pTable) + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'", pCon).Rows[0];
+							DataRow drCurrent = Common.ReturnDataTable("SELECT * FROM " + QuoteName(pTable) + WhereID, pCon).Rows[0];
 
 							foreach (DataColumn dc in drCurrent.Table.Columns)
 							{
@@ -762,17 +762,17 @@ namespace Caltanex
 								
 								if (pTimeStamp == null || pTimeStamp == string.Empty)
 								{
-									cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
+									cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + WhereID;
 								}
 								else
 								{
 									if (pDT.Columns[pTimeStamp].DataType == typeof(DateTime))
 									{
-										cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
+										cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + sb.ToString() + WhereID;
 									}
 									else
 									{
-										cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
+										cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + WhereID;
 									}
 								}
 								// Non-conflicting fields are saved before the dialog opens, so
@@ -814,17 +814,17 @@ namespace Caltanex
 									{
 										if (pTimeStamp == null || pTimeStamp == string.Empty)
 										{
-											cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
+											cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + WhereID;
 										}
 										else
 										{
 											if (pDT.Columns[pTimeStamp].DataType == typeof(DateTime))
 											{
-												cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
+												cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + QuoteName(pTimeStamp) + " = GETUTCDATE(), " + sb.ToString() + WhereID;
 											}
 											else
 											{
-												cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'";
+												cmd.CommandText = "UPDATE " + QuoteName(pTable) + " SET " + sb.ToString() + WhereID;
 											}
 										}
 										cmd.ExecuteNonQuery();
@@ -888,7 +888,7 @@ namespace Caltanex
 			{
 				// The key is embedded as an escaped literal and matched against the column named
 				// by IDField.
-				iRowsDeleted = Common.ExecuteCmd("DELETE FROM " + QuoteName(pTable) + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'", pCon);
+				iRowsDeleted = Common.ExecuteCmd("DELETE FROM " + QuoteName(pTable) + WhereID, pCon);
 				return (iRowsDeleted > 0);
 			}
 			catch
@@ -1185,7 +1185,7 @@ namespace Caltanex
 			
 			// The adapter uses pCon; Fill opens and closes it itself when it is closed, so the
 			// load works even while pCon is closed.
-			pDA = new SqlDataAdapter("SELECT * FROM " + QuoteName(pTable) + " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'", pCon);
+			pDA = new SqlDataAdapter("SELECT * FROM " + QuoteName(pTable) + WhereID, pCon);
 			try
 			{
 				pDA.Fill(pDT);
@@ -1259,6 +1259,14 @@ namespace Caltanex
 					Console.WriteLine("There was an error filling in the data. \n" + c.Name + "\n" + ci.DataField + "\n" + cProp.PropertyType.ToString() + "\n" + ex.Message);
 				}
 			}
+		}
+
+		/// <summary>
+		/// The WHERE clause that picks the bound row by its ID.
+		/// </summary>
+		private string WhereID
+		{
+			get { return " WHERE " + QuoteName(pIDField) + " = '" + EscapeSql(pID) + "'"; }
 		}
 
 		/// <summary>
