@@ -64,8 +64,7 @@ namespace Caltanex.Web
 			int index = base.List.IndexOf(value);
 			if (index > -1)
 			{
-				base.InnerList.RemoveAt(index);
-				OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemDeleted, index));
+				base.List.Remove(value);
 			}
 		}
 
