@@ -618,7 +618,7 @@ namespace Caltanex
 						// Reset clears the selection and pItems, then adds every row again.
 						object keep = pValue;
 						SelectedIndex = -1;
-						while (pItems.Count > 0) pItems.RemoveAt(pItems.Count - 1);
+						pItems.Clear();
 						for (int i = 0; i < d.Count; i++)
 						{
 							pItems.Add(d[i][pValueMember], ConvertEx.ToString(d[i][pDisplayMember]));
