@@ -1201,6 +1201,40 @@ using System.Windows.Forms;
 		}
 
 		/// <summary>
+		/// What a mask token shows while nothing is typed for it: the culture's separator for a
+		/// separator token, the prompt character for a placeholder, the character itself for an
+		/// escaped literal, and nothing for any other token.
+		/// </summary>
+		private string PromptedToken(string Token)
+		{
+			switch (Token)
+			{
+				case @"\/":
+					return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator;
+				case @"\.":
+					return System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+				case "\n":
+					return "\r\n";
+				case @"\:":
+					return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.TimeSeparator;
+				case @"\,":
+					return System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator;
+				case "#":
+				case "9":
+				case "&":
+				case "A":
+				case "a":
+				case "0":
+				case "C":
+				case "L":
+				case "?":
+					return this.pPromptChar;
+				default:
+					return Token.StartsWith(@"\") == true ? Token.Substring(1) : string.Empty;
+			}
+		}
+
+		/// <summary>
 		/// Lays a value out over the mask. An empty value produces the literals with prompts in
 		/// every placeholder. Otherwise characters are copied position by position, with optional
 		/// placeholders that do not fit filled by a prompt, and any remaining positions padded with
@@ -1227,39 +1261,7 @@ using System.Windows.Forms;
 						value = string.Empty;
 						foreach (string TmpMaskEach in TmpMask)
 						{
-							switch (TmpMaskEach)
-							{
-								case @"\/":
-									value += System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator;
-									break;
-								case @"\.":
-									value += System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
-									break;
-								case "\n":
-									value += "\r\n";
-									break;
-								case @"\:":
-									value += System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.TimeSeparator;
-									break;
-								case @"\,":
-									value += System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator;
-									break;
-								case "#":
-								case "9":
-								case "&":
-								case "A":
-								case "a":
-								case "0":
-								case "C":
-								case "L":
-								case "?":
-									value += this.pPromptChar;
-									break;
-								default:
-									if (TmpMaskEach.StartsWith(@"\") == true)
-										value += TmpMaskEach.Substring(1);
-									break;
-							}
+							value += PromptedToken(TmpMaskEach);
 						}
 					}
 					else
@@ -1343,39 +1345,7 @@ using System.Windows.Forms;
 						// putting a prompt character in each placeholder.
 						for (int j = i; j < TmpMask.Length; j++)
 						{
-							switch (TmpMask[j])
-							{
-								case @"\/":
-									value += System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator;
-									break;
-								case @"\.":
-									value += System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
-									break;
-								case "\n":
-									value += "\r\n";
-									break;
-								case @"\:":
-									value += System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.TimeSeparator;
-									break;
-								case @"\,":
-									value += System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator;
-									break;
-								case "#":
-								case "9":
-								case "&":
-								case "A":
-								case "a":
-								case "0":
-								case "C":
-								case "L":
-								case "?":
-									value += this.pPromptChar;
-									break;
-								default:
-									if (TmpMask[j].StartsWith(@"\") == true)
-										value += TmpMask[j].Substring(1);
-									break;
-							}
+							value += PromptedToken(TmpMask[j]);
 						}
 					}
 					break;
