@@ -25,22 +25,18 @@ namespace Evolution
 
 			DataTable dt = SQLUtils.DataTable("SELECT ID, OwnerID FROM Users");
 
-			// Passes over the rows repeat until a pass adds no user, so the result does not depend
-			// on row order.
-			int count;
-			do
+			// Each user found, the first one included, is looked up once as an owner, so the result
+			// does not depend on row order.
+			for (int i = 0; i < al.Count; i++)
 			{
-				count = al.Count;
 				foreach (DataRow dr in dt.Rows)
 				{
-                    // IndexOf compares strings, so the Guid at index 0 never matches; the direct
-                    // UserID comparison covers that case.
-                    if (dr["OwnerID"] != DBNull.Value && (dr["OwnerID"].ToString() == UserID.ToString() || al.IndexOf(dr["OwnerID"].ToString()) >= 0) && al.IndexOf(dr["ID"].ToString()) < 0)
+					if (dr["OwnerID"].ToString() == al[i].ToString() && al.IndexOf(dr["ID"].ToString()) < 0)
 					{
 						al.Add(dr["ID"].ToString());
 					}
 				}
-			} while (al.Count > count);
+			}
 			return al;
 		}
 	}
