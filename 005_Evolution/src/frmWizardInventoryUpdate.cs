@@ -1243,6 +1243,8 @@ namespace Evolution
         {
             Guid Recordid = this.ID;
             int Itemtype = 11;
+            // The adjustment's value, written into the SQL in the invariant culture.
+            string Amount = (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             if (this.rRemoving.Checked)
             {
@@ -1254,11 +1256,11 @@ namespace Evolution
 
                 Guid ProductAssetGUID = clsEvolution.ProductAssetAccount(this.ProductID);
 
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + Amount + ")", this.con);
 
                 Guid InventoryLiabAcctID = clsEvolution.InventoryLiabilityAccount();
 
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + Recordid + "', " + Itemtype + ", " + Amount + ")", this.con);
 
                 return Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) * -1;
             }
@@ -1272,11 +1274,11 @@ namespace Evolution
 
                 Guid ProductAssetGUID = clsEvolution.ProductAssetAccount(this.ProductID);
 
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + Amount + ")", this.con);
 
                 Guid InventoryLiabAcctID = clsEvolution.InventoryLiabilityAccount();
 
-                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
+                Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + InventoryLiabAcctID + "', '" + Recordid + "', " + Itemtype + ", " + Amount + ")", this.con);
 
                 return Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value);
             }
@@ -1286,6 +1288,8 @@ namespace Evolution
         {
             Guid Recordid = this.ID;
             int Itemtype = 11;
+            // The adjustment's value, written into the SQL in the invariant culture.
+            string Amount = (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             if (!this.cboQuantityShipment.IsNull)
             {
@@ -1295,11 +1299,11 @@ namespace Evolution
 
             Guid ProductAssetGUID = clsEvolution.ProductAssetAccount(this.ProductID);
 
-            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
+            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Debit) VALUES ('" + User.UserID + "', '" + ProductAssetGUID + "', '" + Recordid + "', " + Itemtype + ", " + Amount + ")", this.con);
 
             Guid DamagedGoodsID = clsEvolution.DamagedGoodsAccount(User.CompanyDivisionID);
 
-            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + DamagedGoodsID + "', '" + Recordid + "', " + Itemtype + ", " + (Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")", this.con);
+            Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, ItemID, ItemType, Credit) VALUES ('" + User.UserID + "', '" + DamagedGoodsID + "', '" + Recordid + "', " + Itemtype + ", " + Amount + ")", this.con);
 
             return Caltanex.ConvertEx.ToDecimal(this.txtAddProductValuation.Value) * Caltanex.ConvertEx.ToDecimal(this.txtQuantity.Value) * -1;
         }
