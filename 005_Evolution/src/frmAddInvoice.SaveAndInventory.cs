@@ -153,7 +153,7 @@ namespace Evolution
 				object o = SQLUtils.Value("SELECT RegionID FROM CompanyDivisionLanguages WHERE (CompanyDivisionID = '" + cboFrom.Value + "') AND (isDefault = 1)");
 				if(!Validation.Null(o))
 				{
-					fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM InvoiceDetails INNER JOIN Products ON InvoiceDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + o.ToString() + " WHERE (InvoiceDetails.InvoiceID = '" + ID + "') ORDER BY ProductDivisionInfo.Model, ProductDivisionInfo.Name", "ID", "Name", con);
+					fgDetails.Cols["ProductID"].DataMap = new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM InvoiceDetails INNER JOIN Products ON InvoiceDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '" + cboFrom.Value + "') AND ProductDivisionInfo.RegionID = " + o.ToString() + " WHERE (InvoiceDetails.InvoiceID = '" + ID + "') ORDER BY Name", "ID", "Name", con);
 				}
 				else
 				{

@@ -329,7 +329,7 @@ namespace Evolution
                 
 				if(!Validation.Null(RegionID))
 				{
-					this.fgDetails.Cols["ProductID"].DataMap=new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM MemberOrderDetails INNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '"+this.cboFrom.Value+"') AND ProductDivisionInfo.RegionID = "+RegionID.ToString()+" WHERE (MemberOrderDetails.MemberOrderID = '"+ID+"') ORDER BY ProductDivisionInfo.Model, ProductDivisionInfo.Name","ID","Name",con);
+					this.fgDetails.Cols["ProductID"].DataMap=new Caltanex.SQL.DataTableDictionary("SELECT DISTINCT Products.ID, Name = (CASE WHEN ProductDivisionInfo.Name IS NULL THEN Products.Model + ' - ' + Products.Name ELSE ProductDivisionInfo.Model + ' - ' + ProductDivisionInfo.Name END) COLLATE Latin1_General_CI_AS FROM MemberOrderDetails INNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID LEFT OUTER JOIN ProductDivisionInfo ON Products.ID = ProductDivisionInfo.ProductID AND (ProductDivisionInfo.CompanyDivisionID = '"+this.cboFrom.Value+"') AND ProductDivisionInfo.RegionID = "+RegionID.ToString()+" WHERE (MemberOrderDetails.MemberOrderID = '"+ID+"') ORDER BY Name","ID","Name",con);
 				}
 				else
 				{
