@@ -105,10 +105,6 @@ namespace RalbeZo.Net.Mail
                 if (end > SearchPos + 4 && buf[end - 2] == 13 && buf[end - 1] == 10)
                 {
                     end -= 2;
-                    if (buf[end - 4] == 13 && buf[end - 3] == 10)
-                    {
-                        end -= 4;
-                    }
                 }
                 MimePart mimePart = ReadPart(end);
                 if (mimePart != null)

@@ -201,5 +201,13 @@ controller.stop()
 				Assert.Equal(data, decoded.ToArray());
 			}
 		}
+
+		[Fact]
+		public void ReceivedPartsAreReadWhole()
+		{
+			string raw = "Content-Type: multipart/mixed; boundary=\"b1\"\r\n\r\n--b1\r\n\r\nDear client,\r\nOK\r\n--b1--\r\n";
+			Assert.Equal("Dear client,\r\nOK", MailMessage.FromStream(new MemoryStream(Encoding.ASCII.GetBytes(raw))).BodyText);
+		}
+
 	}
 }
