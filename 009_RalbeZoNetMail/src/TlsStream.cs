@@ -265,7 +265,7 @@ namespace RalbeZo.Net.Mail {
                         SecurityStatus status = new SecurityStatus(array, num);
                         if (status.IsRenegotiation) {
                             Failure = Handshake(status);
-                            if (Failure != null && ReadFully(buffer, 0, count) >= count) {
+                            if (Failure == null && ReadFully(buffer, 0, count) >= count) {
                                 continue;
                             }
                         } else if (status.IsContextExpired) {
