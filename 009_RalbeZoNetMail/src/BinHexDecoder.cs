@@ -51,7 +51,7 @@ namespace RalbeZo.Net.Mail
 				if(currentByte >= 0 && currentByte < this.codeSet.Length)
 				{
 					currentByte = this.codeSet[currentByte];
-					if(currentByte >= 0)
+					if(currentByte != 255)
 						decoder.Put(currentByte);
 				}
 

@@ -207,6 +207,11 @@ controller.stop()
 		{
 			string raw = "Content-Type: multipart/mixed; boundary=\"b1\"\r\n\r\n--b1\r\n\r\nDear client,\r\nOK\r\n--b1--\r\n";
 			Assert.Equal("Dear client,\r\nOK", MailMessage.FromStream(new MemoryStream(Encoding.ASCII.GetBytes(raw))).BodyText);
+
+			// BinHex lines with trailing blanks; the blank line after the start line holds a space
+			MemoryStream decoded = new MemoryStream();
+			new BinHexDecoder().Decode(new MemoryStream(Encoding.ASCII.GetBytes("(This file must be converted with BinHex 4.0)\r\n \r\n:5@jfEfP  \r\nMC5!b-$)d:\r\n")), decoded);
+			Assert.Equal("Invoice 2024", Encoding.ASCII.GetString(decoded.ToArray()));
 		}
 
 	}
