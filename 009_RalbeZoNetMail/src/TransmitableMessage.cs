@@ -251,7 +251,7 @@ namespace RalbeZo.Net.Mail
 
       if (body != null)
       {
-        string pattern = @"<head>.*<meta .*http-equiv=""content-type"".*content=""(.*)"".*?>.*</head>";
+        string pattern = @"<head>.*<meta .*http-equiv=""content-type"".*content=""[^""]*charset=([^""]*)"".*?>.*</head>";
         RegexOptions options = RegexOptions.Singleline | 
                                RegexOptions.IgnoreCase;
 

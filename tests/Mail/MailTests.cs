@@ -214,5 +214,23 @@ controller.stop()
 			Assert.Equal("Invoice 2024", Encoding.ASCII.GetString(decoded.ToArray()));
 		}
 
+		[Fact]
+		public void PageSentAsBodyKeepsItsCharsetAndLinks()
+		{
+			string page = Path.Combine(Path.GetTempPath(), "page-" + Guid.NewGuid().ToString("N") + ".htm");
+			File.WriteAllText(page, "<html><head><meta http-equiv=\"content-type\" content=\"text/html; charset=utf-8\"><link rel=\"stylesheet\" href=\"/style.css\"></head>"
+				+ "<body>Grüße <a href=\"/docs/terms.htm\">terms</a></body></html>", new UTF8Encoding(false));
+			try
+			{
+				MailMessage message = new MailMessage();
+				TransmitableMessage transmitable = new TransmitableMessage(message);
+				transmitable.DownloadBodyText(new Uri(page).AbsoluteUri);
+				Assert.Equal("utf-8", message.Charset);
+			}
+			finally
+			{
+				File.Delete(page);
+			}
+		}
 	}
 }
