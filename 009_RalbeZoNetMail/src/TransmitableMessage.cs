@@ -120,24 +120,10 @@ namespace RalbeZo.Net.Mail
       if (s.IndexOf("url(") != -1 || s.IndexOf("meta") != -1
         || s.IndexOf(" href") != -1 || s.IndexOf("codebase") != -1)
       {
-        StringBuilder tag = new StringBuilder();
-        tag.Append("<![MTHB[");
+        Group link = match.Groups[2];
+        string uriString = link.Value.ToLower().Trim(new char[] { '\'', '"', ' ' });
 
-        string uriString = match.Groups[2].Value.ToLower().Trim(new char[] { '\'', '"', ' ' });
-        
-        HttpWebRequest req = (HttpWebRequest)WebRequest.Create(GetAbsoluteUri(uriString));
-
-        using (System.Net.WebResponse response = req.GetResponse())
-        {
-          using (StreamReader r = new StreamReader(response.GetResponseStream()))
-          {
-          tag.Append(r.ReadToEnd());
-          }
-        }
-          
-        tag.Append("]MTHB]>");
-        
-        return tag.ToString();
+        return match.Value.Remove(link.Index - match.Index, link.Length).Insert(link.Index - match.Index, GetAbsoluteUri(uriString).AbsoluteUri);
       }
 
       return match.Value;

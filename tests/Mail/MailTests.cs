@@ -224,8 +224,10 @@ controller.stop()
 			{
 				MailMessage message = new MailMessage();
 				TransmitableMessage transmitable = new TransmitableMessage(message);
+				transmitable.RewriteRelativeLinks = true;
 				transmitable.DownloadBodyText(new Uri(page).AbsoluteUri);
 				Assert.Equal("utf-8", message.Charset);
+				Assert.Contains("</head><body>Grüße <a href=\"file:///docs/terms.htm\">terms</a></body>", message.BodyHtml);
 			}
 			finally
 			{
