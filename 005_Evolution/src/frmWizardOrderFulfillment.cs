@@ -646,6 +646,18 @@ namespace Evolution
 			{
 				cmd.ExecuteNonQuery();
 			}
+
+			// A detail none of whose unit rows is ticked Included is not in this shipment, so it is
+			// neither stamped nor invoiced below.
+			foreach(System.Data.DataRow dr in dtItems.Select())
+			{
+				bool included	= false;
+				for(int X=1; X<fgItems.Rows.Count; X++)
+				{
+					if(dr["ID"].Equals(fgItems[X, "ID"]) && Caltanex.ConvertEx.ToBool(fgItems[X, "Included"])) { included = true; }
+				}
+				if(!included) { dtItems.Rows.Remove(dr); }
+			}
 			
 			for(int X=1; X<fgItems.Rows.Count; X++)
 			{
@@ -698,8 +710,7 @@ namespace Evolution
 				Caltanex.SQL.Utils.ExecuteCmd("UPDATE Inventory SET Quantity = Quantity - 1 WHERE ID = '" + iID + "' AND Quantity > 0", con);
 			}
 
-			// Every loaded detail is stamped with this shipment, including details whose grid rows
-			// were not ticked Included.
+			// Every detail left with a unit ticked Included is stamped with this shipment.
 			foreach(System.Data.DataRow dr in dtItems.Rows)
 			{
 				Caltanex.SQL.Utils.ExecuteCmd("UPDATE MemberOrderDetails SET ModifiedByID = '" + User.UserID + "', ShipmentID = '" + ShipmentID + "' WHERE ID = '" + dr["ID"] + "'", con);

@@ -324,6 +324,37 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void OrderFulfilledWithOneLineLeftUntickedShipsAndInvoicesOnlyTheOther()
+		{
+			Guid customer = Member("Partial Customer", 0), warehouse = Warehouse("Main");
+			Guid shipped = Product("A-1", 40m), left = Product("B-1", 30m);
+			Stock(warehouse, shipped, 5, 10m);
+			Guid leftStock = Stock(warehouse, left, 5, 10m);
+			Guid orderID = Guid.NewGuid(), leftLine = Guid.NewGuid();
+			office.Execute("INSERT INTO MemberOrders (ID, MemberID, CompanyDivisionID, WarehouseID, Status) VALUES (@p0, @p1, @p2, @p3, 1)", orderID, customer, Division, warehouse);
+			office.Execute("INSERT INTO MemberOrderDetails (MemberOrderID, ProductID, Units, Cost, Discount) VALUES (@p0, @p1, 1, 40, 0)", orderID, shipped);
+			office.Execute("INSERT INTO MemberOrderDetails (ID, MemberOrderID, ProductID, Units, Cost, Discount) VALUES (@p0, @p1, @p2, 1, 30, 0)", leftLine, orderID, left);
+
+			// Both units get their serial numbers; only the first product's is ticked Included.
+			frmWizardOrderFulfillment wizard = Open(new frmWizardOrderFulfillment(orderID));
+			Next(wizard);
+			C1FlexGrid items = Get<C1FlexGrid>(wizard, "fgItems");
+			items[1, "Included"] = true;
+			items[1, "SerialNo"] = items[2, "SerialNo"] = "SN0";
+			Next(wizard);
+			Get<Caltanex.NumberEditor>(wizard, "txtWeight").Value = 2m;
+			Get<Caltanex.NumberEditor>(wizard, "txtShippingCost").Value = 5m;
+			Get<Caltanex.TextBoxEx>(wizard, "txtTrackingNo").Text = "TRACK-2";
+			Next(wizard);
+			Call(wizard, "wizard_FinishClick", wizard, EventArgs.Empty);
+
+			Assert.Equal(DBNull.Value, Value("SELECT ShipmentID FROM MemberOrderDetails WHERE ID = @p0", leftLine));
+			Assert.Equal(5, Convert.ToInt32(Value("SELECT Quantity FROM Inventory WHERE ID = @p0", leftStock)));
+			Assert.Equal(45m, Convert.ToDecimal(Value("SELECT GrandTotal FROM Invoices WHERE BillToMemberID = @p0", customer)));
+			Assert.Equal(5, Convert.ToInt32(Value("SELECT Status FROM MemberOrders WHERE ID = @p0", orderID)));
+		}
+
+		[Fact]
 		public void QuoteLineWhoseProductIsNotPickedCountsNothing()
 		{
 			// A new line, its product not picked (the quote has no division to price it from yet), given units.
