@@ -856,7 +856,7 @@ namespace Evolution
 
 						object Value = DBNull.Value;
 						if (bSystemSettings)
-							Value = Config.ReturnSetting(ConfigLocation.System, erValue.Name, ConvertEx.ToBool(XMLEx.AttributeValue(xnNode, "Encrypted")), string.Empty);
+							Value = Config.ReturnSetting(ConfigLocation.System, erValue.Name, ConvertEx.ToBool(XMLEx.AttributeValue(xnNode, "Encrypt")), string.Empty);
 						else
                             Value = dataBinding[erValue.Properties.FieldName];
 

@@ -68,6 +68,24 @@ namespace Evolution.Tests.Options
 		}
 
 		/// <summary>
+		/// A system setting that the layout marks for encryption, saved on leaving it, shows the typed value again.
+		/// </summary>
+		[Fact]
+		public void EncryptedSystemSettingSavedShowsItsValueAgain()
+		{
+			frmOptions frm = Open(new frmOptions("System Settings"));
+			TreeList tl = Get<TreeList>(frm, "tlItems");
+			VGridControl vg = Get<VGridControl>(frm, "vgItem");
+			TreeListNode settings = tl.FocusedNode;
+			((System.Xml.XmlElement)Get<System.Xml.XmlDocument>(frm, "xdTree").SelectSingleNode("//EditField[@FieldName='SyncServiceLocation']")).SetAttribute("Encrypt", "true");
+			Call(vg, "SetValue", vg.Rows[0].ChildRows["SyncServiceLocation"], 0, "http://sync.example/");
+			tl.FocusedNode = Node(tl, "Products");
+			tl.FocusedNode = settings;
+			Assert.Equal("http://sync.example/", vg.Rows[0].ChildRows["SyncServiceLocation"].Properties.Value);
+			frm.Close();
+		}
+
+		/// <summary>
 		/// Deletes the item that a path of names leads to in the options, with "replace" chosen in the delete window by
 		/// the pick given on its replace-with list; gives the options' tree.
 		/// </summary>
