@@ -1247,6 +1247,7 @@ namespace Evolution
 						tlnAddItems.ImageIndex = 28;
 						tlnAddItems.SelectImageIndex = 28;
 						tlnAddItems["Name"] = ConvertEx.ToString(XMLEx.AttributeValue(xn, "AddDirections"));
+						tlnAddItems["tlnAddNew"] = true;
 					}
 
 					// Focusing the new node loads it into the grid, and Change marks it unsaved so
