@@ -255,9 +255,9 @@ namespace Evolution {
 
 			for (int i = 1; i < fgDetails.Rows.Count; i++) {
 				Guid ItemDetailID = Guid.NewGuid();
-				Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO MemberBillDetails (ID, ModifiedByID, MemberBillID, Product, Units, Cost, CompanyDepartmentID, CompanyDivisionAccountID) VALUES ('" + ItemDetailID + "', '" + User.UserID + "', '" + BillID + "', '" + Caltanex.SQL.Utils.SQLSafeString(fgDetails.Rows[i]["Product"]) + "', 1, " + fgDetails.Rows[i]["Cost"] + ", '" + Caltanex.SQL.Utils.SQLSafeString(fgDetails.Rows[i]["CompanyDepartmentID"]) + "', '" + fgDetails.Rows[i]["CompanyDivisionAccountID"] + "')", con);
+				Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO MemberBillDetails (ID, ModifiedByID, MemberBillID, Product, Units, Cost, CompanyDepartmentID, CompanyDivisionAccountID) VALUES ('" + ItemDetailID + "', '" + User.UserID + "', '" + BillID + "', '" + Caltanex.SQL.Utils.SQLSafeString(fgDetails.Rows[i]["Product"]) + "', 1, " + ConvertEx.ToDecimal(fgDetails.Rows[i]["Cost"]) + ", " + Caltanex.SQL.Utils.SQLSafeString(fgDetails.Rows[i]["CompanyDepartmentID"], true) + ", '" + fgDetails.Rows[i]["CompanyDivisionAccountID"] + "')", con);
 
-				Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, Credit, ItemID, ItemType) VALUES ('" + User.UserID + "', '" + fgDetails.Rows[i]["CompanyDivisionAccountID"] + "', " + fgDetails.Rows[i]["Cost"] + ", '" + BillID + "', 3)", con);
+				Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, CompanyDivisionAccountID, Credit, ItemID, ItemType) VALUES ('" + User.UserID + "', '" + fgDetails.Rows[i]["CompanyDivisionAccountID"] + "', " + ConvertEx.ToDecimal(fgDetails.Rows[i]["Cost"]) + ", '" + BillID + "', 3)", con);
 			}
 
 			Guid PaymentID = Guid.NewGuid();

@@ -149,10 +149,15 @@ namespace Evolution.Tests.Accounting
 			Type(details, details.Row, "Product", "Widget returned");
 			Type(details, details.Row, "CompanyDivisionAccountID", "5400: Purchases");
 			Type(details, details.Row, "Cost", 50);
+			// A line with no cost and no department.
+			Click(refund, "btnNew");
+			Type(details, details.Row, "Product", "Packing");
+			Type(details, details.Row, "CompanyDivisionAccountID", "5400: Purchases");
 			Assert.True(Save(refund));
 
 			DataRow bill = SQLUtils.DataTable("SELECT ID, GrandTotal, Complete FROM MemberBills WHERE InvoiceID = '" + invoice + "'").Rows[0];
 			Assert.Equal(50m, bill["GrandTotal"]);
+			Assert.Equal(2, SQLUtils.IntValue("SELECT COUNT(*) FROM MemberBillDetails WHERE MemberBillID = '" + bill["ID"] + "' AND CompanyDepartmentID IS NULL"));
 			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Credit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + bill["ID"] + "' AND CompanyDivisionAccountID = '" + Books.Purchases + "'"));
 			Guid payment = (Guid)SQLUtils.Value("SELECT PaymentID FROM PaymentDetails WHERE ItemID = '" + bill["ID"] + "'");
 			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + payment + "' AND CompanyDivisionAccountID = '" + Books.Bank + "'"));
