@@ -1179,11 +1179,10 @@ namespace Evolution
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
 			DateTime today = SQLUtils.LocalDate.Date;
-			foreach (frmAddPaymentds.PaymentDetailsRow row in frmAddPaymentds.PaymentDetails.Rows) {
-				if (row.RowState == DataRowState.Deleted) continue;
-				// Every row in the table is checked, and one entered before today blocks the whole
-				// delete.
-				if (ConvertEx.ToDate(row["EntryDate"]) < today) {
+			foreach (Row row in fgAllocations.Rows.Selected) {
+				// A selected row entered before today blocks the whole delete; a row without an
+				// entry date does not.
+				if (!Validation.Null(row["EntryDate"]) && ConvertEx.ToDate(row["EntryDate"]) < today) {
 					MessageBox.Show(this, "One or more Items that you have selected to be deleted is an item from the past and cannot be deleted.\r\nPlease revise your selection and try again.");
 					return;
 				}

@@ -49,7 +49,8 @@ namespace Evolution.Tests.Accounting
 			Call(frm, "Change");
 			Assert.True(Save(frm));
 			frm.Close();
-			office.Execute("UPDATE PaymentDetails SET EntryDate = @p0 WHERE PaymentID = @p1", DateTime.Today, payment);
+			// The form writes no entry date on its allocations; the first one's was entered yesterday.
+			office.Execute("UPDATE PaymentDetails SET EntryDate = @p0 WHERE ItemID = @p1", DateTime.Today.AddDays(-1), first);
 
 			// The payment opened again, the second invoice's allocation chosen and deleted, then the third's.
 			frm = Open(new frmAddPayment(payment));
