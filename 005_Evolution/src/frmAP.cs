@@ -1016,7 +1016,8 @@ namespace Evolution {
 
                         if (arrRows.Length > 0) {
                             newRow = fgAP.Rows.Add();
-                            newRow["Balance"] = Division.AccountBalance(Common.FGID(ref fgAccounts), Caltanex.ConvertEx.ToDate(arrRows[0]["Date"]).AddDays(-1), true);
+                            decBalance = Division.AccountBalance(Common.FGID(ref fgAccounts), Caltanex.ConvertEx.ToDate(arrRows[0]["Date"]).AddDays(-1), true);
+                            newRow["Balance"] = decBalance;
                             newRow["Date"] = Caltanex.ConvertEx.ToDate(arrRows[0]["Date"]).AddDays(-1);
                             newRow["Name"] = "Balance Forward";
                         }
@@ -1038,7 +1039,7 @@ namespace Evolution {
                         fgAP.AutoSizeCols();
                         txtCreditTotal.Value = decCredit;
                         txtDebitTotal.Value = decDebit;
-                        txtAmountTotal.Value = decBalance;
+                        txtAmountTotal.Value = decCredit - decDebit;
                     }
                     break;
             }

@@ -52,6 +52,23 @@ namespace Evolution.Tests.Accounting
 		}
 
 		[Fact]
+		public void LedgerRunningBalanceStartsFromTheBalanceForward()
+		{
+			// A cash account opened last month with 100.00, and a manual entry of 30.00 into it today.
+			Guid cash = Guid.NewGuid(), entry = Guid.NewGuid();
+			office.Execute("INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, AccountNo, Name, Type, OpeningBalance, OpeningDate, ModifiedByID) VALUES (@p0, @p1, '1030', 'Petty Cash', 0, 100, @p2, @p3)",
+				cash, User.CompanyDivisionID, DateTime.Today.AddMonths(-1), User.UserID);
+			office.Execute("INSERT INTO JournalEntries (ID, CompanyDivisionID, Date, Note, ModifiedByID) VALUES (@p0, @p1, @p2, 'Float', @p3)", entry, User.CompanyDivisionID, DateTime.Today, User.UserID);
+			office.Execute("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, ItemID, ItemType, Credit, Date, ModifiedByID) VALUES (@p0, @p1, 4, 30, @p2, @p3)", cash, entry, DateTime.Today, User.UserID);
+
+			C1FlexGrid items = Get<C1FlexGrid>(Ledger(cash), "fgAP");
+			Assert.Equal("Balance Forward", items[1, "Name"]);
+			Assert.Equal(100m, Convert.ToDecimal(items[1, "Balance"]));
+			Assert.Equal(entry, items[2, "ID"]);
+			Assert.Equal(130m, Convert.ToDecimal(items[2, "Balance"]));
+		}
+
+		[Fact]
 		public void PaymentIsReconciledFromTheMenuOfItsEntryInTheLedger()
 		{
 			Guid supplier = Books.Member("Reconciled Supplier", 1), payment = Guid.NewGuid();
