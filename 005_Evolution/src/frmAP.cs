@@ -1102,9 +1102,11 @@ namespace Evolution {
             if (User.ConfirmDeletions && MessageBox.Show(this, "Are you sure you wish to delete this transaction?\r\n\r\nNote: !!!!The items that created the transaction will be deleted!!!!", "Delete Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes || !User.ConfirmDeletions) {
                 switch (Caltanex.ConvertEx.ToInt(fgAP.Rows.Selected[0]["LineType"])) {
                     case 0:
-                    case 9:
                     case 10:
                         Caltanex.SQL.Utils.ExecuteCmd("DELETE FROM Invoices WHERE ID = '" + fgAP.Rows.Selected[0]["ID"] + "'", con);
+                        break;
+                    case 9:
+                        Common.Execute("DELETE FROM MemberOrders WHERE ID = @p0", fgAP.Rows.Selected[0]["ID"]);
                         break;
                     case 1:
                         Caltanex.SQL.Utils.ExecuteCmd("DELETE FROM MemberBills WHERE ID = '" + fgAP.Rows.Selected[0]["ID"] + "'", con);

@@ -69,6 +69,24 @@ namespace Evolution.Tests.Accounting
 		}
 
 		[Fact]
+		public void OrderDeletedFromTheLedgerIsDeleted()
+		{
+			Guid customer = Books.Member("Ordering Customer", 4), order = Guid.NewGuid();
+			office.Execute("INSERT INTO MemberOrders (ID, CompanyDivisionID, MemberID, EnteredBy, OrderDate, OrderNo, ModifiedByID) VALUES (@p0, @p1, @p2, @p3, @p4, 1, @p3)",
+				order, User.CompanyDivisionID, customer, User.UserID, DateTime.Today);
+			office.Execute("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, ItemID, ItemType, Credit, ModifiedByID) VALUES (@p0, @p1, 0, 40, @p2)", Books.AR, order, User.UserID);
+
+			// The receivables account's entries; the order's entry chosen, "Delete".
+			frmAP frm = Ledger(Books.AR);
+			C1FlexGrid items = Get<C1FlexGrid>(frm, "fgAP");
+			int row = items.FindRow(order, 1, items.Cols["ID"].Index, false);
+			Assert.True(row > 0, "The order is not listed");
+			items.Select(row, 1);
+			Click(frm, "btnAPDelete");
+			Assert.Equal(0, SQLUtils.IntValue("SELECT COUNT(*) FROM MemberOrders WHERE ID = '" + order + "'"));
+		}
+
+		[Fact]
 		public void PaymentIsReconciledFromTheMenuOfItsEntryInTheLedger()
 		{
 			Guid supplier = Books.Member("Reconciled Supplier", 1), payment = Guid.NewGuid();
