@@ -313,6 +313,9 @@ namespace Evolution.Tests.Controls
 			{
 				Press(calc, "btn0", "btnDecimal", "btn5");
 				Assert.Equal(0.5m, decimal.Parse(calc.Controls["txtResult"].Text));
+				foreach (char key in "+0.5..+")
+					Call(calc, "OnKeyPress", new KeyPressEventArgs(key));
+				Assert.Equal(1m, decimal.Parse(calc.Controls["txtResult"].Text));
 			}
 		}
 

@@ -478,7 +478,9 @@ namespace Caltanex.Forms
 
 		private void btnDecimal_Click(object sender, System.EventArgs e)
 		{
-			txtResult.Text = txtResult.Text + ((HiButton)sender).Text;
+			// A display that already holds the separator keeps its one.
+			if (txtResult.Text.IndexOf(((HiButton)sender).Text) < 0)
+				txtResult.Text = txtResult.Text + ((HiButton)sender).Text;
 		}
 
 		/// <summary>
