@@ -316,6 +316,8 @@ namespace Evolution.Tests.Controls
 				foreach (char key in "+0.5..+")
 					Call(calc, "OnKeyPress", new KeyPressEventArgs(key));
 				Assert.Equal(1m, decimal.Parse(calc.Controls["txtResult"].Text));
+				Press(calc, "btnC", "btn5", "btnPlusMinus", "btnBackspace", "btnAdd");
+				Assert.Equal("0", calc.Controls["txtResult"].Text);
 			}
 		}
 

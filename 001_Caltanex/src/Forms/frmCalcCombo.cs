@@ -613,11 +613,11 @@ namespace Caltanex.Forms
 				return;
 			}
 			
-			// Nothing is removed while the display parses to zero. A single remaining character
-			// becomes "0" rather than an empty box.
+			// Nothing is removed while the display parses to zero. A single remaining digit, with
+			// or without its minus sign, becomes "0" rather than an empty box or a lone "-".
 			if (decimal.Parse(txtResult.Text) != 0)
 			{
-				if (txtResult.Text.Length == 1)
+				if (txtResult.Text.TrimStart('-').Length == 1)
 					txtResult.Text = "0";
 				else
 					txtResult.Text = txtResult.Text.Substring(0,txtResult.Text.Length-1);
