@@ -313,9 +313,9 @@ namespace Evolution.Tests.Controls
 			{
 				Press(calc, "btn0", "btnDecimal", "btn5");
 				Assert.Equal(0.5m, decimal.Parse(calc.Controls["txtResult"].Text));
-				foreach (char key in "+0.5..+")
+				foreach (char key in "+0.5..+.2=")
 					Call(calc, "OnKeyPress", new KeyPressEventArgs(key));
-				Assert.Equal(1m, decimal.Parse(calc.Controls["txtResult"].Text));
+				Assert.Equal(1.2m, decimal.Parse(calc.Controls["txtResult"].Text));
 				Press(calc, "btnC", "btn5", "btnPlusMinus", "btnBackspace", "btnAdd");
 				Assert.Equal("0", calc.Controls["txtResult"].Text);
 			}

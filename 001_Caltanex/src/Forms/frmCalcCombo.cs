@@ -478,7 +478,13 @@ namespace Caltanex.Forms
 
 		private void btnDecimal_Click(object sender, System.EventArgs e)
 		{
-			// A display that already holds the separator keeps its one.
+			// After a result the separator starts a new entry, "0.", as a digit starts one there. A
+			// display that already holds the separator keeps its one.
+			if (isResult)
+			{
+				isResult = false;
+				txtResult.Text = "0";
+			}
 			if (txtResult.Text.IndexOf(((HiButton)sender).Text) < 0)
 				txtResult.Text = txtResult.Text + ((HiButton)sender).Text;
 		}
