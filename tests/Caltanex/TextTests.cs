@@ -53,6 +53,14 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void StringEx_BetweenLeavesOutAStartMarkerThatOpensTheText()
+		{
+			Assert.Equal("416", StringEx.Between("(416) 555-0100", "(", ")"));
+			Assert.Equal("Tools:Hammer", StringEx.Between(":Tools:Hammer", ":", null));
+			Assert.Equal("Jo ", StringEx.Between("Jo (jo@example.com)", null, "("));
+		}
+
+		[Fact]
 		public void HTML_ReadsAndRewritesTagsAndLinks()
 		{
 			string tag = "<IMG alt=\"x\" SRC=\"cid:1234\">";

@@ -545,11 +545,11 @@ namespace Caltanex.Text
 			{
 				return string.Empty;
 			}
-			else if (StartPos == 0 && EndPos == OriginalString.Length)
+			else if ((StartChars == null || StartChars == string.Empty) && EndPos == OriginalString.Length)
 			{
 				return OriginalString;
 			}
-			else if (StartPos == 0)
+			else if (StartChars == null || StartChars == string.Empty)
 			{
 				return OriginalString.Substring(0, EndPos);
 			}
