@@ -337,6 +337,10 @@ namespace Evolution.Tests.Controls
 					calc.Show();
 					Press(calc, "btnAdd", "btn3", "btnEquals");
 					Assert.Equal(5m, num.Value);
+					calc.Hide();
+					calc.Show();
+					Press(calc, "btn4", "btnEquals");
+					Assert.Equal(4m, num.Value);
 				}
 			}
 			finally

@@ -716,6 +716,11 @@ namespace Caltanex.Forms
 			//check if visible
 			if (Visible)
 			{
+				// Mono shows the drop-down without activating it, so each showing also drops the
+				// pending operation, as Activated does.
+				LastOperation = Operations.None;
+				isResult = true;
+
 				//appearance settings
 				this.Font = new Font("Tahoma",8);
 
