@@ -322,6 +322,19 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void NumberEditor_CalculatorOpenedOnAnEmptyAmountAdds()
+		{
+			NumberEditor num = new NumberEditor();
+			using (Show(num))
+			using (Caltanex.Forms.frmCalcCombo calc = new Caltanex.Forms.frmCalcCombo(num))
+			{
+				calc.SetValue();
+				Press(calc, "btnAdd", "btn3", "btnEquals");
+				Assert.Equal(3m, num.Value);
+			}
+		}
+
+		[Fact]
 		public void NumberEditor_CalculatorAddsToAnAmountShownInPounds()
 		{
 			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;

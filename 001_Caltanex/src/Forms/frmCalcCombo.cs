@@ -121,7 +121,7 @@ namespace Caltanex.Forms
 
 		/// <summary>
 		/// NumberStyles.Any accepts currency symbols and group separators. Text that still fails to
-		/// parse leaves the display empty.
+		/// parse, such as an empty amount, shows "0", which the operator keys can read.
 		/// </summary>
 		public void SetValue()
 		{
@@ -132,7 +132,7 @@ namespace Caltanex.Forms
 			}
 			catch
 			{
-				txtResult.Text = string.Empty;
+				txtResult.Text = "0";
 			}
 		}
 
