@@ -357,7 +357,6 @@ namespace Evolution
 					{
 						strColumns = String.Empty;
 						SqlCommand cmd = new SqlCommand();
-						cmd.Connection = SQLUtils.Connection;
 							
 						for(int index = TopLevelRow.Index + 1; 
 							index < fgConflicts.Rows.Count; index++)
@@ -386,6 +385,8 @@ namespace Evolution
 							// out, since the database already holds their value.
 							cmd.CommandText = "UPDATE " + dt.TableName + " SET " + strColumns + ", Modified = GETUTCDATE(), ModifiedByID = @ModifiedByID"
 								+ " WHERE ID = @ID";
+							// Opened only for an update, which closes it, so a record with nothing to write holds no connection.
+							cmd.Connection = SQLUtils.Connection;
 							cmd.Parameters.AddWithValue("@ModifiedByID", User.UserID);
 							cmd.Parameters.AddWithValue("@ID", r["ID"]);
 							// A new row that the update finds nowhere is left added, for da.Update

@@ -193,6 +193,9 @@ namespace Evolution.Tests.Library
 			da.InsertCommand.Parameters.Add(new SqlParameter("@ID", SqlDbType.UniqueIdentifier, 16, "ID"));
 			da.InsertCommand.Parameters.Add(new SqlParameter("@UserID", SqlDbType.UniqueIdentifier, 16, "UserID"));
 			da.InsertCommand.Parameters.Add(new SqlParameter("@Name", SqlDbType.NVarChar, 20, "Name"));
+			// The employee has more streams than the connection pool holds connections.
+			for (int i = 0; i < 120; i++)
+				office.Execute("INSERT INTO UserStreams (ID, UserID, Name, ModifiedByID, DefaultStream) VALUES (@p0, @p1, @p2, @p1, 0)", Guid.NewGuid(), other, "S" + i);
 			DataTable dt = new DataTable("UserStreams");
 			da.Fill(dt);
 
