@@ -64,6 +64,20 @@ namespace Evolution.Tests.Web
 		}
 
 		[Fact]
+		public void KnowledgeBaseSearchWithNothingEnteredListsTheArticles()
+		{
+			Guid article = Guid.NewGuid(), access = Guid.NewGuid();
+			site.Execute("INSERT INTO KnowledgeBase (ID, ModifiedByID, Subject, Article, ArticleDate, [Date], CreatedBy) SELECT TOP 1 '" + article + "', '" + Guid.Empty + "', 'Saws " + run + "', 'About saws', '2024-05-01', '2024-05-01', ID FROM Users");
+			site.Execute("INSERT INTO KnowledgeBaseLocalized (KnowledgebaseID, CompanyDivisionID, RegionID, Subject, Article) VALUES ('" + article + "', '" + site.DivisionID + "', " + site.RegionID + ", 'Scies " + run + "', 'Tout sur les scies')");
+			site.Execute("INSERT INTO KnowledgeBaseWebAccess (ModifiedByID, KnowledgeBaseID, WebAccessTypeID) VALUES ('" + Guid.Empty + "', '" + article + "', '" + access + "')");
+			using (KnowledgeBase kb = new KnowledgeBase())
+			{
+				Assert.Single(kb.searchKnowledgeBase("", "", "", "", site.DivisionID.ToString(), "").Select("Subject = 'Saws " + run + "'"));
+				Assert.Single(kb.searchKnowledgeBase("", "", "", "", access.ToString(), site.DivisionID.ToString(), site.RegionID.ToString()).Select("Subject = 'Scies " + run + "'"));
+			}
+		}
+
+		[Fact]
 		public void PressReleaseOpensByIDForTheVisitorsItIsOpenTo()
 		{
 			Guid open = Guid.NewGuid(), members = Guid.NewGuid();

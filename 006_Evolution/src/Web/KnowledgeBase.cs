@@ -857,6 +857,8 @@ namespace Evolution.Web {
 					sqlWhere2 = "EXISTS(SELECT ID FROM KnowledgeBaseProducts WHERE (" + sqlWhere + ") AND KnowledgeBaseProducts.KnowledgeBaseID = KnowledgeBase.ID)";
 					strWhere = StringEx.Append(strWhere, sqlWhere2, " AND ");
 				}
+				// With no criteria at all, the search lists every article.
+				if (strWhere == "") strWhere = "1 = 1";
 				
 				// Perform the search
 				if (ConvertEx.ToString(RegionID) != String.Empty) {
@@ -967,6 +969,8 @@ namespace Evolution.Web {
 					sqlWhere2 = "EXISTS(SELECT ID FROM KnowledgeBaseProducts WHERE (" + sqlWhereProduct + ") AND KnowledgeBaseProducts.KnowledgeBaseID = KnowledgeBase.ID)";
 					StringEx.Append(ref strWhere, sqlWhere2, " AND ");
 				}
+				// With no criteria at all, the search lists every article.
+				if (strWhere == string.Empty) strWhere = "1 = 1";
 				
 				// Perform the search
 				if (ConvertEx.ToString(RegionID) != String.Empty) {
