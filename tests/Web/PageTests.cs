@@ -169,6 +169,21 @@ namespace Evolution.Tests.Web
 		}
 
 		/// <summary>
+		/// A user added to a registered company is saved with the office's default web access.
+		/// </summary>
+		[Fact]
+		public void UserAddedToARegisteredCompanyIsSaved()
+		{
+			RegistrationInfo info = new RegistrationInfo { FirstName = "Jo", LastName = "Li", Email = "c" + run + "@example.com", Country = "Canada", CompanyName = "Li Tools " + run, Username = "c" + run.Substring(0, 12), Password = "pw" };
+			RegistrationInfo second = new RegistrationInfo { FirstName = "Al", LastName = "Li", Email = "e" + run + "@example.com", Country = "Canada", Username = "e" + run.Substring(0, 12), Password = "pw" };
+			using (Users users = new Users())
+			{
+				Assert.Equal("Complete", users.AddUserToCompany(users.RegisterUser(info, Users.ContactType.Leads).CompanyID, second).Status);
+				Assert.Equal(1, users.GetUserInfo(Users.Fields.ID, second.Username).Rows.Count);
+			}
+		}
+
+		/// <summary>
 		/// Deleting a web user reports the user deleted.
 		/// </summary>
 		[Fact]

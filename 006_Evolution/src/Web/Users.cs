@@ -958,7 +958,7 @@ namespace Evolution.Web
                 ContactAddress = ContactAddress + Info.City + ", " + Info.Province + "\r\n" + Info.Postal + "\r\n" + Info.Country;
 
                 // Collect Default Access Type
-                AccessType = (Guid)Caltanex.SQL.Utils.Value("SELECT ID FROM WebAccessTypes WHERE [Default] = 1", con);
+                AccessType = (Guid)Caltanex.SQL.Utils.Value("SELECT ID FROM WebAccessTypes WHERE isDefault = 1", con);
 
                 // Create User
                 Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO MemberPersons (ModifiedByID, MemberID, Name, JobTitle, Address, Phone1, Phone1Ext, Email, SiteURL, WebLogin, WebPassword, WebAccessTypeID) VALUES ('" + Guid.Empty.ToString() + "', '" + CompanyID.ToString() + "', '" + Caltanex.SQL.Utils.SQLSafeString(Name) + "', '" + Caltanex.SQL.Utils.SQLSafeString(Info.JobTitle) + "', '" + Caltanex.SQL.Utils.SQLSafeString(ContactAddress) + "', '" + Caltanex.SQL.Utils.SQLSafeString(Info.Telephone) + "', '" + Caltanex.SQL.Utils.SQLSafeString(Info.TelephoneExtension) + "', '" + Caltanex.SQL.Utils.SQLSafeString(Info.Email) + "', '" + Caltanex.SQL.Utils.SQLSafeString(Info.Website) + "', '" + Caltanex.SQL.Utils.SQLSafeString(Info.Username) + "', '" + Caltanex.SQL.Utils.SQLSafeString(Info.Password) + "', '" + AccessType.ToString() + "')", con);
