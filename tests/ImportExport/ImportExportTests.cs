@@ -58,6 +58,11 @@ namespace Evolution.Tests.ImportExport
 			get { return wizard.NextEnabled; }
 		}
 
+		public bool CancelEnabled
+		{
+			get { return wizard.CancelEnabled; }
+		}
+
 		public T Find<T>(string name) where T : Control
 		{
 			return (T)wizard.Controls.Find(name, true).Single();
@@ -283,6 +288,24 @@ namespace Evolution.Tests.ImportExport
 			DataTable accounts = office.Table("SELECT Name, ID, ParentAccountID FROM CompanyDivisionAccounts WHERE CompanyDivisionID = '" + User.CompanyDivisionID + "' ORDER BY AccountNo");
 			Assert.Equal(new[] { "Utilities", "Other", "Office", "Other" }, accounts.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
 			Assert.Equal(accounts.Rows[2]["ID"], accounts.Rows[3]["ParentAccountID"]);
+		}
+
+		[Fact]
+		public void AnImportThatFailsShowsTheErrorsPage()
+		{
+			string file = Path.Combine(folder, "short.IIF");
+			File.WriteAllLines(file, new[] { Row("!ACCNT", 8, 1, "NAME"), "ACCNT\tShort row" });
+
+			using (Host import = new Host(Plugin, typeof(IImportProvider)))
+			{
+				import.Choose("rImportQuickBookLists");
+				import.Find<Control>("txtQBImportListFile").Text = file;
+				import.Next();
+				import.Next();
+				Assert.Equal("pnlQBErrors", import.Page);
+				Assert.True(import.CancelEnabled);
+				Assert.Contains(new IndexOutOfRangeException().Message, import.Find<Label>("lblQBErrors").Text);
+			}
 		}
 	}
 }

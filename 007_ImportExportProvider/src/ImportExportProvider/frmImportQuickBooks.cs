@@ -42,6 +42,7 @@ namespace ImportExportProvider
 		private System.Windows.Forms.PictureBox pictureBox1;
 		private System.Windows.Forms.Label lblCoA;
 		private System.Windows.Forms.Label lblItems;
+		private System.Windows.Forms.Label lblQBErrors;
 		string AreaCode = string.Empty; //Used in importing the phone numbers
 
 		Caltanex.Wizard pWizard = null;
@@ -121,6 +122,7 @@ namespace ImportExportProvider
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			this.label6 = new System.Windows.Forms.Label();
 			this.pnlQBErrors = new Caltanex.Panel();
+			this.lblQBErrors = new System.Windows.Forms.Label();
 			this.wizard.SuspendLayout();
 			this.pnlQBSelectFile.SuspendLayout();
 			this.pnlQBSelectItems.SuspendLayout();
@@ -375,12 +377,22 @@ namespace ImportExportProvider
 			// 
 			this.pnlQBErrors.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.pnlQBErrors.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlQBErrors.Controls.Add(this.lblQBErrors);
 			this.pnlQBErrors.Location = new System.Drawing.Point(0, 0);
 			this.pnlQBErrors.Name = "pnlQBErrors";
 			this.pnlQBErrors.Size = new System.Drawing.Size(499, 306);
 			this.pnlQBErrors.TabIndex = 8;
 			this.pnlQBErrors.Text = "panel1";
 			this.pnlQBErrors.ThemeAware = true;
+			// 
+			// lblQBErrors
+			// 
+			this.lblQBErrors.BackColor = System.Drawing.Color.Transparent;
+			this.lblQBErrors.Font = new System.Drawing.Font("Tahoma", 10F);
+			this.lblQBErrors.Location = new System.Drawing.Point(3, 2);
+			this.lblQBErrors.Name = "lblQBErrors";
+			this.lblQBErrors.Size = new System.Drawing.Size(490, 300);
+			this.lblQBErrors.TabIndex = 0;
 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(499, 348);
@@ -858,7 +870,17 @@ namespace ImportExportProvider
 					pWizard.CancelEnabled = false;
 					// Lets the progress page paint before the import blocks the UI thread.
 					Application.DoEvents();
-					ImportData();
+					try
+					{
+						ImportData();
+					}
+					catch (Exception err)
+					{
+						// The errors page shows why the import stopped, and Cancel closes the wizard.
+						lblQBErrors.Text = "Evolution could not finish the import because of this error:\r\n" + err.Message + "\r\nThe data imported before the error has been kept.";
+						pWizard.SelectedPage = pnlQBErrors;
+						pWizard.CancelEnabled = true;
+					}
 					break;
 			}
 		}
