@@ -1991,7 +1991,7 @@ namespace Evolution
 								ThisMemberID = (Guid)theRow["MemberID"];
 								emailedContacts = string.Empty;
 							}
-							else if  (index == dtMerge.Rows.Count - 1)
+							if (index == dtMerge.Rows.Count - 1)
 							{
 								if (rType == ResultsType.Members)
 								{

@@ -235,6 +235,34 @@ namespace Evolution.Tests.Email
 		}
 
 		[Fact]
+		public void MassEmailKeepsItsRecordOnEachContact()
+		{
+			Account("");
+			Folder(1);
+			Guid contoso = Add("Members", "Name", "Contoso Mailing", "MemberType", 4, "Individual", false, "Email", "info@contoso.example");
+			Guid fabrikam = Add("Members", "Name", "Fabrikam Mailing", "MemberType", 4, "Individual", false, "Email", "info@fabrikam.example");
+			DataTable results = new DataTable();
+			results.Columns.Add("ID", typeof(Guid));
+			results.Columns.Add("Name", typeof(string));
+			results.Rows.Add(contoso, "Contoso Mailing");
+			results.Rows.Add(fabrikam, "Fabrikam Mailing");
+			// Keep record of mailing, company names only, saved to the Outbox.
+			frmWizardMassEmail frm = Open(new frmWizardMassEmail(results, frmWizardMassEmail.ResultsType.Members));
+			Get<RadioButton>(frm, "optDocNew").Checked = true;
+			Get<CheckBox>(frm, "chkAddTag").Checked = true;
+			Get<Caltanex.ComboBoxEx>(frm, "cboStaff").Value = 0;
+			Get<Control>(frm, "txtSubject").Text = "Spring offer";
+			Get<RadioButton>(frm, "optSendLater").Checked = true;
+			Caltanex.Wizard wizard = Get<Caltanex.Wizard>(frm, "wizard");
+			wizard.SelectedPageIndex = 6;
+			Call(frm, "wizard_NextClick", wizard, EventArgs.Empty);
+
+			// The member of the last row gets its record too.
+			Assert.Equal("Contoso Mailing", Sql("SELECT ContactName FROM MemberContacts WHERE MemberID = @p0", contoso).Rows.Cast<DataRow>().Single()[0]);
+			Assert.Equal("Fabrikam Mailing", Sql("SELECT ContactName FROM MemberContacts WHERE MemberID = @p0", fabrikam).Rows.Cast<DataRow>().Single()[0]);
+		}
+
+		[Fact]
 		public void MassEmailDistributionListEndsOnTheCompletePage()
 		{
 			Account("");
