@@ -281,13 +281,15 @@ namespace Evolution.Tests.ImportExport
 				Row("ACCNT", 8, 1, "Utilities", 4, "EXP", 5, "0", 6, "", 7, "6100"),
 				Row("ACCNT", 8, 1, "Utilities:Other", 4, "EXP", 5, "0", 6, "", 7, "6110"),
 				Row("ACCNT", 8, 1, "Office", 4, "EXP", 5, "0", 6, "", 7, "6200"),
-				Row("ACCNT", 8, 1, "Office:Other", 4, "EXP", 5, "0", 6, "", 7, "6210") });
+				Row("ACCNT", 8, 1, "Office:Other", 4, "EXP", 5, "0", 6, "", 7, "6210"),
+				Row("ACCNT", 8, 1, "Utilities:Other:Gas", 4, "EXP", 5, "0", 6, "", 7, "6220") });
 
 			ImportLists(file, "chkQBImportCofA");
 
 			DataTable accounts = office.Table("SELECT Name, ID, ParentAccountID FROM CompanyDivisionAccounts WHERE CompanyDivisionID = '" + User.CompanyDivisionID + "' ORDER BY AccountNo");
-			Assert.Equal(new[] { "Utilities", "Other", "Office", "Other" }, accounts.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+			Assert.Equal(new[] { "Utilities", "Other", "Office", "Other", "Gas" }, accounts.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
 			Assert.Equal(accounts.Rows[2]["ID"], accounts.Rows[3]["ParentAccountID"]);
+			Assert.Equal(accounts.Rows[1]["ID"], accounts.Rows[4]["ParentAccountID"]);
 		}
 
 		[Fact]

@@ -517,17 +517,17 @@ namespace ImportExportProvider
 				o.Add("ModifiedByID",User.UserID);
 				o.Add("CompanyDivisionID",User.CompanyDivisionID);
 
-				// Only the immediate parent segment is looked up, and only among accounts inserted
+				// The parent is looked up by its full path, and only among accounts inserted
 				// earlier in this run. For example, "Assets:Bank:Checking" is stored as "Checking"
-				// under the account named "Bank". A parent that appears later in the file leaves
+				// under the account "Assets:Bank". A parent that appears later in the file leaves
 				// the account without a parent.
 				if (account[1].IndexOf(":")>-1) 
 				{
 					string[] accountnames = account[1].Split(":".ToCharArray());
 					
-					if (insertedacounts.Contains(accountnames[accountnames.Length-2]))
+					if (insertedacounts.Contains(account[1].Substring(0,account[1].LastIndexOf(":"))))
 					{
-						o.Add("ParentAccountID",insertedacounts[accountnames[accountnames.Length-2]]);
+						o.Add("ParentAccountID",insertedacounts[account[1].Substring(0,account[1].LastIndexOf(":"))]);
 					}
 					o.Add("Name",accountnames[accountnames.Length-1]);
 				} 
@@ -569,9 +569,9 @@ namespace ImportExportProvider
 						break;
 				}
 				Caltanex.SQL.Utils.InsertRecord("CompanyDivisionAccounts",o,new Hashtable(),con);
-				// Keys are the short name without its parent path; of two accounts with the same
-				// last segment, the later one is the parent that later lines find.
-				insertedacounts[o["Name"]] = accountid;
+				// Keys are the full path, so two accounts with the same last segment under
+				// different parents each stay the parent of their own subaccounts.
+				insertedacounts[account[1]] = accountid;
 				
 				s = sr.ReadLine();
 			}
