@@ -99,7 +99,7 @@ namespace RalbeZo.Net.Mail
     {
       message.BodyHtml = Regex.Replace(
         message.BodyHtml,
-        @"<head>.*<meta .*http-equiv=""content-type"".*?>.*</head>",
+        @"<meta [^>]*http-equiv=""content-type""[^>]*>",
         "",
         RegexOptions.Singleline | RegexOptions.IgnoreCase);
     }

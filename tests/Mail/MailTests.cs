@@ -234,5 +234,25 @@ controller.stop()
 				File.Delete(page);
 			}
 		}
+
+		[Fact]
+		public void PageSentAsBodyWithoutLinkTargetsKeepsItsHead()
+		{
+			string page = Path.Combine(Path.GetTempPath(), "page-" + Guid.NewGuid().ToString("N") + ".htm");
+			File.WriteAllText(page, "<html><head><title>Offer</title><meta http-equiv=\"content-type\" content=\"text/html; charset=utf-8\"><style>p { color: red }</style></head>"
+				+ "<body><a href=\"http://example.com/\" target=\"_blank\">Shop</a></body></html>");
+			try
+			{
+				MailMessage message = new MailMessage();
+				TransmitableMessage transmitable = new TransmitableMessage(message);
+				transmitable.RemoveLinkTargetAttributes = true;
+				transmitable.DownloadBodyText(new Uri(page).AbsoluteUri);
+				Assert.Contains("<head><title>Offer</title><style>p { color: red }</style></head>", message.BodyHtml);
+			}
+			finally
+			{
+				File.Delete(page);
+			}
+		}
 	}
 }
