@@ -104,6 +104,15 @@ namespace RalbeZo.Net.Mail
         RegexOptions.Singleline | RegexOptions.IgnoreCase);
     }
 
+    private void RemoveLinkTargetsFromBody()
+    {
+      message.BodyHtml = Regex.Replace(
+        message.BodyHtml,
+        @"(<a [^>]*?) target=[""']?[^""' >]*[""']?",
+        "$1",
+        RegexOptions.Singleline | RegexOptions.IgnoreCase);
+    }
+
     private void RewriteRelativeLinksInBody()
     {
       message.BodyHtml = Regex.Replace(
@@ -265,8 +274,11 @@ namespace RalbeZo.Net.Mail
         RewriteImageUrls();
 
       // Remove content type from head
+      RemoveContentTypeFromHead();
+
+      // Remove target attributes from links
       if (removeLinkTargetAttributes)
-        RemoveContentTypeFromHead();
+        RemoveLinkTargetsFromBody();
     }
   }
 }

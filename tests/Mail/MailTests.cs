@@ -248,6 +248,7 @@ controller.stop()
 				transmitable.RemoveLinkTargetAttributes = true;
 				transmitable.DownloadBodyText(new Uri(page).AbsoluteUri);
 				Assert.Contains("<head><title>Offer</title><style>p { color: red }</style></head>", message.BodyHtml);
+				Assert.Contains("<body><a href=\"http://example.com/\">Shop</a></body>", message.BodyHtml);
 			}
 			finally
 			{
