@@ -203,7 +203,7 @@ namespace RalbeZo.Net.Mail
         attachment.FileName = "image" + secondaryFilenameUniqifier++ + "." + extension;
       }
 
-      return matchValue.Replace(src, "\"" + attachment.GetInlineUrl() + "\"");
+      return matchValue.Replace(src, attachment.GetInlineUrl());
     }
 
     private void RewriteImageUrls()
