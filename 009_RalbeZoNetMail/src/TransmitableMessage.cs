@@ -130,7 +130,7 @@ namespace RalbeZo.Net.Mail
         || s.IndexOf(" href") != -1 || s.IndexOf("codebase") != -1)
       {
         Group link = match.Groups[2];
-        string uriString = link.Value.ToLower().Trim(new char[] { '\'', '"', ' ' });
+        string uriString = link.Value.Trim(new char[] { '\'', '"', ' ' });
 
         return match.Value.Remove(link.Index - match.Index, link.Length).Insert(link.Index - match.Index, GetAbsoluteUri(uriString).AbsoluteUri);
       }
@@ -151,7 +151,7 @@ namespace RalbeZo.Net.Mail
       GroupCollection groups = match.Groups;
       string src = groups[2].Value, 
              matchValue = match.Value,
-             uriString = src.ToLower().Trim(new char[] { '\'', '"', ' ' }),
+             uriString = src.Trim(new char[] { '\'', '"', ' ' }),
              extension;
 
       Uri absoluteUri = GetAbsoluteUri(uriString);

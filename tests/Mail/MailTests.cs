@@ -219,7 +219,7 @@ controller.stop()
 		{
 			string page = Path.Combine(Path.GetTempPath(), "page-" + Guid.NewGuid().ToString("N") + ".htm");
 			File.WriteAllText(page, "<html><head><meta http-equiv=\"content-type\" content=\"text/html; charset=utf-8\"><link rel=\"stylesheet\" href=\"/style.css\"></head>"
-				+ "<body>Grüße <a href=\"/docs/terms.htm\">terms</a></body></html>", new UTF8Encoding(false));
+				+ "<body>Grüße <a href=\"/Docs/Terms.htm\">terms</a></body></html>", new UTF8Encoding(false));
 			try
 			{
 				MailMessage message = new MailMessage();
@@ -227,7 +227,7 @@ controller.stop()
 				transmitable.RewriteRelativeLinks = true;
 				transmitable.DownloadBodyText(new Uri(page).AbsoluteUri);
 				Assert.Equal("utf-8", message.Charset);
-				Assert.Contains("</head><body>Grüße <a href=\"file:///docs/terms.htm\">terms</a></body>", message.BodyHtml);
+				Assert.Contains("</head><body>Grüße <a href=\"file:///Docs/Terms.htm\">terms</a></body>", message.BodyHtml);
 			}
 			finally
 			{
