@@ -121,7 +121,7 @@ namespace RalbeZo.Net.Mail
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }
-            if (start + length >= Length)
+            if (start + length > Length)
             {
                 throw new System.ArgumentOutOfRangeException(string.
                     Intern("\u4E0D\u80FD\u5927\u4E8E\u5B57\u7B26\u7684\u5927\u5C0F"));

@@ -212,6 +212,9 @@ controller.stop()
 			MemoryStream decoded = new MemoryStream();
 			new BinHexDecoder().Decode(new MemoryStream(Encoding.ASCII.GetBytes("(This file must be converted with BinHex 4.0)\r\n \r\n:5@jfEfP  \r\nMC5!b-$)d:\r\n")), decoded);
 			Assert.Equal("Invoice 2024", Encoding.ASCII.GetString(decoded.ToArray()));
+
+			// A range that ends at the last byte of the message
+			Assert.Equal(new byte[] { 2, 3 }, new SeekableStream(new MemoryStream(new byte[] { 1, 2, 3 })).GetBuffer(1, 2));
 		}
 
 		[Fact]
