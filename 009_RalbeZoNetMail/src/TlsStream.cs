@@ -49,7 +49,7 @@ namespace RalbeZo.Net.Mail {
         }
 
         public override void Close() {
-            base.Dispose(false);
+            base.Close();
         }
 
         private int ReadFully(byte[] buffer, int offset, int count) {
