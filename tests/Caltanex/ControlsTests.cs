@@ -322,6 +322,16 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void NumberEditor_CalculatorSquareRootOfANegativeGivesZero()
+		{
+			using (Caltanex.Forms.frmCalcCombo calc = new Caltanex.Forms.frmCalcCombo(new NumberEditor()))
+			{
+				Press(calc, "btn4", "btnPlusMinus", "btnSquareRoot");
+				Assert.Equal("0", calc.Controls["txtResult"].Text);
+			}
+		}
+
+		[Fact]
 		public void NumberEditor_CalculatorOpenedOnAnEmptyAmountAdds()
 		{
 			NumberEditor num = new NumberEditor();

@@ -526,8 +526,8 @@ namespace Caltanex.Forms
 			// No other method works like this.
 			DoLastOperation(Decimal.Parse(txtResult.Text));
 
-			// Now take the square root
-			CurrentValue = Convert.ToDecimal(Math.Sqrt(Decimal.ToDouble(CurrentValue)));
+			// Now take the square root. A negative value has none and gives 0, as 1/x of 0 does.
+			CurrentValue = CurrentValue < 0 ? 0 : Convert.ToDecimal(Math.Sqrt(Decimal.ToDouble(CurrentValue)));
 
 			// Reset the last operation
 			LastOperation = Operations.None;
