@@ -345,6 +345,20 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void NumberEditor_CalculatorOpenedOnAnAmountKeepsItOnEquals()
+		{
+			NumberEditor num = new NumberEditor();
+			using (Show(num))
+			using (Caltanex.Forms.frmCalcCombo calc = new Caltanex.Forms.frmCalcCombo(num))
+			{
+				num.Value = 50m;
+				calc.SetValue();
+				Press(calc, "btnEquals");
+				Assert.Equal(50m, num.Value);
+			}
+		}
+
+		[Fact]
 		public void NumberEditor_CalculatorAddsToAnAmountShownInPounds()
 		{
 			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;

@@ -121,7 +121,8 @@ namespace Caltanex.Forms
 
 		/// <summary>
 		/// NumberStyles.Any accepts currency symbols and group separators. Text that still fails to
-		/// parse, such as an empty amount, shows "0", which the operator keys can read.
+		/// parse, such as an empty amount, shows "0", which the operator keys can read. The shown
+		/// value is also the accumulator, so = or +/- pressed first works on the editor's amount.
 		/// </summary>
 		public void SetValue()
 		{
@@ -134,6 +135,7 @@ namespace Caltanex.Forms
 			{
 				txtResult.Text = "0";
 			}
+			CurrentValue = decimal.Parse(txtResult.Text);
 		}
 
 		private void UpdateDisplay()
