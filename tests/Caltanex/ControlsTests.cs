@@ -332,6 +332,16 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void NumberEditor_CalculatorOperatorPressedTwiceIsAppliedOnce()
+		{
+			using (Caltanex.Forms.frmCalcCombo calc = new Caltanex.Forms.frmCalcCombo(new NumberEditor()))
+			{
+				Press(calc, "btn2", "btnAdd", "btnAdd", "btn3", "btnEquals");
+				Assert.Equal("5", calc.Controls["txtResult"].Text);
+			}
+		}
+
+		[Fact]
 		public void NumberEditor_CalculatorOpenedOnAnEmptyAmountAdds()
 		{
 			NumberEditor num = new NumberEditor();

@@ -493,12 +493,14 @@ namespace Caltanex.Forms
 
 		/// <summary>
 		/// The pending operation is evaluated before the new one is recorded, so 2 + 3 * shows 5
-		/// and then waits for the multiplier.
+		/// and then waits for the multiplier. On a shown result with an operation pending, as after
+		/// another operator, the new one only replaces it, so 2 + + 3 = gives 5.
 		/// </summary>
 		private void btnFunctions_Click(object sender, System.EventArgs e)
 		{
 			//everytime we click a function button (besides equals) we want to process the previous operation
-			DoLastOperation(Decimal.Parse(txtResult.Text));
+			if (!isResult || LastOperation == Operations.None)
+				DoLastOperation(Decimal.Parse(txtResult.Text));
 			UpdateDisplay();
 
 			// Dispatch is by the button's Name, so renaming a designer button silently leaves
