@@ -342,6 +342,16 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void NumberEditor_CalculatorAddsAnEntryWhoseSignWasChanged()
+		{
+			using (Caltanex.Forms.frmCalcCombo calc = new Caltanex.Forms.frmCalcCombo(new NumberEditor()))
+			{
+				Press(calc, "btn5", "btnAdd", "btn3", "btnPlusMinus", "btnEquals");
+				Assert.Equal("2", calc.Controls["txtResult"].Text);
+			}
+		}
+
+		[Fact]
 		public void NumberEditor_CalculatorOpenedOnAnEmptyAmountAdds()
 		{
 			NumberEditor num = new NumberEditor();

@@ -596,9 +596,9 @@ namespace Caltanex.Forms
 			//if so then we need to get the true value, and we must reset the operation (so let's say they hit = to get 50 and then hit +/- we want -50, not -100)
 
 			decimal _CurrentValue; //from now on don't use this value - I prefer this "hack" so that we can use the same function below on the textbox text value
-			// After a result the accumulator itself is negated, so = giving 50 then +/- gives -50.
-			// Otherwise only the typed entry changes sign. Either way the next digit starts a new
-			// entry.
+			// After a result the accumulator itself is negated, so = giving 50 then +/- gives -50,
+			// and the next digit starts a new entry. Otherwise only the typed entry changes sign and
+			// stays the entry, so 5 + 3 +/- = gives 2.
 			if (isResult)
 			{
 				CurrentValue = decimal.Negate(CurrentValue);
@@ -610,8 +610,6 @@ namespace Caltanex.Forms
 				_CurrentValue = decimal.Negate(_CurrentValue);
 				txtResult.Text = _CurrentValue.ToString(CultureInfo.CurrentCulture.NumberFormat);
 			}
-
-			isResult = true;
 		}
 
 		private void btnBackspace_Click(object sender, System.EventArgs e)
