@@ -352,6 +352,16 @@ namespace Evolution.Tests.Controls
 		}
 
 		[Fact]
+		public void NumberEditor_CalculatorStartsANewCalculationAfterEquals()
+		{
+			using (Caltanex.Forms.frmCalcCombo calc = new Caltanex.Forms.frmCalcCombo(new NumberEditor()))
+			{
+				Press(calc, "btn5", "btnAdd", "btn3", "btnEquals", "btn4", "btnEquals");
+				Assert.Equal("4", calc.Controls["txtResult"].Text);
+			}
+		}
+
+		[Fact]
 		public void NumberEditor_CalculatorOpenedOnAnEmptyAmountAdds()
 		{
 			NumberEditor num = new NumberEditor();

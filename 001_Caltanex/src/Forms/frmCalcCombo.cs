@@ -541,10 +541,13 @@ namespace Caltanex.Forms
 
 		private void btnEquals_Click(object sender, System.EventArgs e)
 		{
-			// When the display already shows a result, the pending operation is not applied again.
-			// Otherwise 5 + 3 = 8 followed by a second = would add the shown 8 and give 16.
+			// When the display already shows a result, the pending operation is not applied to it,
+			// so 5 + = shows 5. Equals ends the operation, so 5 + 3 = 4 = shows 4, not 12.
 			if (!isResult)
 				DoLastOperation(Decimal.Parse(txtResult.Text));
+
+			// Reset the last operation
+			LastOperation = Operations.None;
 
 			UpdateDisplay();
 
