@@ -765,9 +765,9 @@ namespace Caltanex
 			{
 				if (pAutoComplete)
 				{
-					// When all the text is selected, Backspace clears the value as well as the
-					// text.
-					if (SelectionStart == 0 && SelectionLength == Text.Length ) // pressing backspace whole thing is selected
+					// When Backspace leaves no text, all of it being selected or only the character
+					// before the caret left, it clears the value as well as the text.
+					if (Text.Length - SelectionLength <= (Pos > 0 ? 1 : 0)) // pressing backspace leaves nothing
 					{
 						SetText(string.Empty);
 						Value = DBNull.Value;

@@ -115,6 +115,9 @@ namespace Evolution.Tests.Controls
 				Call(cbo, "OnKeyPress", new KeyPressEventArgs('a'));
 				Assert.Equal("Apples", cbo.Text);
 				Assert.Equal(1, cbo.Value);
+				Call(cbo, "OnKeyPress", new KeyPressEventArgs('\b'));
+				Assert.Equal(string.Empty, cbo.Text);
+				Assert.Equal(DBNull.Value, cbo.Value);
 			}
 		}
 
