@@ -158,8 +158,8 @@ namespace Caltanex
         }
 
         /// <summary>
-        /// Any SqlException gives null, so the caller cannot tell a failed query from one that
-        /// returned no row.
+        /// A failed query throws its error to the caller, so it is not taken for one that
+        /// returned no row, which gives null.
         /// </summary>
         public static object ReturnValue(string QueryString, SqlConnection con)
         {
@@ -173,7 +173,7 @@ namespace Caltanex
             }
             catch (SqlException)
             {
-                retVal = null;
+                throw;
 
             }
             return retVal;
@@ -207,8 +207,7 @@ namespace Caltanex
         }
 
         /// <summary>
-        /// On any failure the table is returned with whatever rows were filled before the error,
-        /// possibly none.
+        /// A failed query throws its error to the caller, in place of an empty or partial table.
         /// </summary>
         public static System.Data.DataTable ReturnDataTable(string QueryString, SqlConnection con)
         {
@@ -226,7 +225,7 @@ namespace Caltanex
             }
             catch
             {
-                return dt;
+                throw;
             }
             finally
             {
