@@ -233,6 +233,7 @@ namespace Evolution
 					{
 						// its a new row 
 						dr = dtDocuments.NewRow ();
+						dr["ID"] = ID;
 						// A new row takes its FileName from the path with the temp directory
 						// prefix removed. That assumes FileName lies directly under GetTempPath,
 						// as CreateDocument produces it.

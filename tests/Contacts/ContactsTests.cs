@@ -704,6 +704,21 @@ namespace Evolution.Tests.Contacts
 		}
 
 		/// <summary>
+		/// A new document made on a contact's Documents tab is kept under the ID that frmAddDocument gave its web access,
+		/// when the program that edits it closes.
+		/// </summary>
+		[Fact]
+		public void NewDocumentIsKeptWhenItsProgramCloses()
+		{
+			Guid member = Member("Minutes Co", 4), id = Guid.NewGuid();
+			string name = Guid.NewGuid().ToString("N") + ".txt";
+			File.WriteAllText(Path.GetTempPath() + name, "Minutes");
+			new DocumentInfo(id, Path.GetTempPath() + name, new System.Diagnostics.Process(), DocumentLocations.Documents, member, DocumentCategory(), "Minutes", true, DateTime.MinValue).OnProcessExit(null, EventArgs.Empty);
+			File.Delete(Path.GetTempPath() + name);
+			Assert.Equal(name, Value("SELECT FileName FROM Documents WHERE ID = @p0 AND ItemID = @p1", id, member));
+		}
+
+		/// <summary>
 		/// A contact's document's Web Access button: the kinds of web user chosen in frmDocumentSecurity are kept, shown
 		/// again, and replaced by a later choice.
 		/// </summary>
