@@ -267,8 +267,8 @@ namespace Evolution
 						dtDocuments.Rows.Add (dr);
 					}
 					
-					// An update failure is only logged to the console. The caller still deletes
-					// nothing, but the edits are not stored.
+					// An update failure is logged to the console and passed to the caller, which
+					// tells the user that the edits stay in the file.
 					try
 					{
 						daDocuments.Update(dtDocuments); 
@@ -276,7 +276,7 @@ namespace Evolution
 					catch (Exception exx)
 					{
 						Console.WriteLine (exx.Message);
-						return ;
+						throw ;
 					}
 				
 				}
