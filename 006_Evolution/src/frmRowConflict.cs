@@ -69,11 +69,19 @@ namespace Evolution
 					{
 						r.BeginEdit();
 						rowNew = dtNew.Rows.Find(r["ID"]);
-						bFirst = false;
+						// A record that the user changed and another user deleted is listed as deleted: Save
+						// adds it again with all of the user's fields, as a new row.
+						bFirst = rowNew == null && r.RowState == DataRowState.Modified;
+						if(bFirst)
+						{
+							r.AcceptChanges();
+							r.SetAdded();
+							isReady = false;
+						}
 						if(RowFieldID == null)
 							fgConflicts.AddItem(" ");
 						else
-							fgConflicts.AddItem(ConvertEx.ToString(r[RowFieldID]));
+							fgConflicts.AddItem(ConvertEx.ToString(r[RowFieldID]) + (bFirst ? "\t(Deleted)" : ""));
 
 						// A parent node's UserData holds the record ID, which Save uses to find
 						// the DataRow. A child's UserData holds the column name, which Save uses

@@ -169,16 +169,15 @@ namespace Evolution.Tests.Library
 		{
 		}
 
-		[Fact]
-		public void SaveOverAnotherUsersChangeKeepsBothChanges()
+		/// <summary>
+		/// The adapter of the employees window (frmEmployees) on an employee's streams: a row is updated only while its
+		/// Modified is the one read.
+		/// </summary>
+		static SqlDataAdapter Streams(Guid user)
 		{
-			Guid id = Guid.NewGuid(), other = Guid.NewGuid(), added = Guid.NewGuid();
-			office.Execute("INSERT INTO UserStreams (ID, Modified, UserID, Name, Description, ModifiedByID, DefaultStream) VALUES (@p0, @p1, @p2, 'Calls', 'old', @p2, 0)",
-				id, new DateTime(2026, 1, 5, 9, 0, 0), other);
-			// The adapter of the employees window (frmEmployees): a row is updated only while its Modified is the one read.
 			SqlDataAdapter da = new SqlDataAdapter("SELECT ID, Modified, UserID, Name, Description, ModifiedByID, DefaultStream FROM UserStreams WHERE (UserID = @UserID) ORDER BY Name",
 				Program.ConnectionString);
-			da.SelectCommand.Parameters.AddWithValue("@UserID", other);
+			da.SelectCommand.Parameters.AddWithValue("@UserID", user);
 			da.UpdateCommand = new SqlCommand("UPDATE UserStreams SET ID = @ID, Modified = GETUTCDATE(), UserID = @UserID, Name = @Name, Description = @Description, " +
 				"ModifiedByID = @ModifiedByID, DefaultStream = @DefaultStream WHERE (ID = @Original_ID) AND (Modified = @Original_Modified)", da.SelectCommand.Connection);
 			da.UpdateCommand.Parameters.Add(new SqlParameter("@ID", SqlDbType.UniqueIdentifier, 16, "ID"));
@@ -193,6 +192,16 @@ namespace Evolution.Tests.Library
 			da.InsertCommand.Parameters.Add(new SqlParameter("@ID", SqlDbType.UniqueIdentifier, 16, "ID"));
 			da.InsertCommand.Parameters.Add(new SqlParameter("@UserID", SqlDbType.UniqueIdentifier, 16, "UserID"));
 			da.InsertCommand.Parameters.Add(new SqlParameter("@Name", SqlDbType.NVarChar, 20, "Name"));
+			return da;
+		}
+
+		[Fact]
+		public void SaveOverAnotherUsersChangeKeepsBothChanges()
+		{
+			Guid id = Guid.NewGuid(), other = Guid.NewGuid(), added = Guid.NewGuid();
+			office.Execute("INSERT INTO UserStreams (ID, Modified, UserID, Name, Description, ModifiedByID, DefaultStream) VALUES (@p0, @p1, @p2, 'Calls', 'old', @p2, 0)",
+				id, new DateTime(2026, 1, 5, 9, 0, 0), other);
+			SqlDataAdapter da = Streams(other);
 			// The employee has more streams than the connection pool holds connections.
 			for (int i = 0; i < 120; i++)
 				office.Execute("INSERT INTO UserStreams (ID, UserID, Name, ModifiedByID, DefaultStream) VALUES (@p0, @p1, @p2, @p1, 0)", Guid.NewGuid(), other, "S" + i);
@@ -211,6 +220,29 @@ namespace Evolution.Tests.Library
 			Assert.Equal(User.UserID, saved["ModifiedByID"]);
 			Assert.Equal("theirs", dt.Rows[0]["Description"]);
 			Assert.Equal("Letters", SQLUtils.StringValue("UserStreams", "Name", added));
+		}
+
+		/// <summary>
+		/// A stream renamed while another user deletes it is listed as deleted, and saved again with its new name.
+		/// </summary>
+		[Fact]
+		public void SaveOverAnotherUsersDeletionKeepsTheChange()
+		{
+			Guid id = Guid.NewGuid(), other = Guid.NewGuid();
+			office.Execute("INSERT INTO UserStreams (ID, UserID, Name, ModifiedByID, DefaultStream) VALUES (@p0, @p1, 'Calls', @p1, 0)", id, other);
+			SqlDataAdapter da = Streams(other);
+			DataTable dt = new DataTable("UserStreams");
+			da.Fill(dt);
+
+			dt.Rows[0]["Name"] = "Visits";
+			office.Execute("DELETE FROM UserStreams WHERE ID = @p0", id);
+
+			Answer<System.Windows.Forms.Form>(() => Assert.True(SQLUtils.UpdateTable(da, dt, "stream", "Name")), conflict =>
+			{
+				Assert.Equal("(Deleted)", Get<C1.Win.C1FlexGrid.C1FlexGrid>(conflict, "fgConflicts")[1, "Changed"]);
+				Click(conflict, "btnSave");
+			});
+			Assert.Equal("Visits", SQLUtils.StringValue("UserStreams", "Name", id));
 		}
 	}
 
