@@ -184,6 +184,22 @@ namespace Evolution.Tests.Web
 		}
 
 		/// <summary>
+		/// A web user who changes their e-mail address on their profile has the profile saved with it.
+		/// </summary>
+		[Fact]
+		public void ProfileSavedWithANewEmail()
+		{
+			RegistrationInfo info = new RegistrationInfo { FirstName = "Fa", LastName = "Ro", Email = "f" + run + "@example.com", Country = "Canada", Individual = true, Username = "f" + run.Substring(0, 12), Password = "pw" };
+			using (Users users = new Users())
+			{
+				RegistrationResult user = users.RegisterUser(info, Users.ContactType.Leads);
+				info.Email = "g" + run + "@example.com";
+				Assert.Equal("Successfull", users.UpdateUser(user.UserID, user.CompanyID, info).Status);
+				Assert.Equal(info.Email, users.GetUserInfo(Users.Fields.Email, info.Username).Rows[0]["Email"]);
+			}
+		}
+
+		/// <summary>
 		/// Deleting a web user reports the user deleted.
 		/// </summary>
 		[Fact]

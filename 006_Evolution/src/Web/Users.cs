@@ -1060,8 +1060,10 @@ namespace Evolution.Web
                 }
                 ContactAddress = ContactAddress + Info.City + ", " + Info.Province + "\r\n" + Info.Postal + "\r\n" + Info.Country;
 
-                // Confirm That Email Exists
-                if (Caltanex.ConvertEx.ToInt(Caltanex.SQL.Utils.Value("SELECT COUNT(*) FROM MemberPersons WHERE Email = '" + Caltanex.SQL.Utils.SQLSafeString(Info.Email) + "'", con)) == 0)
+                // Confirm That User Exists
+                System.Data.SqlClient.SqlCommand cmdUser = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM MemberPersons WHERE ID = @ID", con);
+                cmdUser.Parameters.AddWithValue("@ID", ID);
+                if (Caltanex.ConvertEx.ToInt(cmdUser.ExecuteScalar()) == 0)
                 {
                     rRegistrationResult.Status = "NoUser";
                     rRegistrationResult.Error = "There was an error finding the User in the database. Please try again.";
