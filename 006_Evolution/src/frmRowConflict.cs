@@ -413,10 +413,18 @@ namespace Evolution
 			try
 			{
 				// Sends whatever is still pending in dt, such as deleted rows, which got no grid
-				// node. Any error here is swallowed and the dialog still closes with OK.
+				// node. A row that another user changed or deleted meanwhile fails the concurrency
+				// check, and the refill that follows shows it as it now is; any other error is
+				// shown and keeps the dialog open, to save again or cancel.
 				da.Update(dt);
 			}
-			catch {}
+			catch (DBConcurrencyException) {}
+			catch (Exception err)
+			{
+				MessageBox.Show(this, "The changes could not all be saved. Save again, or Cancel to discard them.\r\nError: " + err.Message);
+				this.DialogResult = System.Windows.Forms.DialogResult.None;
+				return;
+			}
 			
 			this.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.Close();
