@@ -808,7 +808,8 @@ namespace Evolution
 						if(t1 != 0)
 						{
 							// The fragment starts with a comma because taxString is spliced
-							// straight after the GrandTotal assignment in the UPDATE below.
+							// straight after the GrandTotal assignment in the UPDATE below; so
+							// does Tax2's, which may come alone.
 							StringEx.Append(ref taxString, ", Tax1ID = '" + dtTax[X]["ID"] + "'", ", ", false);
 
 							Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, ItemID, CompanyDivisionAccountID, Debit) VALUES ('" + User.UserID + "', '" + InvoiceID + "', '" + SQLUtils.StringValue("CompanyDivisionTaxes", "AccountID", dtTax[X]["ID"]) + "', " + t1 + ")", con);
@@ -838,7 +839,7 @@ namespace Evolution
 
 						if(Convert.ToDecimal(t2) != 0)
 						{
-							StringEx.Append(ref taxString, "Tax2ID = '" + dtTax[X]["ID"] + "'", ", ", false);
+							StringEx.Append(ref taxString, ", Tax2ID = '" + dtTax[X]["ID"] + "'", string.Empty, false);
 
 							Caltanex.SQL.Utils.ExecuteCmd("INSERT INTO CompanyDivisionAccountJournal (ModifiedByID, ItemID, CompanyDivisionAccountID, Debit) VALUES ('" + User.UserID + "', '" + InvoiceID + "', '" + SQLUtils.StringValue("CompanyDivisionTaxes", "AccountID", dtTax[X]["ID"]) + "', " + t2 + ")", con);
 						}

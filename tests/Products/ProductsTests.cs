@@ -355,6 +355,36 @@ namespace Evolution.Tests.Products
 		}
 
 		[Fact]
+		public void OrderFulfilledWhoseProductCarriesOnlyTheCustomersSecondTaxIsInvoicedWithIt()
+		{
+			Guid customer = Member("Second Tax Customer", 0), warehouse = Warehouse("Main");
+			Guid product = Product("T-2", 40m);
+			Stock(warehouse, product, 1, 10m);
+			// The customer's two taxes; by the order of their IDs the wizard takes GST as the first.
+			Guid first = new Guid("a1000000-0000-0000-0000-000000000001"), second = new Guid("a1000000-0000-0000-0000-000000000002");
+			office.Execute("INSERT INTO CompanyDivisionTaxes (ID, CompanyDivisionID, Name, Amount, AccountID) VALUES (@p0, @p1, 'GST', 0.05, @p2)", first, Division, Liability);
+			office.Execute("INSERT INTO CompanyDivisionTaxes (ID, CompanyDivisionID, Name, Amount, AccountID) VALUES (@p0, @p1, 'PST', 0.05, @p2)", second, Division, Liability);
+			office.Execute("INSERT INTO ProductAccountTaxes (ProductAccountingID, CompanyDivisionTaxID) SELECT ID, @p1 FROM ProductAccounting WHERE ProductID = @p0", product, second);
+			Guid orderID = Guid.NewGuid();
+			office.Execute("INSERT INTO MemberOrders (ID, MemberID, CompanyDivisionID, WarehouseID, Status) VALUES (@p0, @p1, @p2, @p3, 1)", orderID, customer, Division, warehouse);
+			office.Execute("INSERT INTO MemberOrderDetails (MemberOrderID, ProductID, Units, Cost, Discount) VALUES (@p0, @p1, 1, 40, 0)", orderID, product);
+
+			frmWizardOrderFulfillment wizard = Open(new frmWizardOrderFulfillment(orderID));
+			Next(wizard);
+			C1FlexGrid items = Get<C1FlexGrid>(wizard, "fgItems");
+			items[1, "Included"] = true;
+			items[1, "SerialNo"] = "SN0";
+			Next(wizard);
+			Get<Caltanex.NumberEditor>(wizard, "txtWeight").Value = 1m;
+			Get<Caltanex.TextBoxEx>(wizard, "txtTrackingNo").Text = "TRACK-3";
+			Next(wizard);
+			Call(wizard, "wizard_FinishClick", wizard, EventArgs.Empty);
+
+			Assert.Equal(42m, Convert.ToDecimal(Value("SELECT GrandTotal FROM Invoices WHERE BillToMemberID = @p0", customer)));
+			Assert.Equal(second, Value("SELECT Tax2ID FROM Invoices WHERE BillToMemberID = @p0", customer));
+		}
+
+		[Fact]
 		public void QuoteLineWhoseProductIsNotPickedCountsNothing()
 		{
 			// A new line, its product not picked (the quote has no division to price it from yet), given units.
