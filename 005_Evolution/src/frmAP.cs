@@ -1122,7 +1122,7 @@ namespace Evolution {
                         Caltanex.SQL.Utils.ExecuteCmd("DELETE FROM Shipments WHERE ID = '" + fgAP.Rows.Selected[0]["ID"] + "'", con);
                         break;
                     case 8:
-                        Caltanex.SQL.Utils.ExecuteCmd("DELETE FROM ShipmentManifest WHERE ID = '" + fgAP.Rows.Selected[0]["ID"] + "'", con);
+                        Common.Execute("DELETE FROM ShipmentManifest WHERE ID = (SELECT ItemID FROM CompanyDivisionAccountJournal WHERE ID = @p0)", fgAP.Rows.Selected[0]["CompanyDivisionAccountJournalID"]);
                         break;
                     case 6:
                     case 7:

@@ -87,6 +87,23 @@ namespace Evolution.Tests.Accounting
 		}
 
 		[Fact]
+		public void InventoryEntryDeletedFromTheLedgerDeletesItsManifestLine()
+		{
+			Guid shipment = Guid.NewGuid(), line = Guid.NewGuid();
+			office.Execute("INSERT INTO ShipmentManifest (ID, ShipmentID, ProductID, Units, ModifiedByID) VALUES (@p0, @p1, @p2, 2, @p3)", line, shipment, Books.Widget, User.UserID);
+			office.Execute("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, ItemID, ItemType, Debit, ModifiedByID) VALUES (@p0, @p1, 2, 60, @p2)", Books.Purchases, line, User.UserID);
+
+			// The purchases account's entries; the manifest line's entry (listed by its shipment) chosen, "Delete".
+			frmAP frm = Ledger(Books.Purchases);
+			C1FlexGrid items = Get<C1FlexGrid>(frm, "fgAP");
+			int row = items.FindRow(shipment, 1, items.Cols["ID"].Index, false);
+			Assert.True(row > 0, "The manifest line is not listed");
+			items.Select(row, 1);
+			Click(frm, "btnAPDelete");
+			Assert.Equal(0, SQLUtils.IntValue("SELECT COUNT(*) FROM ShipmentManifest WHERE ID = '" + line + "'"));
+		}
+
+		[Fact]
 		public void PaymentIsReconciledFromTheMenuOfItsEntryInTheLedger()
 		{
 			Guid supplier = Books.Member("Reconciled Supplier", 1), payment = Guid.NewGuid();
