@@ -671,8 +671,8 @@ namespace Evolution
         private void btnDeleteBillItem_Click(object sender, System.EventArgs e) {
             DateTime PreviousDate = SQLUtils.LocalDate.Date;
 
-            foreach (frmAddAPPaymentds.PaymentDetailsRow DeletedRow in this.frmAddAPPaymentds.PaymentDetails.Rows) {
-                if (ConvertEx.ToDate(DeletedRow["Date"]) < PreviousDate) {
+            foreach (C1.Win.C1FlexGrid.Row DeletedRow in fgBills.Rows.Selected) {
+                if (!Validation.Null(DeletedRow["Date"]) && ConvertEx.ToDate(DeletedRow["Date"]) < PreviousDate) {
                     MessageBox.Show(this, "One or more Items that you have selected to be deleted is an item from the past and cannot be deleted.\r\nPlease revise your selection and try again.");
                     return;
                 }

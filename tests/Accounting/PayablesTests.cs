@@ -69,5 +69,30 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + paymentID + "' AND CompanyDivisionAccountID = '" + Books.Bank + "'"));
 			Assert.Equal(0m, Division.AccountBalance(Books.AP));
 		}
+
+		[Fact]
+		public void BillPaymentsAllocationIsDeletedBesideAnOlderOne()
+		{
+			Guid supplier = Books.Member("Allocated Supplier", 1);
+			Guid[] bills = { Guid.NewGuid(), Guid.NewGuid() };
+			foreach (Guid bill in bills)
+				office.Execute("INSERT INTO MemberBills (ID, CompanyDivisionID, MemberID, BillDate, GrandTotal, Complete, ModifiedByID) VALUES (@p0, @p1, @p2, @p3, 20, 1, @p4)",
+					bill, User.CompanyDivisionID, supplier, DateTime.Today, User.UserID);
+
+			// The supplier's ledger: both bills chosen, "New Payment"; the first allocation dated yesterday, the second deleted.
+			frmAddAPPayment frm = Open(new frmAddAPPayment(supplier, frmAddAPPayment.StateTypes.NewPayment, bills));
+			Guid payment = (Guid)Get<DataBinding>(frm, "dataBinding").ID;
+			Get<ComboBoxEx>(frm, "cboPaymentType").Value = Books.SupplierCheque;
+			Get<TreeCombo>(frm, "tcWithdrawFrom").Value = Books.Bank;
+			C1FlexGrid allocations = Get<C1FlexGrid>(frm, "fgBills");
+			allocations[allocations.FindRow(bills[0], 1, allocations.Cols["ItemID"].Index, false), "Date"] = DateTime.Today.AddDays(-1);
+			for (int i = 1; i < allocations.Rows.Count; i++)
+				allocations.Rows[i].Selected = bills[1].Equals(allocations[i, "ItemID"]);
+			Click(frm, "btnDeleteBillItem");
+			Call(frm, "Change");
+			Assert.True(Save(frm));
+			Assert.Equal(1, SQLUtils.IntValue("SELECT COUNT(*) FROM PaymentDetails WHERE PaymentID = '" + payment + "'"));
+			Assert.Equal(1, SQLUtils.IntValue("SELECT COUNT(*) FROM PaymentDetails WHERE PaymentID = '" + payment + "' AND ItemID = '" + bills[0] + "'"));
+		}
 	}
 }
