@@ -1236,7 +1236,7 @@ namespace Evolution
                     }
             }
 
-            return Caltanex.ConvertEx.ToInt(this.txtQuantity.Value);
+            return Caltanex.ConvertEx.ToInt(this.txtQuantity.Value) * (Deduct ? -1 : 1);
         }
 
         private decimal UpdateAccounting()

@@ -767,6 +767,8 @@ namespace Evolution.Tests.Products
 				Call(update, "wizard_FinishClick", update, EventArgs.Empty);
 			}
 			Assert.Equal(12m, Convert.ToDecimal(Value("SELECT Valuation FROM InventoryItems WHERE InventoryID = @p0", inventory)));
+			// The unit added and the unit removed leave the adjustments' units at nought.
+			Assert.Equal(0, Convert.ToInt32(Value("SELECT SUM(UnitChange) FROM InventoryAdjustmentDetails WHERE InventoryID = @p0", inventory)));
 		}
 
 		/// <summary>
