@@ -1279,8 +1279,10 @@ namespace Evolution
 							return;
 						}
 						decimal Available2 = SQLUtils.DecimalValue("Payments", "Amount", fgAllocation[e.Row, "ItemID"]);
-						Available2 -= Contact.AllPaymentTotal((Guid) fgAllocation[e.Row, "ItemID"], Guid.Empty);
-						// Compares magnitudes because these amounts may be negative.
+						Available2 += Contact.AllPaymentTotal((Guid) fgAllocation[e.Row, "ItemID"], ID);
+						// What was applied against the adjustment carries the opposite sign, so it
+						// is added; this adjustment's own saved rows are left out. Compares
+						// magnitudes because these amounts may be negative.
 						if (Math.Abs(Caltanex.ConvertEx.ToDecimal(fgAllocation[e.Row, "Amount"])) > Math.Abs(Available2))
 						{
 							MessageBox.Show(this, "The amount you entered is greater than the balance available on the adjustment. (" + Available2.ToString("c") + ")");

@@ -110,6 +110,44 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT SUM(Debit) - SUM(Credit) FROM CompanyDivisionAccountJournal WHERE ItemID = '" + backID + "' AND CompanyDivisionAccountID <> '" + Books.AR + "'"));
 		}
 
+		/// <summary>
+		/// An invoice adjustment of 50 taken back by 20: a second taking back opens with the 30 left, and more is refused.
+		/// </summary>
+		[Fact]
+		public void InvoiceAdjustmentTakenBackTwiceIsTakenBackNoMoreThanItGave()
+		{
+			Guid customer = Books.Member("Twice Adjusted Customer", 4);
+			Guid invoice = Books.Invoice(customer, 200m);
+			Guid reversal = Guid.NewGuid();
+			office.Execute("INSERT INTO PaymentTypes (ID, Name, ItemType, ModifiedByID) VALUES (@p0, 'Part Reversal', 6, @p1)", reversal, User.UserID);
+			frmAddInvoiceAdjustment adjustment = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustment, new[] { invoice }));
+			Guid adjustmentID = (Guid)Get<DataBinding>(adjustment, "dataBinding").ID;
+			Get<ComboBoxEx>(adjustment, "cboPaymentType").Value = Books.CreditNote;
+			Get<NumberEditor>(adjustment, "txtAmount").Value = 50m;
+			Type(Get<C1FlexGrid>(adjustment, "fgAllocation"), 1, "Amount", 50);
+			C1FlexGrid gl = Get<C1FlexGrid>(adjustment, "fgGLAllocation");
+			Click(adjustment, "btnNewGLAllocation");
+			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
+			Type(gl, gl.Row, "Credit", 50);
+			Assert.True(Save(adjustment));
+
+			frmAddInvoiceAdjustment back = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustmentAdjustment, new[] { adjustmentID }));
+			Get<ComboBoxEx>(back, "cboPaymentType").Value = reversal;
+			Type(Get<C1FlexGrid>(back, "fgAllocation"), 1, "Amount", -20);
+			Get<NumberEditor>(back, "txtAmount").Value = -20m;
+			gl = Get<C1FlexGrid>(back, "fgGLAllocation");
+			Click(back, "btnNewGLAllocation");
+			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
+			Type(gl, gl.Row, "Debit", 20);
+			Assert.True(Save(back));
+
+			back = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustmentAdjustment, new[] { adjustmentID }));
+			C1FlexGrid allocation = Get<C1FlexGrid>(back, "fgAllocation");
+			Assert.Equal(-30m, Convert.ToDecimal(allocation[1, "Amount"]));
+			Exception refused = Assert.Throws<System.Reflection.TargetInvocationException>(() => { Type(allocation, 1, "Amount", -40); Events(); });
+			Assert.StartsWith("Message box: The amount you entered is greater than the balance available on the adjustment.", refused.InnerException.Message);
+		}
+
 		[Fact]
 		public void InvoiceAdjustmentThenARefundOfWhatItCredited()
 		{
