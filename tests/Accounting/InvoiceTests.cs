@@ -76,16 +76,10 @@ namespace Evolution.Tests.Accounting
 		}
 
 		/// <summary>
-		/// An invoice adjustment taken back by an adjustment of it: the receivables get back what the first one took, as a
-		/// credit of that amount.
+		/// The ledger: the invoice chosen, "New Adjustment", a credit note of 50 against Sales, saved.
 		/// </summary>
-		[Fact]
-		public void InvoiceAdjustmentTakenBackIsCreditedToTheReceivables()
+		Guid CreditNoteOf50(Guid customer, Guid invoice)
 		{
-			Guid customer = Books.Member("Adjusted Customer", 4);
-			Guid invoice = Books.Invoice(customer, 200m);
-			Guid reversal = Guid.NewGuid();
-			office.Execute("INSERT INTO PaymentTypes (ID, Name, ItemType, ModifiedByID) VALUES (@p0, 'Reversal', 6, @p1)", reversal, User.UserID);
 			frmAddInvoiceAdjustment adjustment = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustment, new[] { invoice }));
 			Guid adjustmentID = (Guid)Get<DataBinding>(adjustment, "dataBinding").ID;
 			Get<ComboBoxEx>(adjustment, "cboPaymentType").Value = Books.CreditNote;
@@ -96,12 +90,27 @@ namespace Evolution.Tests.Accounting
 			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
 			Type(gl, gl.Row, "Credit", 50);
 			Assert.True(Save(adjustment));
+			return adjustmentID;
+		}
+
+		/// <summary>
+		/// An invoice adjustment taken back by an adjustment of it: the receivables get back what the first one took, as a
+		/// credit of that amount.
+		/// </summary>
+		[Fact]
+		public void InvoiceAdjustmentTakenBackIsCreditedToTheReceivables()
+		{
+			Guid customer = Books.Member("Adjusted Customer", 4);
+			Guid invoice = Books.Invoice(customer, 200m);
+			Guid reversal = Guid.NewGuid();
+			office.Execute("INSERT INTO PaymentTypes (ID, Name, ItemType, ModifiedByID) VALUES (@p0, 'Reversal', 6, @p1)", reversal, User.UserID);
+			Guid adjustmentID = CreditNoteOf50(customer, invoice);
 
 			// The ledger: the adjustment chosen, "New Adjustment of an Adjustment".
 			frmAddInvoiceAdjustment back = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustmentAdjustment, new[] { adjustmentID }));
 			Guid backID = (Guid)Get<DataBinding>(back, "dataBinding").ID;
 			Get<ComboBoxEx>(back, "cboPaymentType").Value = reversal;
-			gl = Get<C1FlexGrid>(back, "fgGLAllocation");
+			C1FlexGrid gl = Get<C1FlexGrid>(back, "fgGLAllocation");
 			Click(back, "btnNewGLAllocation");
 			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
 			Type(gl, gl.Row, "Debit", 50);
@@ -120,22 +129,13 @@ namespace Evolution.Tests.Accounting
 			Guid invoice = Books.Invoice(customer, 200m);
 			Guid reversal = Guid.NewGuid();
 			office.Execute("INSERT INTO PaymentTypes (ID, Name, ItemType, ModifiedByID) VALUES (@p0, 'Part Reversal', 6, @p1)", reversal, User.UserID);
-			frmAddInvoiceAdjustment adjustment = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustment, new[] { invoice }));
-			Guid adjustmentID = (Guid)Get<DataBinding>(adjustment, "dataBinding").ID;
-			Get<ComboBoxEx>(adjustment, "cboPaymentType").Value = Books.CreditNote;
-			Get<NumberEditor>(adjustment, "txtAmount").Value = 50m;
-			Type(Get<C1FlexGrid>(adjustment, "fgAllocation"), 1, "Amount", 50);
-			C1FlexGrid gl = Get<C1FlexGrid>(adjustment, "fgGLAllocation");
-			Click(adjustment, "btnNewGLAllocation");
-			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
-			Type(gl, gl.Row, "Credit", 50);
-			Assert.True(Save(adjustment));
+			Guid adjustmentID = CreditNoteOf50(customer, invoice);
 
 			frmAddInvoiceAdjustment back = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustmentAdjustment, new[] { adjustmentID }));
 			Get<ComboBoxEx>(back, "cboPaymentType").Value = reversal;
 			Type(Get<C1FlexGrid>(back, "fgAllocation"), 1, "Amount", -20);
 			Get<NumberEditor>(back, "txtAmount").Value = -20m;
-			gl = Get<C1FlexGrid>(back, "fgGLAllocation");
+			C1FlexGrid gl = Get<C1FlexGrid>(back, "fgGLAllocation");
 			Click(back, "btnNewGLAllocation");
 			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
 			Type(gl, gl.Row, "Debit", 20);
@@ -155,17 +155,7 @@ namespace Evolution.Tests.Accounting
 			Guid invoice = Books.Invoice(customer, 200m);
 
 			// The ledger: the invoice chosen, "New Adjustment".
-			frmAddInvoiceAdjustment adjustment = Open(new frmAddInvoiceAdjustment(customer, frmAddInvoiceAdjustment.States.NewInvoiceAdjustment, new[] { invoice }));
-			Guid adjustmentID = (Guid)Get<DataBinding>(adjustment, "dataBinding").ID;
-			Get<ComboBoxEx>(adjustment, "cboPaymentType").Value = Books.CreditNote;
-			Get<NumberEditor>(adjustment, "txtAmount").Value = 50m;
-			C1FlexGrid allocation = Get<C1FlexGrid>(adjustment, "fgAllocation");
-			Type(allocation, 1, "Amount", 50);
-			C1FlexGrid gl = Get<C1FlexGrid>(adjustment, "fgGLAllocation");
-			Click(adjustment, "btnNewGLAllocation");
-			Type(gl, gl.Row, "CompanyDivisionAccountID", "4100: Sales");
-			Type(gl, gl.Row, "Credit", 50);
-			Assert.True(Save(adjustment));
+			Guid adjustmentID = CreditNoteOf50(customer, invoice);
 
 			Assert.Equal(150m, Contact.Balance(customer));
 			Assert.Equal(50m, SQLUtils.DecimalValue("SELECT Debit FROM CompanyDivisionAccountJournal WHERE ItemID = '" + adjustmentID + "' AND CompanyDivisionAccountID = '" + Books.AR + "'"));
