@@ -1061,9 +1061,7 @@ namespace Evolution.Web
                 ContactAddress = ContactAddress + Info.City + ", " + Info.Province + "\r\n" + Info.Postal + "\r\n" + Info.Country;
 
                 // Confirm That User Exists
-                System.Data.SqlClient.SqlCommand cmdUser = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM MemberPersons WHERE ID = @ID", con);
-                cmdUser.Parameters.AddWithValue("@ID", ID);
-                if (Caltanex.ConvertEx.ToInt(cmdUser.ExecuteScalar()) == 0)
+                if (Caltanex.ConvertEx.ToInt(Common.Command("SELECT COUNT(*) FROM MemberPersons WHERE ID = @p0", con, new object[] { ID }).ExecuteScalar()) == 0)
                 {
                     rRegistrationResult.Status = "NoUser";
                     rRegistrationResult.Error = "There was an error finding the User in the database. Please try again.";

@@ -524,10 +524,11 @@ namespace ImportExportProvider
 				if (account[1].IndexOf(":")>-1) 
 				{
 					string[] accountnames = account[1].Split(":".ToCharArray());
+					string parentpath = account[1].Substring(0,account[1].LastIndexOf(":"));
 					
-					if (insertedacounts.Contains(account[1].Substring(0,account[1].LastIndexOf(":"))))
+					if (insertedacounts.Contains(parentpath))
 					{
-						o.Add("ParentAccountID",insertedacounts[account[1].Substring(0,account[1].LastIndexOf(":"))]);
+						o.Add("ParentAccountID",insertedacounts[parentpath]);
 					}
 					o.Add("Name",accountnames[accountnames.Length-1]);
 				} 
