@@ -68,6 +68,19 @@ namespace Evolution.Tests.Accounting
 			Assert.Equal(130m, Convert.ToDecimal(items[2, "Balance"]));
 		}
 
+		/// <summary>
+		/// The account's entries in the General Ledger; the entry listed under the ID chosen, "Delete".
+		/// </summary>
+		void DeleteFromLedger(Guid account, Guid listed, string what)
+		{
+			frmAP frm = Ledger(account);
+			C1FlexGrid items = Get<C1FlexGrid>(frm, "fgAP");
+			int row = items.FindRow(listed, 1, items.Cols["ID"].Index, false);
+			Assert.True(row > 0, what + " is not listed");
+			items.Select(row, 1);
+			Click(frm, "btnAPDelete");
+		}
+
 		[Fact]
 		public void OrderDeletedFromTheLedgerIsDeleted()
 		{
@@ -77,12 +90,7 @@ namespace Evolution.Tests.Accounting
 			office.Execute("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, ItemID, ItemType, Credit, ModifiedByID) VALUES (@p0, @p1, 0, 40, @p2)", Books.AR, order, User.UserID);
 
 			// The receivables account's entries; the order's entry chosen, "Delete".
-			frmAP frm = Ledger(Books.AR);
-			C1FlexGrid items = Get<C1FlexGrid>(frm, "fgAP");
-			int row = items.FindRow(order, 1, items.Cols["ID"].Index, false);
-			Assert.True(row > 0, "The order is not listed");
-			items.Select(row, 1);
-			Click(frm, "btnAPDelete");
+			DeleteFromLedger(Books.AR, order, "The order");
 			Assert.Equal(0, SQLUtils.IntValue("SELECT COUNT(*) FROM MemberOrders WHERE ID = '" + order + "'"));
 		}
 
@@ -94,12 +102,7 @@ namespace Evolution.Tests.Accounting
 			office.Execute("INSERT INTO CompanyDivisionAccountJournal (CompanyDivisionAccountID, ItemID, ItemType, Debit, ModifiedByID) VALUES (@p0, @p1, 2, 60, @p2)", Books.Purchases, line, User.UserID);
 
 			// The purchases account's entries; the manifest line's entry (listed by its shipment) chosen, "Delete".
-			frmAP frm = Ledger(Books.Purchases);
-			C1FlexGrid items = Get<C1FlexGrid>(frm, "fgAP");
-			int row = items.FindRow(shipment, 1, items.Cols["ID"].Index, false);
-			Assert.True(row > 0, "The manifest line is not listed");
-			items.Select(row, 1);
-			Click(frm, "btnAPDelete");
+			DeleteFromLedger(Books.Purchases, shipment, "The manifest line");
 			Assert.Equal(0, SQLUtils.IntValue("SELECT COUNT(*) FROM ShipmentManifest WHERE ID = '" + line + "'"));
 		}
 

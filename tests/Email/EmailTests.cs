@@ -201,6 +201,19 @@ namespace Evolution.Tests.Email
 			Assert.Equal("[SPAM] Offer", Sql("SELECT Subject FROM Email WHERE ID = @p0", Receive(account, "x@unknown.example", "[SPAM] Offer", "", out rules)).Rows[0][0]);
 		}
 
+		/// <summary>
+		/// A search's results as the contacts window hands them to a wizard: each member's ID and name, in pairs.
+		/// </summary>
+		static DataTable Results(params object[] IDsAndNames)
+		{
+			DataTable results = new DataTable();
+			results.Columns.Add("ID", typeof(Guid));
+			results.Columns.Add("Name", typeof(string));
+			for (int i = 0; i < IDsAndNames.Length; i += 2)
+				results.Rows.Add(IDsAndNames[i], IDsAndNames[i + 1]);
+			return results;
+		}
+
 		[Fact]
 		public void MassEmailToTeamIsMergedPerPerson()
 		{
@@ -210,10 +223,7 @@ namespace Evolution.Tests.Email
 			Add("MemberPersons", "MemberID", member, "Name", "Jones, Ben", "Email", "ben@contoso.example", "Active", true);
 			Folder(1);
 
-			DataTable results = new DataTable();
-			results.Columns.Add("ID", typeof(Guid));
-			results.Columns.Add("Name", typeof(string));
-			results.Rows.Add(member, "Contoso Team");
+			DataTable results = Results(member, "Contoso Team");
 			// The contacts window's Tools menu, Mass E-mail Wizard.
 			frmWizardMassEmail frm = Open(new frmWizardMassEmail(results, frmWizardMassEmail.ResultsType.Members));
 			Get<RadioButton>(frm, "optDocNew").Checked = true;
@@ -241,11 +251,7 @@ namespace Evolution.Tests.Email
 			Folder(1);
 			Guid contoso = Add("Members", "Name", "Contoso Mailing", "MemberType", 4, "Individual", false, "Email", "info@contoso.example");
 			Guid fabrikam = Add("Members", "Name", "Fabrikam Mailing", "MemberType", 4, "Individual", false, "Email", "info@fabrikam.example");
-			DataTable results = new DataTable();
-			results.Columns.Add("ID", typeof(Guid));
-			results.Columns.Add("Name", typeof(string));
-			results.Rows.Add(contoso, "Contoso Mailing");
-			results.Rows.Add(fabrikam, "Fabrikam Mailing");
+			DataTable results = Results(contoso, "Contoso Mailing", fabrikam, "Fabrikam Mailing");
 			// Keep record of mailing, company names only, saved to the Outbox.
 			frmWizardMassEmail frm = Open(new frmWizardMassEmail(results, frmWizardMassEmail.ResultsType.Members));
 			Get<RadioButton>(frm, "optDocNew").Checked = true;
@@ -268,10 +274,7 @@ namespace Evolution.Tests.Email
 			Account("");
 			Folder(1);
 			Guid member = Add("Members", "Name", "Contoso List", "MemberType", 4, "Individual", false, "Email", "list@contoso.example");
-			DataTable results = new DataTable();
-			results.Columns.Add("ID", typeof(Guid));
-			results.Columns.Add("Name", typeof(string));
-			results.Rows.Add(member, "Contoso List");
+			DataTable results = Results(member, "Contoso List");
 			frmWizardMassEmail frm = Open(new frmWizardMassEmail(results, frmWizardMassEmail.ResultsType.Members));
 			Get<RadioButton>(frm, "optDistributionNew").Checked = true;
 			Get<Control>(frm, "txtDistributionList").Text = "Contoso list";
@@ -299,11 +302,7 @@ namespace Evolution.Tests.Email
 			Guid templateID = DocumentManagement.ImportDocument(template, Guid.Empty, DocumentLocations.Templates, "Catalogue letter", Guid.Empty);
 			File.Delete(template);
 
-			DataTable results = new DataTable();
-			results.Columns.Add("ID", typeof(Guid));
-			results.Columns.Add("Name", typeof(string));
-			results.Rows.Add(contoso, "Contoso");
-			results.Rows.Add(fabrikam, "Fabrikam");
+			DataTable results = Results(contoso, "Contoso", fabrikam, "Fabrikam");
 			// The contacts window's Tools menu, Mail Merge Wizard: the template and the file that the Save button's dialog
 			// gives, one contact left out with a record kept of the mailing, all their staff, then Finish saves the document.
 			frmWizardMailMerge frm = Open(new frmWizardMailMerge(results, false));

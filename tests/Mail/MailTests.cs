@@ -217,20 +217,20 @@ controller.stop()
 			Assert.Equal(new byte[] { 2, 3 }, new SeekableStream(new MemoryStream(new byte[] { 1, 2, 3 })).GetBuffer(1, 2));
 		}
 
-		[Fact]
-		public void PageSentAsBodyKeepsItsCharsetAndLinks()
+		/// <summary>
+		/// A web page, saved to a file, downloaded as the body of a new message with the settings given.
+		/// </summary>
+		static MailMessage PageSentAsBody(string html, Action<TransmitableMessage> settings)
 		{
 			string page = Path.Combine(Path.GetTempPath(), "page-" + Guid.NewGuid().ToString("N") + ".htm");
-			File.WriteAllText(page, "<html><head><meta http-equiv=\"content-type\" content=\"text/html; charset=utf-8\"><link rel=\"stylesheet\" href=\"/style.css\"></head>"
-				+ "<body>Grüße <a href=\"/Docs/Terms.htm\">terms</a></body></html>", new UTF8Encoding(false));
+			File.WriteAllText(page, html, new UTF8Encoding(false));
 			try
 			{
 				MailMessage message = new MailMessage();
 				TransmitableMessage transmitable = new TransmitableMessage(message);
-				transmitable.RewriteRelativeLinks = true;
+				settings(transmitable);
 				transmitable.DownloadBodyText(new Uri(page).AbsoluteUri);
-				Assert.Equal("utf-8", message.Charset);
-				Assert.Contains("</head><body>Grüße <a href=\"file:///Docs/Terms.htm\">terms</a></body>", message.BodyHtml);
+				return message;
 			}
 			finally
 			{
@@ -239,24 +239,21 @@ controller.stop()
 		}
 
 		[Fact]
+		public void PageSentAsBodyKeepsItsCharsetAndLinks()
+		{
+			MailMessage message = PageSentAsBody("<html><head><meta http-equiv=\"content-type\" content=\"text/html; charset=utf-8\"><link rel=\"stylesheet\" href=\"/style.css\"></head>"
+				+ "<body>Grüße <a href=\"/Docs/Terms.htm\">terms</a></body></html>", transmitable => transmitable.RewriteRelativeLinks = true);
+			Assert.Equal("utf-8", message.Charset);
+			Assert.Contains("</head><body>Grüße <a href=\"file:///Docs/Terms.htm\">terms</a></body>", message.BodyHtml);
+		}
+
+		[Fact]
 		public void PageSentAsBodyWithoutLinkTargetsKeepsItsHead()
 		{
-			string page = Path.Combine(Path.GetTempPath(), "page-" + Guid.NewGuid().ToString("N") + ".htm");
-			File.WriteAllText(page, "<html><head><title>Offer</title><meta http-equiv=\"content-type\" content=\"text/html; charset=utf-8\"><style>p { color: red }</style></head>"
-				+ "<body><a href=\"http://example.com/\" target=\"_blank\">Shop</a></body></html>");
-			try
-			{
-				MailMessage message = new MailMessage();
-				TransmitableMessage transmitable = new TransmitableMessage(message);
-				transmitable.RemoveLinkTargetAttributes = true;
-				transmitable.DownloadBodyText(new Uri(page).AbsoluteUri);
-				Assert.Contains("<head><title>Offer</title><style>p { color: red }</style></head>", message.BodyHtml);
-				Assert.Contains("<body><a href=\"http://example.com/\">Shop</a></body>", message.BodyHtml);
-			}
-			finally
-			{
-				File.Delete(page);
-			}
+			MailMessage message = PageSentAsBody("<html><head><title>Offer</title><meta http-equiv=\"content-type\" content=\"text/html; charset=utf-8\"><style>p { color: red }</style></head>"
+				+ "<body><a href=\"http://example.com/\" target=\"_blank\">Shop</a></body></html>", transmitable => transmitable.RemoveLinkTargetAttributes = true);
+			Assert.Contains("<head><title>Offer</title><style>p { color: red }</style></head>", message.BodyHtml);
+			Assert.Contains("<body><a href=\"http://example.com/\">Shop</a></body>", message.BodyHtml);
 		}
 	}
 }
